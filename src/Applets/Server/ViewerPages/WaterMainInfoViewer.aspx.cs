@@ -1,0 +1,69 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web.Events;
+using Welririx.AssetManagement;
+using Welririx.Core;
+
+using Welririx.Core.Business;
+
+using Welririx.Core.Security;
+
+namespace Welririx.AssetManagement.Water
+{
+    public class WaterMainInfoViewer : InfoViewerPage
+    {
+        protected Welririx.UI.Web.Controls.NavigationBar NavigationBar1;
+        protected Welririx.Property.AddressControl uccAddress;
+        protected Welririx.UI.Web.Controls.EditBox EBAssetDescription;
+        protected Welririx.UI.Web.Controls.EditBox EBParLineNo;
+        protected Welririx.UI.Web.Controls.GroupBox GroupBox1;
+        protected Welririx.UI.Web.Controls.UCCBindOverride uccBindOverride1;
+        protected Welririx.UI.Web.Controls.AssetControl ACMainFrom;
+        protected Welririx.UI.Web.Controls.AssetControl ACMainTo;
+        protected Welririx.UI.Web.Controls.AssetControl AC;
+        protected Welririx.UI.Web.Controls.TabPane TPViewer;
+        protected Welririx.UI.Web.Controls.EditBox EBInletDepth;
+
+        #region Event Handlers
+
+        /// <summary>
+        /// Page Load
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">EventArgs</param>
+        private void Page_Load(object sender, System.EventArgs e)
+        {    
+           
+        }
+
+
+        #endregion
+
+        #region Page and Control Overrides
+
+        protected override void OnInit(EventArgs e)
+        {
+            //
+            // CODEGEN: This call is required by the ASP.NET Web Form Designer.
+            //
+            InitializeComponent();
+            base.OnInit(e);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.ID = "WaterMainInfoViewer";
+            this.Load += new System.EventHandler(this.Page_Load);
+        }
+        #endregion
+    }
+}

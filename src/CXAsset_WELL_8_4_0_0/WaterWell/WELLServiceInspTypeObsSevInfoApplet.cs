@@ -1,0 +1,41 @@
+using System;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web.Applet;
+using Welririx.UI.Web.Infragistics;
+using Welririx.UI.Web.Resources;
+using Welririx.AssetManagement.Water;
+
+namespace Welririx.AssetManagement.Water
+{
+	/// <summary>
+	/// Service Inspection Type Observation Severity Info. applet for WELL.
+	/// </summary>
+    public class WELLServiceInspTypeObsSevInfoApplet : AssetServiceInspTypeObsSevInfoApplet
+    {
+        #region Component Reference
+        /// <summary>
+        /// returns the moniker for the service inspection observation severity
+        /// </summary>
+        protected override string m_MON_SERVINSPTYPEOBSEV
+        {
+            get { return "Welririx.AssetManagement.Water.WELLServiceInspectionTypeObSeverity"; }
+        }
+		#endregion
+	
+		#region Method SetDefaultValues()
+		/// <summary>
+		/// Called to set any defaults at startup. Default implementatio. does nothing, returns
+		/// Result.Success.
+		/// </summary>
+		/// <returns>result</returns>
+		protected override Welririx.Core.Result SetDefaultValues()
+		{
+			Welririx.Core.Result res = base.SetDefaultValues();
+			CompList.Add("Welririx.AssetManagement.Water.WELLServiceInspectionTypeObSeverityCollection", "ObsSeverity");
+			return res;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using System.ComponentModel;
+using Welririx.UI.Web.Controls;
+using Welririx.UI.Web.Infragistics;
+using Welririx.Core;
+using Welririx.Core.Data;
+using Welririx.Core.Business;
+using Welririx.UI.Web.Commands;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+namespace Welririx.AssetManagement.Water
+{
+	/// <summary>
+	///		Summary description for WELLUpdateServiceInsp_Comments.
+	/// </summary>
+    [ToolboxData("<{0}:WELLUpdateServiceInsp_Comments runat=server></{0}:WELLUpdateServiceInsp_Comments>")]
+    public class WELLUpdateServiceInsp_Comments : System.Web.UI.UserControl
+	{
+		protected Welririx.UI.Web.Controls.GridColumn gcSafetyMessageKey;
+		protected Welririx.UI.Web.Controls.GridColumn gcSortOrder;
+		protected Welririx.UI.Web.Controls.HTMLComments HTMLComments1;
+		protected Welririx.UI.Web.Controls.GroupBox CommentGroupBox;
+		protected Welririx.UI.Web.Controls.TabPage tpInfo;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Welririx.UI.Utils;
+using Welririx.AssetManagement;
+using Welririx.UI.Web;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.Common;
+using Welririx.Common.Data;
+
+namespace Welririx.AssetManagement.Water
+{
+	public class WMNViewer_Associated : System.Web.UI.UserControl
+	{
+        protected Welririx.UI.Web.Controls.EditBox EBInstalledDate;
+        protected Welririx.UI.Web.Controls.EditBox EBExpireDate;
+        protected Welririx.UI.Web.Controls.EditBox EBServiceStatus;
+        protected Welririx.UI.Web.Controls.EditBox EBOwnership;
+        protected Welririx.UI.Web.Controls.EditBox EBAsBuilt;
+        protected Welririx.UI.Web.Controls.AssetControl ACSite;
+        protected Welririx.UI.Web.Controls.AssetControl ACComplex;
+        protected Welririx.UI.Web.Controls.AssetControl ACUsageArea;
+        protected Welririx.UI.Web.Controls.AssetControl ACStreetSegment;
+        protected Welririx.UI.Web.Controls.Grid gdSafetyMessage;
+        protected Welririx.UI.Web.Controls.EditBox EBExpiredBy;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+
+
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+
+	}
+}

@@ -1,0 +1,61 @@
+namespace Welririx.AssetManagement.Water
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+
+	using Welririx.UI;
+	using Welririx.UI.Web.Controls;
+	
+	/// <summary>
+	///	Summary description for WPLUpdateServiceInsp_Info.
+	/// </summary>
+	public class WPLUpdateServiceInsp_Info : System.Web.UI.UserControl
+	{
+		#region Declarations
+		
+			
+		protected Welririx.UI.Web.Controls.Grid GridIndexes;
+		protected Welririx.UI.Web.Controls.GridColumn gcSafetyMessageKey;
+		protected Welririx.UI.Web.Controls.GridColumn gcSortOrder;
+		protected Welririx.UI.Web.Controls.EditBox ebPlanKey; 
+		protected Welririx.UI.Web.Controls.EditBox completedByEditBox;
+		protected Welririx.UI.Web.Controls.EditBox crewLeaderEditBox;
+		protected Welririx.UI.Web.Controls.EditBox expireDateEditBox;
+		protected Welririx.UI.Web.Controls.EditBox completedDateEditBox;
+		protected Welririx.UI.Web.Controls.EditBox startDateEditBox;
+		protected Welririx.UI.Web.Controls.EditBox crewEditBox;
+		protected Welririx.UI.Web.Controls.EditBox scheduledDateEditBox; 
+		protected Welririx.UI.Web.Controls.GroupBox scheduleGroupBox;
+		protected Welririx.UI.Web.Controls.TabPage tpInfo;
+		#endregion
+		
+		#region Events
+		
+		private void Page_Load(object sender, System.EventArgs e)
+		{			
+		}
+		#endregion
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

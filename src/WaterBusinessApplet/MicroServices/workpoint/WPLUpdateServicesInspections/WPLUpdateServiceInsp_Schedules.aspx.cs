@@ -1,0 +1,58 @@
+namespace Welririx.AssetManagement.Water
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+
+	using Welririx.UI;
+	using Welririx.UI.Web.Controls;
+	
+	/// <summary>
+	///	Summary description for WPLUpdateServiceInsp_Schedules.
+	/// </summary>
+	public class WPLUpdateServiceInsp_Schedules : System.Web.UI.UserControl
+	{
+		#region Declarations	
+
+		protected Welririx.UI.Web.Controls.GridColumn gcSafetyMessageKey;
+		protected Welririx.UI.Web.Controls.GridColumn gcSortOrder;
+
+		protected Welririx.UI.Web.Controls.Grid gEmpSchedule;
+		protected Welririx.UI.Web.Controls.Grid gWPLSchedule;
+		protected Welririx.UI.Web.Controls.Grid gPeqSchedule;
+		protected Welririx.UI.Web.Controls.Grid gEqSchedule;
+		protected Welririx.UI.Web.Controls.Grid gVehSchedule;
+		protected Welririx.UI.Web.Controls.Grid gFeqSchedule;
+		protected Welririx.UI.Web.Controls.TabPage tpInfo;
+		#endregion
+		
+		#region Events
+		
+		private void Page_Load(object sender, System.EventArgs e)
+		{			
+
+		}
+		#endregion
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement.Water
+{
+public class WNDViewer_Location : System.Web.UI.UserControl
+{
+	protected Welririx.UI.Web.Controls.EditBox EBArea;
+	protected Welririx.UI.Web.Controls.EditBox EBSubArea;
+	protected Welririx.UI.Web.Controls.EditBox EBDistrict;
+	protected Welririx.UI.Web.Controls.EditBox EBLocation;
+	protected Welririx.UI.Web.Controls.EditBox EBMapNumber;
+	protected Welririx.UI.Web.Controls.EditBox EBParcel;
+	protected Welririx.UI.Web.Controls.EditBox EBXCoordinate;
+	protected Welririx.UI.Web.Controls.EditBox EBYCoordinate;
+	protected Welririx.UI.Web.Controls.EditBox EBZCoordinate;
+	protected Welririx.Property.AddressControl uccAddress;
+	protected Welririx.UI.Web.Controls.GroupBox GroupBox2;
+
+	#region Web Form Designer generated code
+	override protected void OnInit(EventArgs e)
+	{
+		//
+		// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+		//
+		InitializeComponent();
+		base.OnInit(e);
+	}
+		
+	/// <summary>
+	///		Required method for Designer support - do not modify
+	///		the contents of this method with the code editor.
+	/// </summary>
+	private void InitializeComponent()
+	{    
+		this.Load += new System.EventHandler(this.Page_Load);
+	}
+	#endregion
+
+	private void Page_Load(object sender, System.EventArgs e)
+	{}
+}
+
+}

@@ -1,0 +1,41 @@
+using System;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement.Water
+{
+	public class WaterPumpStationInfoViewer : InfoViewerPage
+	{
+		protected Welririx.Property.AddressControl uccAddress;
+		protected Welririx.UI.Web.Controls.NavigationBar NavigationBar1;
+		protected Welririx.UI.Web.Controls.EditBox EBAssetDescription;
+		protected Welririx.UI.Web.Controls.EditBox EBUnitID;
+		protected Welririx.UI.Web.Controls.GroupBox GroupBox1;
+		protected Welririx.UI.Web.Controls.UCCBindOverride uccBindOverride1;
+		protected Welririx.UI.Web.Controls.TabPane TPViewer;
+
+		#region Web Form Designer generated code
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+			
+		/// <summary>
+		///		Required method for Designer support - do not modify
+		///		the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.ID = "WaterPumpStationInfoViewer";
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{}
+	}
+}
