@@ -1,0 +1,367 @@
+// Stand-in for the Welririx platform's applet framework (Welririx.UI.Web): an applet is created by its
+// class name, kept in the ASP.NET session under a numeric id, and runs its rules against the live view.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using System.Web.UI;
+using System.Xml;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.UI.Web
+{
+    public delegate Result EventDelegate(params object[] args);
+
+    /// <summary>Where an applet runs: its id, the control that raised the current rule, the user.</summary>
+    public class Context
+    {
+        public int InstanceId { get; internal set; }
+        public string SourceID { get; internal set; }
+        public User CurrentUser { get; internal set; }
+    }
+
+    public abstract class VisualApplet
+    {
+        protected const string APPLET = "APPLET";
+
+        private readonly ComponentList m_CompList = new ComponentList();
+        internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
+        internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
+        internal VisualApplet Parent;
+        internal EventDelegate OnClose;
+        internal string ViewTitle;
+
+        protected VisualApplet()
+        {
+            VContext = new Context { CurrentUser = new User() };
+            Width = 800;
+            Height = 600;
+        }
+
+        public Context VContext { get; private set; }
+        public Context Context { get { return VContext; } }
+        public ComponentList CompList { get { return m_CompList; } }
+        public string PagePath { get { return "~/Water"; } }
+        public string ViewPath { get; private set; }
+        public Welririx.UI.Web.Controls.Page Page { get; internal set; }
+        public int Width { get; set; }
+        public int Height { get; set; }
+        public bool IsNewWindow { get; set; }
+        public bool IsClean { get; set; }
+
+        #region Lifecycle
+        protected virtual Result SetDefaultValues() { return Result.Success; }
+        protected virtual Result InitialLoad() { return Result.Success; }
+        public virtual Result InitView() { return Result.Success; }
+        public Result InitView(string path) { return SetViewPage(path); }
+
+        internal Result RunSetDefaultValues() { return SetDefaultValues(); }
+        internal Result RunInitialLoad() { return InitialLoad(); }
+
+        /// <summary>Names the view that shows this applet; once shown, the browser is sent there.</summary>
+        public Result SetViewPage(string path)
+        {
+            ViewPath = path;
+            AppletManager.Navigate(this);
+            return Result.Success;
+        }
+
+        public Result OpenWindow(string path, int width, int height)
+        {
+            Width = width;
+            Height = height;
+            return SetViewPage(path);
+        }
+
+        public void SetViewTabTitle(string title) { ViewTitle = title; }
+
+        public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
+        {
+            VisualApplet child = AppletManager.Create(appletName);
+            child.Parent = this;
+            child.OnClose = onClose;
+            return AppletManager.Start(child, args);
+        }
+
+        public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
+
+        public virtual Result DefaultCancelRule()
+        {
+            if (Parent != null) AppletManager.Navigate(Parent);
+            else ReturnToHomePage();
+            return Result.Success;
+        }
+        #endregion
+
+        #region Components
+        public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
+        public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
+
+        /// <summary>Copies components into the bound controls of the view.</summary>
+        internal void BindToControls()
+        {
+            foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
+            {
+                Component comp; string prop;
+                if (Resolve(c.Bind, out comp, out prop))
+                {
+                    object v = comp[prop];
+                    c.BoundText = v == null ? "" : v is DateTime ? ((DateTime)v).ToShortDateString() : Convert.ToString(v);
+                }
+            }
+        }
+
+        /// <summary>Copies the posted values of the bound controls into their components.</summary>
+        internal void UnbindFromControls()
+        {
+            if (Page == null) return;
+            foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
+            {
+                Component comp; string prop;
+                if (c.IsInput && Page.Request.Form[((Control)c).UniqueID] != null && Resolve(c.Bind, out comp, out prop))
+                {
+                    string text = c.BoundText;
+                    comp[prop] = string.IsNullOrEmpty(text) ? null : text;
+                }
+            }
+        }
+
+        private bool Resolve(string bind, out Component comp, out string prop)
+        {
+            comp = null; prop = null;
+            if (string.IsNullOrEmpty(bind) || bind.IndexOf('.') < 0) return false;
+            int dot = bind.IndexOf('.');
+            comp = CompList.GetByID(bind.Substring(0, dot)) as Component;
+            prop = bind.Substring(dot + 1);
+            return comp != null;
+        }
+        #endregion
+
+        #region View
+        internal IEnumerable<Control> AllControls()
+        {
+            if (Page == null) yield break;
+            Stack<Control> stack = new Stack<Control>();
+            stack.Push(Page);
+            while (stack.Count > 0)
+            {
+                Control c = stack.Pop();
+                yield return c;
+                for (int i = c.Controls.Count - 1; i >= 0; i--) stack.Push(c.Controls[i]);
+            }
+        }
+
+        public Control FindControl(string id)
+        {
+            return AllControls().FirstOrDefault(c => c.ID == id) ?? AllControls().FirstOrDefault(c => c.UniqueID == id);
+        }
+
+        public string GetDecoratedName(string id)
+        {
+            Control c = FindControl(id);
+            return c == null ? null : c.UniqueID;
+        }
+
+        public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
+
+        public object GetControlValueContaining(string name)
+        {
+            return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
+        }
+
+        private static object ValueOf(Control c)
+        {
+            if (c is Grid) return ((Grid)c).State;
+            if (c is IBoundControl) return ((IBoundControl)c).BoundText;
+            return null;
+        }
+
+        /// <summary>Checks that every required input of the view has a value.</summary>
+        public bool ValidatePageControls()
+        {
+            bool ok = true;
+            foreach (EditBox e in AllControls().OfType<EditBox>())
+                if (e.Required && e.Visible && e.Text.Trim().Length == 0)
+                {
+                    string msg = "Required";
+                    LoadLocalString(ref msg, "Required");
+                    SetValidationMessage(e.ID, msg);
+                    ok = false;
+                }
+            return ok;
+        }
+
+        public Result LoadUOMDropDownBox(string controlId, string uomType)
+        {
+            DropDownBox ddb = FindControl(controlId) as DropDownBox;
+            if (ddb == null) return Result.Success;
+            ddb.Items.Clear();
+            ddb.Items.Add("");
+            foreach (System.Data.DataRow r in Database.Query("SELECT Code, Description FROM ASSETMANAGEMENT.UOM WHERE UOMType = @t ORDER BY Code",
+                new Dictionary<string, object> { { "t", uomType } }).Rows)
+                ddb.Items.Add(new System.Web.UI.WebControls.ListItem(Convert.ToString(r["Description"]), Convert.ToString(r["Code"])));
+            return Result.Success;
+        }
+        #endregion
+
+        #region Messages and strings
+        public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
+        public void DisplayMessage(string message) { OpenMessageBox(message); }
+        public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
+        public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+
+        public Result LoadLocalString(ref string text, string key)
+        {
+            string s = LocalString(key);
+            if (s != null) text = s;
+            return Result.Success;
+        }
+
+        public string GetLocalString(string key) { return LocalString(key) ?? key; }
+
+        private string LocalString(string key)
+        {
+            string file = HttpContext.Current == null ? null : HttpContext.Current.Server.MapPath(PagePath + "/App_Data/strings.xml");
+            if (file == null || !File.Exists(file)) return null;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            foreach (XmlElement e in doc.DocumentElement.ChildNodes.OfType<XmlElement>())
+                if (e.GetAttribute("key") == key) return e.InnerText;
+            return null;
+        }
+        #endregion
+
+        /// <summary>Runs a public rule of this applet by name with the arguments given, matched by reflection.</summary>
+        internal Result Invoke(string rule, object[] args)
+        {
+            MethodInfo m = AppletManager.Match(GetType(), rule, args ?? new object[0]);
+            if (m == null) return Result.Error("No rule " + rule + " on " + GetType().Name);
+            object[] call = AppletManager.Arguments(m, args ?? new object[0]);
+            try { return m.Invoke(this, call) as Result ?? Result.Success; }
+            catch (TargetInvocationException e) { OpenErrorBox(e.InnerException); return Result.Error(e.InnerException.Message); }
+        }
+    }
+
+    /// <summary>Creates applets, keeps them in the session, and tells the page where to go next.</summary>
+    public static class AppletManager
+    {
+        private const string NavKey = "wx.nav";
+
+        private static Dictionary<int, VisualApplet> Applets
+        {
+            get
+            {
+                var s = HttpContext.Current.Session;
+                var d = s["wx.applets"] as Dictionary<int, VisualApplet>;
+                if (d == null) s["wx.applets"] = d = new Dictionary<int, VisualApplet>();
+                return d;
+            }
+        }
+
+        internal static List<KeyValuePair<string, string>> Messages
+        {
+            get
+            {
+                var s = HttpContext.Current.Session;
+                var l = s["wx.messages"] as List<KeyValuePair<string, string>>;
+                if (l == null) s["wx.messages"] = l = new List<KeyValuePair<string, string>>();
+                return l;
+            }
+        }
+
+        public static VisualApplet Get(string id)
+        {
+            int i; VisualApplet a;
+            return int.TryParse(id, out i) && Applets.TryGetValue(i, out a) ? a : null;
+        }
+
+        public static VisualApplet Create(string className)
+        {
+            Type t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(className, false)).FirstOrDefault(x => x != null);
+            if (t == null || !typeof(VisualApplet).IsAssignableFrom(t)) throw new ArgumentException("No applet " + className);
+            VisualApplet applet = (VisualApplet)Activator.CreateInstance(t);
+            var applets = Applets;
+            applet.VContext.InstanceId = applets.Count == 0 ? 1 : applets.Keys.Max() + 1;
+            applets[applet.VContext.InstanceId] = applet;
+            return applet;
+        }
+
+        /// <summary>SetDefaultValues once, then InitView with the caller's arguments.</summary>
+        public static Result Start(VisualApplet applet, object[] args)
+        {
+            Result r = applet.RunSetDefaultValues();
+            if (r.IsSuccess) r += applet.Invoke("InitView", args);
+            if (applet.ViewPath != null) Navigate(applet);
+            return r;
+        }
+
+        public static string UrlOf(VisualApplet applet)
+        {
+            if (applet.ViewPath == null) return VirtualPathUtility.ToAbsolute("~/Default.aspx");
+            string path = applet.ViewPath.EndsWith(".aspx", StringComparison.OrdinalIgnoreCase) ? applet.ViewPath : "~/AppletHost.aspx";
+            return VirtualPathUtility.ToAbsolute(path) + "?AppletId=" + applet.VContext.InstanceId;
+        }
+
+        internal static void Navigate(VisualApplet applet)
+        {
+            HttpContext.Current.Items[NavKey] = applet;
+        }
+
+        internal static void NavigateTo(string url) { HttpContext.Current.Items[NavKey] = url; }
+
+        /// <summary>The address the browser must go to after this request, if the view changed.</summary>
+        internal static string PendingUrl(Welririx.UI.Web.Controls.Page page)
+        {
+            object nav = HttpContext.Current.Items[NavKey];
+            VisualApplet a = nav as VisualApplet;
+            if (a != null)
+                return a == page.Applet && string.Equals(a.ViewPath, page.ViewPath, StringComparison.OrdinalIgnoreCase) ? null : UrlOf(a);
+            return nav == null ? null : VirtualPathUtility.ToAbsolute((string)nav);
+        }
+
+        internal static MethodInfo Match(Type type, string name, object[] args)
+        {
+            var candidates = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToList();
+            return candidates.FirstOrDefault(m => Fits(m, args, true)) ?? candidates.FirstOrDefault(m => Fits(m, args, false))
+                ?? candidates.FirstOrDefault(m => IsParams(m)) ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
+        }
+
+        private static bool IsParams(MethodInfo m)
+        {
+            var p = m.GetParameters();
+            return p.Length == 1 && p[0].GetCustomAttributes(typeof(ParamArrayAttribute), false).Length > 0;
+        }
+
+        private static bool Fits(MethodInfo m, object[] args, bool exact)
+        {
+            var p = m.GetParameters();
+            if (p.Length != args.Length || IsParams(m)) return false;
+            for (int i = 0; i < p.Length; i++)
+            {
+                if (args[i] == null) continue;
+                if (exact ? p[i].ParameterType != args[i].GetType() : !p[i].ParameterType.IsInstanceOfType(args[i])) return false;
+            }
+            return true;
+        }
+
+        internal static object[] Arguments(MethodInfo m, object[] args)
+        {
+            var p = m.GetParameters();
+            if (IsParams(m)) return new object[] { args };
+            object[] call = new object[p.Length];
+            for (int i = 0; i < p.Length; i++)
+            {
+                Type t = p[i].ParameterType;
+                object a = i < args.Length ? args[i] : null;
+                call[i] = a == null ? (t.IsValueType ? Activator.CreateInstance(t) : null)
+                    : t.IsInstanceOfType(a) ? a : Convert.ChangeType(a, t);
+            }
+            return call;
+        }
+    }
+}

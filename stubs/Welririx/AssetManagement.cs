@@ -1,0 +1,272 @@
+// Stand-in for the Welririx platform's asset-management base (Welririx.AssetManagement): the asset component
+// and the base applets that create, look up, show and update the assets of the module's monikers.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Web.UI;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement
+{
+    public interface IAsset : IComponent
+    {
+        int AssetKey { get; set; }
+        string ID { get; set; }
+        Result AddAsset();
+    }
+
+    /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    public interface IAssetType : IComponent
+    {
+        int AssetType { get; set; }
+        string Description { get; set; }
+    }
+
+    public class AssetTypeComponent : Component, IAssetType
+    {
+        public AssetTypeComponent() { Moniker = "Welririx.AssetManagement.AssetType"; }
+        public override string KeyName { get { return "AssetType"; } }
+        public int AssetType { get { return Key; } set { Key = value; } }
+        public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+    }
+
+    /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
+    public class Asset : Component, IAsset
+    {
+        public Asset() { Moniker = "Welririx.AssetManagement.Asset"; }
+
+        public override string KeyName { get { return "AssetKey"; } }
+        public int AssetKey { get { return Key; } set { Key = value; } }
+        public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+
+        public Result AddAsset()
+        {
+            lock (Database.Lock)
+            {
+                Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
+                    new Dictionary<string, object> { { "m", Moniker }, { "id", ID } });
+                AssetKey = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
+                return Add();
+            }
+        }
+
+        /// <summary>A plain Asset loads as the asset type its key was added under.</summary>
+        public override Result LoadByKey()
+        {
+            if (Moniker == "Welririx.AssetManagement.Asset")
+            {
+                DataTable t = Database.Query("SELECT Moniker FROM ASSETMANAGEMENT.Asset WHERE AssetKey = @k", new Dictionary<string, object> { { "k", AssetKey } });
+                if (t.Rows.Count == 0) return Result.NoDataFound;
+                Moniker = Convert.ToString(t.Rows[0][0]);
+            }
+            return base.LoadByKey();
+        }
+    }
+
+    /// <summary>Creates an asset: the create view, Next to the add view, the module's FinishRule stores it.</summary>
+    public abstract class AssetManagementApplet : VisualApplet
+    {
+        protected abstract string m_ASSET { get; }
+        public virtual string CreatePageURL { get { return null; } }
+        public virtual string AddPageURL { get { return null; } }
+
+        public override Result InitView() { return SetViewPage(CreatePageURL); }
+
+        protected override Result InitialLoad() { return InitialLoad(APPLET); }
+
+        protected virtual Result InitialLoad(string id)
+        {
+            BindToControls();
+            return Result.Success;
+        }
+
+        public virtual Result OnNextFromCreateAsset()
+        {
+            return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
+        }
+
+        public Result ValidateChildApplets() { return Result.Success; }
+
+        /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
+        public Result UpdateAssocAssets(int assetKey)
+        {
+            Result r = Result.Success;
+            foreach (AssetControl c in AllControls().OfType<AssetControl>().Where(c => c.Text.Trim().Length > 0))
+            {
+                IComponent link = NewComponent("Welririx.AssetManagement.AssociatedAsset");
+                link["AssetKey"] = assetKey;
+                link["Association"] = c.ID;
+                link["AssociatedID"] = c.Text.Trim();
+                r += link.Add();
+            }
+            return r;
+        }
+    }
+
+    /// <summary>Searches assets of AssetMoniker by the view's fields into the grid gdSearch; a row opens its info viewer.</summary>
+    public abstract class AssetLookupBaseApplet : VisualApplet
+    {
+        private string m_Criteria;
+
+        protected abstract string AssetMoniker { get; }
+
+        protected Result SetDefaultValues(string id)
+        {
+            m_Criteria = id;
+            CompList.Add(NewComponent(AssetMoniker), id);
+            return Result.Success;
+        }
+
+        public virtual Result PerformSearch()
+        {
+            Component criteria = (Component)CompList.GetByID(m_Criteria);
+            ComponentCollection found = (ComponentCollection)NewComponent(AssetMoniker + "Collection");
+            foreach (var v in criteria.Values) found[v.Key] = v.Value;
+            found.Search(true);
+            Grid grid = FindControl("gdSearch") as Grid;
+            if (grid == null) return Result.Error("The view has no search grid");
+            grid.State.ClearData();
+            foreach (Component item in found)
+            {
+                string row = grid.AddRow(item.Key);
+                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+            }
+            if (found.Count == 0) OpenMessageBox("No matching assets.");
+            return Result.Success;
+        }
+
+        /// <summary>Opens the info viewer that ASSETMANAGEMENT.AssetType names for this moniker.</summary>
+        public Result OpenAsset(params object[] keys)
+        {
+            DataTable t = Database.Query("SELECT InfoViewerApplet FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m",
+                new Dictionary<string, object> { { "m", AssetMoniker } });
+            if (t.Rows.Count == 0) return Result.Error("No info viewer for " + AssetMoniker);
+            return CallChildApplet(Convert.ToString(t.Rows[0][0]), null, Converter.CastToInt(keys[0]));
+        }
+    }
+
+    /// <summary>Shows one asset with its tabs; update saves it, next and previous browse its asset type.</summary>
+    public abstract class AssetInfoViewerApplet : VisualApplet
+    {
+        protected int m_AssetKey;
+        private string m_Asset;
+
+        protected abstract string m_APP_CREATESERVINSP { get; }
+        protected abstract string m_APP_CREATEASSET { get; }
+        protected abstract string m_PAGE_INFOVIEWER { get; }
+
+        public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
+
+        protected void InitInfoViewer(object objKey, string asset)
+        {
+            m_AssetKey = Converter.CastToInt(objKey);
+            m_Asset = asset;
+        }
+
+        protected Component Asset { get { return CompList.GetByID(m_Asset) as Component; } }
+
+        protected virtual Result InitialLoad(int assetKey, string id)
+        {
+            m_AssetKey = assetKey;
+            return InitialLoad(id);
+        }
+
+        protected virtual Result InitialLoad(string id)
+        {
+            BindToControls();
+            return Result.Success;
+        }
+
+        public Result FillTab(string sourceId, string tabId, string path)
+        {
+            TabPage tab = FindControl(tabId) as TabPage;
+            if (tab == null) return Result.Error("No tab " + tabId);
+            TabPane pane = tab.Parent as TabPane;
+            if (pane != null) pane.CurrentTab = tab.ID;
+            return tab.LoadContent(path);
+        }
+
+        /// <summary>True where another asset of the same type already has this one's unit id.</summary>
+        protected bool IsDuplicateID(IComponent asset)
+        {
+            Component other = (Component)NewComponent(asset.Moniker);
+            other["ID"] = asset["ID"];
+            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+        }
+
+        public virtual Result DefaultUpdateRule()
+        {
+            Result r = Asset.Update();
+            if (r.IsSuccess)
+            {
+                string msg = "Updated";
+                LoadLocalString(ref msg, "SuccessUpdated");
+                OpenMessageBox(msg);
+            }
+            return r;
+        }
+
+        public virtual Result InfoNextButtonClicked(object val, bool windowClosed) { return Browse(">", "ASC"); }
+        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed) { return Browse("<", "DESC"); }
+
+        private Result Browse(string op, string order)
+        {
+            Component a = Asset;
+            DataTable t = Database.Query(string.Format("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE Moniker = @m AND AssetKey {0} @k ORDER BY AssetKey {1} LIMIT 1", op, order),
+                new Dictionary<string, object> { { "m", a.Moniker }, { "k", a.Key } });
+            if (t.Rows.Count == 0) { OpenMessageBox("No more assets."); return Result.Success; }
+            a.Values.Clear();
+            a.Key = m_AssetKey = Converter.CastToInt(t.Rows[0][0]);
+            return a.LoadByKey();
+        }
+
+        /// <summary>Fills the grid gdSafetyMessage with the safety messages stored for this asset.</summary>
+        public Result LoadSafetyMessageCollection()
+        {
+            Grid grid = FindControl("gdSafetyMessage") as Grid;
+            if (grid == null) return Result.Success;
+            ComponentCollection messages = (ComponentCollection)NewComponent("Welririx.AssetManagement.SafetyMessageCollection");
+            messages["AssetKey"] = m_AssetKey;
+            messages.Load();
+            grid.State.ClearData();
+            foreach (Component m in messages)
+            {
+                string row = grid.AddRow(m.Key);
+                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, m[c.Field ?? c.ID]);
+            }
+            return Result.Success;
+        }
+    }
+
+    /// <summary>Tells the result of a job (a message and the asset's unit id) and opens the named info viewer.</summary>
+    public class AssetManagementStatusApplet : VisualApplet
+    {
+        private string m_Applet;
+        private object m_AppletKey;
+
+        public Result InitView(bool isNew, int assetKey, string message, string unitId, string applet, object appletKey)
+        {
+            m_Applet = applet;
+            m_AppletKey = appletKey;
+            IComponent status = NewComponent("Welririx.AssetManagement.AssetManagementStatus");
+            status["Message"] = message;
+            status["UnitID"] = unitId;
+            status["AssetKey"] = assetKey;
+            CompList.Add(status, "Status");
+            return SetViewPage("~/AssetManagementApplet/AssetManagementStatus.aspx");
+        }
+
+        public Result OpenInfoViewer() { return CallChildApplet(m_Applet, null, m_AppletKey); }
+    }
+}
+
+namespace Welririx.Property
+{
+    /// <summary>The address of an asset, as one line.</summary>
+    public class AddressControl : EditBox { }
+}

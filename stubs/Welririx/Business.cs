@@ -1,0 +1,227 @@
+// Stand-in for the Welririx platform's business components (Welririx.Core.Business): a component is a
+// bag of named values of one moniker, kept in SQLite, one table per moniker, one column per value.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Welririx.Core.Data;
+
+namespace Welririx.Core.Business
+{
+    public interface IComponent
+    {
+        string Moniker { get; set; }
+        object this[string name] { get; set; }
+        bool AutoLoad { get; set; }
+        bool ProcessCollectionsRecursively { get; set; }
+        Result Load();
+        Result LoadByKey();
+        Result LoadByID();
+        Result Add();
+        Result Update();
+        Result Delete();
+    }
+
+    /// <summary>A component of one moniker: its values persist in the table of that moniker.</summary>
+    public class Component : IComponent
+    {
+        private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+        public string Moniker { get; set; }
+        public bool AutoLoad { get; set; }
+        public bool ProcessCollectionsRecursively { get; set; }
+
+        /// <summary>The value that keys this component's row.</summary>
+        public virtual string KeyName { get { return "Key"; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+
+        public IDictionary<string, object> Values { get { return m_Values; } }
+
+        public object this[string name]
+        {
+            get { object v; return m_Values.TryGetValue(name, out v) ? v : null; }
+            set { m_Values[name] = value; }
+        }
+
+        public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
+        public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+
+        /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
+        protected T Child<T>(string moniker, string name) where T : class, IComponent
+        {
+            Component child = (Component)ComponentFactory.Create(moniker);
+            child.Key = GetInt(name);
+            child.LoadByKey();
+            return child as T;
+        }
+
+        internal string Schema { get { return Database.SchemaOf(Moniker); } }
+        internal string Table { get { return Moniker.Substring(Moniker.LastIndexOf('.') + 1); } }
+
+        internal bool TableExists()
+        {
+            return Database.Query(string.Format("SELECT name FROM {0}.sqlite_master WHERE type='table' AND name=@t", Schema),
+                new Dictionary<string, object> { { "t", Table } }).Rows.Count > 0;
+        }
+
+        /// <summary>Fills this component from the first row where each named value equals its current value.</summary>
+        protected Result LoadBy(params string[] names)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            List<string> where = new List<string>();
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            for (int i = 0; i < names.Length; i++)
+            {
+                if (!columns.Contains(names[i])) return Result.NoDataFound;
+                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                parms["p" + i] = this[names[i]];
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
+        }
+
+        internal void Fill(DataRow row)
+        {
+            foreach (DataColumn c in row.Table.Columns)
+                this[c.ColumnName] = row[c] is DBNull ? null : row[c];
+        }
+
+        public virtual Result Load() { return LoadByKey(); }
+        public virtual Result LoadByKey() { return LoadBy(KeyName); }
+        public virtual Result LoadByID() { return LoadBy("ID"); }
+
+        private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
+
+        /// <summary>Stores this component as a new row and takes the key the database gives it.</summary>
+        public virtual Result Add()
+        {
+            List<string> names = ValueNames();
+            if (Key > 0) names.Add(KeyName);
+            Database.EnsureTable(Schema, Table, KeyName, names);
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            for (int i = 0; i < names.Count; i++) parms["p" + i] = this[names[i]];
+            lock (Database.Lock)
+            {
+                Database.Execute(names.Count == 0
+                    ? string.Format("INSERT INTO {0}.[{1}] DEFAULT VALUES", Schema, Table)
+                    : string.Format("INSERT INTO {0}.[{1}] ({2}) VALUES ({3})", Schema, Table,
+                        string.Join(", ", names.Select(n => "[" + n + "]")), string.Join(", ", names.Select((n, i) => "@p" + i))), parms);
+                Key = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
+            }
+            return Result.Success;
+        }
+
+        public virtual Result Update()
+        {
+            List<string> names = ValueNames();
+            Database.EnsureTable(Schema, Table, KeyName, names);
+            Dictionary<string, object> parms = new Dictionary<string, object> { { "key", Key } };
+            for (int i = 0; i < names.Count; i++) parms["p" + i] = this[names[i]];
+            if (names.Count == 0) return Result.Success;
+            int rows = Database.Execute(string.Format("UPDATE {0}.[{1}] SET {2} WHERE [{3}] = @key", Schema, Table,
+                string.Join(", ", names.Select((n, i) => "[" + n + "] = @p" + i)), KeyName), parms);
+            return rows == 0 ? Result.NoDataFound : Result.Success;
+        }
+
+        public virtual Result Delete()
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            int rows = Database.Execute(string.Format("DELETE FROM {0}.[{1}] WHERE [{2}] = @key", Schema, Table, KeyName),
+                new Dictionary<string, object> { { "key", Key } });
+            return rows == 0 ? Result.NoDataFound : Result.Success;
+        }
+    }
+
+    /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
+    public class ComponentCollection : Component, IEnumerable
+    {
+        private readonly List<IComponent> m_Items = new List<IComponent>();
+
+        public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
+        public int Count { get { return m_Items.Count; } }
+        public IComponent this[int index] { get { return m_Items[index]; } }
+        public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public void Add(IComponent item) { m_Items.Add(item); }
+        public void Clear() { m_Items.Clear(); }
+
+        public Result CopyFrom(IEnumerable other)
+        {
+            foreach (IComponent c in other) m_Items.Add(c);
+            return Result.Success;
+        }
+
+        public override Result Load() { return Search(false); }
+
+        /// <summary>Loads the items whose values match the filter: equal, or with <paramref name="like"/> text containing it.</summary>
+        public Result Search(bool like)
+        {
+            m_Items.Clear();
+            Component probe = (Component)ComponentFactory.Create(ItemMoniker);
+            probe.Moniker = ItemMoniker;
+            if (!probe.TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(probe.Schema, probe.Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> f in Values)
+            {
+                if (f.Value == null || (f.Value is string && ((string)f.Value).Trim().Length == 0)) continue;
+                if (!columns.Contains(f.Key)) return Result.NoDataFound;
+                string p = "p" + parms.Count;
+                if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
+                else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
+            foreach (DataRow row in t.Rows)
+            {
+                Component item = (Component)ComponentFactory.Create(ItemMoniker);
+                item.Fill(row);
+                m_Items.Add(item);
+            }
+            return m_Items.Count == 0 ? Result.NoDataFound : Result.Success;
+        }
+    }
+
+    /// <summary>The components an applet works on, each under a name that views bind to.</summary>
+    public class ComponentList
+    {
+        private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
+
+        public void Add(IComponent component, string id) { m_Items[id] = component; }
+        public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
+        public IComponent GetById(string id) { return GetByID(id); }
+        public void Remove(string id) { m_Items.Remove(id); }
+    }
+
+    /// <summary>Creates the class a moniker names, else a generic component (or collection) of that moniker.</summary>
+    public static class ComponentFactory
+    {
+        // Monikers whose class can't carry the moniker's name (Welririx.AssetManagement.AssetType is an enum's name).
+        private static readonly Dictionary<string, string> s_Classes = new Dictionary<string, string>
+        {
+            { "Welririx.AssetManagement.AssetType", "Welririx.AssetManagement.AssetTypeComponent" },
+        };
+
+        public static IComponent Create(string moniker)
+        {
+            Type type = null;
+            string name;
+            if (!s_Classes.TryGetValue(moniker, out name)) name = moniker;
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                type = a.GetType(name, false);
+                if (type != null && typeof(IComponent).IsAssignableFrom(type) && !type.IsAbstract) break;
+                type = null;
+            }
+            IComponent c = type != null ? (IComponent)Activator.CreateInstance(type)
+                : moniker.EndsWith("Collection") ? new ComponentCollection() : new Component();
+            c.Moniker = moniker;
+            return c;
+        }
+    }
+}

@@ -1,0 +1,414 @@
+// Stand-in for the Welririx platform's web controls (Welririx.UI.Web.Controls): plain System.Web controls
+// that render ordinary HTML inputs, tables and buttons, bound to the applet's components by Bind.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using Welririx.Core;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Events;
+
+namespace Welririx.UI.Web.Controls
+{
+    /// <summary>A control whose text is the value at Bind ("Component.Property") of the applet's components.</summary>
+    public interface IBoundControl
+    {
+        string Bind { get; set; }
+        string BoundText { get; set; }
+        bool IsInput { get; }
+    }
+
+    /// <summary>A view: finds its applet by the AppletId of the query string, runs its rules, shows its messages.</summary>
+    public class Page : System.Web.UI.Page
+    {
+        private readonly List<ICommand> m_Commands = new List<ICommand>();
+        private readonly LiteralControl m_Messages = new LiteralControl { EnableViewState = false };
+
+        public VisualApplet Applet { get; private set; }
+        public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
+
+        public void AddCommand(ICommand command) { m_Commands.Add(command); }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (Form != null) Form.Controls.AddAt(0, m_Messages);
+            Applet = AppletManager.Get(Request.QueryString["AppletId"]);
+            if (Applet == null) return;
+            Applet.Page = this;
+            LoadView();
+            foreach (TabPage tab in Applet.AllControls().OfType<TabPage>().ToList())
+            {
+                string path;
+                if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
+            }
+        }
+
+        /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
+        protected virtual void LoadView() { }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+        }
+
+        /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
+        public void RunRule(string rule, params object[] args)
+        {
+            if (Applet == null || string.IsNullOrEmpty(rule)) return;
+            Applet.VContext.SourceID = args != null && args.Length > 0 ? Convert.ToString(args[0]) : null;
+            Applet.UnbindFromControls();
+            Report(Applet.Invoke(rule, args));
+        }
+
+        private void Report(Result r)
+        {
+            if (r != null && !r.IsSuccess)
+                foreach (string m in r.Messages) Applet.OpenMessageBox(m);
+        }
+
+        protected override void OnPreRender(EventArgs e)
+        {
+            if (Applet != null)
+            {
+                string url = AppletManager.PendingUrl(this);
+                if (url != null)
+                {
+                    Response.Redirect(url, false);
+                    Context.ApplicationInstance.CompleteRequest();
+                    Visible = false;
+                    return;
+                }
+                Applet.BindToControls();
+                foreach (ICommand c in m_Commands) c.Execute(this);
+                if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
+            }
+            ShowMessages();
+            base.OnPreRender(e);
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            if (Visible) base.Render(writer);
+        }
+
+        private void ShowMessages()
+        {
+            if (Form == null || Session == null) return;
+            var messages = AppletManager.Messages;
+            StringBuilder sb = new StringBuilder("<div id=\"wxMessages\">");
+            foreach (var m in messages)
+                sb.AppendFormat(m.Key == null ? "<p class=\"message\">{1}</p>" : "<p class=\"validation\" data-control=\"{0}\">{0}: {1}</p>",
+                    HttpUtility.HtmlEncode(m.Key), HttpUtility.HtmlEncode(m.Value));
+            sb.Append("</div>");
+            messages.Clear();
+            m_Messages.Text = sb.ToString();
+        }
+    }
+
+    public class InfoViewerPage : Page { }
+
+    /// <summary>The platform's applet host page: shows an applet whose view is an .ascx.</summary>
+    public class AppletHostPage : Page
+    {
+        protected PlaceHolder phView;
+
+        public override string ViewPath { get { return Applet == null ? null : Applet.ViewPath; } }
+
+        /// <summary>AppletHost.aspx?Applet=class starts that applet and goes to its view.</summary>
+        protected override void OnInit(EventArgs e)
+        {
+            string name = Request.QueryString["Applet"];
+            if (name != null)
+            {
+                VisualApplet applet = AppletManager.Create(name);
+                AppletManager.Start(applet, new object[0]);
+                Response.Redirect(AppletManager.UrlOf(applet), false);
+                Context.ApplicationInstance.CompleteRequest();
+                Visible = false;
+                return;
+            }
+            base.OnInit(e);
+        }
+
+        protected override void LoadView()
+        {
+            if (Applet.ViewPath == null) return;
+            Control view = LoadControl(Applet.ViewPath);
+            view.ID = "view";
+            phView.Controls.Add(view);
+        }
+    }
+
+    public class EditBox : TextBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool Required { get; set; }
+        public string BoundText { get { return Text; } set { Text = value; } }
+        public bool IsInput { get { return Enabled && !ReadOnly; } }
+    }
+
+    public class DropDownBox : DropDownList, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        public string BoundText
+        {
+            get { return SelectedValue; }
+            set
+            {
+                ListItem item = Items.FindByValue(value ?? "");
+                if (item == null && !string.IsNullOrEmpty(value)) Items.Add(item = new ListItem(value));
+                if (item != null) { ClearSelection(); item.Selected = true; }
+            }
+        }
+    }
+
+    public class Label : System.Web.UI.WebControls.Label, IBoundControl
+    {
+        public string Bind { get; set; }
+        public string BoundText { get { return Text; } set { Text = HttpUtility.HtmlEncode(value); } }
+        public bool IsInput { get { return false; } }
+    }
+
+    /// <summary>A boxed group of controls (a fieldset).</summary>
+    public class GroupBox : Panel { }
+
+    /// <summary>A bar of the view's buttons.</summary>
+    public class NavigationBar : Panel { }
+
+    /// <summary>A button that runs the applet rule it names.</summary>
+    public class Button : System.Web.UI.WebControls.Button
+    {
+        public string Rule { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Page p = Page as Page;
+            if (p != null) p.RunRule(Rule, ID);
+        }
+    }
+
+    public class GridColumn : Control
+    {
+        public string HeaderText { get; set; }
+        /// <summary>The component value this column shows, where a search fills the grid.</summary>
+        public string Field { get; set; }
+    }
+
+    /// <summary>A grid's rows: a key and cell texts by column id.</summary>
+    [Serializable]
+    public class GridState
+    {
+        private readonly List<object> m_Keys = new List<object>();
+        private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
+
+        public int RowCount { get { return m_Rows.Count; } }
+        public object KeyAt(int row) { return m_Keys[row]; }
+        public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
+
+        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+
+        public string AddRow(object key)
+        {
+            m_Keys.Add(key);
+            m_Rows.Add(new Dictionary<string, object>());
+            return (m_Rows.Count - 1).ToString();
+        }
+
+        public Result SetCellData(string rowId, string column, object value)
+        {
+            int row;
+            if (!int.TryParse(rowId, out row) || row < 0 || row >= m_Rows.Count) return Result.Error("No grid row " + rowId);
+            m_Rows[row][column] = value;
+            return Result.Success;
+        }
+    }
+
+    /// <summary>A table of rows; a row's button runs SelectRule with the row's key.</summary>
+    [ParseChildren(false), PersistChildren(true)]
+    public class Grid : WebControl, IPostBackDataHandler
+    {
+        private string m_Selected;
+
+        public Grid() : base(HtmlTextWriterTag.Table) { }
+
+        public string SelectRule { get; set; }
+        public GridState State
+        {
+            get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
+        }
+        public IEnumerable<GridColumn> Columns { get { return Controls.OfType<GridColumn>(); } }
+
+        public string AddRow(object key) { return State.AddRow(key); }
+        public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
+
+        protected override void AddParsedSubObject(object obj)
+        {
+            if (obj is GridColumn) Controls.Add((GridColumn)obj);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            Page.RegisterRequiresPostBack(this);
+        }
+
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            m_Selected = postCollection[postDataKey];
+            return m_Selected != null;
+        }
+
+        public void RaisePostDataChangedEvent()
+        {
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, m_Selected);
+        }
+
+        protected override void RenderContents(HtmlTextWriter w)
+        {
+            List<GridColumn> cols = Columns.ToList();
+            w.Write("<tr>");
+            foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
+            if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
+            w.Write("</tr>");
+            GridState s = State;
+            for (int i = 0; i < s.RowCount; i++)
+            {
+                w.Write("<tr>");
+                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
+                if (!string.IsNullOrEmpty(SelectRule))
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
+                w.Write("</tr>");
+            }
+        }
+    }
+
+    /// <summary>Tabs: a button a tab; the clicked tab becomes current and its Method rule runs with its id.</summary>
+    [ParseChildren(false), PersistChildren(true)]
+    public class TabPane : WebControl, IPostBackDataHandler
+    {
+        private string m_Clicked;
+
+        public TabPane() : base(HtmlTextWriterTag.Div) { }
+
+        public IEnumerable<TabPage> Tabs { get { return Controls.OfType<TabPage>(); } }
+
+        public string CurrentTab
+        {
+            get
+            {
+                Page p = Page as Page; string id;
+                if (p != null && p.Applet != null && p.Applet.TabState.TryGetValue(UniqueID, out id)) return id;
+                TabPage first = Tabs.FirstOrDefault();
+                return first == null ? null : first.ID;
+            }
+            set { Page p = Page as Page; if (p != null && p.Applet != null) p.Applet.TabState[UniqueID] = value; }
+        }
+
+        protected override void AddParsedSubObject(object obj)
+        {
+            if (obj is TabPage) Controls.Add((TabPage)obj);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            Page.RegisterRequiresPostBack(this);
+        }
+
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            m_Clicked = postCollection[postDataKey];
+            return m_Clicked != null;
+        }
+
+        public void RaisePostDataChangedEvent()
+        {
+            TabPage tab = Tabs.FirstOrDefault(t => t.ID == m_Clicked);
+            if (tab == null) return;
+            CurrentTab = tab.ID;
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(tab.Method)) p.RunRule(tab.Method, tab.ID);
+        }
+
+        protected override void RenderContents(HtmlTextWriter w)
+        {
+            string current = CurrentTab;
+            w.Write("<div class=\"tabs\">");
+            foreach (TabPage t in Tabs)
+                w.Write(string.Format("<button type=\"submit\" name=\"{0}\" value=\"{1}\"{2}>{3}</button>", UniqueID, t.ID,
+                    t.ID == current ? " class=\"current\"" : "", HttpUtility.HtmlEncode(t.Title ?? t.ID)));
+            w.Write("</div>");
+            foreach (TabPage t in Tabs)
+            {
+                if (t.ID != current) t.Style["display"] = "none";
+                t.RenderControl(w);
+            }
+        }
+    }
+
+    /// <summary>A tab; its content is its markup or an .ascx that LoadContent loads (kept for later requests).</summary>
+    public class TabPage : Panel, INamingContainer
+    {
+        public string Title { get; set; }
+        public string Method { get; set; }
+        public int AppletId { get; set; }
+
+        public Result LoadContent(string path)
+        {
+            Page p = Page as Page;
+            if (p == null || p.Applet == null) return Result.Error("The tab " + ID + " is not on an applet's view");
+            string loaded;
+            if (p.Applet.TabContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
+            Controls.Clear();
+            Control content = p.LoadControl(path);
+            content.ID = "content";
+            Controls.Add(content);
+            p.Applet.TabContent[UniqueID] = path;
+            return Result.Success;
+        }
+    }
+
+    // Types that the module's views declare as fields; their markup may leave them out.
+    public class SearchRange : Panel { }
+    public class UserControlContainer : PlaceHolder { }
+    public class SearchGridLayout : Panel { }
+    public class GridMapCoordinatorControl : Panel { }
+    public class UCCBindOverride : PlaceHolder { }
+
+    /// <summary>The unit id of an associated asset.</summary>
+    public class AssetControl : EditBox { }
+}
+
+namespace Welririx.UI.Web.Events
+{
+    using Welririx.UI.Web.Controls;
+
+    public interface ICommand
+    {
+        void Execute(Page page);
+    }
+
+    /// <summary>Makes a tab of a tab pane current.</summary>
+    public class CmdSetCurrentTab : ICommand
+    {
+        private readonly string m_Pane, m_Tab;
+
+        public CmdSetCurrentTab(string pane, string tab) { m_Pane = pane; m_Tab = tab; }
+
+        public void Execute(Page page)
+        {
+            foreach (TabPane p in page.Applet.AllControls().OfType<TabPane>())
+                if (p.ClientID == m_Pane || m_Pane.EndsWith("_" + p.ID) || p.ID == m_Pane) p.CurrentTab = m_Tab;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+// Stand-in for the Welririx platform (Welririx.Core): results, conversions and the local user.
+using System;
+using System.Collections.Generic;
+
+namespace Welririx.Core
+{
+    public enum ResultSeverity { Success, Information, Warning, Error }
+
+    /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
+    public class Result
+    {
+        private readonly List<string> m_Messages = new List<string>();
+
+        public ResultSeverity Severity { get; private set; }
+        public bool IsNoDataFound { get; private set; }
+        public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public IList<string> Messages { get { return m_Messages; } }
+
+        public Result() { Severity = ResultSeverity.Success; }
+
+        public Result(ResultSeverity severity, string message)
+        {
+            Severity = severity;
+            if (message != null) m_Messages.Add(message);
+        }
+
+        public static Result Success { get { return new Result(); } }
+
+        public static Result NoDataFound { get { return new Result { IsNoDataFound = true }; } }
+
+        public static Result Error(string message) { return new Result(ResultSeverity.Error, message); }
+
+        public static Result operator +(Result a, Result b)
+        {
+            if (a == null) return b;
+            if (b == null) return a;
+            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
+            r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
+            r.m_Messages.AddRange(a.m_Messages);
+            r.m_Messages.AddRange(b.m_Messages);
+            return r;
+        }
+
+        public override string ToString() { return Severity + (m_Messages.Count > 0 ? ": " + string.Join("; ", m_Messages) : ""); }
+    }
+
+    public static class Converter
+    {
+        public static int CastToInt(object value)
+        {
+            if (value == null || value is DBNull) return 0;
+            int i;
+            if (value is string) return int.TryParse(((string)value).Trim(), out i) ? i : 0;
+            return Convert.ToInt32(value);
+        }
+    }
+
+    /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
+    public class User
+    {
+        public string Name { get { return Environment.UserName; } }
+    }
+}
