@@ -151,6 +151,15 @@ namespace Welririx.UI.Web.Controls
         public bool Required { get; set; }
         public string BoundText { get { return Text; } set { Text = value; } }
         public bool IsInput { get { return Enabled && !ReadOnly; } }
+
+        /// <summary>A multi-line box renders unindented: indent tabs inside a textarea would become its text.</summary>
+        protected override void Render(HtmlTextWriter writer)
+        {
+            int indent = writer.Indent;
+            if (TextMode == TextBoxMode.MultiLine) writer.Indent = 0;
+            base.Render(writer);
+            writer.Indent = indent;
+        }
     }
 
     public class DropDownBox : DropDownList, IBoundControl
