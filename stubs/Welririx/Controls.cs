@@ -240,12 +240,39 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>A table of rows; a row's button runs SelectRule with the row's key.</summary>
+    /// <summary>A control of submit buttons named by its UniqueID, of child controls of type T; Pressed gets the pressed button's value.</summary>
     [ParseChildren(false), PersistChildren(true)]
-    public class Grid : WebControl, IPostBackDataHandler
+    public abstract class ButtonsControl<T> : WebControl, IPostBackDataHandler where T : Control
     {
-        private string m_Selected;
+        private string m_Pressed;
 
+        protected ButtonsControl(HtmlTextWriterTag tag) : base(tag) { }
+
+        protected abstract void Pressed(string value);
+
+        protected override void AddParsedSubObject(object obj)
+        {
+            if (obj is T) Controls.Add((T)obj);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            Page.RegisterRequiresPostBack(this);
+        }
+
+        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            m_Pressed = postCollection[postDataKey];
+            return m_Pressed != null;
+        }
+
+        public void RaisePostDataChangedEvent() { Pressed(m_Pressed); }
+    }
+
+    /// <summary>A table of rows; a row's button runs SelectRule with the row's key.</summary>
+    public class Grid : ButtonsControl<GridColumn>
+    {
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
@@ -258,27 +285,10 @@ namespace Welririx.UI.Web.Controls
         public string AddRow(object key) { return State.AddRow(key); }
         public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
 
-        protected override void AddParsedSubObject(object obj)
-        {
-            if (obj is GridColumn) Controls.Add((GridColumn)obj);
-        }
-
-        protected override void OnInit(EventArgs e)
-        {
-            base.OnInit(e);
-            Page.RegisterRequiresPostBack(this);
-        }
-
-        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
-        {
-            m_Selected = postCollection[postDataKey];
-            return m_Selected != null;
-        }
-
-        public void RaisePostDataChangedEvent()
+        protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, m_Selected);
+            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
@@ -302,11 +312,8 @@ namespace Welririx.UI.Web.Controls
     }
 
     /// <summary>Tabs: a button a tab; the clicked tab becomes current and its Method rule runs with its id.</summary>
-    [ParseChildren(false), PersistChildren(true)]
-    public class TabPane : WebControl, IPostBackDataHandler
+    public class TabPane : ButtonsControl<TabPage>
     {
-        private string m_Clicked;
-
         public TabPane() : base(HtmlTextWriterTag.Div) { }
 
         public IEnumerable<TabPage> Tabs { get { return Controls.OfType<TabPage>(); } }
@@ -323,26 +330,9 @@ namespace Welririx.UI.Web.Controls
             set { Page p = Page as Page; if (p != null && p.Applet != null) p.Applet.TabState[UniqueID] = value; }
         }
 
-        protected override void AddParsedSubObject(object obj)
+        protected override void Pressed(string tabId)
         {
-            if (obj is TabPage) Controls.Add((TabPage)obj);
-        }
-
-        protected override void OnInit(EventArgs e)
-        {
-            base.OnInit(e);
-            Page.RegisterRequiresPostBack(this);
-        }
-
-        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
-        {
-            m_Clicked = postCollection[postDataKey];
-            return m_Clicked != null;
-        }
-
-        public void RaisePostDataChangedEvent()
-        {
-            TabPage tab = Tabs.FirstOrDefault(t => t.ID == m_Clicked);
+            TabPage tab = Tabs.FirstOrDefault(t => t.ID == tabId);
             if (tab == null) return;
             CurrentTab = tab.ID;
             Page p = Page as Page;

@@ -1,5 +1,5 @@
 // Stand-in for the Welririx platform's home page: lists every applet class of the Water module (by
-// reflection), grouped by the asset type whose name or prefix the class names; each link starts it.
+// reflection), grouped by the asset type whose view folder or prefix the class names; each link starts it.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,8 +18,8 @@ namespace Welririx.UI.Web
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            var types = Database.Query("SELECT Description, Moniker, Prefix FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
-                .Select(r => new { Name = Convert.ToString(r["Description"]), Asset = Convert.ToString(r["Moniker"]).Split('.').Last(), Prefix = Convert.ToString(r["Prefix"]) })
+            var types = Database.Query("SELECT Description, Folder, Prefix FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
+                .Select(r => new { Name = Convert.ToString(r["Description"]), Folder = Convert.ToString(r["Folder"]), Prefix = Convert.ToString(r["Prefix"]) })
                 .ToList();
             var applets = AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name == "Welririx.AssetManagement.Water")
                 .SelectMany(a => a.GetTypes())
@@ -28,7 +28,7 @@ namespace Welririx.UI.Web
             var groups = new SortedDictionary<string, List<Type>>();
             foreach (Type t in applets)
             {
-                var match = types.Where(x => t.Name.Contains(x.Asset)).OrderByDescending(x => x.Asset.Length).FirstOrDefault()
+                var match = types.Where(x => t.Name.Contains(x.Folder)).OrderByDescending(x => x.Folder.Length).FirstOrDefault()
                     ?? types.Where(x => x.Prefix.Length > 0 && t.Name.StartsWith(x.Prefix)).OrderByDescending(x => x.Prefix.Length).FirstOrDefault();
                 string group = match == null ? "Other" : match.Name;
                 if (!groups.ContainsKey(group)) groups[group] = new List<Type>();

@@ -110,5 +110,21 @@ namespace Water.Tests
             again.Press("TPViewer", value: "tabComments");
             Assert.Equal("checked in spring", again.Value("EBComments"));
         }
+
+        [Fact]
+        public void NextAndPreviousBrowseTheNodes()
+        {
+            string first = NewUnitId(), second = NewUnitId();
+            Browser b = CreateNode(first, "first");
+            CreateNode(second, "second");
+            b.Press("btnOpen");
+            b.Press("button2");
+            Assert.NotEqual(first, b.Value("EBUnitID"));
+            b.Press("button1");
+            Assert.Equal(first, b.Value("EBUnitID"));
+            b.Press("button1");
+            b.Press("button2");
+            Assert.Equal(first, b.Value("EBUnitID"));
+        }
     }
 }
