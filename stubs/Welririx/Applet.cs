@@ -33,6 +33,8 @@ namespace Welririx.UI.Web
         internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
         internal VisualApplet Parent;
+        /// <summary>The applets shown inside this one's view.</summary>
+        internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
         internal string ViewTitle;
 

@@ -90,7 +90,14 @@ namespace Welririx.AssetManagement
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
         }
 
-        public Result ValidateChildApplets() { return Result.Success; }
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
+        }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
         public Result UpdateAssocAssets(int assetKey)
