@@ -13,9 +13,15 @@ using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.UI.Web.Controls;
 
+namespace Welririx.UI.Web.Events
+{
+    /// <summary>What a child applet calls back with when it closes.</summary>
+    public delegate Result EventDelegate(params object[] args);
+}
+
 namespace Welririx.UI.Web
 {
-    public delegate Result EventDelegate(params object[] args);
+    using Welririx.UI.Web.Events;
 
     /// <summary>Where an applet runs: its id, the control that raised the current rule, the user.</summary>
     public class Context

@@ -122,10 +122,10 @@ namespace Welririx.AssetManagement
 
         protected abstract string AssetMoniker { get; }
 
-        protected Result SetDefaultValues(string id)
+        protected Result SetDefaultValues(object id)
         {
-            m_Criteria = id;
-            CompList.Add(NewComponent(AssetMoniker), id);
+            m_Criteria = Convert.ToString(id);
+            CompList.Add(NewComponent(AssetMoniker), m_Criteria);
             return Result.Success;
         }
 

@@ -10,7 +10,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Welririx.Core;
 using Welririx.UI.Web;
-using Welririx.UI.Web.Events;
 
 namespace Welririx.UI.Web.Controls
 {
@@ -386,11 +385,6 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>The unit id of an associated asset.</summary>
     public class AssetControl : EditBox { }
-}
-
-namespace Welririx.UI.Web.Events
-{
-    using Welririx.UI.Web.Controls;
 
     public interface ICommand
     {
