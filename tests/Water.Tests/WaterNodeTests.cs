@@ -74,20 +74,26 @@ namespace Water.Tests
             Assert.Contains("EBUnitID: A value is required.", b.Text);
         }
 
+        /// <summary>Looks the node up by its unit id; the list tab shows it with <paramref name="description"/>; its row opens it.</summary>
+        private Browser FindAndOpen(string id, string description)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterNode");
+            b.Press("btnSearch", new Dictionary<string, string> { { "EBNodeID", id } });
+            Assert.Contains("value=\"List\" class=\"current\"", b.Html);
+            Assert.Contains(description, b.Text);
+            string key = System.Text.RegularExpressions.Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
+            b.Press("gdSearch", value: key);
+            Assert.EndsWith("/Water/WaterNode/WaterNodeInfoViewer.aspx", b.Url.AbsolutePath);
+            return b;
+        }
+
         [Fact]
         public void LookupFindsTheNodeAndOpensIt()
         {
             string id = NewUnitId();
             CreateNode(id, "lookup me");
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterNode");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBNodeID", id } });
-            Assert.Contains("value=\"List\" class=\"current\"", b.Html);
-            Assert.Contains("lookup me", b.Text);
-            string key = System.Text.RegularExpressions.Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
-            b.Press("gdSearch", value: key);
-            Assert.EndsWith("/Water/WaterNode/WaterNodeInfoViewer.aspx", b.Url.AbsolutePath);
-            Assert.Equal(id, b.Value("EBUnitID"));
+            Assert.Equal(id, FindAndOpen(id, "lookup me").Value("EBUnitID"));
         }
 
         [Fact]
@@ -100,12 +106,7 @@ namespace Water.Tests
             b.Press("button3", new Dictionary<string, string> { { "EBComments", "checked in spring" } });
             Assert.Contains("The asset was updated.", b.Text);
 
-            var again = new Browser(m_Site.Address);
-            again.OpenApplet("Welririx.AssetManagement.Water.LookupWaterNode");
-            again.Press("btnSearch", new Dictionary<string, string> { { "EBNodeID", id } });
-            Assert.Contains("after", again.Text);
-            string key = System.Text.RegularExpressions.Regex.Match(again.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
-            again.Press("gdSearch", value: key);
+            Browser again = FindAndOpen(id, "after");
             Assert.Equal("after", again.Value("EBAssetDescription"));
             again.Press("TPViewer", value: "tabComments");
             Assert.Equal("checked in spring", again.Value("EBComments"));
