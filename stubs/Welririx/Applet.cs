@@ -219,7 +219,6 @@ namespace Welririx.UI.Web
 
         #region Messages and strings
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
-        public void DisplayMessage(string message) { OpenMessageBox(message); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
 

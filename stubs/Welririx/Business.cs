@@ -143,11 +143,7 @@ namespace Welririx.Core.Business
 
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
-        public IComponent this[int index] { get { return m_Items[index]; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
-
-        public void Add(IComponent item) { m_Items.Add(item); }
-        public void Clear() { m_Items.Clear(); }
 
         public Result CopyFrom(IEnumerable other)
         {
@@ -194,8 +190,6 @@ namespace Welririx.Core.Business
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
-        public IComponent GetById(string id) { return GetByID(id); }
-        public void Remove(string id) { m_Items.Remove(id); }
     }
 
     /// <summary>Creates the class a moniker names, else a generic component (or collection) of that moniker.</summary>

@@ -56,8 +56,5 @@ namespace Welririx.Core
     }
 
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User
-    {
-        public string Name { get { return Environment.UserName; } }
-    }
+    public class User { }
 }
