@@ -53,6 +53,7 @@ namespace Welririx.UI.Web
 
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; private set; }
@@ -88,6 +89,32 @@ namespace Welririx.UI.Web
 
         public void SetViewTabTitle(string title) { ViewTitle = title; }
 
+        /// <summary>Shows a modal view over the current one, until CloseModalView.</summary>
+        public Result OpenModalWindow(string path, int width, int height, string title)
+        {
+            m_ModalReturn = ViewPath;
+            ViewTitle = title;
+            return OpenWindow(path, width, height);
+        }
+
+        /// <summary>Closes the modal view and runs <paramref name="rule"/> on the view beneath it.</summary>
+        public Result CloseModalView(string rule)
+        {
+            Result r = CloseModalView(true);
+            return r.IsSuccess ? r + Invoke(rule, new object[0]) : r;
+        }
+
+        /// <summary>Closes the modal view; where none is open, the applet's own view.</summary>
+        public Result CloseModalView(bool ok)
+        {
+            string under = m_ModalReturn;
+            m_ModalReturn = null;
+            if (under != null) return SetViewPage(under);
+            return Close();
+        }
+
+        private string m_ModalReturn;
+
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
             VisualApplet child = AppletManager.Create(appletName);
@@ -96,14 +123,35 @@ namespace Welririx.UI.Web
             return AppletManager.Start(child, args);
         }
 
-        public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
+        public void ReturnToHomePage() { CleanUpStateSettings(); AppletManager.NavigateTo("~/Default.aspx"); }
 
-        public virtual Result DefaultCancelRule()
+        public virtual Result DefaultCancelRule() { return Close(); }
+
+        private Result Close()
         {
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
+        #endregion
+
+        #region State kept between requests
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+        private bool m_StateSaved;
+
+        /// <summary>Takes back the values SaveStateSettings kept; runs at the start of each request after the first.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps values for the next request; runs at the end of each request.</summary>
+        protected virtual void SaveStateSettings(bool final) { m_StateSaved = true; }
+        /// <summary>Forgets the kept values; runs when the applet's job ends.</summary>
+        protected virtual void CleanUpStateSettings() { m_State.Clear(); m_StateSaved = false; }
+
+        public object GetStateValue(string key) { object v; return m_State.TryGetValue(key, out v) ? v : null; }
+        public void SaveStateValue(string key, object value) { m_State[key] = value; }
+        public void ClearStateValue(string key) { m_State.Remove(key); }
+
+        internal Result RunRetrieveStateSettings() { return m_StateSaved ? RetrieveStateSettings() : Result.Success; }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); }
         #endregion
 
         #region Components
@@ -137,6 +185,15 @@ namespace Welririx.UI.Web
                     comp[prop] = string.IsNullOrEmpty(text) ? null : text;
                 }
             }
+        }
+
+        /// <summary>The value at a bind path ("Component.Property"): a property of the component's class, else its value.</summary>
+        public object GetComponentProperty(string bind)
+        {
+            Component comp; string prop;
+            if (!Resolve(bind, out comp, out prop)) return null;
+            PropertyInfo p = comp.GetType().GetProperty(prop);
+            return p != null ? p.GetValue(comp, null) : comp[prop];
         }
 
         private bool Resolve(string bind, out Component comp, out string prop)

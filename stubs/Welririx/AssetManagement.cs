@@ -17,7 +17,27 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
+        IAssetType AssetType { get; }
+        Welririx.Property.IAddress Address { get; }
+        /// <summary>The pump station's component links (Welririx.AssetManagement.Water.WPSLinkComponent) of this asset.</summary>
+        ComponentCollection WPSLinkComponents { get; }
         Result AddAsset();
+    }
+
+    /// <summary>The keys of the asset types that the module names by name.</summary>
+    public enum AssetType { WaterMain = 41, WPS = 78 }
+
+    /// <summary>A component type, keyed by its code.</summary>
+    public interface IComponentType : IComponent
+    {
+        string Code { get; set; }
+    }
+
+    public class ComponentType : Component, IComponentType
+    {
+        public ComponentType() { Moniker = "Welririx.AssetManagement.ComponentType"; }
+        public override string KeyName { get { return "Code"; } }
+        public string Code { get { return GetString("Code"); } set { this["Code"] = value; } }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -43,6 +63,19 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public Welririx.Property.IAddress Address { get { return Ref<Welririx.Property.IAddress>("Welririx.Property.Address", "Address"); } }
+
+        public ComponentCollection WPSLinkComponents
+        {
+            get
+            {
+                ComponentCollection links = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
+                links["Asset"] = AssetKey;
+                links.Load();
+                return links;
+            }
+        }
 
         public Result AddAsset()
         {
@@ -83,6 +116,32 @@ namespace Welririx.AssetManagement
         {
             BindToControls();
             return Result.Success;
+        }
+
+        /// <summary>The first load of the create view of an asset of that asset type: the new asset takes the type.</summary>
+        protected Result InitialLoad(int assetType)
+        {
+            IComponent asset = CompList.GetByID(m_ASSET);
+            if (asset != null) asset["AssetType"] = assetType;
+            return InitialLoad(APPLET);
+        }
+
+        /// <summary>Copies what hangs off one asset to another: its associated asset links.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset)
+        {
+            Result r = Result.Success;
+            ComponentCollection links = (ComponentCollection)NewComponent("Welririx.AssetManagement.AssociatedAssetCollection");
+            links["AssetKey"] = oSrcAsset.AssetKey;
+            links.Load();
+            foreach (Component link in links)
+            {
+                IComponent copy = NewComponent("Welririx.AssetManagement.AssociatedAsset");
+                copy["AssetKey"] = oDestAsset.AssetKey;
+                copy["Association"] = link["Association"];
+                copy["AssociatedID"] = link["AssociatedID"];
+                r += copy.Add();
+            }
+            return r;
         }
 
         public virtual Result OnNextFromCreateAsset()
@@ -166,6 +225,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
@@ -181,6 +242,13 @@ namespace Welririx.AssetManagement
         {
             m_AssetKey = assetKey;
             return InitialLoad(id);
+        }
+
+        /// <summary>The first load of the viewer of an asset of that asset type.</summary>
+        protected Result InitialLoad(int assetKey, int assetType)
+        {
+            if (Asset != null && Asset["AssetType"] == null) Asset["AssetType"] = assetType;
+            return InitialLoad(assetKey, APPLET);
         }
 
         protected virtual Result InitialLoad(string id)
@@ -276,4 +344,17 @@ namespace Welririx.Property
 {
     /// <summary>The address of an asset, as one line.</summary>
     public class AddressControl : EditBox { }
+
+    /// <summary>An address, keyed by AddressKey.</summary>
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+    }
+
+    public class Address : Component, IAddress
+    {
+        public Address() { Moniker = "Welririx.Property.Address"; }
+        public override string KeyName { get { return "AddressKey"; } }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+    }
 }

@@ -16,6 +16,7 @@ namespace Welririx.Core.Business
         bool AutoLoad { get; set; }
         bool ProcessCollectionsRecursively { get; set; }
         Result Load();
+        Result Load(DBOperativeCollection common, DBOperativeCollection operatives);
         Result LoadByKey();
         Result LoadByID();
         Result Add();
@@ -27,6 +28,9 @@ namespace Welririx.Core.Business
     public class Component : IComponent
     {
         private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        // Where this component stands for a value of another (Ref), its key is that value.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public string Moniker { get; set; }
         public bool AutoLoad { get; set; }
@@ -40,8 +44,16 @@ namespace Welririx.Core.Business
 
         public object this[string name]
         {
-            get { object v; return m_Values.TryGetValue(name, out v) ? v : null; }
-            set { m_Values[name] = value; }
+            get
+            {
+                if (m_Owner != null && string.Equals(name, KeyName, StringComparison.OrdinalIgnoreCase)) return m_Owner[m_OwnerName];
+                object v; return m_Values.TryGetValue(name, out v) ? v : null;
+            }
+            set
+            {
+                if (m_Owner != null && string.Equals(name, KeyName, StringComparison.OrdinalIgnoreCase)) m_Owner[m_OwnerName] = value;
+                else m_Values[name] = value;
+            }
         }
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
@@ -54,6 +66,24 @@ namespace Welririx.Core.Business
             child.Key = GetInt(name);
             child.LoadByKey();
             return child as T;
+        }
+
+        /// <summary>The component of that moniker whose key is this component's value <paramref name="name"/>: setting its key sets the value.</summary>
+        protected T Ref<T>(string moniker, string name) where T : class, IComponent
+        {
+            Component child = (Component)ComponentFactory.Create(moniker);
+            child.m_Owner = this;
+            child.m_OwnerName = name;
+            return child as T;
+        }
+
+        /// <summary>Forgets every value but the key.</summary>
+        public Result Clear()
+        {
+            object key = this[KeyName];
+            m_Values.Clear();
+            if (m_Owner == null) this[KeyName] = key;
+            return Result.Success;
         }
 
         internal string Schema { get { return Database.SchemaOf(Moniker); } }
@@ -91,6 +121,27 @@ namespace Welririx.Core.Business
         }
 
         public virtual Result Load() { return LoadByKey(); }
+
+        /// <summary>Fills this component from the first row that meets every operative (the common ones name the component).</summary>
+        public Result Load(DBOperativeCollection common, DBOperativeCollection operatives)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (IDOperativeByCommonID op in operatives)
+            {
+                string column = op.Property.Substring(op.Property.LastIndexOf('.') + 1);
+                if (!columns.Contains(column)) return Result.NoDataFound;
+                where.Add(string.Format("[{0}] = @p{1}", column, parms.Count));
+                parms["p" + parms.Count] = op.Value;
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
+        }
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
@@ -144,6 +195,9 @@ namespace Welririx.Core.Business
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public Result Add(IComponent item) { m_Items.Add(item); return Result.Success; }
+        public Result Remove(IComponent item) { return m_Items.Remove(item) ? Result.Success : Result.NoDataFound; }
 
         public Result CopyFrom(IEnumerable other)
         {

@@ -29,6 +29,8 @@ namespace Welririx.UI.Web.Controls
 
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
+        /// <summary>The file name of the view shown.</summary>
+        public string ViewPage { get { return ViewPath == null ? null : VirtualPathUtility.GetFileName(ViewPath); } }
 
         public void AddCommand(ICommand command) { m_Commands.Add(command); }
 
@@ -39,6 +41,7 @@ namespace Welririx.UI.Web.Controls
             Applet = AppletManager.Get(Request.QueryString["AppletId"]);
             if (Applet == null) return;
             Applet.Page = this;
+            if (IsPostBack) Report(Applet.RunRetrieveStateSettings());
             LoadView();
             foreach (TabPage tab in Applet.AllControls().OfType<TabPage>().ToList())
             {
@@ -75,6 +78,7 @@ namespace Welririx.UI.Web.Controls
         {
             if (Applet != null)
             {
+                Applet.RunSaveStateSettings();
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
@@ -177,6 +181,18 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>The comments of a component: a multi-line box.</summary>
+    public class HTMLComments : EditBox
+    {
+        public HTMLComments() { TextMode = TextBoxMode.MultiLine; Rows = 5; Columns = 60; }
+    }
+
+    /// <summary>The attachments of a component: their file names, one a line.</summary>
+    public class AttachmentsCtl : EditBox
+    {
+        public AttachmentsCtl() { TextMode = TextBoxMode.MultiLine; Rows = 3; Columns = 60; }
+    }
+
     public class Label : System.Web.UI.WebControls.Label, IBoundControl
     {
         public string Bind { get; set; }
@@ -217,11 +233,32 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
 
+        private readonly List<object> m_DeletedKeys = new List<object>();
+
+        /// <summary>The bind path of the collection the grid shows; Refresh fills the rows from it again.</summary>
+        public string Bind { get; set; }
+        internal bool Reload { get; set; }
+        /// <summary>The keys of the rows deleted since the last AcceptEdits.</summary>
+        public IList<object> DeletedKeys { get { return m_DeletedKeys; } }
+
         public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
         public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+
+        internal void DeleteRow(object key)
+        {
+            int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
+            if (i < 0) return;
+            m_DeletedKeys.Add(m_Keys[i]);
+            m_Keys.RemoveAt(i);
+            m_Rows.RemoveAt(i);
+        }
+
+        public Result AcceptEdits() { m_DeletedKeys.Clear(); return Result.Success; }
+
+        public Result Refresh(bool reload) { Reload = reload; return Result.Success; }
 
         public string AddRow(object key)
         {
@@ -275,6 +312,11 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>Where set, a row's Delete button removes the row and runs this rule.</summary>
+        public string DeleteRule { get; set; }
+        /// <summary>The collection (a bind path) whose items fill the rows, keyed by their KeyField.</summary>
+        public string Bind { get; set; }
+        public string KeyField { get; set; }
         public GridState State
         {
             get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
@@ -287,7 +329,31 @@ namespace Welririx.UI.Web.Controls
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
+            if (key.StartsWith("delete:"))
+            {
+                State.DeleteRow(key.Substring("delete:".Length));
+                if (p != null && !string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID);
+            }
+            else if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
+        }
+
+        /// <summary>A bound grid fills its rows from its collection on first show and after Refresh(true).</summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Page p = Page as Page;
+            GridState s = State;
+            if (Bind == null || p == null || p.Applet == null || (s.Bind != null && !s.Reload)) return;
+            s.Bind = Bind;
+            s.Reload = false;
+            s.ClearData();
+            IEnumerable items = p.Applet.GetComponentProperty(Bind) as IEnumerable;
+            if (items == null) return;
+            foreach (Welririx.Core.Business.Component item in items)
+            {
+                string row = s.AddRow(KeyField == null ? item.Key : item[KeyField]);
+                foreach (GridColumn c in Columns) s.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+            }
         }
 
         protected override void RenderContents(HtmlTextWriter w)
@@ -295,6 +361,7 @@ namespace Welririx.UI.Web.Controls
             List<GridColumn> cols = Columns.ToList();
             w.Write("<tr>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
+            if (!string.IsNullOrEmpty(DeleteRule)) w.Write("<th></th>");
             if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
@@ -302,6 +369,9 @@ namespace Welririx.UI.Web.Controls
             {
                 w.Write("<tr>");
                 foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
+                if (!string.IsNullOrEmpty(DeleteRule))
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"delete:{1}\">Delete</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 if (!string.IsNullOrEmpty(SelectRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
@@ -389,6 +459,34 @@ namespace Welririx.UI.Web.Controls
     public interface ICommand
     {
         void Execute(Page page);
+    }
+
+    /// <summary>Sets a property (such as Required) of a control of the view.</summary>
+    public class CmdSetControlAttribute : ICommand
+    {
+        private readonly string m_Control, m_Attribute;
+        private readonly object m_Value;
+
+        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
+
+        public void Execute(Page page)
+        {
+            Control c = page.Applet.FindControl(m_Control);
+            if (c == null) return;
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
+            else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
+        }
+    }
+
+    /// <summary>Shows a validation message at a control of the view.</summary>
+    public class CmdSetValidationMsg : ICommand
+    {
+        private readonly string m_Control, m_Message;
+
+        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+
+        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    public enum ResultSeverity { Success, Information, Warning, Error }
+    /// <summary>Information is the severity of a plain success: the module tests a success either way.</summary>
+    public enum ResultSeverity { Success, Information = Success, Warning, Error }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -14,6 +15,9 @@ namespace Welririx.Core
         public ResultSeverity Severity { get; private set; }
         public bool IsNoDataFound { get; private set; }
         public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public bool HasFailed { get { return !IsSuccess; } }
+        /// <summary>The error number the result was made with, 0 where none.</summary>
+        public long Code { get; private set; }
         public IList<string> Messages { get { return m_Messages; } }
 
         public Result() { Severity = ResultSeverity.Success; }
@@ -23,6 +27,8 @@ namespace Welririx.Core
             Severity = severity;
             if (message != null) m_Messages.Add(message);
         }
+
+        public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
         public static Result Success { get { return new Result(); } }
 
@@ -36,6 +42,7 @@ namespace Welririx.Core
             if (b == null) return a;
             Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
             r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
+            r.Code = a.Code != 0 ? a.Code : b.Code;
             r.m_Messages.AddRange(a.m_Messages);
             r.m_Messages.AddRange(b.m_Messages);
             return r;
@@ -57,4 +64,16 @@ namespace Welririx.Core
 
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
     public class User { }
+
+    /// <summary>The values that stand for "not set".</summary>
+    public static class NullDefault
+    {
+        public const string StringDefault = "";
+    }
+
+    /// <summary>The server side of the platform: creates components outside an applet.</summary>
+    public static class ServerApplication
+    {
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
+    }
 }

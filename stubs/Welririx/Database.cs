@@ -117,3 +117,27 @@ namespace Welririx.Core.Data
         }
     }
 }
+
+namespace Welririx.Core.Data
+{
+    public enum ComparisonOperator { Equal }
+
+    /// <summary>One condition of a query: a component's property (Component.Property) compared with a value.</summary>
+    public class IDOperativeByCommonID
+    {
+        public IDOperativeByCommonID(string schema, string commonId) { Schema = schema; Property = commonId; }
+
+        public IDOperativeByCommonID(string schema, string property, ComparisonOperator op, object value)
+        {
+            Schema = schema; Property = property; Operator = op; Value = value;
+        }
+
+        public string Schema { get; private set; }
+        public string Property { get; private set; }
+        public ComparisonOperator Operator { get; private set; }
+        public object Value { get; private set; }
+
+    }
+
+    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
+}
