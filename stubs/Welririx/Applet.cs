@@ -43,6 +43,8 @@ namespace Welririx.UI.Web
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
         internal string ViewTitle;
+        /// <summary>Commands of a rule whose view changed: they act on the next view shown.</summary>
+        internal readonly List<ICommand> PendingCommands = new List<ICommand>();
 
         protected VisualApplet()
         {
@@ -93,6 +95,7 @@ namespace Welririx.UI.Web
         public Result OpenModalWindow(string path, int width, int height, string title)
         {
             m_ModalReturn = ViewPath;
+            m_ModalTitle = ViewTitle;
             ViewTitle = title;
             return OpenWindow(path, width, height);
         }
@@ -109,11 +112,11 @@ namespace Welririx.UI.Web
         {
             string under = m_ModalReturn;
             m_ModalReturn = null;
-            if (under != null) return SetViewPage(under);
+            if (under != null) { ViewTitle = m_ModalTitle; return SetViewPage(under); }
             return Close();
         }
 
-        private string m_ModalReturn;
+        private string m_ModalReturn, m_ModalTitle;
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
@@ -259,6 +262,15 @@ namespace Welririx.UI.Web
                     ok = false;
                 }
             return ok;
+        }
+
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
         }
 
         public Result LoadUOMDropDownBox(string controlId, string uomType)

@@ -33,6 +33,65 @@ namespace Welririx.AssetManagement
         string Code { get; set; }
     }
 
+    /// <summary>An entry of a code table (area, district...), keyed by its code.</summary>
+    public interface ICode : IComponent
+    {
+        string Code { get; set; }
+    }
+
+    public class CodeItem : Component, ICode
+    {
+        public CodeItem() { Moniker = "Welririx.AssetManagement.CodeItem"; }
+        public override string KeyName { get { return "Code"; } }
+        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
+    }
+
+    /// <summary>Where assets of a type stand at an address: its location values and how many positions it has.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        Welririx.Property.IAddress Address { get; }
+        IAssetType AssetType { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        Welririx.Property.IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        int Position { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public Welririx.Property.IAddress Address { get { return Ref<Welririx.Property.IAddress>("Welririx.Property.Address", "Address"); } }
+        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public Welririx.Property.IParcel Parcel { get { return Ref<Welririx.Property.IParcel>("Welririx.Property.Parcel", "Parcel"); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+        public int Position { get { return GetInt("Position"); } }
+
+        /// <summary>Finds the location of the asset type at the address.</summary>
+        public override Result Load()
+        {
+            Result r = LoadBy("Address", "AssetType");
+            if (r.IsNoDataFound) AssetLocationKey = 0;
+            return r;
+        }
+    }
+
     public class ComponentType : Component, IComponentType
     {
         public ComponentType() { Moniker = "Welririx.AssetManagement.ComponentType"; }
@@ -77,8 +136,11 @@ namespace Welririx.AssetManagement
             }
         }
 
+        /// <summary>Stores a new asset; one with a position must fit the positions of its type's location at its address.</summary>
         public Result AddAsset()
         {
+            Result check = CheckPosition();
+            if (!check.IsSuccess) return check;
             lock (Database.Lock)
             {
                 Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
@@ -86,6 +148,31 @@ namespace Welririx.AssetManagement
                 AssetKey = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
                 return Add();
             }
+        }
+
+        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
+        public override Result Update()
+        {
+            Result check = CheckPosition();
+            return check.IsSuccess ? base.Update() : check;
+        }
+
+        /// <summary>A position (other than 0) must be at most the positions of the asset type's location at the address, and free.</summary>
+        private Result CheckPosition()
+        {
+            int position = GetInt("Position");
+            if (position == 0) return Result.Success;
+            AssetLocation location = new AssetLocation();
+            location.Address.AddressKey = Address.AddressKey;
+            location.AssetType.AssetType = AssetType.AssetType;
+            if (location.Load().IsNoDataFound) return new Result(4610003, ResultSeverity.Error, "No position found");
+            if (position < 0) return new Result(4610006, ResultSeverity.Error, "Position not valid");
+            if (position > location.Position) return new Result(4610004, ResultSeverity.Error, "Position exceeds the maximum");
+            Component other = (Component)ComponentFactory.Create(Moniker);
+            other["Address"] = this["Address"];
+            other["Position"] = this["Position"];
+            if (!other.LoadByPosition().IsNoDataFound && other.Key != Key) return new Result(4610005, ResultSeverity.Error, "Position is occupied");
+            return Result.Success;
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>
@@ -147,15 +234,6 @@ namespace Welririx.AssetManagement
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
@@ -271,7 +349,7 @@ namespace Welririx.AssetManagement
         {
             Component other = (Component)NewComponent(asset.Moniker);
             other["ID"] = asset["ID"];
-            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+            return !other.LoadByID().IsNoDataFound && other.Key != ((Component)asset).Key;
         }
 
         public virtual Result DefaultUpdateRule()
@@ -356,5 +434,27 @@ namespace Welririx.Property
         public Address() { Moniker = "Welririx.Property.Address"; }
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
+    }
+
+    /// <summary>A parcel of land: its key and its ID.</summary>
+    public interface IParcel : IComponent
+    {
+        string ParcelID { get; }
+        int ParcelKey { get; set; }
+        Result Clear();
+    }
+
+    /// <summary>A parcel named by its ParcelID; setting ParcelKey names the parcel stored under that key.</summary>
+    public class Parcel : Component, IParcel
+    {
+        public Parcel() { Moniker = "Welririx.Property.Parcel"; }
+        public override string KeyName { get { return "ParcelID"; } }
+        public string ParcelID { get { return GetString("ParcelID") ?? ""; } }
+
+        public int ParcelKey
+        {
+            get { Parcel p = new Parcel(); p["ParcelID"] = ParcelID; return !p.LoadBy("ParcelID").IsNoDataFound ? p.GetInt("ParcelKey") : 0; }
+            set { Parcel p = new Parcel(); p["ParcelKey"] = value; this["ParcelID"] = !p.LoadBy("ParcelKey").IsNoDataFound ? p["ParcelID"] : null; }
+        }
     }
 }

@@ -58,6 +58,11 @@ namespace Welririx.Core.Business
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+        public double GetDouble(string name)
+        {
+            double d;
+            return double.TryParse(GetString(name), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : 0;
+        }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -105,7 +110,7 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@p{1} AS TEXT)", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
@@ -133,7 +138,7 @@ namespace Welririx.Core.Business
             {
                 string column = op.Property.Substring(op.Property.LastIndexOf('.') + 1);
                 if (!columns.Contains(column)) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", column, parms.Count));
+                where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@p{1} AS TEXT)", column, parms.Count));
                 parms["p" + parms.Count] = op.Value;
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
@@ -144,6 +149,7 @@ namespace Welririx.Core.Business
         }
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
+        internal Result LoadByPosition() { return LoadBy("Address", "Position"); }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 

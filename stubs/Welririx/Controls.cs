@@ -82,12 +82,15 @@ namespace Welririx.UI.Web.Controls
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
+                    Applet.PendingCommands.AddRange(m_Commands);
                     Response.Redirect(url, false);
                     Context.ApplicationInstance.CompleteRequest();
                     Visible = false;
                     return;
                 }
                 Applet.BindToControls();
+                m_Commands.InsertRange(0, Applet.PendingCommands);
+                Applet.PendingCommands.Clear();
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
             }

@@ -23,3 +23,6 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH'),
  ('LB', 'Pounds', 'WEIGHT'), ('KG', 'Kilograms', 'WEIGHT'), ('GAL', 'Gallons', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('HR', 'Hours', 'TIME'), ('YR', 'Years', 'TIME');
+-- Where pumps stand at an address (Address is the address's key) and how many positions it has.
+CREATE TABLE ASSETMANAGEMENT.AssetLocation (AssetLocationKey INTEGER PRIMARY KEY, Address, AssetType, Area, SubArea, District, Location, MapNumber, Parcel, XCoordinate, YCoordinate, ZCoordinate, Position);
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (2, 2, 44, 'Plant', 'East', 'D1', 'Pump house', 'M-7', NULL, '10', '20', '0', 2);

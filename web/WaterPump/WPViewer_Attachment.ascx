@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<label>Attachments <wx:AttachmentsCtl ID="acAssetAttachment" runat="server" Bind="WaterPump.Attachment" /></label>

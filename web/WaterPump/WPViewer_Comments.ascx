@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<label>Comments <wx:HTMLComments ID="HTMLComments1" runat="server" Bind="WaterPump.Comments" /></label>
