@@ -1,0 +1,34 @@
+// Stand-in for the Welririx platform: namespaces that the module's files import (using) but whose types no compiled
+// module code calls. Each holds one internal marker so that the namespace exists in Welririx.dll.
+namespace Welririx.AccessGroup { internal static class ImportedByTheModule { } }
+namespace Welririx.Address { internal static class ImportedByTheModule { } }
+namespace Welririx.AssetManagement.Batch { internal static class ImportedByTheModule { } }
+namespace Welririx.AssetManagement.Common { internal static class ImportedByTheModule { } }
+namespace Welririx.AssetManagement.Operations { internal static class ImportedByTheModule { } }
+namespace Welririx.CAM { internal static class ImportedByTheModule { } }
+namespace Welririx.CAM.Web { internal static class ImportedByTheModule { } }
+namespace Welririx.CAM.Web.Controls { internal static class ImportedByTheModule { } }
+namespace Welririx.Collections { internal static class ImportedByTheModule { } }
+namespace Welririx.Common { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Context { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Exceptions { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Localisation { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Logging { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Security { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Utilities { internal static class ImportedByTheModule { } }
+namespace Welririx.Core.Utilities.Logging { internal static class ImportedByTheModule { } }
+namespace Welririx.Error { internal static class ImportedByTheModule { } }
+namespace Welririx.Exceptions { internal static class ImportedByTheModule { } }
+namespace Welririx.Foundation { internal static class ImportedByTheModule { } }
+namespace Welririx.GIS { internal static class ImportedByTheModule { } }
+namespace Welririx.Persistence { internal static class ImportedByTheModule { } }
+namespace Welririx.Response { internal static class ImportedByTheModule { } }
+namespace Welririx.Search { internal static class ImportedByTheModule { } }
+namespace Welririx.Security { internal static class ImportedByTheModule { } }
+namespace Welririx.UI.AppletServices { internal static class ImportedByTheModule { } }
+namespace Welririx.UI.Web.Applet { internal static class ImportedByTheModule { } }
+namespace Welririx.UI.Web.Behavior { internal static class ImportedByTheModule { } }
+namespace Welririx.UI.Web.Infragistics { internal static class ImportedByTheModule { } }
+namespace Welririx.UI.Web.Resources { internal static class ImportedByTheModule { } }
+namespace Welririx.Utility { internal static class ImportedByTheModule { } }
+namespace Welririx.Web { internal static class ImportedByTheModule { } }
