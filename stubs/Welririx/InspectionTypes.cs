@@ -344,7 +344,8 @@ namespace Welririx.AssetManagement
         }
     }
 
-    /// <summary>An inspection type's observations; a row opens the details that an observation records.</summary>
+    /// <summary>An inspection type's observations. (m_APP_SERVDETAILPOP names the pop-up of an inspection's observation
+    /// details, whose component is the inspection's observation, not the type's: these screens don't open it.)</summary>
     public abstract class AssetServiceInspTypeObsInfoApplet : InspectionTypePartsApplet
     {
         protected string m_CL_SERVINSPTYPEOBS = "InspTypeObservations";
@@ -358,11 +359,6 @@ namespace Welririx.AssetManagement
         internal override string ParentName { get { return "InspectionType"; } }
         internal override string CodeName { get { return "ObservationCode"; } }
         internal override string ViewName { get { return "ServiceInspTypeObsInfo.aspx"; } }
-
-        public Result OpenObservationDetail(params object[] keys)
-        {
-            return CallChildApplet(m_APP_SERVDETAILPOP, null, Converter.CastToInt(keys[0]));
-        }
     }
 
     /// <summary>One observation of an inspection type: its code and description.</summary>
@@ -450,13 +446,12 @@ namespace Welririx.AssetManagement
             return SetViewPage(InspectionTypeParts.PAGES + "CreateServiceTypeDetail.aspx");
         }
 
+        /// <summary>Stores the detail (added where new) and links it to the type.</summary>
         public Result SaveDetail()
         {
+            Result r = StoreDetail();
+            if (!r.IsSuccess || r.Severity == ResultSeverity.Warning) return r;
             IComponent detail = CompList.GetByID("ServiceInspDetail");
-            if (m_TypeKey == 0) { OpenMessageBox("Open an inspection type first."); return Result.Success; }
-            if (!InspectionTypeParts.Has(this, detail, "DetailCode", "EBCode")) return Result.Success;
-            Result r = detail.Add();
-            if (!r.IsSuccess) return r;
             IComponent link = NewComponent(m_MON_SERVINSPTYPEDETAIL);
             link["InspectionType"] = m_TypeKey;
             link["DetailKey"] = ((Component)detail).Key;
@@ -466,13 +461,21 @@ namespace Welririx.AssetManagement
             return r.IsSuccess ? r + InspectionTypeParts.Close(this, ((Component)detail).Key) : r;
         }
 
-        /// <summary>Shows the detail as an inspection records it.</summary>
+        /// <summary>Stores the detail, then shows it in the detail pop-up, as an inspection records it.</summary>
         public Result PreviewDetail()
         {
-            int key = ((Component)CompList.GetByID("ServiceInspDetail")).Key;
-            if (key > 0) return CallChildApplet(m_APP_SERVDETAILPOP, null, key);
-            OpenMessageBox("Save the detail first.");
-            return Result.Success;
+            Result r = StoreDetail();
+            if (!r.IsSuccess || r.Severity == ResultSeverity.Warning) return r;
+            return CallChildApplet(m_APP_SERVDETAILPOP, null, ((Component)CompList.GetByID("ServiceInspDetail")).Key);
+        }
+
+        /// <summary>Adds the detail where new, else updates it; a warning where the type or the code is missing.</summary>
+        private Result StoreDetail()
+        {
+            IComponent detail = CompList.GetByID("ServiceInspDetail");
+            if (m_TypeKey == 0) { OpenMessageBox("Open an inspection type first."); return new Result(ResultSeverity.Warning, null); }
+            if (!InspectionTypeParts.Has(this, detail, "DetailCode", "EBCode")) return new Result(ResultSeverity.Warning, null);
+            return InspectionTypeParts.Save(detail);
         }
     }
 
