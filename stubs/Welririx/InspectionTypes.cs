@@ -344,8 +344,7 @@ namespace Welririx.AssetManagement
         }
     }
 
-    /// <summary>An inspection type's observations. (m_APP_SERVDETAILPOP names the pop-up of an inspection's observation
-    /// details, whose component is the inspection's observation, not the type's: these screens don't open it.)</summary>
+    /// <summary>An inspection type's observations; a row opens what the inspections recorded for it (m_APP_SERVDETAILPOP).</summary>
     public abstract class AssetServiceInspTypeObsInfoApplet : InspectionTypePartsApplet
     {
         protected string m_CL_SERVINSPTYPEOBS = "InspTypeObservations";
@@ -359,6 +358,11 @@ namespace Welririx.AssetManagement
         internal override string ParentName { get { return "InspectionType"; } }
         internal override string CodeName { get { return "ObservationCode"; } }
         internal override string ViewName { get { return "ServiceInspTypeObsInfo.aspx"; } }
+
+        public Result OpenObservationDetail(params object[] keys)
+        {
+            return CallChildApplet(m_APP_SERVDETAILPOP, null, Converter.CastToInt(keys[0]));
+        }
     }
 
     /// <summary>One observation of an inspection type: its code and description.</summary>

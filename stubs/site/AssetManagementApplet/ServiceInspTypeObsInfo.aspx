@@ -1,11 +1,11 @@
-<%-- Stand-in for the Welririx platform's inspection-type view: an inspection type's observations; Add stores a new one. --%>
+<%-- Stand-in for the Welririx platform's inspection-type view: an inspection type's observations; Add stores a new one, a row opens what inspections recorded for it. --%>
 <%@ Page Language="C#" Inherits="Welririx.UI.Web.Controls.Page" %>
 <html>
 <head runat="server"><title>Inspection Type Observations</title></head>
 <body>
 <form id="form1" runat="server">
 <h1>Inspection Type Observations</h1>
-<wx:Grid ID="gdParts" runat="server">
+<wx:Grid ID="gdParts" runat="server" SelectRule="OpenObservationDetail">
   <wx:GridColumn ID="gcObservationCode" runat="server" HeaderText="Observation" Field="ObservationCode" />
   <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Field="Description" />
 </wx:Grid>
