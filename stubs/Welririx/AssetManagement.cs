@@ -85,6 +85,14 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
+        /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
+        {
+            IComponent asset = CompList.GetByID(m_ASSET);
+            if (asset != null) asset["AssetType"] = assetType;
+            return InitialLoad(APPLET);
+        }
+
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
@@ -182,6 +190,8 @@ namespace Welririx.AssetManagement
             m_AssetKey = assetKey;
             return InitialLoad(id);
         }
+
+        protected virtual Result InitialLoad(int assetKey, int assetType) { return InitialLoad(assetKey, APPLET); }
 
         protected virtual Result InitialLoad(string id)
         {

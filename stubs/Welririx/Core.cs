@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    public enum ResultSeverity { Success, Information, Warning, Error }
+    // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Warning, Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -13,7 +14,9 @@ namespace Welririx.Core
 
         public ResultSeverity Severity { get; private set; }
         public bool IsNoDataFound { get; private set; }
-        public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public bool IsSuccess { get { return Severity < ResultSeverity.Error; } }
+        public bool HasFailed { get { return !IsSuccess; } }
+        public long Code { get; private set; }
         public IList<string> Messages { get { return m_Messages; } }
 
         public Result() { Severity = ResultSeverity.Success; }
@@ -23,6 +26,8 @@ namespace Welririx.Core
             Severity = severity;
             if (message != null) m_Messages.Add(message);
         }
+
+        public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
         public static Result Success { get { return new Result(); } }
 
@@ -34,7 +39,7 @@ namespace Welririx.Core
         {
             if (a == null) return b;
             if (b == null) return a;
-            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
+            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity), Code = a.Code != 0 ? a.Code : b.Code };
             r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
             r.m_Messages.AddRange(a.m_Messages);
             r.m_Messages.AddRange(b.m_Messages);

@@ -18,3 +18,7 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES
+ ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
+ ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
+ ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
