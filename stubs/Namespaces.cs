@@ -1,12 +1,17 @@
-// Stand-in for the Welririx platform: namespaces that the module's using directives name but whose types the
-// compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own build
-// compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a stand-in
-// type lives in it.
+// Stand-in for the Welririx platform: the platform namespaces that the module's using directives name but whose
+// types the compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own
+// build compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a
+// stand-in type lives in it.
 namespace Welririx.AssetManagement.Address { }
 namespace Welririx.Common.Utility { }
+namespace Welririx.Core.Collections { }
 namespace Welririx.Core.ConfigComp { }
 namespace Welririx.Core.DD { }
+namespace Welririx.Core.Meta.ComponentSystem { }
 namespace Welririx.Core.Output { }
+namespace Welririx.Core.Persistence { }
 namespace Welririx.Core.Query { }
+namespace Welririx.Core.Search { }
 namespace Welririx.Core.SearchCriteria { }
+namespace Welririx.Core.Security { }
 namespace Welririx.Json { }

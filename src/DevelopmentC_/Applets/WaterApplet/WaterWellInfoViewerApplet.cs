@@ -75,7 +75,7 @@ public class WaterWellInfoViewerApplet : Welririx.AssetManagement.AssetInfoViewe
             if ( res.IsSuccess)                                                                                
             {
 
-                res = OpenWindow(PagePath + "/waterWell/WaterWellInfoViewer.aspx", Width, Height);
+                res = OpenWindow(PagePath + "/WaterWell/WaterWellInfoViewer.aspx", Width, Height);
             }
             else
             {
