@@ -4,6 +4,8 @@
 // stand-in type lives in it.
 namespace Welririx.AssetManagement.Address { }
 namespace Welririx.Common.Utility { }
+namespace Welririx.Controller.Security { }
+namespace Welririx.Controller.Terrain { }
 namespace Welririx.Core.Collections { }
 namespace Welririx.Core.ConfigComp { }
 namespace Welririx.Core.DD { }
@@ -14,4 +16,8 @@ namespace Welririx.Core.Query { }
 namespace Welririx.Core.Search { }
 namespace Welririx.Core.SearchCriteria { }
 namespace Welririx.Core.Security { }
+namespace Welririx.Data.Common.PrimaryKey { }
 namespace Welririx.Json { }
+namespace Welririx.Modules.Terrain.Asset { }
+namespace Welririx.Modules.Terrain.Navigation { }
+namespace Welririx.Modules.Terrain.Security { }

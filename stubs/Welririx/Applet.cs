@@ -53,6 +53,7 @@ namespace Welririx.UI.Web
 
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; private set; }
@@ -110,9 +111,30 @@ namespace Welririx.UI.Web
         public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
 
-        /// <summary>Copies components into the bound controls of the view.</summary>
+        /// <summary>The value at a bind path ("Component.Property"): the component's property of that name, else its value.</summary>
+        public object GetComponentProperty(string bind)
+        {
+            Component comp; string prop;
+            if (!Resolve(bind, out comp, out prop)) return null;
+            PropertyInfo p = comp.GetType().GetProperty(prop, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(comp, null) : comp[prop];
+        }
+
+        /// <summary>Copies components into the bound controls of the view, and a bound collection into its grid.</summary>
         internal void BindToControls()
         {
+            foreach (Grid g in AllControls().OfType<Grid>().Where(g => !string.IsNullOrEmpty(g.Bind)))
+            {
+                System.Collections.IEnumerable items = GetComponentProperty(g.Bind) as System.Collections.IEnumerable;
+                if (items == null) continue;
+                g.State.ClearData();
+                g.State.Bind = g.Bind;
+                foreach (Component item in items)
+                {
+                    string row = g.AddRow(g.KeyField == null ? (object)item.Key : item[g.KeyField]);
+                    foreach (GridColumn c in g.Columns) g.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                }
+            }
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;

@@ -18,6 +18,8 @@ namespace Welririx.AssetManagement
         int AssetKey { get; set; }
         string ID { get; set; }
         Result AddAsset();
+        /// <summary>The component types linked to a treatment plant asset.</summary>
+        ComponentCollection WPLLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -43,6 +45,18 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+
+        private ComponentCollection m_WPLLinks;
+        public ComponentCollection WPLLinkComponents
+        {
+            get
+            {
+                if (m_WPLLinks != null) return m_WPLLinks;
+                m_WPLLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPLLinkComponentCollection");
+                if (AssetKey > 0) { m_WPLLinks["AssetKey"] = AssetKey; m_WPLLinks.Load(); }
+                return m_WPLLinks;
+            }
+        }
 
         public Result AddAsset()
         {
@@ -92,6 +106,9 @@ namespace Welririx.AssetManagement
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
         }
+
+        /// <summary>Copies the collections of one asset into another; the stand-in asset has none of its own to copy.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset) { return Result.Success; }
 
         public virtual Result OnNextFromCreateAsset()
         {
@@ -174,6 +191,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 

@@ -136,6 +136,17 @@ namespace Welririx.Core.Business
         }
     }
 
+    /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
+    public class CodeRef
+    {
+        private readonly Component m_Owner;
+        private readonly string m_Name;
+
+        public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
+    }
+
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
     public class ComponentCollection : Component, IEnumerable
     {
@@ -144,6 +155,9 @@ namespace Welririx.Core.Business
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public Result Add(IComponent item) { m_Items.Add(item); return Result.Success; }
+        public Result Remove(IComponent item) { return m_Items.Remove(item) ? Result.Success : Result.NoDataFound; }
 
         public Result CopyFrom(IEnumerable other)
         {

@@ -217,11 +217,36 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
 
+        private readonly List<object> m_DeletedKeys = new List<object>();
+
+        /// <summary>The collection the grid shows ("Component.Property").</summary>
+        public string Bind { get; set; }
+        /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
+        public List<object> DeletedKeys { get { return m_DeletedKeys; } }
         public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
         public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+
+        /// <summary>Drops the deleted rows for good.</summary>
+        public Result AcceptEdits()
+        {
+            foreach (object key in m_DeletedKeys)
+            {
+                int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
+                if (i >= 0) { m_Keys.RemoveAt(i); m_Rows.RemoveAt(i); }
+            }
+            m_DeletedKeys.Clear();
+            return Result.Success;
+        }
+
+        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection.</summary>
+        public Result Refresh(bool clear)
+        {
+            if (clear) ClearData();
+            return Result.Success;
+        }
 
         public string AddRow(object key)
         {
@@ -275,6 +300,9 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
+        public string Bind { get; set; }
+        public string KeyField { get; set; }
         public GridState State
         {
             get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
