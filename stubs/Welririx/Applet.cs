@@ -71,6 +71,23 @@ namespace Welririx.UI.Web
 
         internal Result RunSetDefaultValues() { return SetDefaultValues(); }
         internal Result RunInitialLoad() { return InitialLoad(); }
+        internal Result RunRetrieveStateSettings() { return RetrieveStateSettings(); }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); }
+
+        #region State kept from one request of the applet's view to the next
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+
+        /// <summary>Takes back, as a postback starts, the values that SaveStateSettings kept.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps, as a view is shown, what the applet needs on the next postback.</summary>
+        protected virtual void SaveStateSettings(bool final) { }
+        /// <summary>Drops the kept values as the applet closes.</summary>
+        protected virtual void CleanUpStateSettings() { m_State.Clear(); }
+
+        protected object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        protected void SaveStateValue(string name, object value) { m_State[name] = value; }
+        protected void ClearStateValue(string name) { m_State.Remove(name); }
+        #endregion
 
         /// <summary>Names the view that shows this applet; once shown, the browser is sent there.</summary>
         public Result SetViewPage(string path)
@@ -85,6 +102,42 @@ namespace Welririx.UI.Web
             Width = width;
             Height = height;
             return SetViewPage(path);
+        }
+
+        /// <summary>Shows a view over the current one until CloseModalView.</summary>
+        public Result OpenModalWindow(string path, int width, int height, string title)
+        {
+            m_ModalReturn = ViewPath;
+            SetViewTabTitle(title);
+            return OpenWindow(path, width, height);
+        }
+
+        /// <summary>Back from the modal view to the one under it, then that rule; with no modal view open, the rule runs where it is.</summary>
+        public Result CloseModalView(string rule, params object[] args)
+        {
+            CloseModalView();
+            return Invoke(rule, args);
+        }
+
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes.</summary>
+        public Result CloseModalView(bool accepted, params object[] args)
+        {
+            if (CloseModalView()) return Result.Success;
+            CleanUpStateSettings();
+            if (Parent != null) AppletManager.Navigate(Parent);
+            else ReturnToHomePage();
+            return Result.Success;
+        }
+
+        private string m_ModalReturn;
+
+        private bool CloseModalView()
+        {
+            if (m_ModalReturn == null) return false;
+            string back = m_ModalReturn;
+            m_ModalReturn = null;
+            SetViewPage(back);
+            return true;
         }
 
         public void SetViewTabTitle(string title) { ViewTitle = title; }
@@ -211,6 +264,15 @@ namespace Welririx.UI.Web
             return null;
         }
 
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
+        }
+
         /// <summary>Checks that every required input of the view has a value.</summary>
         public bool ValidatePageControls()
         {
@@ -243,6 +305,14 @@ namespace Welririx.UI.Web
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+
+        /// <summary>The string of that key, with {0}, {1}... filled from <paramref name="args"/>.</summary>
+        public Result LoadLocalString(ref string text, string key, string[] args)
+        {
+            Result r = LoadLocalString(ref text, key);
+            if (args != null && args.Length > 0) text = string.Format(text, args);
+            return r;
+        }
 
         public Result LoadLocalString(ref string text, string key)
         {

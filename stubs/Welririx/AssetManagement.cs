@@ -8,6 +8,7 @@ using System.Web.UI;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Welririx.Property;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
@@ -18,6 +19,7 @@ namespace Welririx.AssetManagement
         int AssetKey { get; set; }
         string ID { get; set; }
         Result AddAsset();
+        IAddress Address { get; }
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
     }
@@ -37,6 +39,48 @@ namespace Welririx.AssetManagement
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
     }
 
+    /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        int Position { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int Position { get { return GetInt("Position"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+
+        /// <summary>The location of the address and asset type set.</summary>
+        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
+    }
+
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
     public class Asset : Component, IAsset
     {
@@ -45,6 +89,8 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
 
         private ComponentCollection m_WPLLinks;
         public ComponentCollection WPLLinkComponents
@@ -113,15 +159,6 @@ namespace Welririx.AssetManagement
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
@@ -303,6 +340,37 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+    }
+
+    public class Address : Component, IAddress
+    {
+        public Address() { Moniker = "Welririx.Property.Address"; }
+        public override string KeyName { get { return "AddressKey"; } }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+    }
+
+    /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
+    public interface IParcel
+    {
+        string ParcelID { get; }
+        int ParcelKey { get; set; }
+        Result Clear();
+    }
+
+    public class Parcel : IParcel
+    {
+        private readonly Component m_Owner;
+
+        public Parcel(Component owner) { m_Owner = owner; }
+
+        public string ParcelID { get { return m_Owner.GetString("Parcel") ?? ""; } }
+        public int ParcelKey { get { return m_Owner.GetInt("ParcelKey"); } set { m_Owner["ParcelKey"] = value; } }
+        public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
+    }
+
     /// <summary>The address of an asset, as one line.</summary>
     public class AddressControl : EditBox { }
 }

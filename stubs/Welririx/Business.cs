@@ -34,7 +34,11 @@ namespace Welririx.Core.Business
 
         /// <summary>The value that keys this component's row.</summary>
         public virtual string KeyName { get { return "Key"; } }
-        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; if (m_Owner != null) m_Owner[m_OwnerName] = value; } }
+
+        // The component that keeps this one as a child by its key, and the value it keeps it under.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public IDictionary<string, object> Values { get { return m_Values; } }
 
@@ -46,6 +50,7 @@ namespace Welririx.Core.Business
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+        public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -53,6 +58,8 @@ namespace Welririx.Core.Business
             Component child = (Component)ComponentFactory.Create(moniker);
             child.Key = GetInt(name);
             child.LoadByKey();
+            child.m_Owner = this;
+            child.m_OwnerName = name;
             return child as T;
         }
 
@@ -94,6 +101,30 @@ namespace Welririx.Core.Business
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value).</summary>
+        public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (IDOperativeByCommonID c in criteria)
+            {
+                string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+                if (!columns.Contains(field)) return Result.NoDataFound;
+                where.Add(string.Format("[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                parms["p" + parms.Count] = c.Value;
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
+        }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); return Result.Success; }
+
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
         /// <summary>Stores this component as a new row and takes the key the database gives it.</summary>
@@ -134,6 +165,12 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "key", Key } });
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
+    }
+
+    /// <summary>The defaults the module compares unset values with.</summary>
+    public static class NullDefault
+    {
+        public static readonly string StringDefault = "";
     }
 
     /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>

@@ -29,6 +29,8 @@ namespace Welririx.UI.Web.Controls
 
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
+        /// <summary>The file name of the view shown.</summary>
+        public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
         public void AddCommand(ICommand command) { m_Commands.Add(command); }
 
@@ -54,6 +56,7 @@ namespace Welririx.UI.Web.Controls
         {
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -85,6 +88,7 @@ namespace Welririx.UI.Web.Controls
                 }
                 Applet.BindToControls();
                 foreach (ICommand c in m_Commands) c.Execute(this);
+                Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
             }
             ShowMessages();
@@ -417,6 +421,40 @@ namespace Welririx.UI.Web.Controls
     public interface ICommand
     {
         void Execute(Page page);
+    }
+
+    /// <summary>Names of control attributes that commands set.</summary>
+    public static class Attributes
+    {
+        public const string Required = "Required";
+    }
+
+    /// <summary>Sets a property (an attribute such as Required) of a control of the view, by id or decorated name.</summary>
+    public class CmdSetControlAttribute : ICommand
+    {
+        private readonly string m_Control, m_Attribute;
+        private readonly object m_Value;
+
+        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
+
+        public void Execute(Page page)
+        {
+            Control c = page.Applet.FindControl(m_Control);
+            if (c == null) return;
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
+            else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
+        }
+    }
+
+    /// <summary>Shows a validation message at a control of the view.</summary>
+    public class CmdSetValidationMsg : ICommand
+    {
+        private readonly string m_Control, m_Message;
+
+        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+
+        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

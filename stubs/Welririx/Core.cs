@@ -62,4 +62,10 @@ namespace Welririx.Core
 
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
     public class User { }
+
+    public static class ServerApplication
+    {
+        /// <summary>A new component of that moniker, for that user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
+    }
 }

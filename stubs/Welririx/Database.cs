@@ -9,6 +9,30 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan }
+
+    /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
+    public class IDOperativeByCommonID
+    {
+        public IDOperativeByCommonID(string ns, string field) : this(ns, field, ComparisonOperator.Equal, null) { }
+
+        public IDOperativeByCommonID(string ns, string field, ComparisonOperator op, object value)
+        {
+            Namespace = ns;
+            Field = field;
+            Operator = op;
+            Value = value;
+        }
+
+        public string Namespace { get; private set; }
+        public string Field { get; private set; }
+        public ComparisonOperator Operator { get; private set; }
+        public object Value { get; private set; }
+        internal string SqlOperator { get { return Operator == ComparisonOperator.NotEqual ? "<>" : Operator == ComparisonOperator.LessThan ? "<" : Operator == ComparisonOperator.GreaterThan ? ">" : "="; } }
+    }
+
+    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
+
     internal static class Database
     {
         private static SqliteConnection s_Connection;

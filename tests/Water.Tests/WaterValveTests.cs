@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md A1 to A3 for the Water Valve, through the started site.</summary>
+    [Collection("Site")]
+    public class WaterValveTests
+    {
+        private readonly AssetRegisterSteps m_Steps;
+
+        public WaterValveTests(Site site) { m_Steps = new AssetRegisterSteps(site, "WaterValve", "WaterValve", "LookupWaterValve"); }
+
+        [Fact]
+        public void CreateLookUpAndUpdateAValve()
+        {
+            string id = AssetRegisterSteps.NewUnitId("WV");
+            Browser b = m_Steps.Open(m_Steps.Create(
+                new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "Gate valve" }, { "EBSubArea", "Elm" } },
+                new Dictionary<string, string> { { "EBUnitType", "Gate" }, { "EBSize", "8" }, { "ddbSizeUOM", "IN" }, { "ddbDirection", "CW" } }));
+            Assert.Equal(id, b.Value("EBUnitID"));
+            Assert.Equal("Elm", b.Value("EBSubArea"));
+            b.Press("TPViewer", value: "tabStructural");
+            Assert.Equal("8", b.Value("EBSize"));
+            Assert.Equal("IN", b.Value("ddbSizeUOM"));
+            Assert.Equal("CW", b.Value("ddbDirection"));
+
+            b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBValveID", id }, { "EBUnitType", "Gate" } }, "Gate valve");
+            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "Gate valve closed" } }, "tabHistory");
+            b.Press("button3", new Dictionary<string, string> { { "EBLastExercised", "2026-03-01" } });
+            Assert.Contains("The asset was updated.", b.Text);
+
+            b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBValveID", id } }, "Gate valve closed");
+            b.Press("TPViewer", value: "tabHistory");
+            Assert.Equal("2026-03-01", b.Value("EBLastExercised"));
+        }
+
+        [Fact]
+        public void AnExistingUnitIdIsRefused()
+        {
+            m_Steps.AnExistingUnitIdIsRefused(AssetRegisterSteps.NewUnitId("WV"), AssetRegisterSteps.NewUnitId("WV"), null);
+        }
+
+        /// <summary>An address without an asset location of valves has no positions: a position given there is refused.</summary>
+        [Fact]
+        public void APositionWhereTheAddressHasNoneIsRefused()
+        {
+            Browser b = m_Steps.OpenCreate();
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", AssetRegisterSteps.NewUnitId("WV") }, { "EBPosition", "2" } });
+            Assert.EndsWith("CreateWaterValveAsset.aspx", b.Url.AbsolutePath);
+            Assert.Contains("EBPosition: The position exceeds the positions of the address's asset location.", b.Text);
+        }
+    }
+}

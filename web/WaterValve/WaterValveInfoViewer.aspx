@@ -1,0 +1,29 @@
+<%@ Page Language="C#" Inherits="Welririx.AssetManagement.Water.WaterValveInfoViewer" %>
+<html>
+<head runat="server"><title>Water Valve</title></head>
+<body>
+<form id="form1" runat="server">
+<wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Valve">
+  <label>Unit ID <wx:EditBox ID="EBUnitID" runat="server" Bind="WaterValve.ID" Required="true" /></label>
+  <label>Description <wx:EditBox ID="EBAssetDescription" runat="server" Bind="WaterValve.Description" /></label>
+  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterValve.Address" /></label>
+</wx:GroupBox>
+<wx:TabPane ID="TPViewer" runat="server">
+  <wx:TabPage ID="tabLocation" runat="server" Title="Location" Method="Rule_swpLocation" />
+  <wx:TabPage ID="tabStructural" runat="server" Title="Structural" Method="Rule_swpStructural" />
+  <wx:TabPage ID="tabAssociated" runat="server" Title="Associated" Method="Rule_swpAssociated" />
+  <wx:TabPage ID="tabNamePlate" runat="server" Title="Name plate" Method="Rule_swpNamePlate" />
+  <wx:TabPage ID="tabPerfInds" runat="server" Title="Performance" Method="Rule_swpPerfInds" />
+  <wx:TabPage ID="tabHistory" runat="server" Title="History" Method="Rule_swpHistory" />
+  <wx:TabPage ID="tabAttach" runat="server" Title="Attachments" Method="Rule_swpAttach" />
+  <wx:TabPage ID="tabComments" runat="server" Title="Comments" Method="Rule_swpComments" />
+</wx:TabPane>
+<wx:NavigationBar ID="NavigationBar1" runat="server">
+  <wx:Button ID="button1" runat="server" Text="Previous" Rule="InfoPreviousButtonClicked" />
+  <wx:Button ID="button2" runat="server" Text="Next" Rule="InfoNextButtonClicked" />
+  <wx:Button ID="button3" runat="server" Text="Update" Rule="PreUpdateRule" />
+  <wx:Button ID="button4" runat="server" Text="Close" Rule="DefaultCancelRule" />
+</wx:NavigationBar>
+</form>
+</body>
+</html>
