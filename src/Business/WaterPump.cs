@@ -1,7 +1,7 @@
-using System;
-using System.Globalization;
 using Welririx.AssetManagement;
 using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.Property;
 
 namespace Welririx.AssetManagement.Water
@@ -9,16 +9,18 @@ namespace Welririx.AssetManagement.Water
     /// <summary>A water pump asset (moniker Welririx.AssetManagement.Water.WaterPump): where it stands, and its position at its address.</summary>
     public interface IWaterPump : IAsset
     {
-        ICode Area { get; }
-        ICode SubArea { get; }
-        ICode District { get; }
-        ICode Location { get; }
+        IAssetType AssetType { get; }
+        CodeRef Area { get; }
+        CodeRef SubArea { get; }
+        CodeRef District { get; }
+        CodeRef Location { get; }
         string MapNumber { get; set; }
         IParcel Parcel { get; }
         double XCoordinate { get; set; }
         double YCoordinate { get; set; }
         double ZCoordinate { get; set; }
         int Position { get; }
+        Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         /// <summary>A pump at <paramref name="address"/> needs a position where its asset type's location there has positions.</summary>
         Result IsPositionRequired(IAddress address, out bool required);
     }
@@ -27,15 +29,16 @@ namespace Welririx.AssetManagement.Water
     {
         public WaterPump() { Moniker = "Welririx.AssetManagement.Water.WaterPump"; }
 
-        public ICode Area { get { return Ref<ICode>("Welririx.AssetManagement.CodeItem", "Area"); } }
-        public ICode SubArea { get { return Ref<ICode>("Welririx.AssetManagement.CodeItem", "SubArea"); } }
-        public ICode District { get { return Ref<ICode>("Welririx.AssetManagement.CodeItem", "District"); } }
-        public ICode Location { get { return Ref<ICode>("Welririx.AssetManagement.CodeItem", "Location"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
+        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
+        public CodeRef District { get { return new CodeRef(this, "District"); } }
+        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
         public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return Ref<IParcel>("Welririx.Property.Parcel", "Parcel"); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value.ToString(CultureInfo.InvariantCulture); } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value.ToString(CultureInfo.InvariantCulture); } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value.ToString(CultureInfo.InvariantCulture); } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
         public int Position { get { return GetInt("Position"); } }
 
         public Result IsPositionRequired(IAddress address, out bool required)

@@ -22,7 +22,7 @@ namespace Welririx.AssetManagement.Water
     public interface IWPSLinkComponent : IComponent
     {
         IAsset Asset { get; set; }
-        IComponentType ComponentType { get; }
+        CodeRef ComponentType { get; }
         Result DeleteLinkComponent();
     }
 
@@ -36,7 +36,7 @@ namespace Welririx.AssetManagement.Water
             set { this["Asset"] = value == null ? 0 : value.AssetKey; }
         }
 
-        public IComponentType ComponentType { get { return Ref<IComponentType>("Welririx.AssetManagement.ComponentType", "ComponentType"); } }
+        public CodeRef ComponentType { get { return new CodeRef(this, "ComponentType"); } }
 
         /// <summary>Finds the link of this asset and component type.</summary>
         public override Result Load() { return LoadBy("Asset", "ComponentType"); }

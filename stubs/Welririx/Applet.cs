@@ -73,6 +73,23 @@ namespace Welririx.UI.Web
 
         internal Result RunSetDefaultValues() { return SetDefaultValues(); }
         internal Result RunInitialLoad() { return InitialLoad(); }
+        internal Result RunRetrieveStateSettings() { return RetrieveStateSettings(); }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); }
+
+        #region State kept from one request of the applet's view to the next
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+
+        /// <summary>Takes back, as a postback starts, the values that SaveStateSettings kept.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps, as a view is shown, what the applet needs on the next postback.</summary>
+        protected virtual void SaveStateSettings(bool final) { }
+        /// <summary>Drops the kept values as the applet closes.</summary>
+        protected virtual void CleanUpStateSettings() { m_State.Clear(); }
+
+        protected object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        protected void SaveStateValue(string name, object value) { m_State[name] = value; }
+        protected void ClearStateValue(string name) { m_State.Remove(name); }
+        #endregion
 
         /// <summary>Names the view that shows this applet; once shown, the browser is sent there.</summary>
         public Result SetViewPage(string path)
@@ -89,34 +106,43 @@ namespace Welririx.UI.Web
             return SetViewPage(path);
         }
 
-        public void SetViewTabTitle(string title) { ViewTitle = title; }
-
-        /// <summary>Shows a modal view over the current one, until CloseModalView.</summary>
+        /// <summary>Shows a view over the current one until CloseModalView.</summary>
         public Result OpenModalWindow(string path, int width, int height, string title)
         {
             m_ModalReturn = ViewPath;
-            m_ModalTitle = ViewTitle;
-            ViewTitle = title;
+            SetViewTabTitle(title);
             return OpenWindow(path, width, height);
         }
 
-        /// <summary>Closes the modal view and runs <paramref name="rule"/> on the view beneath it.</summary>
-        public Result CloseModalView(string rule)
+        /// <summary>Back from the modal view to the one under it, then that rule; with no modal view open, the rule runs where it is.</summary>
+        public Result CloseModalView(string rule, params object[] args)
         {
-            Result r = CloseModalView(true);
-            return r.IsSuccess ? r + Invoke(rule, new object[0]) : r;
+            CloseModalView();
+            return Invoke(rule, args);
         }
 
-        /// <summary>Closes the modal view; where none is open, the applet's own view.</summary>
-        public Result CloseModalView(bool ok)
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes.</summary>
+        public Result CloseModalView(bool accepted, params object[] args)
         {
-            string under = m_ModalReturn;
+            if (CloseModalView()) return Result.Success;
+            CleanUpStateSettings();
+            if (Parent != null) AppletManager.Navigate(Parent);
+            else ReturnToHomePage();
+            return Result.Success;
+        }
+
+        private string m_ModalReturn;
+
+        private bool CloseModalView()
+        {
+            if (m_ModalReturn == null) return false;
+            string back = m_ModalReturn;
             m_ModalReturn = null;
-            if (under != null) { ViewTitle = m_ModalTitle; return SetViewPage(under); }
-            return Close();
+            SetViewPage(back);
+            return true;
         }
 
-        private string m_ModalReturn, m_ModalTitle;
+        public void SetViewTabTitle(string title) { ViewTitle = title; }
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
@@ -126,11 +152,9 @@ namespace Welririx.UI.Web
             return AppletManager.Start(child, args);
         }
 
-        public void ReturnToHomePage() { CleanUpStateSettings(); AppletManager.NavigateTo("~/Default.aspx"); }
+        public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
 
-        public virtual Result DefaultCancelRule() { return Close(); }
-
-        private Result Close()
+        public virtual Result DefaultCancelRule()
         {
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
@@ -138,32 +162,34 @@ namespace Welririx.UI.Web
         }
         #endregion
 
-        #region State kept between requests
-        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
-        private bool m_StateSaved;
-
-        /// <summary>Takes back the values SaveStateSettings kept; runs at the start of each request after the first.</summary>
-        protected virtual Result RetrieveStateSettings() { return Result.Success; }
-        /// <summary>Keeps values for the next request; runs at the end of each request.</summary>
-        protected virtual void SaveStateSettings(bool final) { m_StateSaved = true; }
-        /// <summary>Forgets the kept values; runs when the applet's job ends.</summary>
-        protected virtual void CleanUpStateSettings() { m_State.Clear(); m_StateSaved = false; }
-
-        public object GetStateValue(string key) { object v; return m_State.TryGetValue(key, out v) ? v : null; }
-        public void SaveStateValue(string key, object value) { m_State[key] = value; }
-        public void ClearStateValue(string key) { m_State.Remove(key); }
-
-        internal Result RunRetrieveStateSettings() { return m_StateSaved ? RetrieveStateSettings() : Result.Success; }
-        internal void RunSaveStateSettings() { SaveStateSettings(false); }
-        #endregion
-
         #region Components
         public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
 
-        /// <summary>Copies components into the bound controls of the view.</summary>
+        /// <summary>The value at a bind path ("Component.Property"): the component's property of that name, else its value.</summary>
+        public object GetComponentProperty(string bind)
+        {
+            Component comp; string prop;
+            if (!Resolve(bind, out comp, out prop)) return null;
+            PropertyInfo p = comp.GetType().GetProperty(prop, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(comp, null) : comp[prop];
+        }
+
+        /// <summary>Copies components into the bound controls of the view, and a bound collection into its grid.</summary>
         internal void BindToControls()
         {
+            foreach (Grid g in AllControls().OfType<Grid>().Where(g => !string.IsNullOrEmpty(g.Bind)))
+            {
+                System.Collections.IEnumerable items = GetComponentProperty(g.Bind) as System.Collections.IEnumerable;
+                if (items == null) continue;
+                g.State.ClearData();
+                g.State.Bind = g.Bind;
+                foreach (Component item in items)
+                {
+                    string row = g.AddRow(g.KeyField == null ? (object)item.Key : item[g.KeyField]);
+                    foreach (GridColumn c in g.Columns) g.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                }
+            }
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
@@ -188,15 +214,6 @@ namespace Welririx.UI.Web
                     comp[prop] = string.IsNullOrEmpty(text) ? null : text;
                 }
             }
-        }
-
-        /// <summary>The value at a bind path ("Component.Property"): a property of the component's class, else its value.</summary>
-        public object GetComponentProperty(string bind)
-        {
-            Component comp; string prop;
-            if (!Resolve(bind, out comp, out prop)) return null;
-            PropertyInfo p = comp.GetType().GetProperty(prop);
-            return p != null ? p.GetValue(comp, null) : comp[prop];
         }
 
         private bool Resolve(string bind, out Component comp, out string prop)
@@ -249,6 +266,15 @@ namespace Welririx.UI.Web
             return null;
         }
 
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
+        }
+
         /// <summary>Checks that every required input of the view has a value.</summary>
         public bool ValidatePageControls()
         {
@@ -262,15 +288,6 @@ namespace Welririx.UI.Web
                     ok = false;
                 }
             return ok;
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         public Result LoadUOMDropDownBox(string controlId, string uomType)
@@ -290,6 +307,14 @@ namespace Welririx.UI.Web
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+
+        /// <summary>The string of that key, with {0}, {1}... filled from <paramref name="args"/>.</summary>
+        public Result LoadLocalString(ref string text, string key, string[] args)
+        {
+            Result r = LoadLocalString(ref text, key);
+            if (args != null && args.Length > 0) text = string.Format(text, args);
+            return r;
+        }
 
         public Result LoadLocalString(ref string text, string key)
         {

@@ -8,6 +8,7 @@ using System.Web.UI;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Welririx.Property;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
@@ -17,86 +18,12 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
-        IAssetType AssetType { get; }
-        Welririx.Property.IAddress Address { get; }
-        /// <summary>The pump station's component links (Welririx.AssetManagement.Water.WPSLinkComponent) of this asset.</summary>
-        ComponentCollection WPSLinkComponents { get; }
         Result AddAsset();
-    }
-
-    /// <summary>The keys of the asset types that the module names by name.</summary>
-    public enum AssetType { WaterMain = 41, WPS = 78 }
-
-    /// <summary>A component type, keyed by its code.</summary>
-    public interface IComponentType : IComponent
-    {
-        string Code { get; set; }
-    }
-
-    /// <summary>An entry of a code table (area, district...), keyed by its code.</summary>
-    public interface ICode : IComponent
-    {
-        string Code { get; set; }
-    }
-
-    public class CodeItem : Component, ICode
-    {
-        public CodeItem() { Moniker = "Welririx.AssetManagement.CodeItem"; }
-        public override string KeyName { get { return "Code"; } }
-        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
-    }
-
-    /// <summary>Where assets of a type stand at an address: its location values and how many positions it has.</summary>
-    public interface IAssetLocation : IComponent
-    {
-        int AssetLocationKey { get; set; }
-        Welririx.Property.IAddress Address { get; }
-        IAssetType AssetType { get; }
-        string Area { get; }
-        string SubArea { get; }
-        string District { get; }
-        string Location { get; }
-        string MapNumber { get; }
-        Welririx.Property.IParcel Parcel { get; }
-        double XCoordinate { get; }
-        double YCoordinate { get; }
-        double ZCoordinate { get; }
-        int Position { get; }
-        Result Clear();
-    }
-
-    public class AssetLocation : Component, IAssetLocation
-    {
-        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
-        public override string KeyName { get { return "AssetLocationKey"; } }
-        public int AssetLocationKey { get { return Key; } set { Key = value; } }
-        public Welririx.Property.IAddress Address { get { return Ref<Welririx.Property.IAddress>("Welririx.Property.Address", "Address"); } }
-        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public string Area { get { return GetString("Area") ?? ""; } }
-        public string SubArea { get { return GetString("SubArea") ?? ""; } }
-        public string District { get { return GetString("District") ?? ""; } }
-        public string Location { get { return GetString("Location") ?? ""; } }
-        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
-        public Welririx.Property.IParcel Parcel { get { return Ref<Welririx.Property.IParcel>("Welririx.Property.Parcel", "Parcel"); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
-        public int Position { get { return GetInt("Position"); } }
-
-        /// <summary>Finds the location of the asset type at the address.</summary>
-        public override Result Load()
-        {
-            Result r = LoadBy("Address", "AssetType");
-            if (r.IsNoDataFound) AssetLocationKey = 0;
-            return r;
-        }
-    }
-
-    public class ComponentType : Component, IComponentType
-    {
-        public ComponentType() { Moniker = "Welririx.AssetManagement.ComponentType"; }
-        public override string KeyName { get { return "Code"; } }
-        public string Code { get { return GetString("Code"); } set { this["Code"] = value; } }
+        IAddress Address { get; }
+        /// <summary>The component types linked to a treatment plant asset.</summary>
+        ComponentCollection WPLLinkComponents { get; }
+        /// <summary>The component types linked to a pump station asset.</summary>
+        ComponentCollection WPSLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -114,6 +41,53 @@ namespace Welririx.AssetManagement
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
     }
 
+    /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        int Position { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int Position { get { return GetInt("Position"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+
+        /// <summary>The location of the address and asset type set.</summary>
+        public override Result Load()
+        {
+            Result r = LoadBy("Address", "AssetType");
+            if (r.IsNoDataFound) AssetLocationKey = 0;
+            return r;
+        }
+    }
+
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
     public class Asset : Component, IAsset
     {
@@ -122,17 +96,31 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
-        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public Welririx.Property.IAddress Address { get { return Ref<Welririx.Property.IAddress>("Welririx.Property.Address", "Address"); } }
 
+        /// <summary>The address, by its key, as the module's queries name it (Component.Address).</summary>
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+
+        private ComponentCollection m_WPSLinks;
         public ComponentCollection WPSLinkComponents
         {
             get
             {
-                ComponentCollection links = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
-                links["Asset"] = AssetKey;
-                links.Load();
-                return links;
+                if (m_WPSLinks != null) return m_WPSLinks;
+                m_WPSLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
+                if (AssetKey > 0) { m_WPSLinks["Asset"] = AssetKey; m_WPSLinks.Load(); }
+                return m_WPSLinks;
+            }
+        }
+
+        private ComponentCollection m_WPLLinks;
+        public ComponentCollection WPLLinkComponents
+        {
+            get
+            {
+                if (m_WPLLinks != null) return m_WPLLinks;
+                m_WPLLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPLLinkComponentCollection");
+                if (AssetKey > 0) { m_WPLLinks["AssetKey"] = AssetKey; m_WPLLinks.Load(); }
+                return m_WPLLinks;
             }
         }
 
@@ -163,8 +151,8 @@ namespace Welririx.AssetManagement
             int position = GetInt("Position");
             if (position == 0) return Result.Success;
             AssetLocation location = new AssetLocation();
-            location.Address.AddressKey = Address.AddressKey;
-            location.AssetType.AssetType = AssetType.AssetType;
+            location["Address"] = Address.AddressKey;
+            location["AssetType"] = GetInt("AssetType");
             if (location.Load().IsNoDataFound) return new Result(4610003, ResultSeverity.Error, "No position found");
             if (position < 0) return new Result(4610006, ResultSeverity.Error, "Position not valid");
             if (position > location.Position) return new Result(4610004, ResultSeverity.Error, "Position exceeds the maximum");
@@ -205,31 +193,16 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        /// <summary>The first load of the create view of an asset of that asset type: the new asset takes the type.</summary>
-        protected Result InitialLoad(int assetType)
+        /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
         {
             IComponent asset = CompList.GetByID(m_ASSET);
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
         }
 
-        /// <summary>Copies what hangs off one asset to another: its associated asset links.</summary>
-        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset)
-        {
-            Result r = Result.Success;
-            ComponentCollection links = (ComponentCollection)NewComponent("Welririx.AssetManagement.AssociatedAssetCollection");
-            links["AssetKey"] = oSrcAsset.AssetKey;
-            links.Load();
-            foreach (Component link in links)
-            {
-                IComponent copy = NewComponent("Welririx.AssetManagement.AssociatedAsset");
-                copy["AssetKey"] = oDestAsset.AssetKey;
-                copy["Association"] = link["Association"];
-                copy["AssociatedID"] = link["AssociatedID"];
-                r += copy.Add();
-            }
-            return r;
-        }
+        /// <summary>Copies the collections of one asset into another; the stand-in asset has none of its own to copy.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset) { return Result.Success; }
 
         public virtual Result OnNextFromCreateAsset()
         {
@@ -322,12 +295,7 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
-        /// <summary>The first load of the viewer of an asset of that asset type.</summary>
-        protected Result InitialLoad(int assetKey, int assetType)
-        {
-            if (Asset != null && Asset["AssetType"] == null) Asset["AssetType"] = assetType;
-            return InitialLoad(assetKey, APPLET);
-        }
+        protected virtual Result InitialLoad(int assetKey, int assetType) { return InitialLoad(assetKey, APPLET); }
 
         protected virtual Result InitialLoad(string id)
         {
@@ -420,10 +388,6 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
-    /// <summary>The address of an asset, as one line.</summary>
-    public class AddressControl : EditBox { }
-
-    /// <summary>An address, keyed by AddressKey.</summary>
     public interface IAddress : IComponent
     {
         int AddressKey { get; set; }
@@ -436,25 +400,25 @@ namespace Welririx.Property
         public int AddressKey { get { return Key; } set { Key = value; } }
     }
 
-    /// <summary>A parcel of land: its key and its ID.</summary>
-    public interface IParcel : IComponent
+    /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
+    public interface IParcel
     {
         string ParcelID { get; }
         int ParcelKey { get; set; }
         Result Clear();
     }
 
-    /// <summary>A parcel named by its ParcelID; setting ParcelKey names the parcel stored under that key.</summary>
-    public class Parcel : Component, IParcel
+    public class Parcel : IParcel
     {
-        public Parcel() { Moniker = "Welririx.Property.Parcel"; }
-        public override string KeyName { get { return "ParcelID"; } }
-        public string ParcelID { get { return GetString("ParcelID") ?? ""; } }
+        private readonly Component m_Owner;
 
-        public int ParcelKey
-        {
-            get { Parcel p = new Parcel(); p["ParcelID"] = ParcelID; return !p.LoadBy("ParcelID").IsNoDataFound ? p.GetInt("ParcelKey") : 0; }
-            set { Parcel p = new Parcel(); p["ParcelKey"] = value; this["ParcelID"] = !p.LoadBy("ParcelKey").IsNoDataFound ? p["ParcelID"] : null; }
-        }
+        public Parcel(Component owner) { m_Owner = owner; }
+
+        public string ParcelID { get { return m_Owner.GetString("Parcel") ?? ""; } }
+        public int ParcelKey { get { return m_Owner.GetInt("ParcelKey"); } set { m_Owner["ParcelKey"] = value; } }
+        public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
+
+    /// <summary>The address of an asset, as one line.</summary>
+    public class AddressControl : EditBox { }
 }

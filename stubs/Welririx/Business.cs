@@ -16,7 +16,6 @@ namespace Welririx.Core.Business
         bool AutoLoad { get; set; }
         bool ProcessCollectionsRecursively { get; set; }
         Result Load();
-        Result Load(DBOperativeCollection common, DBOperativeCollection operatives);
         Result LoadByKey();
         Result LoadByID();
         Result Add();
@@ -28,9 +27,6 @@ namespace Welririx.Core.Business
     public class Component : IComponent
     {
         private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        // Where this component stands for a value of another (Ref), its key is that value.
-        private Component m_Owner;
-        private string m_OwnerName;
 
         public string Moniker { get; set; }
         public bool AutoLoad { get; set; }
@@ -38,31 +34,23 @@ namespace Welririx.Core.Business
 
         /// <summary>The value that keys this component's row.</summary>
         public virtual string KeyName { get { return "Key"; } }
-        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; if (m_Owner != null) m_Owner[m_OwnerName] = value; } }
+
+        // The component that keeps this one as a child by its key, and the value it keeps it under.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public IDictionary<string, object> Values { get { return m_Values; } }
 
         public object this[string name]
         {
-            get
-            {
-                if (m_Owner != null && string.Equals(name, KeyName, StringComparison.OrdinalIgnoreCase)) return m_Owner[m_OwnerName];
-                object v; return m_Values.TryGetValue(name, out v) ? v : null;
-            }
-            set
-            {
-                if (m_Owner != null && string.Equals(name, KeyName, StringComparison.OrdinalIgnoreCase)) m_Owner[m_OwnerName] = value;
-                else m_Values[name] = value;
-            }
+            get { object v; return m_Values.TryGetValue(name, out v) ? v : null; }
+            set { m_Values[name] = value; }
         }
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
-        public double GetDouble(string name)
-        {
-            double d;
-            return double.TryParse(GetString(name), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? d : 0;
-        }
+        public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -70,25 +58,9 @@ namespace Welririx.Core.Business
             Component child = (Component)ComponentFactory.Create(moniker);
             child.Key = GetInt(name);
             child.LoadByKey();
-            return child as T;
-        }
-
-        /// <summary>The component of that moniker whose key is this component's value <paramref name="name"/>: setting its key sets the value.</summary>
-        protected T Ref<T>(string moniker, string name) where T : class, IComponent
-        {
-            Component child = (Component)ComponentFactory.Create(moniker);
             child.m_Owner = this;
             child.m_OwnerName = name;
             return child as T;
-        }
-
-        /// <summary>Forgets every value but the key.</summary>
-        public Result Clear()
-        {
-            object key = this[KeyName];
-            m_Values.Clear();
-            if (m_Owner == null) this[KeyName] = key;
-            return Result.Success;
         }
 
         internal string Schema { get { return Database.SchemaOf(Moniker); } }
@@ -126,20 +98,23 @@ namespace Welririx.Core.Business
         }
 
         public virtual Result Load() { return LoadByKey(); }
+        public virtual Result LoadByKey() { return LoadBy(KeyName); }
+        public virtual Result LoadByID() { return LoadBy("ID"); }
+        internal Result LoadByPosition() { return LoadBy("Address", "Position"); }
 
-        /// <summary>Fills this component from the first row that meets every operative (the common ones name the component).</summary>
-        public Result Load(DBOperativeCollection common, DBOperativeCollection operatives)
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value).</summary>
+        public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
         {
             if (!TableExists()) return Result.NoDataFound;
             HashSet<string> columns = Database.Columns(Schema, Table);
             List<string> where = new List<string>();
             Dictionary<string, object> parms = new Dictionary<string, object>();
-            foreach (IDOperativeByCommonID op in operatives)
+            foreach (IDOperativeByCommonID c in criteria)
             {
-                string column = op.Property.Substring(op.Property.LastIndexOf('.') + 1);
-                if (!columns.Contains(column)) return Result.NoDataFound;
-                where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@p{1} AS TEXT)", column, parms.Count));
-                parms["p" + parms.Count] = op.Value;
+                string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+                if (!columns.Contains(field)) return Result.NoDataFound;
+                where.Add(string.Format(c.Operator == ComparisonOperator.Equal ? "CAST([{0}] AS TEXT) = CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                parms["p" + parms.Count] = c.Value;
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
@@ -147,9 +122,9 @@ namespace Welririx.Core.Business
             Fill(t.Rows[0]);
             return Result.Success;
         }
-        public virtual Result LoadByKey() { return LoadBy(KeyName); }
-        public virtual Result LoadByID() { return LoadBy("ID"); }
-        internal Result LoadByPosition() { return LoadBy("Address", "Position"); }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); return Result.Success; }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
@@ -191,6 +166,23 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "key", Key } });
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
+    }
+
+    /// <summary>The defaults the module compares unset values with.</summary>
+    public static class NullDefault
+    {
+        public static readonly string StringDefault = "";
+    }
+
+    /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
+    public class CodeRef
+    {
+        private readonly Component m_Owner;
+        private readonly string m_Name;
+
+        public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
     }
 
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
@@ -249,6 +241,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 

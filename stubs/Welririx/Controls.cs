@@ -30,7 +30,7 @@ namespace Welririx.UI.Web.Controls
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
         /// <summary>The file name of the view shown.</summary>
-        public string ViewPage { get { return ViewPath == null ? null : VirtualPathUtility.GetFileName(ViewPath); } }
+        public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
         public void AddCommand(ICommand command) { m_Commands.Add(command); }
 
@@ -41,7 +41,6 @@ namespace Welririx.UI.Web.Controls
             Applet = AppletManager.Get(Request.QueryString["AppletId"]);
             if (Applet == null) return;
             Applet.Page = this;
-            if (IsPostBack) Report(Applet.RunRetrieveStateSettings());
             LoadView();
             foreach (TabPage tab in Applet.AllControls().OfType<TabPage>().ToList())
             {
@@ -57,6 +56,7 @@ namespace Welririx.UI.Web.Controls
         {
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -78,7 +78,6 @@ namespace Welririx.UI.Web.Controls
         {
             if (Applet != null)
             {
-                Applet.RunSaveStateSettings();
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
@@ -92,6 +91,7 @@ namespace Welririx.UI.Web.Controls
                 m_Commands.InsertRange(0, Applet.PendingCommands);
                 Applet.PendingCommands.Clear();
                 foreach (ICommand c in m_Commands) c.Execute(this);
+                Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
             }
             ShowMessages();
@@ -238,30 +238,34 @@ namespace Welririx.UI.Web.Controls
 
         private readonly List<object> m_DeletedKeys = new List<object>();
 
-        /// <summary>The bind path of the collection the grid shows; Refresh fills the rows from it again.</summary>
+        /// <summary>The collection the grid shows ("Component.Property").</summary>
         public string Bind { get; set; }
-        internal bool Reload { get; set; }
-        /// <summary>The keys of the rows deleted since the last AcceptEdits.</summary>
-        public IList<object> DeletedKeys { get { return m_DeletedKeys; } }
-
+        /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
+        public List<object> DeletedKeys { get { return m_DeletedKeys; } }
         public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
         public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
 
-        internal void DeleteRow(object key)
+        /// <summary>Drops the deleted rows for good.</summary>
+        public Result AcceptEdits()
         {
-            int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
-            if (i < 0) return;
-            m_DeletedKeys.Add(m_Keys[i]);
-            m_Keys.RemoveAt(i);
-            m_Rows.RemoveAt(i);
+            foreach (object key in m_DeletedKeys)
+            {
+                int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
+                if (i >= 0) { m_Keys.RemoveAt(i); m_Rows.RemoveAt(i); }
+            }
+            m_DeletedKeys.Clear();
+            return Result.Success;
         }
 
-        public Result AcceptEdits() { m_DeletedKeys.Clear(); return Result.Success; }
-
-        public Result Refresh(bool reload) { Reload = reload; return Result.Success; }
+        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection.</summary>
+        public Result Refresh(bool clear)
+        {
+            if (clear) ClearData();
+            return Result.Success;
+        }
 
         public string AddRow(object key)
         {
@@ -315,9 +319,7 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
-        /// <summary>Where set, a row's Delete button removes the row and runs this rule.</summary>
-        public string DeleteRule { get; set; }
-        /// <summary>The collection (a bind path) whose items fill the rows, keyed by their KeyField.</summary>
+        /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
         public string Bind { get; set; }
         public string KeyField { get; set; }
         public GridState State
@@ -332,31 +334,7 @@ namespace Welririx.UI.Web.Controls
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (key.StartsWith("delete:"))
-            {
-                State.DeleteRow(key.Substring("delete:".Length));
-                if (p != null && !string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID);
-            }
-            else if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
-        }
-
-        /// <summary>A bound grid fills its rows from its collection on first show and after Refresh(true).</summary>
-        protected override void OnPreRender(EventArgs e)
-        {
-            base.OnPreRender(e);
-            Page p = Page as Page;
-            GridState s = State;
-            if (Bind == null || p == null || p.Applet == null || (s.Bind != null && !s.Reload)) return;
-            s.Bind = Bind;
-            s.Reload = false;
-            s.ClearData();
-            IEnumerable items = p.Applet.GetComponentProperty(Bind) as IEnumerable;
-            if (items == null) return;
-            foreach (Welririx.Core.Business.Component item in items)
-            {
-                string row = s.AddRow(KeyField == null ? item.Key : item[KeyField]);
-                foreach (GridColumn c in Columns) s.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
-            }
+            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
@@ -364,7 +342,6 @@ namespace Welririx.UI.Web.Controls
             List<GridColumn> cols = Columns.ToList();
             w.Write("<tr>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
-            if (!string.IsNullOrEmpty(DeleteRule)) w.Write("<th></th>");
             if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
@@ -372,9 +349,6 @@ namespace Welririx.UI.Web.Controls
             {
                 w.Write("<tr>");
                 foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
-                if (!string.IsNullOrEmpty(DeleteRule))
-                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"delete:{1}\">Delete</button></td>",
-                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 if (!string.IsNullOrEmpty(SelectRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
@@ -464,7 +438,13 @@ namespace Welririx.UI.Web.Controls
         void Execute(Page page);
     }
 
-    /// <summary>Sets a property (such as Required) of a control of the view.</summary>
+    /// <summary>Names of control attributes that commands set.</summary>
+    public static class Attributes
+    {
+        public const string Required = "Required";
+    }
+
+    /// <summary>Sets a property (an attribute such as Required) of a control of the view, by id or decorated name.</summary>
     public class CmdSetControlAttribute : ICommand
     {
         private readonly string m_Control, m_Attribute;

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    /// <summary>Information is the severity of a plain success: the module tests a success either way.</summary>
-    public enum ResultSeverity { Success, Information = Success, Warning, Error }
+    // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Warning, Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -14,9 +14,8 @@ namespace Welririx.Core
 
         public ResultSeverity Severity { get; private set; }
         public bool IsNoDataFound { get; private set; }
-        public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public bool IsSuccess { get { return Severity < ResultSeverity.Error; } }
         public bool HasFailed { get { return !IsSuccess; } }
-        /// <summary>The error number the result was made with, 0 where none.</summary>
         public long Code { get; private set; }
         public IList<string> Messages { get { return m_Messages; } }
 
@@ -40,9 +39,8 @@ namespace Welririx.Core
         {
             if (a == null) return b;
             if (b == null) return a;
-            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
+            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity), Code = a.Code != 0 ? a.Code : b.Code };
             r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
-            r.Code = a.Code != 0 ? a.Code : b.Code;
             r.m_Messages.AddRange(a.m_Messages);
             r.m_Messages.AddRange(b.m_Messages);
             return r;
@@ -65,15 +63,9 @@ namespace Welririx.Core
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
     public class User { }
 
-    /// <summary>The values that stand for "not set".</summary>
-    public static class NullDefault
-    {
-        public const string StringDefault = "";
-    }
-
-    /// <summary>The server side of the platform: creates components outside an applet.</summary>
     public static class ServerApplication
     {
+        /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
     }
 }

@@ -7,43 +7,36 @@ namespace Water.Tests
     [Collection("Site")]
     public class WaterPumpStationTests
     {
-        private readonly AssetRegister m_Jobs;
+        private readonly AssetRegisterSteps m_Steps;
 
-        public WaterPumpStationTests(Site site) { m_Jobs = new AssetRegister(site, "WaterPumpStation", "EBPumpStationID"); }
-
-        /// <summary>Finish stores it; the status view names it and its Open shows it.</summary>
-        private Browser CreateAndOpen(string id, string description)
-        {
-            Browser b = m_Jobs.Create(id, description, new Dictionary<string, string> { { "EBUnitType", "Type A" } });
-            Assert.Contains("The asset was added.", b.Text);
-            Assert.Contains(id, b.Text);
-            b.Press("btnOpen");
-            Assert.EndsWith(m_Jobs.Viewer, b.Url.AbsolutePath);
-            return b;
-        }
+        public WaterPumpStationTests(Site site) { m_Steps = new AssetRegisterSteps(site, "WaterPumpStation", "WaterPumpStation", "LookupWaterPumpStation"); }
 
         [Fact]
         public void CreateLookUpAndUpdate()
         {
-            string id = AssetRegister.NewUnitId("WPS");
-            Browser b = CreateAndOpen(id, "by the river");
+            string id = AssetRegisterSteps.NewUnitId("WPS");
+            Browser b = m_Steps.Open(m_Steps.Create(
+                new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the river" }, { "EBArea", "North" } },
+                new Dictionary<string, string> { { "EBUnitType", "Type A" } }));
             Assert.Equal(id, b.Value("EBUnitID"));
             Assert.Equal("North", b.Value("EBArea"));
 
-            Browser viewer = m_Jobs.FindAndOpen(id, "by the river");
-            viewer.Press("TPViewer", value: "tabStructural");
-            Assert.Equal("Type A", viewer.Value("EBUnitType"));
-            m_Jobs.Update(viewer, "tabAssociated", "EBOwnership", "City", "by the new river");
+            b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBPumpStationID", id } }, "by the river");
+            b.Press("TPViewer", value: "tabStructural");
+            Assert.Equal("Type A", b.Value("EBUnitType"));
+            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "by the new river" } }, "tabAssociated");
+            b.Press("button3", new Dictionary<string, string> { { "EBOwnership", "City" } });
+            Assert.Contains("The asset was updated.", b.Text);
 
-            Browser again = m_Jobs.FindAndOpen(id, "by the new river");
-            again.Press("TPViewer", value: "tabAssociated");
-            Assert.Equal("City", again.Value("EBOwnership"));
+            b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBPumpStationID", id } }, "by the new river");
+            b.Press("TPViewer", value: "tabAssociated");
+            Assert.Equal("City", b.Value("EBOwnership"));
         }
 
         [Fact]
-        public void AnExistingUnitIdIsRefusedOnNextFinishAndUpdate()
+        public void AnExistingUnitIdIsRefused()
         {
-            m_Jobs.RefusesADuplicateUnitId(id => CreateAndOpen(id, "second"));
+            m_Steps.AnExistingUnitIdIsRefused(AssetRegisterSteps.NewUnitId("WPS"), AssetRegisterSteps.NewUnitId("WPS"), null);
         }
     }
 }
