@@ -29,7 +29,7 @@ namespace Welririx.UI.Web
             foreach (Type t in applets)
             {
                 var match = types.Where(x => t.Name.Contains(x.Folder)).OrderByDescending(x => x.Folder.Length).FirstOrDefault()
-                    ?? types.Where(x => x.Prefix.Length > 0 && t.Name.StartsWith(x.Prefix)).OrderByDescending(x => x.Prefix.Length).FirstOrDefault();
+                    ?? types.Where(x => x.Prefix.Length > 0 && t.Name.StartsWith(x.Prefix) && t.Name.Length > x.Prefix.Length && char.IsUpper(t.Name[x.Prefix.Length])).OrderByDescending(x => x.Prefix.Length).FirstOrDefault();
                 string group = match == null ? "Other" : match.Name;
                 if (!groups.ContainsKey(group)) groups[group] = new List<Type>();
                 groups[group].Add(t);
