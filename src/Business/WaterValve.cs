@@ -44,12 +44,50 @@ namespace Welririx.AssetManagement.Water
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
         {
+            IAssetLocation location = LocationAt(address.AddressKey);
+            required = location != null && location.Position > 0;
+            return Result.Success;
+        }
+
+        /// <summary>Stores the valve where its position fits its address's asset location.</summary>
+        public override Result AddAsset()
+        {
+            Result r = CheckPosition();
+            return r.HasFailed ? r : base.AddAsset();
+        }
+
+        public override Result Update()
+        {
+            Result r = CheckPosition();
+            return r.HasFailed ? r : base.Update();
+        }
+
+        /// <summary>The asset location of valves at that address, if there is one.</summary>
+        private IAssetLocation LocationAt(int addressKey)
+        {
             IAssetLocation location = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
-            location.Address.AddressKey = address.AddressKey;
+            location.Address.AddressKey = addressKey;
             location.AssetType.AssetType = AssetType.AssetType;
-            Result r = location.Load();
-            required = !r.IsNoDataFound && location.Position > 0;
-            return r.IsNoDataFound ? Result.Success : r;
+            return location.Load().IsNoDataFound ? null : location;
+        }
+
+        /// <summary>The codes the valve applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another valve's position, 4610006 a position missing where the address has positions.</summary>
+        private Result CheckPosition()
+        {
+            IAssetLocation location = LocationAt(Address.AddressKey);
+            int max = location == null ? 0 : location.Position;
+            if (Position <= 0)
+                return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (Position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
+            WaterValve other = new WaterValve();
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Position", ComparisonOperator.Equal, Position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.AddressKey", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            Result found = other.Load(new DBOperativeCollection(), criteria);
+            return found.IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
         }
     }
 }

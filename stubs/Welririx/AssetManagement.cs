@@ -104,7 +104,7 @@ namespace Welririx.AssetManagement
             }
         }
 
-        public Result AddAsset()
+        public virtual Result AddAsset()
         {
             lock (Database.Lock)
             {

@@ -101,7 +101,7 @@ namespace Welririx.Core.Business
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
-        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value).</summary>
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value; equality as text, as the views enter values).</summary>
         public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -112,7 +112,8 @@ namespace Welririx.Core.Business
             {
                 string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
                 if (!columns.Contains(field)) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                bool equality = c.Operator == ComparisonOperator.Equal || c.Operator == ComparisonOperator.NotEqual;
+                where.Add(string.Format(equality ? "CAST([{0}] AS TEXT) {1} CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
                 parms["p" + parms.Count] = c.Value;
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,

@@ -41,14 +41,29 @@ namespace Water.Tests
             m_Steps.AnExistingUnitIdIsRefused(AssetRegisterSteps.NewUnitId("WV"), AssetRegisterSteps.NewUnitId("WV"), null);
         }
 
-        /// <summary>An address without an asset location of valves has no positions: a position given there is refused.</summary>
+        /// <summary>An address without an asset location of valves has no positions: a position given there is refused
+        /// by the applet on Next, and by the valve itself when Finish stores it or the info viewer updates it.</summary>
         [Fact]
         public void APositionWhereTheAddressHasNoneIsRefused()
         {
+            string id = AssetRegisterSteps.NewUnitId("WV");
             Browser b = m_Steps.OpenCreate();
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", AssetRegisterSteps.NewUnitId("WV") }, { "EBPosition", "2" } });
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBPosition", "2" } });
             Assert.EndsWith("CreateWaterValveAsset.aspx", b.Url.AbsolutePath);
             Assert.Contains("EBPosition: The position exceeds the positions of the address's asset location.", b.Text);
+            b.Press("btnFinish");
+            Assert.EndsWith("CreateWaterValveAsset.aspx", b.Url.AbsolutePath);
+            Assert.Contains("EBPosition: The address has no position for this asset.", b.Text);
+
+            var lookup = new Browser(b.Url.GetLeftPart(System.UriPartial.Authority));
+            lookup.OpenApplet("Welririx.AssetManagement.Water.LookupWaterValve");
+            lookup.Press("btnSearch", new Dictionary<string, string> { { "EBValveID", id } });
+            Assert.DoesNotContain(id, lookup.Text);
+
+            Browser viewer = m_Steps.Open(m_Steps.Create(new Dictionary<string, string> { { "EBUnitID", id } }, null));
+            viewer.Press("button3", new Dictionary<string, string> { { "EBPosition", "3" } });
+            Assert.Contains("The address has no position for this asset.", viewer.Text);
+            Assert.DoesNotContain("The asset was updated.", viewer.Text);
         }
     }
 }
