@@ -1,8 +1,16 @@
-// Stand-in for the Welririx platform: the platform namespaces that the module's using directives name but whose
-// types the compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own
-// build compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a
-// stand-in type lives in it.
+// Stand-in for the Welririx platform: namespaces that the module's using directives name but whose types the
+// compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own build
+// compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a stand-in
+// type lives in it.
+namespace Welririx.AccessGroup { }
+namespace Welririx.Address { }
 namespace Welririx.AssetManagement.Address { }
+namespace Welririx.AssetManagement.Batch { }
+namespace Welririx.AssetManagement.Common { }
+namespace Welririx.AssetManagement.Operations { }
+namespace Welririx.CAM.Web.Controls { }
+namespace Welririx.Collections { }
+namespace Welririx.Common { }
 namespace Welririx.Common.Search { }
 namespace Welririx.Common.Utility { }
 namespace Welririx.Controller.Security { }
@@ -10,7 +18,11 @@ namespace Welririx.Controller.Terrain { }
 namespace Welririx.Controller.Trace.LinearEvent { }
 namespace Welririx.Core.Collections { }
 namespace Welririx.Core.ConfigComp { }
+namespace Welririx.Core.Context { }
 namespace Welririx.Core.DD { }
+namespace Welririx.Core.Exceptions { }
+namespace Welririx.Core.Localisation { }
+namespace Welririx.Core.Logging { }
 namespace Welririx.Core.Meta.ComponentSystem { }
 namespace Welririx.Core.Navigation { }
 namespace Welririx.Core.Output { }
@@ -21,10 +33,25 @@ namespace Welririx.Core.Search { }
 namespace Welririx.Core.Search.QueryConstants { }
 namespace Welririx.Core.SearchCriteria { }
 namespace Welririx.Core.Security { }
+namespace Welririx.Core.Utilities.Logging { }
 namespace Welririx.Data.Common.PrimaryKey { }
 namespace Welririx.Data.Terrain.Trace.LinearEvent { }
+namespace Welririx.Error { }
+namespace Welririx.Exceptions { }
+namespace Welririx.Foundation { }
+namespace Welririx.GIS { }
 namespace Welririx.Json { }
 namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
+namespace Welririx.Persistence { }
+namespace Welririx.Response { }
+namespace Welririx.Search { }
 namespace Welririx.Security { }
+namespace Welririx.UI.AppletServices { }
+namespace Welririx.UI.Web.Applet { }
+namespace Welririx.UI.Web.Behavior { }
+namespace Welririx.UI.Web.Infragistics { }
+namespace Welririx.UI.Web.Resources { }
+namespace Welririx.Utility { }
+namespace Welririx.Web { }
