@@ -44,12 +44,18 @@ namespace Welririx.AssetManagement.Water
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
         {
+            IAssetLocation location = LocationAt(address.AddressKey);
+            required = location != null && location.Position > 0;
+            return Result.Success;
+        }
+
+        /// <summary>The asset location of valves at that address, if there is one.</summary>
+        private IAssetLocation LocationAt(int addressKey)
+        {
             IAssetLocation location = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
-            location.Address.AddressKey = address.AddressKey;
+            location.Address.AddressKey = addressKey;
             location.AssetType.AssetType = AssetType.AssetType;
-            Result r = location.Load();
-            required = !r.IsNoDataFound && location.Position > 0;
-            return r.IsNoDataFound ? Result.Success : r;
+            return location.Load().IsNoDataFound ? null : location;
         }
     }
 }

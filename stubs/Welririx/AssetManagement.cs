@@ -125,10 +125,10 @@ namespace Welririx.AssetManagement
         }
 
         /// <summary>Stores a new asset; one with a position must fit the positions of its type's location at its address.</summary>
-        public Result AddAsset()
+        public virtual Result AddAsset()
         {
             Result check = CheckPosition();
-            if (!check.IsSuccess) return check;
+            if (check.HasFailed) return check;
             lock (Database.Lock)
             {
                 Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
@@ -142,25 +142,27 @@ namespace Welririx.AssetManagement
         public override Result Update()
         {
             Result check = CheckPosition();
-            return check.IsSuccess ? base.Update() : check;
+            return check.HasFailed ? check : base.Update();
         }
 
-        /// <summary>A position (other than 0) must be at most the positions of the asset type's location at the address, and free.</summary>
+        /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another asset's position, 4610006 a position missing where the address has positions.</summary>
         private Result CheckPosition()
         {
             int position = GetInt("Position");
-            if (position == 0) return Result.Success;
             AssetLocation location = new AssetLocation();
             location["Address"] = Address.AddressKey;
             location["AssetType"] = GetInt("AssetType");
-            if (location.Load().IsNoDataFound) return new Result(4610003, ResultSeverity.Error, "No position found");
-            if (position < 0) return new Result(4610006, ResultSeverity.Error, "Position not valid");
-            if (position > location.Position) return new Result(4610004, ResultSeverity.Error, "Position exceeds the maximum");
+            int max = location.Load().IsNoDataFound ? 0 : location.Position;
+            if (position <= 0) return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
             Component other = (Component)ComponentFactory.Create(Moniker);
-            other["Address"] = this["Address"];
-            other["Position"] = this["Position"];
-            if (!other.LoadByPosition().IsNoDataFound && other.Key != Key) return new Result(4610005, ResultSeverity.Error, "Position is occupied");
-            return Result.Success;
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Position", ComparisonOperator.Equal, position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Address", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            return other.Load(new DBOperativeCollection(), criteria).IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>

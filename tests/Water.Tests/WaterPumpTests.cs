@@ -88,7 +88,7 @@ namespace Water.Tests
         {
             string id = AssetRegisterSteps.NewUnitId("WP");
             Browser b = CreateAndOpen(id, "spare pump");
-            b.Press("button3", new Dictionary<string, string> { { "uccAddress", "2" } });
+            b.Press("button3", new Dictionary<string, string> { { "uccAddress", "2" }, { "EBPosition", "2" } });
             Assert.EndsWith("/AssetManagementApplet/AssetLocationInfoPopup2.aspx", b.Url.AbsolutePath);
             Assert.Equal("North", b.Value("EBEquipArea"));
             b.Press("btnButton2");
