@@ -29,6 +29,8 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
+        /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
+        public IDictionary<string, object> ControlValues { get; internal set; }
     }
 
     public abstract class VisualApplet
@@ -42,6 +44,10 @@ namespace Welririx.UI.Web
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
+        /// <summary>What a closed child applet handed back, for OnClose to run with once this applet's view shows again.</summary>
+        internal Func<Result> PendingClose;
+        /// <summary>The arguments the caller started this applet with.</summary>
+        internal object[] StartArguments = new object[0];
         internal string ViewTitle;
 
         protected VisualApplet()
@@ -54,6 +60,7 @@ namespace Welririx.UI.Web
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
         public ComponentList CompList { get { return m_CompList; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; private set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
@@ -98,6 +105,27 @@ namespace Welririx.UI.Web
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
 
+        /// <summary>Closes this child applet: back to the caller's view, where the caller's close handler runs with <paramref name="args"/>.</summary>
+        public Result CloseModalView(params object[] args) { return CloseModalView(false, args); }
+
+        /// <summary>As above; a cancelled close runs no close handler.</summary>
+        public Result CloseModalView(bool cancelled, params object[] args)
+        {
+            if (Parent == null) { ReturnToHomePage(); return Result.Success; }
+            EventDelegate handler = OnClose;
+            if (!cancelled && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
+            AppletManager.Navigate(Parent);
+            return Result.Success;
+        }
+
+        /// <summary>Runs the close handler of the child applet that closed, now that this applet's view is live.</summary>
+        internal Result RunPendingClose()
+        {
+            Func<Result> close = PendingClose;
+            PendingClose = null;
+            return close == null ? Result.Success : close();
+        }
+
         public virtual Result DefaultCancelRule()
         {
             if (Parent != null) AppletManager.Navigate(Parent);
@@ -131,10 +159,12 @@ namespace Welririx.UI.Web
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && Page.Request.Form[((Control)c).UniqueID] != null && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : text;
+                    // An asset control and its type list hold keys: numbers.
+                    bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
+                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
         }
@@ -177,6 +207,19 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
+        public void SetControlValueContaining(string name, string value)
+        {
+            IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
+            if (c != null) c.BoundText = value;
+        }
+
+        internal Dictionary<string, object> ControlValueMap()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (Control c in AllControls().Where(x => x.ID != null)) values[c.UniqueID] = ValueOf(c);
+            return values;
+        }
+
         public object GetControlValueContaining(string name)
         {
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
@@ -201,7 +244,24 @@ namespace Welririx.UI.Web
                     SetValidationMessage(e.ID, msg);
                     ok = false;
                 }
+            foreach (AssetControl a in AllControls().OfType<AssetControl>())
+                if (a.Visible && a.Text.Trim().Length > 0 && a.AssetKey == null)
+                {
+                    string msg = "No such asset";
+                    LoadLocalString(ref msg, "NoSuchAsset");
+                    SetValidationMessage(a.ID, msg);
+                    ok = false;
+                }
             return ok;
+        }
+
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
         }
 
         public Result LoadUOMDropDownBox(string controlId, string uomType)
@@ -301,6 +361,7 @@ namespace Welririx.UI.Web
         /// <summary>SetDefaultValues once, then InitView with the caller's arguments.</summary>
         public static Result Start(VisualApplet applet, object[] args)
         {
+            applet.StartArguments = args;
             Result r = applet.RunSetDefaultValues();
             if (r.IsSuccess) r += applet.Invoke("InitView", args);
             if (applet.ViewPath != null) Navigate(applet);
@@ -335,7 +396,10 @@ namespace Welririx.UI.Web
         {
             var candidates = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToList();
             return candidates.FirstOrDefault(m => Fits(m, args, true)) ?? candidates.FirstOrDefault(m => Fits(m, args, false))
-                ?? candidates.FirstOrDefault(m => IsParams(m)) ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
+                ?? candidates.FirstOrDefault(m => IsParams(m))
+                ?? candidates.Where(m => m.GetParameters().Length < args.Length && Fits(m, args.Take(m.GetParameters().Length).ToArray(), false))
+                    .OrderByDescending(m => m.GetParameters().Length).FirstOrDefault()
+                ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
         }
 
         private static bool IsParams(MethodInfo m)

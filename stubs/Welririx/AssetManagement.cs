@@ -17,6 +17,7 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
+        IAssetType AssetType { get; }
         Result AddAsset();
     }
 
@@ -25,6 +26,8 @@ namespace Welririx.AssetManagement
     {
         int AssetType { get; set; }
         string Description { get; set; }
+        /// <summary>The short code of the asset type (WMN, WND...).</summary>
+        string ComponentTypeCode { get; }
     }
 
     public class AssetTypeComponent : Component, IAssetType
@@ -33,6 +36,7 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetType"; } }
         public int AssetType { get { return Key; } set { Key = value; } }
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+        public string ComponentTypeCode { get { return GetString("Prefix"); } }
     }
 
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
@@ -44,7 +48,25 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public Result AddAsset()
+        /// <summary>The asset type of this asset's moniker.</summary>
+        public IAssetType AssetType
+        {
+            get
+            {
+                AssetTypeComponent type = new AssetTypeComponent();
+                DataTable t = Database.Query("SELECT AssetType FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m", new Dictionary<string, object> { { "m", Moniker } });
+                type.AssetType = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
+                type.LoadByKey();
+                return type;
+            }
+        }
+
+        /// <summary>The asset's address, kept with it as one line.</summary>
+        public Welririx.Property.IAddress Address { get { return new Welririx.Property.Address { Text = GetString("Address") }; } }
+
+        public override string ToString() { return ID; }
+
+        public virtual Result AddAsset()
         {
             lock (Database.Lock)
             {
@@ -75,9 +97,18 @@ namespace Welririx.AssetManagement
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
 
+        protected int m_AssetType;
+
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
+
+        /// <summary>Loads the view for an asset of that type (the key of ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
+        {
+            m_AssetType = assetType;
+            return InitialLoad(APPLET);
+        }
 
         protected virtual Result InitialLoad(string id)
         {
@@ -88,15 +119,6 @@ namespace Welririx.AssetManagement
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
@@ -161,11 +183,14 @@ namespace Welririx.AssetManagement
     public abstract class AssetInfoViewerApplet : VisualApplet
     {
         protected int m_AssetKey;
+        protected int m_AssetType;
         private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a condition inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECONDINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
@@ -183,6 +208,13 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
+        /// <summary>Loads the view for the asset of that key and asset type.</summary>
+        protected virtual Result InitialLoad(int assetKey, int assetType)
+        {
+            m_AssetType = assetType;
+            return InitialLoad(assetKey, APPLET);
+        }
+
         protected virtual Result InitialLoad(string id)
         {
             BindToControls();
@@ -195,15 +227,18 @@ namespace Welririx.AssetManagement
             if (tab == null) return Result.Error("No tab " + tabId);
             TabPane pane = tab.Parent as TabPane;
             if (pane != null) pane.CurrentTab = tab.ID;
-            return tab.LoadContent(path);
+            Result r = tab.LoadContent(path);
+            return r.IsSuccess ? r + InitialLoad(tabId) : r;
         }
 
-        /// <summary>True where another asset of the same type already has this one's unit id.</summary>
+        /// <summary>True where another asset of the same type already has this one's unit id (what LoadByID finds it by).</summary>
         protected bool IsDuplicateID(IComponent asset)
         {
             Component other = (Component)NewComponent(asset.Moniker);
-            other["ID"] = asset["ID"];
-            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+            foreach (var v in ((Component)asset).Values) other[v.Key] = v.Value;
+            other.ExcludeKey = ((Component)asset).Key;
+            Result r = other.LoadByID();
+            return r.IsSuccess && !r.IsNoDataFound;
         }
 
         public virtual Result DefaultUpdateRule()
@@ -274,6 +309,27 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+        Result AsString(ref string text);
+    }
+
+    /// <summary>An address (Welririx.Property.Address, keyed by AddressKey), as one line of text.</summary>
+    public class Address : Component, IAddress
+    {
+        public Address() { Moniker = "Welririx.Property.Address"; }
+        public override string KeyName { get { return "AddressKey"; } }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+        public string Text { get { return GetString("Text"); } set { this["Text"] = value; } }
+
+        public Result AsString(ref string text)
+        {
+            text = Text ?? "";
+            return Result.Success;
+        }
+    }
+
     /// <summary>The address of an asset, as one line.</summary>
     public class AddressControl : EditBox { }
 }

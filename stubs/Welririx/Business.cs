@@ -65,6 +65,9 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "t", Table } }).Rows.Count > 0;
         }
 
+        /// <summary>A key that LoadBy passes over: set to find another row than this component's own.</summary>
+        internal int ExcludeKey;
+
         /// <summary>Fills this component from the first row where each named value equals its current value.</summary>
         protected Result LoadBy(params string[] names)
         {
@@ -75,9 +78,10 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                where.Add(string.Format("[{0}] IS @p{1}", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
+            if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
             if (t.Rows.Count == 0) return Result.NoDataFound;
             Fill(t.Rows[0]);
@@ -88,6 +92,19 @@ namespace Welririx.Core.Business
         {
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
+        }
+
+        /// <summary>Deletes the rows where each named value equals its current value.</summary>
+        protected Result DeleteBy(params string[] names)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            if (names.Any(n => !columns.Contains(n))) return Result.NoDataFound;
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            for (int i = 0; i < names.Length; i++) parms["p" + i] = this[names[i]];
+            int rows = Database.Execute(string.Format("DELETE FROM {0}.[{1}] WHERE {2}", Schema, Table,
+                string.Join(" AND ", names.Select((n, i) => string.Format("[{0}] IS @p{1}", n, i)))), parms);
+            return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
         public virtual Result Load() { return LoadByKey(); }
@@ -127,6 +144,13 @@ namespace Welririx.Core.Business
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
+        /// <summary>Empties this component's values.</summary>
+        public void Clear() { m_Values.Clear(); }
+
+        public Result BeginTransaction() { Database.Execute("BEGIN", null); return Result.Success; }
+        public Result CommitTransaction() { Database.Execute("COMMIT", null); return Result.Success; }
+        public Result RollBackTransaction() { Database.Execute("ROLLBACK", null); return Result.Success; }
+
         public virtual Result Delete()
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -140,6 +164,8 @@ namespace Welririx.Core.Business
     public class ComponentCollection : Component, IEnumerable
     {
         private readonly List<IComponent> m_Items = new List<IComponent>();
+        /// <summary>Further conditions of Search, each made from the columns of the items' table.</summary>
+        internal readonly List<Func<ICollection<string>, string>> Conditions = new List<Func<ICollection<string>, string>>();
 
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
@@ -171,6 +197,7 @@ namespace Welririx.Core.Business
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
                 else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
             }
+            where.AddRange(Conditions.Select(c => c(columns)));
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
             foreach (DataRow row in t.Rows)
@@ -189,6 +216,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 

@@ -9,6 +9,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Welririx.Core;
+using Welririx.Core.Data;
 using Welririx.UI.Web;
 
 namespace Welririx.UI.Web.Controls
@@ -54,6 +55,7 @@ namespace Welririx.UI.Web.Controls
         {
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null) Report(Applet.RunPendingClose());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -62,6 +64,7 @@ namespace Welririx.UI.Web.Controls
             if (Applet == null || string.IsNullOrEmpty(rule)) return;
             Applet.VContext.SourceID = args != null && args.Length > 0 ? Convert.ToString(args[0]) : null;
             Applet.UnbindFromControls();
+            Applet.VContext.ControlValues = Applet.ControlValueMap();
             Report(Applet.Invoke(rule, args));
         }
 
@@ -177,6 +180,18 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>A yes/no box: its value is "True" or "False"; an unticked box posts nothing, so any postback sets it.</summary>
+    public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        public string BoundText
+        {
+            get { return Checked.ToString(); }
+            set { bool b; Checked = bool.TryParse(value, out b) && b; }
+        }
+    }
+
     public class Label : System.Web.UI.WebControls.Label, IBoundControl
     {
         public string Bind { get; set; }
@@ -208,6 +223,9 @@ namespace Welririx.UI.Web.Controls
         public string HeaderText { get; set; }
         /// <summary>The component value this column shows, where a search fills the grid.</summary>
         public string Field { get; set; }
+        /// <summary>"Component.Property": the value this column shows.</summary>
+        public string Bind { get; set; }
+        internal string Property { get { return Field ?? (Bind != null ? Bind.Substring(Bind.IndexOf('.') + 1) : ID); } }
     }
 
     /// <summary>A grid's rows: a key and cell texts by column id.</summary>
@@ -216,12 +234,50 @@ namespace Welririx.UI.Web.Controls
     {
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
+        private readonly List<int> m_Marked = new List<int>();
+        [NonSerialized] private List<GridColumn> m_Columns = new List<GridColumn>();
+
+        public class GridCell
+        {
+            public GridColumn Column { get; internal set; }
+            public object Value { get; internal set; }
+        }
+
+        public class GridRow
+        {
+            public object Key { get; internal set; }
+            public List<GridCell> Cells { get; internal set; }
+        }
+
+        /// <summary>The rows ticked in the grid's first column.</summary>
+        public List<GridRow> SelectedRows
+        {
+            get
+            {
+                return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
+                {
+                    Key = m_Keys[i],
+                    Cells = (m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }).ToList()
+                }).ToList();
+            }
+        }
+
+        /// <summary>The keys of the rows ticked to be removed.</summary>
+        public ArrayList DeletedKeys { get { return new ArrayList(m_Marked.Where(i => i < m_Keys.Count).Select(i => m_Keys[i]).ToList()); } }
+
+        internal void Mark(IEnumerable<GridColumn> columns, string[] rows)
+        {
+            m_Columns = columns.ToList();
+            m_Marked.Clear();
+            int i;
+            foreach (string r in rows ?? new string[0]) if (int.TryParse(r, out i)) m_Marked.Add(i);
+        }
 
         public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
-        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); m_Marked.Clear(); }
 
         public string AddRow(object key)
         {
@@ -234,7 +290,7 @@ namespace Welririx.UI.Web.Controls
         {
             int row;
             if (!int.TryParse(rowId, out row) || row < 0 || row >= m_Rows.Count) return Result.Error("No grid row " + rowId);
-            m_Rows[row][column] = value;
+            m_Rows[row][column] = value == null || value is IConvertible ? value : Convert.ToString(value);
             return Result.Success;
         }
     }
@@ -260,7 +316,7 @@ namespace Welririx.UI.Web.Controls
             Page.RegisterRequiresPostBack(this);
         }
 
-        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        public virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             m_Pressed = postCollection[postDataKey];
             return m_Pressed != null;
@@ -275,25 +331,46 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>Rows carry a tick box (posted as ID$row) that marks them for the next rule.</summary>
+        public bool Selectable { get; set; }
+        /// <summary>The rule that the grid's Remove button runs, with the grid as its source, on the ticked rows.</summary>
+        public string DeleteRule { get; set; }
+        private const string Remove = "$remove";
         public GridState State
         {
             get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
         }
         public IEnumerable<GridColumn> Columns { get { return Controls.OfType<GridColumn>(); } }
 
-        public string AddRow(object key) { return State.AddRow(key); }
+        private bool m_Filling;
+
+        /// <summary>Adds a row; the first row added in a request starts the grid's rows afresh, as a loader fills them all.</summary>
+        public string AddRow(object key)
+        {
+            if (!m_Filling) State.ClearData();
+            m_Filling = true;
+            return State.AddRow(key);
+        }
         public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
+
+        public override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            if (Selectable) State.Mark(Columns, postCollection.GetValues(postDataKey + "$row"));
+            return base.LoadPostData(postDataKey, postCollection);
+        }
 
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
+            if (p != null && key == Remove && !string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID);
+            else if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
         {
             List<GridColumn> cols = Columns.ToList();
             w.Write("<tr>");
+            if (Selectable) w.Write("<th></th>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
             if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
             w.Write("</tr>");
@@ -301,12 +378,15 @@ namespace Welririx.UI.Web.Controls
             for (int i = 0; i < s.RowCount; i++)
             {
                 w.Write("<tr>");
+                if (Selectable) w.Write(string.Format("<td><input type=\"checkbox\" name=\"{0}$row\" value=\"{1}\" /></td>", UniqueID, i));
                 foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
                 if (!string.IsNullOrEmpty(SelectRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 w.Write("</tr>");
             }
+            if (!string.IsNullOrEmpty(DeleteRule))
+                w.Write(string.Format("<tr><td colspan=\"{0}\"><button type=\"submit\" name=\"{1}\" value=\"{2}\">Remove</button></td></tr>", cols.Count + 2, UniqueID, Remove));
         }
     }
 
@@ -354,7 +434,7 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>A tab; its content is its markup or an .ascx that LoadContent loads (kept for later requests).</summary>
+    /// <summary>A tab; its content is its markup or an .ascx that LoadContent loads afresh (and again on later requests).</summary>
     public class TabPage : Panel, INamingContainer
     {
         public string Title { get; set; }
@@ -365,8 +445,6 @@ namespace Welririx.UI.Web.Controls
         {
             Page p = Page as Page;
             if (p == null || p.Applet == null) return Result.Error("The tab " + ID + " is not on an applet's view");
-            string loaded;
-            if (p.Applet.TabContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
             Controls.Clear();
             Control content = p.LoadControl(path);
             content.ID = "content";
@@ -383,8 +461,61 @@ namespace Welririx.UI.Web.Controls
     public class GridMapCoordinatorControl : Panel { }
     public class UCCBindOverride : PlaceHolder { }
 
-    /// <summary>The unit id of an associated asset.</summary>
-    public class AssetControl : EditBox { }
+    /// <summary>An asset, named by its type (the drop-down ID_ddl, bound by TypeBind) and its unit id (the text);
+    /// Bind takes the asset's key.</summary>
+    public class AssetControl : EditBox, IBoundControl
+    {
+        private readonly DropDownBox m_Type = new DropDownBox();
+
+        public string TypeBind { get; set; }
+
+        protected override ControlCollection CreateControlCollection() { return new ControlCollection(this); }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            m_Type.ID = ID + "_ddl";
+            m_Type.Bind = TypeBind;
+            m_Type.Enabled = Enabled;
+            m_Type.Items.Add("");
+            foreach (System.Data.DataRow r in Database.Query("SELECT AssetType, Description FROM ASSETMANAGEMENT.AssetType ORDER BY Description", null).Rows)
+                m_Type.Items.Add(new ListItem(Convert.ToString(r["Description"]), Convert.ToString(r["AssetType"])));
+            Controls.Add(m_Type);
+        }
+
+        /// <summary>The key of the asset of the chosen type (any, where none is chosen) with the unit id typed; null where there is none.</summary>
+        public string AssetKey
+        {
+            get
+            {
+                if (Text.Trim().Length == 0) return null;
+                System.Data.DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker " +
+                    "WHERE a.ID = @id AND (@type = '' OR t.AssetType = @type) ORDER BY a.AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", Text.Trim() }, { "type", m_Type.SelectedValue } });
+                return t.Rows.Count == 0 ? null : Convert.ToString(t.Rows[0][0]);
+            }
+        }
+
+        string IBoundControl.BoundText
+        {
+            get { return AssetKey ?? ""; }
+            set
+            {
+                System.Data.DataTable t = Database.Query("SELECT a.ID, t.AssetType FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.AssetKey = @k",
+                    new Dictionary<string, object> { { "k", Converter.CastToInt(value) } });
+                Text = t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);
+                if (t.Rows.Count > 0) ((IBoundControl)m_Type).BoundText = Convert.ToString(t.Rows[0][1]);
+            }
+        }
+
+        protected override void RenderContents(HtmlTextWriter writer) { }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            m_Type.RenderControl(writer);
+            base.Render(writer);
+        }
+    }
 
     public interface ICommand
     {

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    public enum ResultSeverity { Success, Information, Warning, Error }
+    /// <summary>How a call went; information is a success that has something to tell.</summary>
+    public enum ResultSeverity { Success, Information = Success, Warning, Error }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -56,5 +57,44 @@ namespace Welririx.Core
     }
 
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User { }
+    public class User
+    {
+        public global::Welririx.Core.UserInfo.UserInformation UserInfo { get { return new global::Welririx.Core.UserInfo.UserInformation(); } }
+    }
+
+    public static class DataServices
+    {
+        /// <summary>Runs a query on the provider's database; its rows come back as the first table of <paramref name="result"/>.</summary>
+        public static Result ExecSQL(string provider, string sql, IDictionary<string, object> parms, ref System.Data.DataSet result)
+        {
+            if (provider != Welririx.Core.Data.Database.Provider) return Result.Error("No data provider " + provider);
+            try
+            {
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query(sql, parms);
+                result = result ?? new System.Data.DataSet();
+                result.Tables.Clear();
+                result.Tables.Add(t);
+                return Result.Success;
+            }
+            catch (Exception e) { return Result.Error(e.Message); }
+        }
+    }
+
+    public static class ServerApplication
+    {
+        /// <summary>Creates a component of that moniker for the user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user)
+        {
+            return Welririx.Core.Business.ComponentFactory.Create(moniker);
+        }
+    }
+}
+
+namespace Welririx.Core.UserInfo
+{
+    public class UserInformation
+    {
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string UsersDefaultProvider { get { return Welririx.Core.Data.Database.Provider; } }
+    }
 }

@@ -14,6 +14,7 @@ namespace Welririx.Core.Data
         private static SqliteConnection s_Connection;
         private static readonly HashSet<string> s_Schemas = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static readonly object Lock = new object();
+        public const string Provider = "SQLite";
 
         public static SqliteConnection Connection
         {

@@ -10,6 +10,7 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
  (43, 'Water Node', 'Welririx.AssetManagement.Water.WaterNode', 'WND', 'WaterNode', 'Welririx.AssetManagement.Water.WaterNodeInfoViewerApplet'),
  (44, 'Water Pump', 'Welririx.AssetManagement.Water.WaterPump', 'WP', 'WaterPump', 'Welririx.AssetManagement.Water.WaterPumpInfoViewerApplet'),
  (45, 'Water Service Line', 'Welririx.AssetManagement.Water.WaterServiceLine', 'WSL', 'WaterServiceLine', NULL),
+ (12, 'Water Hydrant', 'Welririx.AssetManagement.Water.WaterHydrant', 'WHY', 'WaterHydrant', 'Welririx.AssetManagement.Water.WaterHydrantInfoViewerApplet'),
  (46, 'Water Valve', 'Welririx.AssetManagement.Water.WaterValve', 'WV', 'WaterValve', 'Welririx.AssetManagement.Water.WaterValveInfoViewerApplet'),
  (67, 'Water Storage Unit', 'Welririx.AssetManagement.Water.WaterStorageUnit', 'WSU', 'WaterStorage', 'Welririx.AssetManagement.Water.WaterStorageInfoViewerApplet'),
  (99, 'Water Treatment Plant', 'Welririx.AssetManagement.Water.WaterTreatmentPlant', 'WPL', 'WaterTreatmentPlant', 'Welririx.AssetManagement.Water.WaterTreatmentPlantInfoViewerApplet'),
@@ -18,3 +19,21 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+-- The product's tables that the Water module's SQL reads, as views over the components' tables (a table per
+-- moniker, created here with the columns the views read; components add further columns on first use).
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterHydrant (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterValve (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterServiceLine (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine, CriticalService);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainAffected ([Key] INTEGER PRIMARY KEY, AffectingWaterMain, AffectedWaterMain);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainShutOffValve ([Key] INTEGER PRIMARY KEY, WaterMain, Valve);
+CREATE TABLE ASSETMANAGEMENT_WATER.CriticalServiceType ([Key] INTEGER PRIMARY KEY, Code, Phone, Description);
+-- Addresses are kept with each asset as one line, so no address keys.
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWMN AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterMain;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPHY AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, MainLine AS MAINKEY FROM WaterHydrant;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWV AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterValve;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWSL AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, NULL AS TAPADDRKEY,
+ MainLine AS MAINKEY, CriticalService AS CRITSRV FROM WaterServiceLine;
+CREATE VIEW ASSETMANAGEMENT_WATER.WMAFFC AS SELECT AffectingWaterMain AS WMKEY, AffectedWaterMain AS WMAFFC FROM WaterMainAffected;
+CREATE VIEW ASSETMANAGEMENT_WATER.SOVALVES AS SELECT WaterMain AS WMKEY, Valve AS VALVEKEY FROM WaterMainShutOffValve;
+CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS CODE, Phone AS PHONE, Description AS DESCRIPT FROM CriticalServiceType;

@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md A1 to A3 for the Water Hydrant, through the started site.</summary>
+    [Collection("Site")]
+    public class WaterHydrantTests
+    {
+        private const string WaterMainType = "41";
+        private readonly Site m_Site;
+
+        public WaterHydrantTests(Site site) { m_Site = site; }
+
+        /// <summary>Create page, Next to the add page (the main fed from <paramref name="mainFrom"/>), Finish.</summary>
+        private Browser CreateHydrant(string id, string mainFrom)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");
+            Assert.EndsWith("/Water/WaterHydrant/CreateWaterHydrantAsset.aspx", b.Url.AbsolutePath);
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the school" } });
+            Assert.EndsWith("/Water/WaterHydrant/WaterHydrantAdd.aspx", b.Url.AbsolutePath);
+            Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
+            b.Press("btnFinish", new Dictionary<string, string> { { "ACWaterMain_ddl", WaterMainType }, { "ACWaterMain", mainFrom }, { "EBUnitType", "Dry barrel" } });
+            return b;
+        }
+
+        [Fact]
+        public void AHydrantOnAMainShowsInTheMainsAffectedHydrantsAndItsViewerShowsTheMain()
+        {
+            string from, to;
+            Browser main = WaterMainTests.CreateMain(m_Site, out from, out to);
+            string id = WaterMainTests.NewId("WHY");
+            Browser b = CreateHydrant(id, from);
+            Assert.Contains("The asset was added.", b.Text);
+            Assert.Contains(id, b.Text);
+
+            b.Press("btnOpen");
+            Assert.EndsWith("/Water/WaterHydrant/WaterHydrantInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Equal("by the school", b.Value("EBAssetDescription"));
+            b.Press("TPViewer", value: "tabStructural");
+            Assert.Equal("Dry barrel", b.Value("EBUnitType"));
+            Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
+            b.Press("TPViewer", value: "tabAffectedMains");
+            Assert.Contains("Water Node " + from + " Water Node " + to, WaterMainTests.Grid(b, "gdAffectedWaterMains"));
+
+            main.Press("TPViewer", value: "tabAffectedHydrants");
+            Assert.Contains(id, WaterMainTests.Grid(main, "gdAffectedHydrants"));
+        }
+
+        [Fact]
+        public void AnExistingUnitIdIsRefusedOnNextAndFinish()
+        {
+            string from, to;
+            WaterMainTests.CreateMain(m_Site, out from, out to);
+            string id = WaterMainTests.NewId("WHY");
+            CreateHydrant(id, from);
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });
+            Assert.EndsWith("CreateWaterHydrantAsset.aspx", b.Url.AbsolutePath);
+            Assert.Contains("EBUnitID: The unit ID already exists.", b.Text);
+            b.Press("btnFinish");
+            Assert.Contains("The unit ID already exists.", b.Text);
+            Assert.DoesNotContain("The asset was added.", b.Text);
+        }
+
+        [Fact]
+        public void LookupFindsTheHydrantAndOpensIt()
+        {
+            string from, to;
+            WaterMainTests.CreateMain(m_Site, out from, out to);
+            string id = WaterMainTests.NewId("WHY");
+            CreateHydrant(id, from);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterHydrant");
+            b.Press("btnSearch", new Dictionary<string, string> { { "EBHydrantID", id } });
+            Assert.Contains("by the school", WaterMainTests.Grid(b, "gdSearch"));
+            string key = Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
+            b.Press("gdSearch", value: key);
+            Assert.EndsWith("/Water/WaterHydrant/WaterHydrantInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Equal(id, b.Value("EBUnitID"));
+        }
+    }
+}

@@ -1,0 +1,8 @@
+<%@ Control Language="C#" %>
+<wx:Grid ID="gdAffectedWaterMains" runat="server">
+  <wx:GridColumn ID="gcFromType" runat="server" HeaderText="From type" />
+  <wx:GridColumn ID="gcFromID" runat="server" HeaderText="From ID" />
+  <wx:GridColumn ID="gcToType" runat="server" HeaderText="To type" />
+  <wx:GridColumn ID="gcToID" runat="server" HeaderText="To ID" />
+  <wx:GridColumn ID="gcQualifier" runat="server" HeaderText="Address qualifier" />
+</wx:Grid>

@@ -1,0 +1,31 @@
+<%@ Control Language="C#" Inherits="Welririx.AssetManagement.Water.WaterMainLookup" %>
+<h1>Water Main Lookup</h1>
+<wx:TabPane ID="gdSearchTabPane" runat="server">
+  <wx:TabPage ID="Search" runat="server" Title="Search">
+    <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Main">
+      <label>From ID <wx:EditBox ID="EBInletID" runat="server" Bind="WaterMain.ID" /></label>
+      <label>To ID <wx:EditBox ID="EBOutletID" runat="server" Bind="WaterMain.ID2" /></label>
+      <label>Parallel line number <wx:EditBox ID="EBParLineNo" runat="server" Bind="WaterMain.ParallelLineNumber" /></label>
+      <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterMain.UnitDesc" /></label>
+      <label>Main type <wx:EditBox ID="EBMainType" runat="server" Bind="WaterMain.UnitType" /></label>
+      <label>Service status <wx:EditBox ID="EBServiceStatus" runat="server" Bind="WaterMain.ServiceStatus" /></label>
+      <label>Area <wx:EditBox ID="EBArea" runat="server" Bind="WaterMain.Area" /></label>
+      <label>Sub-area <wx:EditBox ID="EBSubArea" runat="server" Bind="WaterMain.SubArea" /></label>
+      <label>District <wx:EditBox ID="EBDistrict" runat="server" Bind="WaterMain.District" /></label>
+      <label>Location <wx:EditBox ID="EBLocation" runat="server" Bind="WaterMain.Location" /></label>
+      <label>Map number <wx:EditBox ID="EBMapNo" runat="server" Bind="WaterMain.MapNumber" /></label>
+    </wx:GroupBox>
+    <wx:NavigationBar ID="NavigationBar1" runat="server">
+      <wx:Button ID="btnSearch" runat="server" Text="Search" Rule="PerformSearch" />
+    </wx:NavigationBar>
+  </wx:TabPage>
+  <wx:TabPage ID="List" runat="server" Title="List">
+    <wx:Grid ID="gdSearch" runat="server" SelectRule="OpenAsset">
+      <wx:GridColumn ID="gcID" runat="server" HeaderText="From ID" Field="ID" />
+      <wx:GridColumn ID="gcID2" runat="server" HeaderText="To ID" Field="ID2" />
+      <wx:GridColumn ID="gcParLineNo" runat="server" HeaderText="Parallel line" Field="ParallelLineNumber" />
+      <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Field="UnitDesc" />
+      <wx:GridColumn ID="gcArea" runat="server" HeaderText="Area" Field="Area" />
+    </wx:Grid>
+  </wx:TabPage>
+</wx:TabPane>
