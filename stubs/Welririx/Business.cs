@@ -217,6 +217,7 @@ namespace Welririx.Core.Business
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
         internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
+        public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 
