@@ -20,7 +20,7 @@ namespace Welririx.AssetManagement.Water
         string AddressQualifier { get; set; }
         string ExpireDate { get; }
         IAddress Address { get; }
-        void Clear();
+        Result Clear();
     }
 
     /// <summary>A water main; it is known by its end points and parallel line number, and it affects itself.</summary>

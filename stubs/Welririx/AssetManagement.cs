@@ -8,6 +8,7 @@ using System.Web.UI;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Welririx.Property;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
@@ -19,6 +20,9 @@ namespace Welririx.AssetManagement
         string ID { get; set; }
         IAssetType AssetType { get; }
         Result AddAsset();
+        IAddress Address { get; }
+        /// <summary>The component types linked to a treatment plant asset.</summary>
+        ComponentCollection WPLLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -39,6 +43,48 @@ namespace Welririx.AssetManagement
         public string ComponentTypeCode { get { return GetString("Prefix"); } }
     }
 
+    /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        int Position { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int Position { get { return GetInt("Position"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+
+        /// <summary>The location of the address and asset type set.</summary>
+        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
+    }
+
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
     public class Asset : Component, IAsset
     {
@@ -47,6 +93,20 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+
+        private ComponentCollection m_WPLLinks;
+        public ComponentCollection WPLLinkComponents
+        {
+            get
+            {
+                if (m_WPLLinks != null) return m_WPLLinks;
+                m_WPLLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPLLinkComponentCollection");
+                if (AssetKey > 0) { m_WPLLinks["AssetKey"] = AssetKey; m_WPLLinks.Load(); }
+                return m_WPLLinks;
+            }
+        }
 
         /// <summary>The asset type of this asset's moniker.</summary>
         public IAssetType AssetType
@@ -60,9 +120,6 @@ namespace Welririx.AssetManagement
                 return type;
             }
         }
-
-        /// <summary>The asset's address, kept with it as one line.</summary>
-        public Welririx.Property.IAddress Address { get { return new Welririx.Property.Address { Text = GetString("Address") }; } }
 
         public override string ToString() { return ID; }
 
@@ -103,18 +160,23 @@ namespace Welririx.AssetManagement
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
 
-        /// <summary>Loads the view for an asset of that type (the key of ASSETMANAGEMENT.AssetType).</summary>
-        protected virtual Result InitialLoad(int assetType)
-        {
-            m_AssetType = assetType;
-            return InitialLoad(APPLET);
-        }
-
         protected virtual Result InitialLoad(string id)
         {
             BindToControls();
             return Result.Success;
         }
+
+        /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
+        {
+            m_AssetType = assetType;
+            IComponent asset = CompList.GetByID(m_ASSET);
+            if (asset != null) asset["AssetType"] = assetType;
+            return InitialLoad(APPLET);
+        }
+
+        /// <summary>Copies the collections of one asset into another; the stand-in asset has none of its own to copy.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset) { return Result.Success; }
 
         public virtual Result OnNextFromCreateAsset()
         {
@@ -191,6 +253,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_PAGE_INFOVIEWER { get; }
         /// <summary>The applet that creates a condition inspection of the asset, where its type has one.</summary>
         protected virtual string m_APP_CREATECONDINSP { get { return null; } }
+        /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
@@ -315,19 +379,37 @@ namespace Welririx.Property
         Result AsString(ref string text);
     }
 
-    /// <summary>An address (Welririx.Property.Address, keyed by AddressKey), as one line of text.</summary>
     public class Address : Component, IAddress
     {
         public Address() { Moniker = "Welririx.Property.Address"; }
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
-        public string Text { get { return GetString("Text"); } set { this["Text"] = value; } }
 
+        /// <summary>The address as one line: its values, in the order they were set.</summary>
         public Result AsString(ref string text)
         {
-            text = Text ?? "";
+            text = string.Join(" ", Values.Where(v => v.Key != KeyName && v.Value != null && Convert.ToString(v.Value).Trim().Length > 0).Select(v => Convert.ToString(v.Value).Trim()));
             return Result.Success;
         }
+    }
+
+    /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
+    public interface IParcel
+    {
+        string ParcelID { get; }
+        int ParcelKey { get; set; }
+        Result Clear();
+    }
+
+    public class Parcel : IParcel
+    {
+        private readonly Component m_Owner;
+
+        public Parcel(Component owner) { m_Owner = owner; }
+
+        public string ParcelID { get { return m_Owner.GetString("Parcel") ?? ""; } }
+        public int ParcelKey { get { return m_Owner.GetInt("ParcelKey"); } set { m_Owner["ParcelKey"] = value; } }
+        public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
 
     /// <summary>The address of an asset, as one line.</summary>

@@ -6,35 +6,12 @@ using System.Collections.Generic;
 using System.Linq;
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
 namespace Welririx.Search
 {
-    public enum ComparisonOperator { IsNull, IsNotNull }
-
-    /// <summary>A condition on one value ("Component.Property") of the searched components.</summary>
-    public class IDOperativeByCommonID
-    {
-        private readonly string m_Property;
-        private readonly ComparisonOperator m_Operator;
-
-        public IDOperativeByCommonID(string area, string commonId, ComparisonOperator op, int group)
-        {
-            m_Property = commonId.Substring(commonId.IndexOf('.') + 1);
-            m_Operator = op;
-        }
-
-        /// <summary>The SQL condition over a table with those columns: a missing column holds no value.</summary>
-        internal string Sql(ICollection<string> columns)
-        {
-            if (!columns.Contains(m_Property)) return m_Operator == ComparisonOperator.IsNull ? "1 = 1" : "1 = 0";
-            return string.Format("[{0}] IS {1}NULL", m_Property, m_Operator == ComparisonOperator.IsNull ? "" : "NOT ");
-        }
-    }
-
-    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
-
     public abstract class SearchApplet : VisualApplet
     {
         /// <summary>The key that the calling applet passed (the asset the picked rows are linked to).</summary>
@@ -56,7 +33,7 @@ namespace Welririx.Search
             Component criteria = (Component)Criteria.Value;
             ComponentCollection found = (ComponentCollection)NewComponent(criteria.Moniker + "Collection");
             foreach (var v in criteria.Values) found[v.Key] = v.Value;
-            found.Conditions.AddRange(conditions.Select(c => (Func<ICollection<string>, string>)c.Sql));
+            foreach (IDOperativeByCommonID c in conditions) found.Conditions.Add(columns => Sql(c, columns));
             found.Search(!exact);
             Grid grid = FindControl("gdSearch") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
@@ -68,6 +45,16 @@ namespace Welririx.Search
             }
             if (found.Count == 0) OpenMessageBox("No matches.");
             return Result.Success;
+        }
+
+        /// <summary>The SQL condition of a field's comparison over a table with those columns: a missing column holds no value.</summary>
+        private static string Sql(IDOperativeByCommonID c, ICollection<string> columns)
+        {
+            string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+            bool isNull = c.Operator == ComparisonOperator.IsNull;
+            if (!columns.Contains(field)) return isNull ? "1 = 1" : "1 = 0";
+            if (isNull || c.Operator == ComparisonOperator.IsNotNull) return string.Format("[{0}] IS {1}NULL", field, isNull ? "" : "NOT ");
+            return string.Format("[{0}] {1} {2}", field, c.SqlOperator, Convert.ToString(c.Value) == "" ? "''" : "'" + Convert.ToString(c.Value).Replace("'", "''") + "'");
         }
 
         /// <summary>Empties the criteria and the view's inputs.</summary>

@@ -19,6 +19,10 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES
+ ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
+ ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
+ ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
 -- The product's tables that the Water module's SQL reads, as views over the components' tables (a table per
 -- moniker, created here with the columns the views read; components add further columns on first use).
 CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
