@@ -14,9 +14,9 @@ namespace Water.Tests
         public WaterHydrantTests(Site site) { m_Site = site; }
 
         /// <summary>Create page, Next to the add page (the main fed from <paramref name="mainFrom"/>), Finish.</summary>
-        private Browser CreateHydrant(string id, string mainFrom)
+        internal static Browser CreateHydrant(Site site, string id, string mainFrom)
         {
-            var b = new Browser(m_Site.Address);
+            var b = new Browser(site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");
             Assert.EndsWith("/Water/WaterHydrant/CreateWaterHydrantAsset.aspx", b.Url.AbsolutePath);
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the school" } });
@@ -32,7 +32,7 @@ namespace Water.Tests
             string from, to;
             Browser main = WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = WaterMainTests.NewId("WHY");
-            Browser b = CreateHydrant(id, from);
+            Browser b = CreateHydrant(m_Site, id, from);
             Assert.Contains("The asset was added.", b.Text);
             Assert.Contains(id, b.Text);
 
@@ -55,7 +55,7 @@ namespace Water.Tests
             string from, to;
             WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = WaterMainTests.NewId("WHY");
-            CreateHydrant(id, from);
+            CreateHydrant(m_Site, id, from);
 
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");
@@ -73,7 +73,7 @@ namespace Water.Tests
             string from, to;
             WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = WaterMainTests.NewId("WHY");
-            CreateHydrant(id, from);
+            CreateHydrant(m_Site, id, from);
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterHydrant");
             b.Press("btnSearch", new Dictionary<string, string> { { "EBHydrantID", id } });

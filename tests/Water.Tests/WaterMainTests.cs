@@ -137,5 +137,30 @@ namespace Water.Tests
             Assert.DoesNotContain(otherFrom, Grid(b, "gdAffectedWaterMains"));
             Assert.Contains(from, Grid(b, "gdAffectedWaterMains"));
         }
+
+        [Fact]
+        public void AShutOffValvePickedInTheViewerShowsInItsTabAndInTheHydrantsValves()
+        {
+            string valve = NewId("WV");
+            new AssetRegisterSteps(m_Site, "WaterValve", "WaterValve", "LookupWaterValve").Create(
+                new Dictionary<string, string> { { "EBUnitID", valve } }, new Dictionary<string, string> { { "EBUnitType", "Gate" } });
+            string from, to;
+            Browser b = CreateMain(m_Site, out from, out to);
+            b.Press("TPViewer", value: "tabShutOffValves");
+            Assert.DoesNotContain(valve, Grid(b, "gdShutOffValve"));
+
+            b.Press("btnAddShutOffValve");
+            b.Press("btnSearch", new Dictionary<string, string> { { "EBValveID", valve }, { "ddbStatus", "Active" } });
+            Assert.Contains(valve, Grid(b, "gdSearch"));
+            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Contains(valve, Grid(b, "gdShutOffValve"));
+
+            string hydrant = NewId("WHY");
+            Browser h = WaterHydrantTests.CreateHydrant(m_Site, hydrant, from);
+            h.Press("btnOpen");
+            h.Press("TPViewer", value: "tabValves");
+            Assert.Contains(valve, Grid(h, "gdValves"));
+        }
     }
 }
