@@ -20,6 +20,9 @@ namespace Welririx.AssetManagement.Water
         double YCoordinate { get; set; }
         double ZCoordinate { get; set; }
         int Position { get; }
+        string UnitDesc { get; }
+        string ExpireDate { get; }
+        IAddress Address { get; }
         bool ProcessCollectionsRecursively { get; set; }
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         Result IsPositionRequired(IAddress address, ref bool required);
@@ -40,6 +43,8 @@ namespace Welririx.AssetManagement.Water
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
         public int Position { get { return GetInt("Position"); } }
+        public string UnitDesc { get { return GetString("UnitDesc"); } }
+        public string ExpireDate { get { return GetString("ExpireDate"); } }
 
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
