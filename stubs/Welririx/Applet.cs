@@ -29,6 +29,7 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
+        public System.Web.SessionState.HttpSessionState Session { get { return HttpContext.Current == null ? null : HttpContext.Current.Session; } }
     }
 
     public abstract class VisualApplet
@@ -38,6 +39,7 @@ namespace Welririx.UI.Web
         private readonly ComponentList m_CompList = new ComponentList();
         internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
+        internal readonly Dictionary<string, string> ContainerContent = new Dictionary<string, string>();
         internal VisualApplet Parent;
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
@@ -119,14 +121,25 @@ namespace Welririx.UI.Web
             return Invoke(rule, args);
         }
 
-        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes.</summary>
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes: its caller's view comes back and gets <paramref name="args"/>.</summary>
         public Result CloseModalView(bool accepted, params object[] args)
         {
             if (CloseModalView()) return Result.Success;
             CleanUpStateSettings();
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
+            if (Parent != null && accepted && OnClose != null) { EventDelegate close = OnClose; Parent.m_Returned = () => close(args); }
             return Result.Success;
+        }
+
+        /// <summary>What a closed child hands back, run on this applet's view when it shows again.</summary>
+        private Func<Result> m_Returned;
+
+        internal Result RunReturned()
+        {
+            Func<Result> returned = m_Returned;
+            m_Returned = null;
+            return returned == null ? Result.Success : returned();
         }
 
         private string m_ModalReturn;
@@ -252,6 +265,25 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
+        /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
+        public Result SetControlValueContaining(string name, object value)
+        {
+            IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
+            if (c == null) return Result.Error("No control " + name);
+            c.BoundText = Converter.CastToString(value);
+            Component comp; string prop;
+            if (Resolve(c.Bind, out comp, out prop)) comp[prop] = value;
+            return Result.Success;
+        }
+
+        /// <summary>Loads the .ascx <paramref name="path"/> into the container <paramref name="containerId"/> of the view, in place of what it held.</summary>
+        public Result SwapView(string containerId, string path)
+        {
+            UserControlContainer ucc = FindControl(containerId) as UserControlContainer;
+            if (ucc == null) return Result.Error("No container " + containerId);
+            return ucc.LoadContent(path);
+        }
+
         public object GetControlValueContaining(string name)
         {
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
@@ -302,7 +334,9 @@ namespace Welririx.UI.Web
         #endregion
 
         #region Messages and strings
-        public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
+        public Result OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); return Result.Success; }
+        public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { return OpenMessageBox(message); }
+        public static Result OpenMessageBox(string title, string message, Welririx.UI.Web.Controls.Page page) { return page.Applet.OpenMessageBox(message); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
 

@@ -25,6 +25,15 @@ namespace Welririx.AssetManagement
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+    }
+
     public interface IAssetType : IComponent
     {
         int AssetType { get; set; }

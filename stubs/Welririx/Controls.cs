@@ -32,7 +32,7 @@ namespace Welririx.UI.Web.Controls
         /// <summary>The file name of the view shown.</summary>
         public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
-        public void AddCommand(ICommand command) { m_Commands.Add(command); }
+        public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
         protected override void OnInit(EventArgs e)
         {
@@ -47,6 +47,11 @@ namespace Welririx.UI.Web.Controls
                 string path;
                 if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
             }
+            foreach (UserControlContainer ucc in Applet.AllControls().OfType<UserControlContainer>().ToList())
+            {
+                string path;
+                if (Applet.ContainerContent.TryGetValue(ucc.UniqueID, out path)) ucc.LoadContent(path);
+            }
         }
 
         /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
@@ -55,7 +60,7 @@ namespace Welririx.UI.Web.Controls
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && !IsPostBack) { Report(Applet.RunInitialLoad()); Report(Applet.RunReturned()); }
             if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
         }
 
@@ -165,6 +170,16 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>An item of a drop-down box: its text and value.</summary>
+    public class DropDownItem
+    {
+        private readonly string m_Text, m_Value;
+
+        public DropDownItem(string text, string value, string image) { m_Text = text; m_Value = value; }
+
+        public static implicit operator ListItem(DropDownItem item) { return new ListItem(item.m_Text, item.m_Value); }
+    }
+
     public class DropDownBox : DropDownList, IBoundControl
     {
         public string Bind { get; set; }
@@ -190,6 +205,15 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>A boxed group of controls (a fieldset).</summary>
     public class GroupBox : Panel { }
+    public class GroupArea : Panel { }
+
+    public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        /// <summary>A check box posts nothing when unchecked: its value is taken from the form whenever the form is posted.</summary>
+        public string BoundText { get { return Checked ? "True" : "False"; } set { Checked = Converter.StringToBoolean(value); } }
+    }
 
     /// <summary>A bar of the view's buttons.</summary>
     public class NavigationBar : Panel { }
@@ -228,6 +252,8 @@ namespace Welririx.UI.Web.Controls
         /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
         public List<object> DeletedKeys { get { return m_DeletedKeys; } }
         public int RowCount { get { return m_Rows.Count; } }
+        /// <summary>The key of the row whose button was pressed last.</summary>
+        public object SelectedKey { get; set; }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
@@ -304,6 +330,24 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>A search grid's rules: select a row (with its key), add a row, change a row (with its key), where the grid allows it.</summary>
+        /// <summary>An applet sets them as its view first shows: they are kept for the view's postbacks.</summary>
+        public string OnDoubleClickRuleId { get { return (string)ViewState["dbl"]; } set { ViewState["dbl"] = value; } }
+        public string OnRowAddRuleId { get { return (string)ViewState["add"]; } set { ViewState["add"] = value; } }
+        public string OnRowChangeRuleId { get { return (string)ViewState["change"]; } set { ViewState["change"] = value; } }
+        public bool CanAdd { get { return ViewState["canAdd"] is bool && (bool)ViewState["canAdd"]; } set { ViewState["canAdd"] = value; } }
+        public bool CanEdit { get { return ViewState["canEdit"] is bool && (bool)ViewState["canEdit"]; } set { ViewState["canEdit"] = value; } }
+        public bool CanDelete { get; set; }
+        public bool InlineEdit { get; set; }
+        public int AddAccessID { get; set; }
+        public int EditAccessID { get; set; }
+        public int DeleteAccessID { get; set; }
+        /// <summary>The moniker of the components a search lists in the grid, and the column whose value keys its rows.</summary>
+        public string Moniker { get; set; }
+        public string KeyColumn { get { return (string)ViewState["keyColumn"]; } set { ViewState["keyColumn"] = value; } }
+        private string RowRule { get { return SelectRule ?? OnDoubleClickRuleId; } }
+        private bool Adds { get { return CanAdd && !string.IsNullOrEmpty(OnRowAddRuleId); } }
+        private bool Edits { get { return CanEdit && !string.IsNullOrEmpty(OnRowChangeRuleId); } }
         /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
         public string Bind { get; set; }
         public string KeyField { get; set; }
@@ -319,7 +363,11 @@ namespace Welririx.UI.Web.Controls
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
+            if (p == null || key == null) return;
+            if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
+            if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
+            State.SelectedKey = key;
+            if (!string.IsNullOrEmpty(RowRule)) p.RunRule(RowRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
@@ -327,18 +375,23 @@ namespace Welririx.UI.Web.Controls
             List<GridColumn> cols = Columns.ToList();
             w.Write("<tr>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
-            if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
+            if (!string.IsNullOrEmpty(RowRule)) w.Write("<th></th>");
+            if (Edits) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
             for (int i = 0; i < s.RowCount; i++)
             {
                 w.Write("<tr>");
                 foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
-                if (!string.IsNullOrEmpty(SelectRule))
+                if (!string.IsNullOrEmpty(RowRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
+                if (Edits)
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"edit:{1}\">Edit</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 w.Write("</tr>");
             }
+            if (Adds) w.Write(string.Format("<tr><td><button type=\"submit\" name=\"{0}\" value=\"add:\">New</button></td></tr>", UniqueID));
         }
     }
 
@@ -410,7 +463,23 @@ namespace Welririx.UI.Web.Controls
 
     // Types that the module's views declare as fields; their markup may leave them out.
     public class SearchRange : Panel { }
-    public class UserControlContainer : PlaceHolder { }
+    /// <summary>Holds the .ascx that SwapView loads into it (kept for later requests).</summary>
+    public class UserControlContainer : PlaceHolder
+    {
+        public Result LoadContent(string path)
+        {
+            Page p = Page as Page;
+            if (p == null || p.Applet == null) return Result.Error("The container " + ID + " is not on an applet's view");
+            string loaded;
+            if (p.Applet.ContainerContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
+            Controls.Clear();
+            Control content = p.LoadControl(path);
+            content.ID = "content";
+            Controls.Add(content);
+            p.Applet.ContainerContent[UniqueID] = path;
+            return Result.Success;
+        }
+    }
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }
     public class UCCBindOverride : PlaceHolder { }
@@ -445,6 +514,25 @@ namespace Welririx.UI.Web.Controls
             if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
             else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
         }
+    }
+
+    /// <summary>Puts the input focus on a control of the view.</summary>
+    public class CmdSetFocus : ICommand
+    {
+        private readonly string m_Control;
+
+        public CmdSetFocus(string control) { m_Control = control; }
+
+        public void Execute(Page page)
+        {
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
+            if (c != null) page.SetFocus(c);
+        }
+    }
+
+    public class CmdShowMessageBox
+    {
+        public enum MessageBoxType { Information, Warning, Error, Question }
     }
 
     /// <summary>Shows a validation message at a control of the view.</summary>

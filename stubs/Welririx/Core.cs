@@ -29,6 +29,8 @@ namespace Welririx.Core
 
         public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
+        public Result(object source, long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
+
         public static Result Success { get { return new Result(); } }
 
         public static Result NoDataFound { get { return new Result { IsNoDataFound = true }; } }
@@ -51,6 +53,19 @@ namespace Welririx.Core
 
     public static class Converter
     {
+        /// <summary>The text of a value; an enumeration's value is kept as its number.</summary>
+        public static string CastToString(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            return value is Enum ? Convert.ToInt64(value).ToString() : Convert.ToString(value);
+        }
+
+        public static bool StringToBoolean(string value)
+        {
+            value = (value ?? "").Trim();
+            return value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase) || value.Equals("on", StringComparison.OrdinalIgnoreCase);
+        }
+
         public static int CastToInt(object value)
         {
             if (value == null || value is DBNull) return 0;
@@ -60,12 +75,54 @@ namespace Welririx.Core
         }
     }
 
-    /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User { }
+    public static class ConverterExtensions
+    {
+        public static string CastToString(this object value) { return Converter.CastToString(value); }
+    }
+
+    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; the server licence is never held.</summary>
+    public class User
+    {
+        public bool HasAccess(int accessId) { return true; }
+
+        public bool HasPurchasedServerLicense(string name) { return false; }
+    }
 
     public static class ServerApplication
     {
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
+
+        /// <summary>The module's local strings (web/App_Data/strings.xml).</summary>
+        public static LocalStrings Strings { get { return new LocalStrings(); } }
+
+        /// <summary>The units of measure of ASSETMANAGEMENT.UOM, by type.</summary>
+        public static UnitsOfMeasureConfig UnitsOfMeasureConfig { get { return new UnitsOfMeasureConfig(); } }
+
+        public static Welririx.Core.ConfigurationNew.ConfigContext ConfigContext { get { return new Welririx.Core.ConfigurationNew.ConfigContext(); } }
+    }
+
+    public class LocalStrings
+    {
+        /// <summary>The string of that key for the applet <paramref name="owner"/>; <paramref name="text"/> stays as it is where there is none.</summary>
+        public Result LoadLocalString(ref string text, object owner, string key)
+        {
+            Welririx.UI.Web.VisualApplet applet = owner as Welririx.UI.Web.VisualApplet;
+            return applet == null ? Result.Error("No applet to load the string " + key + " for") : applet.LoadLocalString(ref text, key);
+        }
+    }
+
+    public class UnitsOfMeasureConfig
+    {
+        /// <summary>The units of that type (volume, length...): code and description.</summary>
+        public System.Collections.IDictionary GetUnits(string type)
+        {
+            var units = new System.Collections.Specialized.OrderedDictionary();
+            foreach (System.Data.DataRow r in Welririx.Core.Data.Database.Query("SELECT Code, Description FROM ASSETMANAGEMENT.UOM WHERE UPPER(UOMType) = UPPER(@t) ORDER BY Code",
+                new Dictionary<string, object> { { "t", type } }).Rows)
+                units[Convert.ToString(r["Code"])] = Convert.ToString(r["Description"]);
+            return units;
+        }
     }
 }

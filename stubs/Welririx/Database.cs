@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, BeginsWith }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
@@ -32,6 +32,21 @@ namespace Welririx.Core.Data
     }
 
     public class DBOperativeCollection : List<IDOperativeByCommonID> { }
+
+    public enum Concatinator { None, AND, OR }
+
+    /// <summary>Conditions grouped in parentheses, joined to the ones before by <see cref="Before"/>.</summary>
+    public class IDOpNestCollection : IDOperativeByCommonID
+    {
+        public IDOpNestCollection(DBOperativeCollection inner, Concatinator before, Concatinator after) : base(null, null)
+        {
+            Inner = inner;
+            Before = before;
+        }
+
+        public DBOperativeCollection Inner { get; private set; }
+        public Concatinator Before { get; private set; }
+    }
 
     internal static class Database
     {

@@ -22,3 +22,5 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
  ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
+-- The access rights of the code definitions' add, edit and delete (none configured: the grids offer each action).
+CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
