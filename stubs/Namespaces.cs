@@ -2,15 +2,19 @@
 // compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own build
 // compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a stand-in
 // type lives in it.
+namespace Microsoft.Web.UI.WebControls { }
 namespace Welririx.AccessGroup { }
 namespace Welririx.Address { }
 namespace Welririx.AssetManagement.Address { }
+namespace Welririx.AssetManagement.BaseApplets { }
 namespace Welririx.AssetManagement.Batch { }
 namespace Welririx.AssetManagement.Common { }
 namespace Welririx.AssetManagement.Operations { }
+namespace Welririx.AssetManagement.UI.Web { }
 namespace Welririx.CAM.Web.Controls { }
 namespace Welririx.Collections { }
 namespace Welririx.Common { }
+namespace Welririx.Common.Data { }
 namespace Welririx.Common.Search { }
 namespace Welririx.Common.Utility { }
 namespace Welririx.Controller.Security { }
@@ -40,18 +44,24 @@ namespace Welririx.Error { }
 namespace Welririx.Exceptions { }
 namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
+namespace Welririx.Graphics { }
 namespace Welririx.Json { }
 namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
+namespace Welririx.Office.Global { }
 namespace Welririx.Persistence { }
+namespace Welririx.Platform { }
 namespace Welririx.Response { }
-namespace Welririx.Search { }
 namespace Welririx.Security { }
+namespace Welririx.Security.SecurityServices { }
 namespace Welririx.UI.AppletServices { }
+namespace Welririx.UI.Utility { }
+namespace Welririx.UI.Utils { }
 namespace Welririx.UI.Web.Applet { }
 namespace Welririx.UI.Web.Behavior { }
 namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Resources { }
+namespace Welririx.UI.Web.ServerControls { }
 namespace Welririx.Utility { }
 namespace Welririx.Web { }

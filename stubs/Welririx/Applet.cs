@@ -30,6 +30,8 @@ namespace Welririx.UI.Web
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
         public System.Web.SessionState.HttpSessionState Session { get { return HttpContext.Current == null ? null : HttpContext.Current.Session; } }
+        /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
+        public IDictionary<string, object> ControlValues { get; internal set; }
     }
 
     public abstract class VisualApplet
@@ -44,6 +46,10 @@ namespace Welririx.UI.Web
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
+        /// <summary>What a closed child applet handed back, for OnClose to run with once this applet's view shows again.</summary>
+        internal Func<Result> PendingClose;
+        /// <summary>The arguments the caller started this applet with.</summary>
+        internal object[] StartArguments = new object[0];
         internal string ViewTitle;
 
         protected VisualApplet()
@@ -55,8 +61,8 @@ namespace Welririx.UI.Web
 
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
-        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; private set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
@@ -121,26 +127,20 @@ namespace Welririx.UI.Web
             return Invoke(rule, args);
         }
 
-        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes: its caller's view comes back and gets <paramref name="args"/>.</summary>
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes, back to
+        /// its caller's view, where the caller's close handler then runs with <paramref name="args"/>.</summary>
         public Result CloseModalView(bool accepted, params object[] args)
         {
             if (CloseModalView()) return Result.Success;
             CleanUpStateSettings();
+            EventDelegate handler = OnClose;
+            if (Parent != null && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
-            if (Parent != null && accepted && OnClose != null) { EventDelegate close = OnClose; Parent.m_Returned = () => close(args); }
             return Result.Success;
         }
 
-        /// <summary>What a closed child hands back, run on this applet's view when it shows again.</summary>
-        private Func<Result> m_Returned;
-
-        internal Result RunReturned()
-        {
-            Func<Result> returned = m_Returned;
-            m_Returned = null;
-            return returned == null ? Result.Success : returned();
-        }
+        public Result CloseModalView(params object[] args) { return CloseModalView(false, args); }
 
         private string m_ModalReturn;
 
@@ -164,6 +164,14 @@ namespace Welririx.UI.Web
         }
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
+
+        /// <summary>Runs the close handler of the child applet that closed, now that this applet's view is live.</summary>
+        internal Result RunPendingClose()
+        {
+            Func<Result> close = PendingClose;
+            PendingClose = null;
+            return close == null ? Result.Success : close();
+        }
 
         public virtual Result DefaultCancelRule()
         {
@@ -219,10 +227,12 @@ namespace Welririx.UI.Web
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && Page.Request.Form[((Control)c).UniqueID] != null && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : text;
+                    // An asset control and its type list hold keys: numbers.
+                    bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
+                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
         }
@@ -284,6 +294,13 @@ namespace Welririx.UI.Web
             return ucc.LoadContent(path);
         }
 
+        internal Dictionary<string, object> ControlValueMap()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (Control c in AllControls().Where(x => x.ID != null)) values[c.UniqueID] = ValueOf(c);
+            return values;
+        }
+
         public object GetControlValueContaining(string name)
         {
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
@@ -315,6 +332,14 @@ namespace Welririx.UI.Web
                     string msg = "Required";
                     LoadLocalString(ref msg, "Required");
                     SetValidationMessage(e.ID, msg);
+                    ok = false;
+                }
+            foreach (AssetControl a in AllControls().OfType<AssetControl>())
+                if (a.Visible && a.Text.Trim().Length > 0 && a.AssetKey == null)
+                {
+                    string msg = "No such asset";
+                    LoadLocalString(ref msg, "NoSuchAsset");
+                    SetValidationMessage(a.ID, msg);
                     ok = false;
                 }
             return ok;
@@ -427,6 +452,7 @@ namespace Welririx.UI.Web
         /// <summary>SetDefaultValues once, then InitView with the caller's arguments.</summary>
         public static Result Start(VisualApplet applet, object[] args)
         {
+            applet.StartArguments = args;
             Result r = applet.RunSetDefaultValues();
             if (r.IsSuccess) r += applet.Invoke("InitView", args);
             if (applet.ViewPath != null) Navigate(applet);
@@ -461,7 +487,10 @@ namespace Welririx.UI.Web
         {
             var candidates = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToList();
             return candidates.FirstOrDefault(m => Fits(m, args, true)) ?? candidates.FirstOrDefault(m => Fits(m, args, false))
-                ?? candidates.FirstOrDefault(m => IsParams(m)) ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
+                ?? candidates.FirstOrDefault(m => IsParams(m))
+                ?? candidates.Where(m => m.GetParameters().Length < args.Length && Fits(m, args.Take(m.GetParameters().Length).ToArray(), false))
+                    .OrderByDescending(m => m.GetParameters().Length).FirstOrDefault()
+                ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
         }
 
         private static bool IsParams(MethodInfo m)

@@ -18,6 +18,7 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
+        IAssetType AssetType { get; }
         Result AddAsset();
         IAddress Address { get; }
         /// <summary>The component types linked to a treatment plant asset.</summary>
@@ -38,6 +39,8 @@ namespace Welririx.AssetManagement
     {
         int AssetType { get; set; }
         string Description { get; set; }
+        /// <summary>The short code of the asset type (WMN, WND...).</summary>
+        string ComponentTypeCode { get; }
     }
 
     public class AssetTypeComponent : Component, IAssetType
@@ -46,6 +49,7 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetType"; } }
         public int AssetType { get { return Key; } set { Key = value; } }
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+        public string ComponentTypeCode { get { return GetString("Prefix"); } }
     }
 
     /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
@@ -113,7 +117,22 @@ namespace Welririx.AssetManagement
             }
         }
 
-        public Result AddAsset()
+        /// <summary>The asset type of this asset's moniker.</summary>
+        public IAssetType AssetType
+        {
+            get
+            {
+                AssetTypeComponent type = new AssetTypeComponent();
+                DataTable t = Database.Query("SELECT AssetType FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m", new Dictionary<string, object> { { "m", Moniker } });
+                type.AssetType = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
+                type.LoadByKey();
+                return type;
+            }
+        }
+
+        public override string ToString() { return ID; }
+
+        public virtual Result AddAsset()
         {
             lock (Database.Lock)
             {
@@ -144,6 +163,8 @@ namespace Welririx.AssetManagement
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
 
+        protected int m_AssetType;
+
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
@@ -157,6 +178,7 @@ namespace Welririx.AssetManagement
         /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
         protected virtual Result InitialLoad(int assetType)
         {
+            m_AssetType = assetType;
             IComponent asset = CompList.GetByID(m_ASSET);
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
@@ -232,11 +254,14 @@ namespace Welririx.AssetManagement
     public abstract class AssetInfoViewerApplet : VisualApplet
     {
         protected int m_AssetKey;
+        protected int m_AssetType;
         private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a condition inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECONDINSP { get { return null; } }
         /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
         protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
@@ -256,7 +281,12 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
-        protected virtual Result InitialLoad(int assetKey, int assetType) { return InitialLoad(assetKey, APPLET); }
+        /// <summary>Loads the view for the asset of that key and asset type.</summary>
+        protected virtual Result InitialLoad(int assetKey, int assetType)
+        {
+            m_AssetType = assetType;
+            return InitialLoad(assetKey, APPLET);
+        }
 
         protected virtual Result InitialLoad(string id)
         {
@@ -270,15 +300,18 @@ namespace Welririx.AssetManagement
             if (tab == null) return Result.Error("No tab " + tabId);
             TabPane pane = tab.Parent as TabPane;
             if (pane != null) pane.CurrentTab = tab.ID;
-            return tab.LoadContent(path);
+            Result r = tab.LoadContent(path);
+            return r.IsSuccess ? r + InitialLoad(tabId) : r;
         }
 
-        /// <summary>True where another asset of the same type already has this one's unit id.</summary>
+        /// <summary>True where another asset of the same type already has this one's unit id (what LoadByID finds it by).</summary>
         protected bool IsDuplicateID(IComponent asset)
         {
             Component other = (Component)NewComponent(asset.Moniker);
-            other["ID"] = asset["ID"];
-            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+            foreach (var v in ((Component)asset).Values) other[v.Key] = v.Value;
+            other.ExcludeKey = ((Component)asset).Key;
+            Result r = other.LoadByID();
+            return r.IsSuccess && !r.IsNoDataFound;
         }
 
         public virtual Result DefaultUpdateRule()
@@ -352,6 +385,7 @@ namespace Welririx.Property
     public interface IAddress : IComponent
     {
         int AddressKey { get; set; }
+        Result AsString(ref string text);
     }
 
     public class Address : Component, IAddress
@@ -359,6 +393,13 @@ namespace Welririx.Property
         public Address() { Moniker = "Welririx.Property.Address"; }
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
+
+        /// <summary>The address as one line: its values, in the order they were set.</summary>
+        public Result AsString(ref string text)
+        {
+            text = string.Join(" ", Values.Where(v => v.Key != KeyName && v.Value != null && Convert.ToString(v.Value).Trim().Length > 0).Select(v => Convert.ToString(v.Value).Trim()));
+            return Result.Success;
+        }
     }
 
     /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>

@@ -86,13 +86,38 @@ namespace Welririx.Core
         public bool HasAccess(int accessId) { return true; }
 
         public bool HasPurchasedServerLicense(string name) { return false; }
+
+        public global::Welririx.Core.UserInfo.UserInformation UserInfo { get { return new global::Welririx.Core.UserInfo.UserInformation(); } }
+    }
+
+    public static class DataServices
+    {
+        /// <summary>Runs a query on the provider's database; its rows come back as the first table of <paramref name="result"/>.</summary>
+        public static Result ExecSQL(string provider, string sql, IDictionary<string, object> parms, ref System.Data.DataSet result)
+        {
+            if (provider != Welririx.Core.Data.Database.Provider) return Result.Error("No data provider " + provider);
+            try
+            {
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query(sql, parms);
+                result = result ?? new System.Data.DataSet();
+                result.Tables.Clear();
+                result.Tables.Add(t);
+                return Result.Success;
+            }
+            catch (Exception e) { return Result.Error(e.Message); }
+        }
     }
 
     public static class ServerApplication
     {
+        /// <summary>Creates a component of that moniker for the user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user)
+        {
+            return Welririx.Core.Business.ComponentFactory.Create(moniker);
+        }
+
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
-        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
         /// <summary>The module's local strings (web/App_Data/strings.xml).</summary>
         public static LocalStrings Strings { get { return new LocalStrings(); } }
@@ -124,5 +149,14 @@ namespace Welririx.Core
                 units[Convert.ToString(r["Code"])] = Convert.ToString(r["Description"]);
             return units;
         }
+    }
+}
+
+namespace Welririx.Core.UserInfo
+{
+    public class UserInformation
+    {
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string UsersDefaultProvider { get { return Welririx.Core.Data.Database.Provider; } }
     }
 }

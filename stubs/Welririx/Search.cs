@@ -1,9 +1,10 @@
-// Stand-in for the Welririx platform's search applets (Welririx.Search): a picker whose view is the .ascx named after
-// it (the class name without "Applet") under the module's views; it lists in the grid sGrid the components of the
-// grid's Moniker that meet the conditions, and hands the grid back to its caller when a row is selected.
+// Stand-in for the Welririx platform's search applets (Welririx.Search): a picker that searches the components
+// of the moniker it keeps first in CompList by the view's bound fields into the grid gdSearch, and returns to
+// the applet that called it with CloseModalView. A picker whose view names none (InitView(modal, newWindow)) has
+// the .ascx named after it (the class name without "Applet") under the module's views, and lists in its grid sGrid
+// the components of the grid's Moniker; selecting a row hands the grid back to the caller.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -17,78 +18,87 @@ namespace Welririx.Search
 {
     public abstract class SearchApplet : VisualApplet
     {
-        public override Result InitView() { return InitView(true, true); }
+        /// <summary>The key that the calling applet passed (the asset the picked rows are linked to).</summary>
+        public object PrimaryKey { get { return StartArguments.Length > 0 ? StartArguments[0] : null; } }
 
-        /// <summary>Opens the picker's view.</summary>
-        public Result InitView(bool modal, bool newWindow)
+        public Result InitView(bool modal, bool newWindow, string path)
         {
             IsNewWindow = newWindow;
+            return SetViewPage(path);
+        }
+
+        public override Result InitView() { return InitView(true, true); }
+
+        /// <summary>Opens the picker's own view.</summary>
+        public Result InitView(bool modal, bool newWindow)
+        {
             string name = GetType().Name;
             if (name.EndsWith("Applet")) name = name.Substring(0, name.Length - "Applet".Length);
             string root = HttpContext.Current.Server.MapPath(PagePath);
             string file = Directory.GetFiles(root, name + ".ascx", SearchOption.AllDirectories).FirstOrDefault();
             if (file == null) return Result.Error("No view " + name + ".ascx");
-            return SetViewPage(PagePath + file.Substring(root.TrimEnd('/').Length).Replace('\\', '/'));
+            return InitView(modal, newWindow, PagePath + file.Substring(root.TrimEnd('/').Length).Replace('\\', '/'));
         }
 
-        /// <summary>The first view lists every component.</summary>
-        protected override Result InitialLoad() { return PerformSearch(); }
+        /// <summary>A picker of sGrid lists every component as its view first shows.</summary>
+        protected override Result InitialLoad() { return FindControl("sGrid") is Grid ? PerformSearch() : Result.Success; }
+
+        private KeyValuePair<string, IComponent> Criteria { get { return CompList.Items.First(); } }
 
         public virtual Result PerformSearch() { return PerformSearch(new DBOperativeCollection(), false); }
 
-        /// <summary>Fills sGrid with the components that meet every condition; a row is keyed by the grid's KeyColumn.</summary>
-        protected virtual Result PerformSearch(DBOperativeCollection conditions, bool isSubstitute)
+        /// <summary>Fills gdSearch with the components whose values contain the criteria's (or equal them, where exact) and meet the conditions;
+        /// or sGrid with the components of its Moniker that meet the conditions, each row keyed by the value of its KeyColumn.</summary>
+        protected virtual Result PerformSearch(DBOperativeCollection conditions, bool exact)
         {
-            Grid grid = FindControl("sGrid") as Grid;
-            if (grid == null || string.IsNullOrEmpty(grid.Moniker)) return Result.Error("The view has no search grid");
-            Component probe = (Component)ComponentFactory.Create(grid.Moniker);
+            Grid sGrid = FindControl("sGrid") as Grid;
+            Component criteria = sGrid != null ? null : (Component)Criteria.Value;
+            ComponentCollection found = (ComponentCollection)NewComponent((sGrid != null ? sGrid.Moniker : criteria.Moniker) + "Collection");
+            if (criteria != null) foreach (var v in criteria.Values) found[v.Key] = v.Value;
+            foreach (IDOperativeByCommonID c in conditions) found.Conditions.Add(columns => Sql(c, columns));
+            found.Search(!exact);
+            Grid grid = sGrid ?? FindControl("gdSearch") as Grid;
+            if (grid == null) return Result.Error("The view has no search grid");
             grid.State.ClearData();
-            if (!probe.TableExists()) return Result.NoDataFound;
-            HashSet<string> columns = Database.Columns(probe.Schema, probe.Table);
-            Dictionary<string, object> parms = new Dictionary<string, object>();
-            string where = Sql(conditions, columns, parms);
-            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
-                where.Length == 0 ? "" : " WHERE " + where, probe.KeyName), parms);
-            GridColumn keyColumn = grid.Columns.FirstOrDefault(c => c.ID == grid.KeyColumn);
-            string keyField = keyColumn == null ? probe.KeyName : keyColumn.Field ?? keyColumn.ID;
-            foreach (DataRow r in t.Rows)
+            GridColumn key = grid.Columns.FirstOrDefault(c => sGrid != null && c.ID == grid.KeyColumn);
+            foreach (Component item in found)
             {
-                string row = grid.AddRow(t.Columns.Contains(keyField) ? r[keyField] : null);
-                foreach (GridColumn c in grid.Columns)
-                    if (t.Columns.Contains(c.Field ?? c.ID)) grid.SetCellData(row, c.ID, r[c.Field ?? c.ID]);
+                string row = grid.AddRow(key == null ? item.Key : item[key.Property]);
+                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, item[c.Property]);
             }
-            if (t.Rows.Count == 0) OpenMessageBox("No matches.");
+            if (found.Count == 0) OpenMessageBox("No matches.");
             return Result.Success;
         }
 
-        private static string Sql(DBOperativeCollection conditions, HashSet<string> columns, Dictionary<string, object> parms)
-        {
-            string sql = "";
-            foreach (IDOperativeByCommonID c in conditions)
-            {
-                IDOpNestCollection nest = c as IDOpNestCollection;
-                string one;
-                if (nest != null) one = "(" + Sql(nest.Inner, columns, parms) + ")";
-                else
-                {
-                    string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1), p = "@p" + parms.Count;
-                    if (!columns.Contains(field)) one = "1 = 0";
-                    else if (c.Operator == ComparisonOperator.BeginsWith) { one = string.Format("CAST([{0}] AS TEXT) LIKE {1}", field, p); parms[p] = Converter.CastToString(c.Value) + "%"; }
-                    else { one = string.Format("[{0}] {1} {2}", field, c.SqlOperator, p); parms[p] = c.Value; }
-                }
-                if (one == "()") continue;
-                sql += sql.Length == 0 ? one : (nest != null && nest.Before == Concatinator.OR ? " OR " : " AND ") + one;
-            }
-            return sql;
-        }
-
-        /// <summary>Hands the grid, with the row selected, back to the caller.</summary>
+        /// <summary>Hands the grid sGrid, with the row selected, back to the caller.</summary>
         public Result SelectRecord(string key)
         {
             Grid grid = FindControl("sGrid") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
             grid.State.SelectedKey = key;
             return CloseModalView(true, grid.State);
+        }
+
+        /// <summary>The SQL condition of a field's comparison over a table with those columns: a missing column holds no value.</summary>
+        private static string Sql(IDOperativeByCommonID c, ICollection<string> columns)
+        {
+            IDOpNestCollection nest = c as IDOpNestCollection;
+            if (nest != null) return nest.Inner.Count == 0 ? "1 = 1" : "(" + string.Join(" AND ", nest.Inner.Select(i => Sql(i, columns))) + ")";
+            string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+            bool isNull = c.Operator == ComparisonOperator.IsNull;
+            if (!columns.Contains(field)) return isNull ? "1 = 1" : "1 = 0";
+            if (isNull || c.Operator == ComparisonOperator.IsNotNull) return string.Format("[{0}] IS {1}NULL", field, isNull ? "" : "NOT ");
+            if (c.Operator == ComparisonOperator.BeginsWith)
+                return string.Format("CAST([{0}] AS TEXT) LIKE '{1}%'", field, Convert.ToString(c.Value).Replace("'", "''"));
+            return string.Format("[{0}] {1} {2}", field, c.SqlOperator, Convert.ToString(c.Value) == "" ? "''" : "'" + Convert.ToString(c.Value).Replace("'", "''") + "'");
+        }
+
+        /// <summary>Empties the criteria and the view's inputs.</summary>
+        public virtual Result ClearForm()
+        {
+            ((Component)Criteria.Value).Clear();
+            foreach (IBoundControl c in AllControls().OfType<IBoundControl>().Where(c => c.IsInput)) c.BoundText = "";
+            return Result.Success;
         }
     }
 }
