@@ -280,11 +280,29 @@ namespace Welririx.UI.Web
         /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
         public Result SetControlValueContaining(string name, object value)
         {
-            IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
+            return SetControlValue(AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl, name, value);
+        }
+
+        /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name), and in the component value it is bound to.</summary>
+        public Result SetControlValue(string name, object value) { return SetControlValue(FindControl(name) as IBoundControl, name, value); }
+
+        private Result SetControlValue(IBoundControl c, string name, object value)
+        {
             if (c == null) return Result.Error("No control " + name);
             c.BoundText = Converter.CastToString(value);
             Component comp; string prop;
             if (Resolve(c.Bind, out comp, out prop)) comp[prop] = value;
+            return Result.Success;
+        }
+
+        public object GetControlValContaining(string name) { return GetControlValueContaining(name); }
+
+        /// <summary>Enables or disables the control <paramref name="id"/> of the view.</summary>
+        public Result EnableControl(string id, bool enabled)
+        {
+            System.Web.UI.WebControls.WebControl c = FindControl(id) as System.Web.UI.WebControls.WebControl;
+            if (c == null) return Result.Error("No control " + id);
+            c.Enabled = enabled;
             return Result.Success;
         }
 

@@ -194,6 +194,8 @@ namespace Welririx.Core.Business
     public static class NullDefault
     {
         public static readonly string StringDefault = "";
+        public const int IntDefault = 0;
+        public const bool BoolDefault = false;
     }
 
     /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>

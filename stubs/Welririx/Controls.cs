@@ -162,6 +162,9 @@ namespace Welririx.UI.Web.Controls
     public class EditBox : TextBox, IBoundControl
     {
         public string Bind { get; set; }
+        /// <summary>The moniker of the component a lookup box looks up; its position on the view.</summary>
+        public string Moniker { get; set; }
+        public string Left { get { return Style["left"]; } set { Style["left"] = value; } }
         public bool Required { get; set; }
         public string BoundText { get { return Text; } set { Text = value; } }
         public bool IsInput { get { return Enabled && !ReadOnly; } }
@@ -224,6 +227,16 @@ namespace Welririx.UI.Web.Controls
             get { return Checked.ToString(); }
             set { bool b; Checked = bool.TryParse(value, out b) && b; }
         }
+
+        /// <summary>The rule that runs, after the posted values are in the components, when the box is ticked or cleared.</summary>
+        public string Rule { get; set; }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(Rule)) p.RunRule(Rule, ID);
+        }
     }
 
     public class Label : System.Web.UI.WebControls.Label, IBoundControl
@@ -237,12 +250,18 @@ namespace Welririx.UI.Web.Controls
     public class GroupBox : Panel { }
     public class GroupArea : Panel { }
 
+    /// <summary>A colour, as its HTML name or #RRGGBB.</summary>
+    public class ColorSelector : EditBox { }
+
     /// <summary>A bar of the view's buttons.</summary>
     public class NavigationBar : Panel { }
 
     /// <summary>A button that runs the applet rule it names.</summary>
     public class Button : System.Web.UI.WebControls.Button
     {
+        /// <summary>The access right that shows the button: the one local user holds every right.</summary>
+        public int ViewAccessId { get; set; }
+
         public string Rule { get; set; }
 
         protected override void OnClick(EventArgs e)
@@ -642,11 +661,26 @@ namespace Welririx.UI.Web.Controls
 
         public void Execute(Page page)
         {
-            Control c = page.Applet.FindControl(m_Control);
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
             if (c == null) return;
-            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
             if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
             else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
+        }
+    }
+
+    /// <summary>Disables (or enables) a button of the view's navigation bar.</summary>
+    public class CmdSetInternalButtonDisabled : ICommand
+    {
+        private readonly string m_Button;
+        private readonly bool m_Disabled;
+
+        public CmdSetInternalButtonDisabled(string button, bool disabled) { m_Button = button; m_Disabled = disabled; }
+
+        public void Execute(Page page)
+        {
+            WebControl c = page.Applet.FindControl(m_Button) as WebControl;
+            if (c != null) c.Enabled = !m_Disabled;
         }
     }
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Welririx.Core
 {
     // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
-    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Warning, Error, Critical }
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Warning, Error, Major = Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result

@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.CRM;
+using Welririx.WorkManagement;
+
+namespace Welririx.AssetManagement.Water
+{
+    /// <summary>A meter problem code (WaterMeterProblemCodeApplet keeps them, by code); an exception raises a service request or work order.</summary>
+    public interface IMeterProblemCode : IComponent
+    {
+        string Code { get; set; }
+        bool IsException { get; }
+        IServiceRequestType RequestType { get; }
+        IActivityDefinition WOActivity { get; }
+        IStandardWorkOrder StandardWorkOrder { get; }
+        Color BackgroundColorSelected { get; set; }
+        Result AddMeterProblemCode();
+        Result UpdateMeterProblemCode();
+    }
+
+    /// <summary>A meter reader code (WaterMeterReaderCodeApplet keeps them, by code): what a reader notes with a reading.</summary>
+    public interface IMeterReaderCode : IComponent
+    {
+        string Code { get; set; }
+        bool IsException { get; }
+        bool IsReadyToBill { get; }
+        int ReadyToBillAfterHours { get; set; }
+        IServiceRequestType RequestType { get; }
+        IActivityDefinition WOActivity { get; }
+        IStandardWorkOrder StandardWorkOrder { get; }
+        Color BackgroundColorSelected { get; set; }
+        Result AddMeterReaderCode();
+        Result UpdateMeterReaderCode();
+    }
+
+    /// <summary>A code of meter readings, loaded by its code; its request type, activity and standard work order are kept by their names.</summary>
+    public abstract class MeterCode : Component
+    {
+        /// <summary>The code was changed or deleted since it was loaded.</summary>
+        public const long RecordChanged = 2018;
+
+        private readonly Dictionary<string, KeyValuePair<string, Component>> m_Children = new Dictionary<string, KeyValuePair<string, Component>>();
+
+        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
+        public bool IsException { get { return Converter.StringToBoolean(GetString("IsException")); } }
+
+        public Color BackgroundColorSelected
+        {
+            get { string c = GetString("BackgroundColor"); return string.IsNullOrEmpty(c) ? Color.Empty : ColorTranslator.FromHtml(c); }
+            set { this["BackgroundColor"] = ColorTranslator.ToHtml(value); }
+        }
+
+        public IServiceRequestType RequestType { get { return Named<IServiceRequestType>("Welririx.CRM.ServiceRequestType", "RequestType", "RequestType"); } }
+        public IActivityDefinition WOActivity { get { return Named<IActivityDefinition>("Welririx.WorkManagement.ActivityDefinition", "WOActivity", "ActivityCode"); } }
+        public IStandardWorkOrder StandardWorkOrder { get { return Named<IStandardWorkOrder>("Welririx.WorkManagement.StandardWorkOrder", "StandardWorkOrder", "Name"); } }
+
+        /// <summary>The component of <paramref name="moniker"/> whose <paramref name="field"/> this code keeps under <paramref name="name"/>:
+        /// made again when this code's value changes, and a name set on it is kept by this code.</summary>
+        private T Named<T>(string moniker, string name, string field) where T : class, IComponent
+        {
+            string value = GetString(name) ?? "";
+            KeyValuePair<string, Component> made;
+            if (m_Children.TryGetValue(name, out made))
+            {
+                string now = made.Value.GetString(field) ?? "";
+                if (now != made.Key) { this[name] = now; m_Children[name] = made = new KeyValuePair<string, Component>(now, made.Value); }
+                else if (value != made.Key) made = default(KeyValuePair<string, Component>);
+            }
+            if (made.Value == null)
+            {
+                Component child = (Component)ComponentFactory.Create(moniker);
+                child[field] = value;
+                if (value.Length > 0) child.LoadByID();
+                m_Children[name] = made = new KeyValuePair<string, Component>(value, child);
+            }
+            return made.Value as T;
+        }
+
+        /// <summary>Takes the names set on the request type, activity and standard work order.</summary>
+        private void KeepNamed()
+        {
+            IComponent r = RequestType, a = WOActivity, s = StandardWorkOrder;
+        }
+
+        public override Result LoadByKey() { m_Children.Clear(); return LoadBy("Code"); }
+
+        protected Result AddCode() { KeepNamed(); return Add(); }
+
+        protected Result UpdateCode()
+        {
+            KeepNamed();
+            Result r = Update();
+            return r.IsNoDataFound ? new Result(this, RecordChanged, ResultSeverity.Error, "The code " + Code + " was changed or deleted.") : r;
+        }
+    }
+
+    public class MeterProblemCode : MeterCode, IMeterProblemCode
+    {
+        public MeterProblemCode() { Moniker = "Welririx.AssetManagement.Water.MeterProblemCode"; }
+
+        public Result AddMeterProblemCode() { return AddCode(); }
+        public Result UpdateMeterProblemCode() { return UpdateCode(); }
+    }
+
+    public class MeterReaderCode : MeterCode, IMeterReaderCode
+    {
+        public MeterReaderCode() { Moniker = "Welririx.AssetManagement.Water.MeterReaderCode"; }
+
+        public bool IsReadyToBill { get { return Converter.StringToBoolean(GetString("IsReadyToBill")); } }
+        public int ReadyToBillAfterHours { get { return GetInt("ReadyToBillAfterHours"); } set { this["ReadyToBillAfterHours"] = value; } }
+
+        public Result AddMeterReaderCode() { return AddCode(); }
+        public Result UpdateMeterReaderCode() { return UpdateCode(); }
+    }
+}
