@@ -1,14 +1,6 @@
 using Welririx;
-using Welririx.Applet;
-using Welririx.Applet.Server;
-using Welririx.Applet.UI;
 using Welririx.AssetManagement;
 using Welririx.Core;
-using Welririx.IO;
-using Welririx.Property.EventArgs;
-using Welririx.Property.Methods;
-using Welririx.Services;
-using Welririx.Text;
 using Welririx.UI.Web.Controls;
 using System;
 using System.Web;

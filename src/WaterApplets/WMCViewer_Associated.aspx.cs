@@ -6,7 +6,6 @@ namespace Welririx.AssetManagement.Water
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Welririx.UI.Web.Controls;
-	using Welririx.Security;
 
 	/// <summary>
 	///		Summary description for WMCViewer_Associated.

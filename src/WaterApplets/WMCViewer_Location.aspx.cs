@@ -7,7 +7,6 @@ namespace Welririx.AssetManagement.Water
 	using System.Web.SessionState;
 	using Welririx.UI.Web.Controls;
 	using Welririx.Property;
-	using Welririx.Security;
     
 
 	/// <summary>

@@ -4,8 +4,6 @@ using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.AssetManagement;
 using Welririx.AssetManagement.Water;
-using Welririx.Misc;
-using Welririx.Misc.Admin;
 using Welririx.Property;
 using Welririx.UI.Web.Controls;
 using Welririx.UI.Web.Events;

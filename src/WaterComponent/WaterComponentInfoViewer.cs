@@ -5,7 +5,6 @@ using Welririx.Core.Business;
 using Welririx.AssetManagement;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
-using Welririx.Core.Compatibility.Web.UI;
 
 
 namespace Welririx.AssetManagement.Water

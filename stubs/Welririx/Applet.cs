@@ -52,10 +52,11 @@ namespace Welririx.UI.Web
         }
 
         public Context VContext { get; private set; }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public Context Context { get { return VContext; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
-        public string ViewPath { get; private set; }
+        public string ViewPath { get; internal set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
         public int Width { get; set; }
         public int Height { get; set; }
@@ -88,6 +89,107 @@ namespace Welririx.UI.Web
 
         public void SetViewTabTitle(string title) { ViewTitle = title; }
 
+        #region Modal views and contained applets
+        private string m_ModalReturn;
+
+        /// <summary>Shows a modal view of this applet; CloseModalView goes back to the view it was opened from.</summary>
+        public Result OpenModalWindow(string path, int width, int height, string title)
+        {
+            m_ModalReturn = ViewPath;
+            ViewTitle = title;
+            return OpenWindow(path, width, height);
+        }
+
+        /// <summary>True while this applet was called to hand a value back to its caller.</summary>
+        protected bool _IsModalWindow { get { return Parent != null && OnClose != null; } }
+
+        /// <summary>Closes the modal view and runs <paramref name="rule"/> on the view it came from.</summary>
+        public Result CloseModalView(string rule)
+        {
+            if (m_ModalReturn != null) { SetViewPage(m_ModalReturn); m_ModalReturn = null; }
+            return Invoke(rule, new object[0]);
+        }
+
+        /// <summary>Closes the modal view, or else this applet: its caller's view comes back and gets <paramref name="values"/>.</summary>
+        public Result CloseModalView(bool ok, params object[] values)
+        {
+            if (m_ModalReturn != null) { SetViewPage(m_ModalReturn); m_ModalReturn = null; return Result.Success; }
+            CleanUpStateSettings();
+            if (Parent == null) { ReturnToHomePage(); return Result.Success; }
+            AppletManager.Navigate(Parent);
+            if (ok && OnClose != null) { EventDelegate close = OnClose; Parent.m_Returned = () => close(values); }
+            return Result.Success;
+        }
+
+        /// <summary>What a closed child hands back, run on this applet's view when it shows again.</summary>
+        private Func<Result> m_Returned;
+
+        internal Result RunReturned()
+        {
+            Func<Result> returned = m_Returned;
+            m_Returned = null;
+            return returned == null ? Result.Success : returned();
+        }
+
+        /// <summary>Shows the applet <paramref name="appletName"/> in the container <paramref name="containerId"/> of this applet's view,
+        /// in place of the one shown there; InitViewEx gets the key, the container's id and <paramref name="args"/>.</summary>
+        public Result ChangeContainerChild(string containerId, object key, string appletName, EventDelegate onClose, bool newWindow, object[] args)
+        {
+            Contained.RemoveAll(c => c.ContainerId == containerId);
+            VisualApplet child = AppletManager.Create(appletName);
+            child.Parent = this;
+            child.OnClose = onClose;
+            child.ContainerId = containerId;
+            Contained.Add(child);
+            List<object> all = new List<object> { key, containerId };
+            all.AddRange(args ?? new object[0]);
+            Result r = child.RunSetDefaultValues();
+            if (r.IsSuccess) r += child.Invoke("InitViewEx", all.ToArray());
+            if (r.IsSuccess && Page != null) r += child.Show(Page, true);
+            return r;
+        }
+
+        internal string ContainerId;
+        /// <summary>The control under which a contained applet's view is loaded.</summary>
+        internal Control Root;
+
+        /// <summary>Loads this contained applet's view into its container on the page (once a request); first time, InitialLoad.</summary>
+        internal Result Show(Welririx.UI.Web.Controls.Page page, bool first)
+        {
+            Control container = Parent.AllControls().FirstOrDefault(c => c is UserControlContainer && (c.ID == ContainerId || c.ClientID == ContainerId || c.UniqueID == ContainerId));
+            if (container == null || ViewPath == null) return Result.Success;
+            container.Controls.Clear();
+            Control view = page.LoadControl(ViewPath);
+            view.ID = "child";
+            container.Controls.Add(view);
+            Page = page;
+            Root = container;
+            if (!first) return Result.Success;
+            BindToControls();
+            return RunInitialLoad();
+        }
+        #endregion
+
+        #region State values
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+        private bool m_StateSaved;
+
+        public void SaveStateValue(string name, object value) { m_State[name] = value; }
+        public object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        public T GetStateValue<T>(string name) { object v = GetStateValue(name); return v == null ? default(T) : (T)v; }
+        public void ClearStateValue(string name) { m_State.Remove(name); }
+
+        /// <summary>Takes the applet's own settings back from its state values, at the start of each request after the first.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps the applet's own settings in its state values, at the end of each request.</summary>
+        protected virtual void SaveStateSettings(bool final) { }
+        /// <summary>Drops the applet's state values when it closes.</summary>
+        protected virtual void CleanUpStateSettings() { }
+
+        internal Result RunRetrieveStateSettings() { return m_StateSaved ? RetrieveStateSettings() : Result.Success; }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); m_StateSaved = true; }
+        #endregion
+
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
             VisualApplet child = AppletManager.Create(appletName);
@@ -109,6 +211,7 @@ namespace Welririx.UI.Web
         #region Components
         public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
+        public T NewComponent<T>() where T : class, IComponent { return ServerApplication.NewComponent<T>(); }
 
         /// <summary>Copies components into the bound controls of the view.</summary>
         internal void BindToControls()
@@ -139,13 +242,19 @@ namespace Welririx.UI.Web
             }
         }
 
-        private bool Resolve(string bind, out Component comp, out string prop)
+        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component.</summary>
+        internal bool Resolve(string bind, out Component comp, out string prop)
         {
             comp = null; prop = null;
             if (string.IsNullOrEmpty(bind) || bind.IndexOf('.') < 0) return false;
-            int dot = bind.IndexOf('.');
-            comp = CompList.GetByID(bind.Substring(0, dot)) as Component;
-            prop = bind.Substring(dot + 1);
+            string[] parts = bind.Split('.');
+            comp = CompList.GetByID(parts[0]) as Component;
+            for (int i = 1; comp != null && i < parts.Length - 1; i++)
+            {
+                PropertyInfo p = comp.GetType().GetProperty(parts[i]);
+                comp = p == null ? null : p.GetValue(comp, null) as Component;
+            }
+            prop = parts[parts.Length - 1];
             return comp != null;
         }
         #endregion
@@ -154,12 +263,14 @@ namespace Welririx.UI.Web
         internal IEnumerable<Control> AllControls()
         {
             if (Page == null) yield break;
+            HashSet<Control> others = new HashSet<Control>(Contained.Where(a => a.Root != null).Select(a => a.Root));
             Stack<Control> stack = new Stack<Control>();
-            stack.Push(Page);
+            stack.Push(Root ?? Page);
             while (stack.Count > 0)
             {
                 Control c = stack.Pop();
                 yield return c;
+                if (others.Contains(c)) continue;
                 for (int i = c.Controls.Count - 1; i >= 0; i--) stack.Push(c.Controls[i]);
             }
         }
@@ -167,6 +278,40 @@ namespace Welririx.UI.Web
         public Control FindControl(string id)
         {
             return AllControls().FirstOrDefault(c => c.ID == id) ?? AllControls().FirstOrDefault(c => c.UniqueID == id);
+        }
+
+        public T FindControl<T>(string id) where T : Control { return FindControl(id) as T; }
+
+        private Control FindContaining(string name) { return AllControls().FirstOrDefault(c => c.ID != null && (c.ID == name || c.UniqueID.Contains(name))); }
+
+        /// <summary>Sets the text or value of a control whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlValueContaining(string name, object value) { return SetValue(FindContaining(name), value); }
+        public Result SetControlValue(string name, object value) { return SetValue(FindControl(name), value); }
+
+        internal static Result SetValue(Control c, object value)
+        {
+            IBoundControl b = c as IBoundControl;
+            if (b != null) b.BoundText = Convert.ToString(value);
+            else if (c is System.Web.UI.ITextControl) ((System.Web.UI.ITextControl)c).Text = Convert.ToString(value);
+            return Result.Success;
+        }
+
+        /// <summary>Sets a property (Visible, Required, ...) of a control whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlAttribute(string name, string attribute, object value) { return SetAttribute(FindContaining(name), attribute, value); }
+
+        internal static Result SetAttribute(Control c, string attribute, object value)
+        {
+            if (c == null) return Result.Success;
+            PropertyInfo p = c.GetType().GetProperty(attribute);
+            if (p == null) return Result.Error("No attribute " + attribute + " on " + c.ID);
+            p.SetValue(c, p.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, p.PropertyType), null);
+            return Result.Success;
+        }
+
+        public T GetControlValContaining<T>(string name)
+        {
+            object v = ValueOf(FindContaining(name));
+            return v == null ? default(T) : (T)Convert.ChangeType(v, typeof(T));
         }
 
         public string GetDecoratedName(string id)
@@ -202,6 +347,16 @@ namespace Welririx.UI.Web
                     ok = false;
                 }
             return ok;
+        }
+
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (child is ContainedVisualApplet) r += ((ContainedVisualApplet)child).OnValidate();
+                else if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
         }
 
         public Result LoadUOMDropDownBox(string controlId, string uomType)
@@ -251,6 +406,82 @@ namespace Welririx.UI.Web
             object[] call = AppletManager.Arguments(m, args ?? new object[0]);
             try { return m.Invoke(this, call) as Result ?? Result.Success; }
             catch (TargetInvocationException e) { OpenErrorBox(e.InnerException); return Result.Error(e.InnerException.Message); }
+        }
+    }
+
+    /// <summary>Shows one asset; next and previous browse the assets of its type.</summary>
+    public abstract class InfoViewerApplet : VisualApplet
+    {
+        protected int m_AssetKey;
+        protected string m_Asset;
+
+        /// <summary>The view of this info viewer.</summary>
+        protected virtual string PageUrl { get { return null; } }
+
+        protected void InitInfoViewer(object objKey, string asset)
+        {
+            m_AssetKey = Converter.CastToInt(objKey);
+            m_Asset = asset;
+        }
+
+        protected Component Asset { get { return CompList.GetByID(m_Asset) as Component; } }
+
+        public virtual Result InfoNextButtonClicked(object val, bool windowClosed) { return Browse(">", "ASC"); }
+        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed) { return Browse("<", "DESC"); }
+
+        private Result Browse(string op, string order)
+        {
+            Component a = Asset;
+            System.Data.DataTable t = Database.Query(string.Format("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE Moniker = @m AND AssetKey {0} @k ORDER BY AssetKey {1} LIMIT 1", op, order),
+                new Dictionary<string, object> { { "m", a.Moniker }, { "k", a.Key } });
+            if (t.Rows.Count == 0) { OpenMessageBox("No more assets."); return Result.Success; }
+            a.Values.Clear();
+            a.Key = m_AssetKey = Converter.CastToInt(t.Rows[0][0]);
+            return a.LoadByKey();
+        }
+    }
+
+    /// <summary>Who contains a contained applet: the id and class name of its parent applet.</summary>
+    public class AppletDelegate
+    {
+        internal AppletDelegate(VisualApplet applet) { AppletID = applet.VContext.InstanceId; Moniker = applet.GetType().FullName; }
+        public int AppletID { get; private set; }
+        public string Moniker { get; private set; }
+    }
+
+    /// <summary>An applet shown inside a container of another applet's view (ChangeContainerChild).</summary>
+    public abstract class ContainedVisualApplet : VisualApplet
+    {
+        /// <summary>The .ascx view this applet shows in its container.</summary>
+        protected virtual string PageUrl { get { return null; } }
+
+        public AppletDelegate ParentDelegate { get { return Parent == null ? null : new AppletDelegate(Parent); } }
+
+        public Result InitViewEx(object key, UserControlContainer ucc) { return InitViewEx(key, ucc.ID); }
+
+        public Result InitViewEx(object key, string id)
+        {
+            ContainerId = id;
+            ViewPath = PageUrl;
+            return Result.Success;
+        }
+
+        /// <summary>Checks the inputs of this applet's view; the containing applet's ValidateChildApplets calls it.</summary>
+        public virtual Result OnValidate()
+        {
+            return ValidatePageControls() ? Result.Success : new Result(ResultSeverity.Warning, GetType().Name);
+        }
+
+        /// <summary>Sets a value of another applet's component: "[appletId,class]Comp.Child.Value".</summary>
+        public Result SetComponentProperty(string path, object value)
+        {
+            int close = path.IndexOf(']');
+            string[] head = path.Substring(1, close - 1).Split(',');
+            VisualApplet target = AppletManager.Get(head[0]);
+            Welririx.Core.Business.Component comp; string prop;
+            if (target == null || !target.Resolve(path.Substring(close + 1), out comp, out prop)) return Result.Error("No component at " + path);
+            comp[prop] = value;
+            return Result.Success;
         }
     }
 

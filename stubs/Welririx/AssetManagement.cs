@@ -10,6 +10,8 @@ using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
+using Welririx.Property;
+using Welririx.Core.Data.Paging;
 
 namespace Welririx.AssetManagement
 {
@@ -18,6 +20,103 @@ namespace Welririx.AssetManagement
         int AssetKey { get; set; }
         string ID { get; set; }
         Result AddAsset();
+        Result Clear();
+        IAssetType AssetType { get; }
+        /// <summary>The asset's own record (ASSETMANAGEMENT.Asset), with what every asset type has.</summary>
+        IAsset Asset { get; }
+        object PerformanceIndicators { get; }
+        IAddress Address { get; }
+        int Position { get; set; }
+        ICodeValue Area { get; }
+        ICodeValue SubArea { get; }
+        ICodeValue District { get; }
+        ICodeValue Location { get; }
+        string MapNumber { get; set; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; set; }
+        double YCoordinate { get; set; }
+        double ZCoordinate { get; set; }
+        DateTime InstalledDate { get; set; }
+        Result IsPositionRequired(IAddress address, ref bool required);
+        Result Load(DBOperativeCollection selection, DBOperativeCollection where);
+    }
+
+    /// <summary>The codes of a failed AddAsset or Update: the asset's position at its address.</summary>
+    public static class ResultCode
+    {
+        public const long ERR_WATER_POS_IS_NOT_SET = 4610003;
+        public const long ERR_WATER_POS_EXCEEDS_TOTAL = 4610004;
+        public const long ERR_WATER_POS_EN_OCCUPIED = 4610005;
+        public const long ERR_WATER_POSITION_NO_ADJUST = 4610006;
+    }
+
+    /// <summary>The same codes, under the names the asset applets give them.</summary>
+    public static class AssetManagementError
+    {
+        public const long POSITION_NONE = ResultCode.ERR_WATER_POS_IS_NOT_SET;
+        public const long POSITION_EXCEEDS_MAX = ResultCode.ERR_WATER_POS_EXCEEDS_TOTAL;
+        public const long POSITION_OCCUPIED = ResultCode.ERR_WATER_POS_EN_OCCUPIED;
+        public const long POSITION_INVALID = ResultCode.ERR_WATER_POSITION_NO_ADJUST;
+    }
+
+    /// <summary>A code of a code table (area, district, ...), kept by its owner as the code.</summary>
+    public interface ICodeValue : IComponent
+    {
+        string Code { get; set; }
+    }
+
+    public class CodeValue : Component, ICodeValue
+    {
+        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
+        public override string ToString() { return Code; }
+    }
+
+    /// <summary>Where assets of a type stand at an address: its default location values and how many positions it has.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        int Position { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public IAddress Address { get { return Ref<IAddress>("Welririx.Property.Address", "Address"); } }
+        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int Position { get { return GetInt("Position"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public IParcel Parcel { get { return Ref<IParcel>("Welririx.Property.Parcel", "Parcel"); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+
+        /// <summary>Loads the location of this asset type at this address.</summary>
+        public override Result Load() { return LoadBy("Address", "AssetType"); }
+    }
+
+    /// <summary>How a water meter's registers are read: one register, or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -43,9 +142,48 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+        public override string ToString() { return ID; }
+        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        IAsset IAsset.Asset { get { return this; } }
+        /// <summary>The performance indicators recorded for this asset.</summary>
+        public object PerformanceIndicators
+        {
+            get
+            {
+                ComponentCollection c = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.PerformanceIndicatorCollection");
+                c["AssetKey"] = AssetKey;
+                c.Load();
+                return c;
+            }
+        }
+        public IAddress Address { get { return Ref<IAddress>("Welririx.Property.Address", "Address"); } }
+        public int Position { get { return GetInt("Position"); } set { this["Position"] = value; } }
+        public ICodeValue Area { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Area", "Code"); } }
+        public ICodeValue SubArea { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "SubArea", "Code"); } }
+        public ICodeValue District { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "District", "Code"); } }
+        public ICodeValue Location { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Location", "Code"); } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
+        public IParcel Parcel { get { return Ref<IParcel>("Welririx.Property.Parcel", "Parcel"); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
+        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value; } }
+
+        /// <summary>A position is required where the address has a location for this asset type that counts positions.</summary>
+        public Result IsPositionRequired(IAddress address, ref bool required)
+        {
+            IAssetLocation loc = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
+            loc.Address.AddressKey = address.AddressKey;
+            loc.AssetType.AssetType = AssetType.AssetType;
+            Result r = loc.Load();
+            required = !r.IsNoDataFound && loc.Position > 0;
+            return Result.Success;
+        }
 
         public Result AddAsset()
         {
+            Result check = CheckPosition();
+            if (check.HasFailed) return check;
             lock (Database.Lock)
             {
                 Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
@@ -53,6 +191,30 @@ namespace Welririx.AssetManagement
                 AssetKey = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
                 return Add();
             }
+        }
+
+        public override Result Update()
+        {
+            Result check = CheckPosition();
+            return check.HasFailed ? check : base.Update();
+        }
+
+        /// <summary>A position at an address must be one of the positions that the address has for this asset type, and free.</summary>
+        private Result CheckPosition()
+        {
+            if (Position <= 0 || Address.AddressKey <= 1) return Result.Success;
+            IAssetLocation loc = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
+            loc.Address.AddressKey = Address.AddressKey;
+            loc.AssetType.AssetType = AssetType.AssetType;
+            if (loc.Load().IsNoDataFound) return new Result(this, ResultCode.ERR_WATER_POS_IS_NOT_SET, ResultSeverity.Error, "No positions at this address.");
+            if (Position > loc.Position) return new Result(this, ResultCode.ERR_WATER_POS_EXCEEDS_TOTAL, ResultSeverity.Error, "The position exceeds the address's positions.");
+            Component other = (Component)ComponentFactory.Create(Moniker);
+            other["Address"] = Address.AddressKey;
+            other["Position"] = Position;
+            if (other.Load(null, new DBOperativeCollection { new IDOperativeByCommonID("", Moniker + ".Address", ComparisonOperator.Equal, Address.AddressKey),
+                new IDOperativeByCommonID("", Moniker + ".Position", ComparisonOperator.Equal, Position) }).IsSuccess && other.IsLoaded && other.Key != Key)
+                return new Result(this, ResultCode.ERR_WATER_POS_EN_OCCUPIED, ResultSeverity.Error, "The position is occupied.");
+            return Result.Success;
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>
@@ -72,6 +234,8 @@ namespace Welririx.AssetManagement
     public abstract class AssetManagementApplet : VisualApplet
     {
         protected abstract string m_ASSET { get; }
+        /// <summary>The performance indicators of the asset being created.</summary>
+        public virtual object PerfIndCollection { get { return null; } }
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
 
@@ -85,18 +249,17 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
+        /// <summary>InitialLoad for an asset of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected Result InitialLoad(int assetType)
+        {
+            IAsset asset = CompList.GetByID(m_ASSET) as IAsset;
+            if (asset != null) asset.AssetType.AssetType = assetType;
+            return InitialLoad(APPLET);
+        }
+
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
@@ -137,13 +300,41 @@ namespace Welririx.AssetManagement
             found.Search(true);
             Grid grid = FindControl("gdSearch") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
-            grid.State.ClearData();
+            DataTablePager table = new DataTablePager();
+            table.Columns.Add("COMPKEY");
+            foreach (GridColumn c in grid.Columns)
+                if (!table.Columns.Contains(DataTablePager.ColumnOf(c.Field ?? c.ID))) table.Columns.Add(DataTablePager.ColumnOf(c.Field ?? c.ID));
             foreach (Component item in found)
             {
-                string row = grid.AddRow(item.Key);
-                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                DataRow row = table.NewRow();
+                foreach (var v in item.Values)
+                {
+                    string column = DataTablePager.ColumnOf(v.Key);
+                    if (!table.Columns.Contains(column)) table.Columns.Add(column);
+                    row[column] = v.Value ?? DBNull.Value;
+                }
+                row["COMPKEY"] = item.Key;
+                table.Rows.Add(row);
             }
+            Result r = LoadGridData(table, grid.State);
             if (found.Count == 0) OpenMessageBox("No matching assets.");
+            return r;
+        }
+
+        /// <summary>Shows the rows found in the grid: a row a match, a cell a column by its value's name.</summary>
+        protected virtual Result LoadGridData(DataTablePager table, GridState gdState)
+        {
+            Grid grid = FindControl("gdSearch") as Grid;
+            gdState.ClearData();
+            foreach (DataRow r in table.Rows)
+            {
+                string row = gdState.AddRow(r["COMPKEY"]);
+                foreach (GridColumn c in grid.Columns)
+                {
+                    string column = DataTablePager.ColumnOf(c.Field ?? c.ID);
+                    gdState.SetCellData(row, c.ID, table.Columns.Contains(column) && !(r[column] is DBNull) ? r[column] : null);
+                }
+            }
             return Result.Success;
         }
 
@@ -158,10 +349,8 @@ namespace Welririx.AssetManagement
     }
 
     /// <summary>Shows one asset with its tabs; update saves it, next and previous browse its asset type.</summary>
-    public abstract class AssetInfoViewerApplet : VisualApplet
+    public abstract class AssetInfoViewerApplet : InfoViewerApplet
     {
-        protected int m_AssetKey;
-        private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
@@ -169,18 +358,18 @@ namespace Welririx.AssetManagement
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
-        protected void InitInfoViewer(object objKey, string asset)
-        {
-            m_AssetKey = Converter.CastToInt(objKey);
-            m_Asset = asset;
-        }
-
-        protected Component Asset { get { return CompList.GetByID(m_Asset) as Component; } }
-
         protected virtual Result InitialLoad(int assetKey, string id)
         {
             m_AssetKey = assetKey;
             return InitialLoad(id);
+        }
+
+        /// <summary>InitialLoad of an asset of that asset type.</summary>
+        protected Result InitialLoad(int assetKey, int assetType)
+        {
+            IAsset asset = Asset as IAsset;
+            if (asset != null) asset.AssetType.AssetType = assetType;
+            return InitialLoad(assetKey, m_Asset);
         }
 
         protected virtual Result InitialLoad(string id)
@@ -216,20 +405,6 @@ namespace Welririx.AssetManagement
                 OpenMessageBox(msg);
             }
             return r;
-        }
-
-        public virtual Result InfoNextButtonClicked(object val, bool windowClosed) { return Browse(">", "ASC"); }
-        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed) { return Browse("<", "DESC"); }
-
-        private Result Browse(string op, string order)
-        {
-            Component a = Asset;
-            DataTable t = Database.Query(string.Format("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE Moniker = @m AND AssetKey {0} @k ORDER BY AssetKey {1} LIMIT 1", op, order),
-                new Dictionary<string, object> { { "m", a.Moniker }, { "k", a.Key } });
-            if (t.Rows.Count == 0) { OpenMessageBox("No more assets."); return Result.Success; }
-            a.Values.Clear();
-            a.Key = m_AssetKey = Converter.CastToInt(t.Rows[0][0]);
-            return a.LoadByKey();
         }
 
         /// <summary>Fills the grid gdSafetyMessage with the safety messages stored for this asset.</summary>
@@ -274,6 +449,72 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
-    /// <summary>The address of an asset, as one line.</summary>
-    public class AddressControl : EditBox { }
+    using Welririx.Core.Business;
+
+    /// <summary>The address of an asset, as one line; bound to an address (its key), it shows that address's line and gives
+    /// the key of the address typed, adding the address where it is new.</summary>
+    public class AddressControl : EditBox, IBoundControl
+    {
+        string IBoundControl.BoundText
+        {
+            get
+            {
+                if (Text.Trim().Length == 0) return "";
+                Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
+                a["Address"] = Text.Trim();
+                if (a.LoadByID().IsNoDataFound) { a.Values.Remove("AddressKey"); a.Add(); }
+                return Convert.ToString(a.Key);
+            }
+            set
+            {
+                Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
+                a.Key = Converter.CastToInt(value);
+                Text = value != null && a.LoadByKey().IsSuccess && a.IsLoaded ? a.GetString("Address") : "";
+            }
+        }
+    }
+
+    /// <summary>A street address (Welririx.Property.Address, keyed by AddressKey).</summary>
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+    }
+
+    public class Address : Component, IAddress
+    {
+        public override string KeyName { get { return "AddressKey"; } }
+        /// <summary>An address is found by its line.</summary>
+        public override Result LoadByID() { return LoadBy("Address"); }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+    }
+
+    /// <summary>A land parcel, by its key and its parcel id.</summary>
+    public interface IParcel : IComponent
+    {
+        int ParcelKey { get; set; }
+        string ParcelID { get; }
+        Result Clear();
+    }
+
+    public class Parcel : Component, IParcel
+    {
+        public override string KeyName { get { return "ParcelKey"; } }
+        public int ParcelKey { get { return Key; } set { Key = value; } }
+        public string ParcelID { get { return GetString("ParcelID") ?? ""; } }
+    }
+}
+
+namespace Welririx.Core.Data.Paging
+{
+    /// <summary>The rows of a search, columns named as the product's tables name them (COMPKEY for the asset key).</summary>
+    public class DataTablePager : DataTable
+    {
+        private static readonly Dictionary<string, string> s_Columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "AssetKey", "COMPKEY" }, { "ModelNumber", "MODELNO" },
+        };
+
+        /// <summary>The product's column of a component value.</summary>
+        public static string ColumnOf(string value) { string c; return s_Columns.TryGetValue(value, out c) ? c : value; }
+    }
 }

@@ -40,12 +40,58 @@ namespace Welririx.Core.Business
 
         public object this[string name]
         {
-            get { object v; return m_Values.TryGetValue(name, out v) ? v : null; }
-            set { m_Values[name] = value; }
+            get
+            {
+                if (m_Owner != null && string.Equals(name, m_OwnerProp, StringComparison.OrdinalIgnoreCase)) return m_Owner[m_OwnerName];
+                object v; return m_Values.TryGetValue(name, out v) ? v : null;
+            }
+            set
+            {
+                if (m_Owner != null && string.Equals(name, m_OwnerProp, StringComparison.OrdinalIgnoreCase)) m_Owner[m_OwnerName] = value;
+                else m_Values[name] = value;
+            }
         }
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+        public double GetDouble(string name) { double d; object v = this[name]; return v is double ? (double)v : double.TryParse(Converter.CastToString(v), out d) ? d : 0; }
+        public bool GetBool(string name) { object v = this[name]; return v is bool ? (bool)v : Converter.CastToInt(v) != 0 || string.Equals(Converter.CastToString(v), "true", StringComparison.OrdinalIgnoreCase); }
+        public DateTime GetDate(string name) { DateTime d; object v = this[name]; return v is DateTime ? (DateTime)v : DateTime.TryParse(Converter.CastToString(v), out d) ? d : NullDefault.DateTimeDefault; }
+
+        /// <summary>True once a Load found this component's row.</summary>
+        public bool IsLoaded { get; private set; }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); IsLoaded = false; return Result.Success; }
+
+        #region Linked children
+        // A linked child keeps its value m_OwnerProp in its owner's value m_OwnerName: setting one sets the other.
+        private Component m_Owner;
+        private string m_OwnerName, m_OwnerProp;
+        private readonly Dictionary<string, Component> m_Refs = new Dictionary<string, Component>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The child of that moniker whose <paramref name="keyProp"/> (its key where none is named) this component
+        /// keeps as its value <paramref name="name"/>; the child loads by it when that value changes.</summary>
+        protected T Ref<T>(string moniker, string name, string keyProp = null) where T : class, IComponent
+        {
+            Component c;
+            if (!m_Refs.TryGetValue(name, out c))
+            {
+                c = (Component)ComponentFactory.Create(moniker);
+                c.m_Owner = this; c.m_OwnerName = name; c.m_OwnerProp = keyProp ?? c.KeyName;
+                m_Refs[name] = c;
+            }
+            object v = this[name];
+            if (v != null && !Equals(Converter.CastToString(v), c.m_LoadedFor))
+            {
+                c.m_LoadedFor = Converter.CastToString(v);
+                foreach (string k in c.m_Values.Keys.ToList()) c.m_Values.Remove(k);
+                if (c.TableExists() && Database.Columns(c.Schema, c.Table).Contains(c.m_OwnerProp)) c.LoadBy(c.m_OwnerProp);
+            }
+            return c as T;
+        }
+        private string m_LoadedFor;
+        #endregion
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -75,7 +121,7 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@p{1} AS TEXT)", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
@@ -86,6 +132,7 @@ namespace Welririx.Core.Business
 
         internal void Fill(DataRow row)
         {
+            IsLoaded = true;
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
         }
@@ -95,6 +142,19 @@ namespace Welririx.Core.Business
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
+
+        /// <summary>Fills this component from the first row that has the values the operatives name (property = value).</summary>
+        public Result Load(DBOperativeCollection selection, DBOperativeCollection where)
+        {
+            List<string> names = new List<string>();
+            foreach (IDOperativeByCommonID op in where)
+            {
+                string prop = op.CommonID.Substring(op.CommonID.LastIndexOf('.') + 1);
+                this[prop] = op.Value;
+                names.Add(prop);
+            }
+            return LoadBy(names.ToArray());
+        }
 
         /// <summary>Stores this component as a new row and takes the key the database gives it.</summary>
         public virtual Result Add()
@@ -153,6 +213,24 @@ namespace Welririx.Core.Business
 
         public override Result Load() { return Search(false); }
 
+        private string m_OrderBy;
+        private bool m_Descending;
+
+        /// <summary>The value Load orders the items by.</summary>
+        public virtual void SetOrderBy(string name, OrderByDirection direction) { m_OrderBy = name; m_Descending = direction == OrderByDirection.Descending; }
+
+        /// <summary>Replaces the items with components of the rows of the first table.</summary>
+        internal void FillFrom(DataTable table)
+        {
+            m_Items.Clear();
+            foreach (DataRow row in table.Rows)
+            {
+                Component item = (Component)ComponentFactory.Create(ItemMoniker);
+                item.Fill(row);
+                m_Items.Add(item);
+            }
+        }
+
         /// <summary>Loads the items whose values match the filter: equal, or with <paramref name="like"/> text containing it.</summary>
         public Result Search(bool like)
         {
@@ -169,10 +247,11 @@ namespace Welririx.Core.Business
                 if (!columns.Contains(f.Key)) return Result.NoDataFound;
                 string p = "p" + parms.Count;
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
-                else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
+                else { where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@{1} AS TEXT)", f.Key, p)); parms[p] = f.Value; }
             }
-            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
-                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
+            string order = m_OrderBy != null && columns.Contains(m_OrderBy) ? m_OrderBy : probe.KeyName;
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}", probe.Schema, probe.Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : ""), parms);
             foreach (DataRow row in t.Rows)
             {
                 Component item = (Component)ComponentFactory.Create(ItemMoniker);
@@ -183,12 +262,27 @@ namespace Welririx.Core.Business
         }
     }
 
+    /// <summary>An employee, by employee id.</summary>
+    public interface IEmployee : IComponent
+    {
+        string EmployeeID { get; }
+        string Name { get; }
+    }
+
+    public class Employee : Component, IEmployee
+    {
+        public string EmployeeID { get { return GetString("EmployeeID") ?? ""; } }
+        /// <summary>The employee's name, where the employee is on file; else the employee id.</summary>
+        public string Name { get { return GetString("Name") ?? EmployeeID; } }
+    }
+
     /// <summary>The components an applet works on, each under a name that views bind to.</summary>
     public class ComponentList
     {
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        public void Add(string moniker, string id) { m_Items[id] = ComponentFactory.Create(moniker); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 
@@ -216,6 +310,77 @@ namespace Welririx.Core.Business
                 : moniker.EndsWith("Collection") ? new ComponentCollection() : new Component();
             c.Moniker = moniker;
             return c;
+        }
+    }
+}
+
+namespace Welririx.Core.Data
+{
+    using Welririx.Core.Business;
+
+    public enum OrderByDirection { Ascending, Descending }
+
+    public enum ComparisonOperator { Equal, Equals = Equal, EqualTo = Equal, EqualsTo = Equal }
+
+    /// <summary>A condition on a component's value: CommonID "Moniker.Property", compared with Value.</summary>
+    public class IDOperativeByCommonID
+    {
+        public IDOperativeByCommonID(string schema, string commonId) : this(schema, commonId, ComparisonOperator.Equal, null) { }
+
+        public IDOperativeByCommonID(string schema, string commonId, ComparisonOperator op, object value)
+        {
+            Schema = schema; CommonID = commonId; Operator = op; Value = value;
+        }
+
+        public string Schema { get; private set; }
+        public string CommonID { get; private set; }
+        public ComparisonOperator Operator { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
+
+    /// <summary>A parameter of the code's SQL.</summary>
+    public class DBParameter
+    {
+        public DBParameter(string name, object value, DbType type) { Name = name; Value = value; Type = type; }
+        public string Name { get; private set; }
+        public object Value { get; private set; }
+        public DbType Type { get; private set; }
+    }
+
+    public class DBParameterCollection : List<DBParameter> { }
+
+    public static class DataSetMapper
+    {
+        /// <summary>Fills the collection with components of the rows of the data set's first table.</summary>
+        public static Result MapToComponentCollection(DataSet ds, IComponent collection)
+        {
+            ComponentCollection c = collection as ComponentCollection;
+            if (c == null || ds.Tables.Count == 0) return Result.NoDataFound;
+            c.FillFrom(ds.Tables[0]);
+            return c.Count == 0 ? Result.NoDataFound : Result.Success;
+        }
+    }
+}
+
+namespace Welririx.Core
+{
+    using Welririx.Core.Data;
+
+    /// <summary>Runs the code's own SQL on the site's database.</summary>
+    public static class DataServices
+    {
+        public static Result ExecSQL(string provider, string sql, DBParameterCollection parms, ref DataSet ds)
+        {
+            Dictionary<string, object> p = new Dictionary<string, object>();
+            if (parms != null)
+                foreach (DBParameter d in parms)
+                    p[d.Name] = d.Value is DateTime ? ((DateTime)d.Value).ToString(d.Type == DbType.Date ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss") : d.Value;
+            DataTable t = Database.Query(sql, p);
+            if (ds == null) ds = new DataSet();
+            ds.Tables.Add(t);
+            return t.Rows.Count == 0 ? Result.NoDataFound : Result.Success;
         }
     }
 }

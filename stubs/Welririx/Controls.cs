@@ -29,8 +29,10 @@ namespace Welririx.UI.Web.Controls
 
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
+        /// <summary>The file name of the view shown.</summary>
+        public string ViewPage { get { return ViewPath == null ? null : VirtualPathUtility.GetFileName(ViewPath); } }
 
-        public void AddCommand(ICommand command) { m_Commands.Add(command); }
+        public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
         protected override void OnInit(EventArgs e)
         {
@@ -45,6 +47,8 @@ namespace Welririx.UI.Web.Controls
                 string path;
                 if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
             }
+            foreach (VisualApplet child in Applet.Contained.ToList()) child.Show(this, false);
+            Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
@@ -53,7 +57,7 @@ namespace Welririx.UI.Web.Controls
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && !IsPostBack) { Applet.BindToControls(); Report(Applet.RunInitialLoad()); Report(Applet.RunReturned()); }
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -62,6 +66,7 @@ namespace Welririx.UI.Web.Controls
             if (Applet == null || string.IsNullOrEmpty(rule)) return;
             Applet.VContext.SourceID = args != null && args.Length > 0 ? Convert.ToString(args[0]) : null;
             Applet.UnbindFromControls();
+            foreach (VisualApplet child in Applet.Contained) child.UnbindFromControls();
             Report(Applet.Invoke(rule, args));
         }
 
@@ -84,7 +89,9 @@ namespace Welririx.UI.Web.Controls
                     return;
                 }
                 Applet.BindToControls();
+                foreach (VisualApplet child in Applet.Contained) child.BindToControls();
                 foreach (ICommand c in m_Commands) c.Execute(this);
+                Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
             }
             ShowMessages();
@@ -126,7 +133,11 @@ namespace Welririx.UI.Web.Controls
             if (name != null)
             {
                 VisualApplet applet = AppletManager.Create(name);
-                AppletManager.Start(applet, new object[0]);
+                // An info viewer opens the asset of the unit ID given.
+                string id = Request.QueryString["ID"];
+                System.Data.DataTable t = id == null ? null : Welririx.Core.Data.Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id ORDER BY AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", id.Trim() } });
+                AppletManager.Start(applet, t != null && t.Rows.Count > 0 ? new object[] { Convert.ToInt32(t.Rows[0][0]) } : new object[0]);
                 Response.Redirect(AppletManager.UrlOf(applet), false);
                 Context.ApplicationInstance.CompleteRequest();
                 Visible = false;
@@ -177,9 +188,17 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        public string BoundText { get { return Checked ? "True" : "False"; } set { Checked = Converter.CastToString(value) == "True" || Converter.CastToString(value) == "1"; } }
+    }
+
     public class Label : System.Web.UI.WebControls.Label, IBoundControl
     {
         public string Bind { get; set; }
+        public bool IsVisible { get { return Visible; } set { Visible = value; } }
         public string BoundText { get { return Text; } set { Text = HttpUtility.HtmlEncode(value); } }
         public bool IsInput { get { return false; } }
     }
@@ -188,12 +207,31 @@ namespace Welririx.UI.Web.Controls
     public class GroupBox : Panel { }
 
     /// <summary>A bar of the view's buttons.</summary>
-    public class NavigationBar : Panel { }
+    public class NavigationBar : Panel
+    {
+        public NavigationBarItems Items { get { return new NavigationBarItems(this); } }
+    }
+
+    public class NavigationBarItems
+    {
+        private readonly NavigationBar m_Bar;
+        internal NavigationBarItems(NavigationBar bar) { m_Bar = bar; }
+        public void AddButtonAt(int index, Button button) { m_Bar.Controls.AddAt(Math.Min(index, m_Bar.Controls.Count), button); }
+    }
 
     /// <summary>A button that runs the applet rule it names.</summary>
     public class Button : System.Web.UI.WebControls.Button
     {
+        public enum PredefinedButtons { First, Previous, Next, Last }
+
         public string Rule { get; set; }
+
+        /// <summary>A browse button of an info viewer: its text, and the rule Info&lt;name&gt;ButtonClicked.</summary>
+        public PredefinedButtons PredefinedType
+        {
+            get { PredefinedButtons b; return Enum.TryParse(Text, out b) ? b : PredefinedButtons.First; }
+            set { Text = value.ToString(); Rule = "Info" + value + "ButtonClicked"; ID = "btn" + value; }
+        }
 
         protected override void OnClick(EventArgs e)
         {
@@ -206,6 +244,11 @@ namespace Welririx.UI.Web.Controls
     public class GridColumn : Control
     {
         public string HeaderText { get; set; }
+        public string DisplayName { get { return HeaderText; } set { HeaderText = value; } }
+        /// <summary>A column hidden always is not shown.</summary>
+        public bool HideAlways { get { return !Visible; } set { Visible = !value; } }
+        /// <summary>The access right that shows the column.</summary>
+        public int ViewAccessID { get; set; }
         /// <summary>The component value this column shows, where a search fills the grid.</summary>
         public string Field { get; set; }
     }
@@ -217,7 +260,28 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
 
+        private readonly List<object> m_Deleted = new List<object>();
+        [NonSerialized] private List<GridColumn> m_Columns = new List<GridColumn>();
+
         public int RowCount { get { return m_Rows.Count; } }
+        /// <summary>The key of the row whose button was pressed last.</summary>
+        public object SelectedKey { get; set; }
+        /// <summary>The keys of the rows deleted since the last rule.</summary>
+        public List<object> DeletedKeys { get { return m_Deleted; } }
+        /// <summary>The grid's columns.</summary>
+        public List<GridColumn> Columns { get { return m_Columns ?? (m_Columns = new List<GridColumn>()); } }
+
+        /// <summary>Adds a row a data row: the first column is the key, each column fills the grid column of its name.</summary>
+        public Result AddData(System.Data.DataTable table, bool clear)
+        {
+            if (clear) ClearData();
+            foreach (System.Data.DataRow r in table.Rows)
+            {
+                string row = AddRow(r[0]);
+                foreach (System.Data.DataColumn c in table.Columns) SetCellData(row, c.ColumnName, r[c] is DBNull ? null : r[c]);
+            }
+            return Result.Success;
+        }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
@@ -275,27 +339,47 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>The rule a row's Delete button runs; the row's key is in the state's DeletedKeys.</summary>
+        public string DeleteRule { get; set; }
         public GridState State
         {
-            get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
+            get
+            {
+                GridState s = ViewState["state"] as GridState;
+                if (s == null) ViewState["state"] = s = new GridState();
+                s.Columns.Clear();
+                s.Columns.AddRange(Columns);
+                return s;
+            }
         }
-        public IEnumerable<GridColumn> Columns { get { return Controls.OfType<GridColumn>(); } }
+        public GridColumnCollection Columns { get { return new GridColumnCollection(Controls.OfType<GridColumn>()); } }
 
         public string AddRow(object key) { return State.AddRow(key); }
+        public Result AddData(System.Data.DataTable table, bool clear) { return State.AddData(table, clear); }
         public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
 
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
+            GridState s = State;
+            s.DeletedKeys.Clear();
+            if (key != null && key.StartsWith("delete:") && !string.IsNullOrEmpty(DeleteRule))
+            {
+                s.DeletedKeys.Add(key.Substring("delete:".Length));
+                if (p != null) p.RunRule(DeleteRule);
+                return;
+            }
+            s.SelectedKey = key;
             if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
         {
-            List<GridColumn> cols = Columns.ToList();
+            List<GridColumn> cols = Columns.Where(c => !c.HideAlways).ToList();
             w.Write("<tr>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
             if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
+            if (!string.IsNullOrEmpty(DeleteRule)) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
             for (int i = 0; i < s.RowCount; i++)
@@ -305,9 +389,22 @@ namespace Welririx.UI.Web.Controls
                 if (!string.IsNullOrEmpty(SelectRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
+                if (!string.IsNullOrEmpty(DeleteRule))
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"delete:{1}\">Delete</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 w.Write("</tr>");
             }
         }
+    }
+
+    /// <summary>A grid's columns, by id.</summary>
+    public class GridColumnCollection : IEnumerable<GridColumn>
+    {
+        private readonly List<GridColumn> m_Columns;
+        internal GridColumnCollection(IEnumerable<GridColumn> columns) { m_Columns = columns.ToList(); }
+        public GridColumn this[string id] { get { return m_Columns.FirstOrDefault(c => c.ID == id); } }
+        public IEnumerator<GridColumn> GetEnumerator() { return m_Columns.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Tabs: a button a tab; the clicked tab becomes current and its Method rule runs with its id.</summary>
@@ -378,17 +475,67 @@ namespace Welririx.UI.Web.Controls
 
     // Types that the module's views declare as fields; their markup may leave them out.
     public class SearchRange : Panel { }
+    public class GroupArea : Panel { }
     public class UserControlContainer : PlaceHolder { }
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }
     public class UCCBindOverride : PlaceHolder { }
 
-    /// <summary>The unit id of an associated asset.</summary>
-    public class AssetControl : EditBox { }
+    /// <summary>The unit id of an associated asset; bound to an asset key ("....AssetKey"), it shows the id of that key
+    /// and gives the key of the id typed.</summary>
+    public class AssetControl : EditBox, IBoundControl
+    {
+        /// <summary>Shows the asset without letting it be changed.</summary>
+        public bool DisabledCanEdit { get { return ReadOnly; } set { ReadOnly = value; } }
+
+        private bool BindsKey { get { return Bind != null && Bind.EndsWith(".AssetKey"); } }
+
+        string IBoundControl.BoundText
+        {
+            get
+            {
+                if (!BindsKey || Text.Trim().Length == 0) return Text;
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id ORDER BY AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", Text.Trim() } });
+                return t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);
+            }
+            set
+            {
+                if (!BindsKey) { Text = value; return; }
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query("SELECT ID FROM ASSETMANAGEMENT.Asset WHERE AssetKey = @k",
+                    new Dictionary<string, object> { { "k", Converter.CastToInt(value) } });
+                Text = t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);
+            }
+        }
+    }
 
     public interface ICommand
     {
         void Execute(Page page);
+    }
+
+    /// <summary>Sets the value of a control (its id or decorated name) as the view renders.</summary>
+    public class CmdSetControlValue : ICommand
+    {
+        private readonly string m_Control; private readonly object m_Value;
+        public CmdSetControlValue(string control, object value) { m_Control = control; m_Value = value; }
+        public void Execute(Page page) { if (m_Control != null) VisualApplet.SetValue(page.Applet.FindControl(m_Control), m_Value); }
+    }
+
+    /// <summary>Sets a property (Visible, Required, ...) of a control as the view renders.</summary>
+    public class CmdSetControlAttribute : ICommand
+    {
+        private readonly string m_Control, m_Attribute; private readonly object m_Value;
+        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
+        public void Execute(Page page) { if (m_Control != null) VisualApplet.SetAttribute(page.Applet.FindControl(m_Control), m_Attribute, m_Value); }
+    }
+
+    /// <summary>Shows a validation message for a control.</summary>
+    public class CmdSetValidationMsg : ICommand
+    {
+        private readonly string m_Control, m_Message;
+        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    public enum ResultSeverity { Success, Information, Warning, Error }
+    /// <summary>Information is the success of a rule that has something to tell: the module tests either name for "all well".</summary>
+    public enum ResultSeverity { Success, Information = Success, Debug, Warning, Error }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -14,6 +15,9 @@ namespace Welririx.Core
         public ResultSeverity Severity { get; private set; }
         public bool IsNoDataFound { get; private set; }
         public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public bool HasFailed { get { return !IsSuccess; } }
+        /// <summary>The code its source gave a failure, 0 where none.</summary>
+        public long Code { get; private set; }
         public IList<string> Messages { get { return m_Messages; } }
 
         public Result() { Severity = ResultSeverity.Success; }
@@ -23,6 +27,8 @@ namespace Welririx.Core
             Severity = severity;
             if (message != null) m_Messages.Add(message);
         }
+
+        public Result(object source, long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
         public static Result Success { get { return new Result(); } }
 
@@ -36,6 +42,7 @@ namespace Welririx.Core
             if (b == null) return a;
             Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
             r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
+            r.Code = b.Code != 0 ? b.Code : a.Code;
             r.m_Messages.AddRange(a.m_Messages);
             r.m_Messages.AddRange(b.m_Messages);
             return r;
@@ -44,8 +51,18 @@ namespace Welririx.Core
         public override string ToString() { return Severity + (m_Messages.Count > 0 ? ": " + string.Join("; ", m_Messages) : ""); }
     }
 
+    /// <summary>The values that stand for "none".</summary>
+    public static class NullDefault
+    {
+        public const string StringDefault = "";
+        public const int IntDefault = 0;
+        public static readonly DateTime DateTimeDefault = DateTime.MinValue;
+    }
+
     public static class Converter
     {
+        public static string CastToString(object value) { return value == null || value is DBNull ? "" : Convert.ToString(value); }
+
         public static int CastToInt(object value)
         {
             if (value == null || value is DBNull) return 0;
@@ -55,6 +72,68 @@ namespace Welririx.Core
         }
     }
 
-    /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User { }
+    public static class ConverterExtensions
+    {
+        public static string CastToString(this object value) { return Converter.CastToString(value); }
+        public static int CastToInt(this object value) { return Converter.CastToInt(value); }
+    }
+
+    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; its licences are the
+    /// site's appSettings "Licenses" (names separated by ';'); the server licence is never held.</summary>
+    public class User
+    {
+        public bool HasAccess(int accessId) { return true; }
+
+        public bool HasLicense(string name)
+        {
+            string list = System.Configuration.ConfigurationManager.AppSettings["Licenses"] ?? "";
+            return Array.Exists(list.Split(';'), l => string.Equals(l.Trim(), name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string GetProvider() { return "main"; }
+    }
+}
+
+namespace Welririx.Core
+{
+    using Welririx.Core.Business;
+    using Welririx.Core.Configuration;
+
+    /// <summary>The server side of the platform: components by moniker or by interface, and the enumerations' configuration.</summary>
+    public static class ServerApplication
+    {
+        public static IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
+
+        /// <summary>The component of interface T: its moniker is T's namespace and T's name without the leading I.</summary>
+        public static T NewComponent<T>() where T : class, IComponent
+        {
+            return ComponentFactory.Create(typeof(T).Namespace + "." + typeof(T).Name.Substring(1)) as T;
+        }
+
+        public static EnumerationsConfig EnumerationsConfig { get { return new EnumerationsConfig(); } }
+    }
+}
+
+namespace Welririx.Core.Configuration
+{
+    using System.Collections;
+    using System.Text.RegularExpressions;
+
+    public class EnumerationsConfig
+    {
+        public EnumerationUtil GetEnumerationUtil(Type enumType) { return new EnumerationUtil(enumType); }
+    }
+
+    /// <summary>The values of an enumeration, each with the text shown for it (its name in words).</summary>
+    public class EnumerationUtil : IEnumerable
+    {
+        private readonly Type m_Type;
+
+        public EnumerationUtil(Type enumType) { m_Type = enumType; }
+
+        public IEnumerator GetEnumerator() { return Enum.GetValues(m_Type).GetEnumerator(); }
+
+        public string GetDisplayText(Enum value) { return Regex.Replace(value.ToString(), "(?<=[a-z])(?=[A-Z])", " "); }
+    }
 }

@@ -39,7 +39,10 @@ namespace Welririx.UI.Web
             {
                 sb.AppendFormat("<h2>{0}</h2><ul>", HttpUtility.HtmlEncode(g.Key));
                 foreach (Type t in g.Value)
-                    sb.AppendFormat("<li><a href=\"AppletHost.aspx?Applet={0}\">{1}</a></li>", HttpUtility.UrlEncode(t.FullName), HttpUtility.HtmlEncode(t.Name));
+                    sb.AppendFormat(typeof(InfoViewerApplet).IsAssignableFrom(t)
+                        ? "<li><form method=\"get\" action=\"AppletHost.aspx\">{1} <input type=\"hidden\" name=\"Applet\" value=\"{2}\" />"
+                            + "unit ID <input name=\"ID\" /> <button type=\"submit\">Open</button></form></li>"
+                        : "<li><a href=\"AppletHost.aspx?Applet={0}\">{1}</a></li>", HttpUtility.UrlEncode(t.FullName), HttpUtility.HtmlEncode(t.Name), HttpUtility.HtmlAttributeEncode(t.FullName));
                 sb.Append("</ul>");
             }
             litApplets.Text = sb.ToString();

@@ -1,18 +1,9 @@
-using Welririx.AssetManagement.Service;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Configuration;
 using Welririx.Core.Data;
-using Welririx.Core.Data.Mapping;
-using Welririx.Core.Events;
-using Welririx.Core.Log;
-using Welririx.Core.Navigation;
-using Welririx.Core.Security.Authorization;
-using Welririx.Core.Session;
-using Welririx.Core.Validation;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Events;
-using Welririx.UI.Web.Session;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -22,12 +13,8 @@ using System.Web;
 using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
 using Welririx.AssetManagement;
 using Welririx.Billing;
-using Welririx.Core.Data.DBA;
-using Welririx.Core.TraceLog;
-using Welririx.Resources;
 using Welririx.UI.Web.Controls;
 
 namespace Welririx.AssetManagement.Water

@@ -1,6 +1,8 @@
 -- Stand-in for the Welririx platform's database: the tables and reference rows the Water jobs read.
 -- Components create their own tables (one per moniker) on first use.
 CREATE TABLE ASSETMANAGEMENT.Asset (AssetKey INTEGER PRIMARY KEY, Moniker, ID);
+-- Asset key 1 stands for none (a meter's missing high register, ...): assets are numbered from 2.
+INSERT INTO ASSETMANAGEMENT.Asset VALUES (1, NULL, '');
 -- Asset types under the keys the module's code names; Folder is the name the asset's classes and views carry.
 CREATE TABLE ASSETMANAGEMENT.AssetType (AssetType INTEGER PRIMARY KEY, Description, Moniker, Prefix, Folder, InfoViewerApplet);
 INSERT INTO ASSETMANAGEMENT.AssetType VALUES
@@ -18,3 +20,18 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+-- Addresses (key 1 stands for none), and a billing route that reads meters at 100 Main St, position 0.
+CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Address);
+INSERT INTO PROPERTY.Address VALUES (1, ''), (2, '100 Main St');
+CREATE TABLE METERMANAGEMENT_WATER.Route (RouteKey INTEGER PRIMARY KEY, RouteID);
+INSERT INTO METERMANAGEMENT_WATER.Route VALUES (1, ''), (2, 'RT-100');
+CREATE TABLE METERMANAGEMENT_WATER.RouteAddress ([Key] INTEGER PRIMARY KEY, RouteKey, AddressKey, Position, SequenceNumber);
+INSERT INTO METERMANAGEMENT_WATER.RouteAddress (RouteKey, AddressKey, Position, SequenceNumber) VALUES (2, 2, 0, 10);
+CREATE VIEW METERMANAGEMENT_WATER.rtaddr AS
+ SELECT RouteKey AS routekey, AddressKey AS addrkey, Position AS position, SequenceNumber AS SEQNO FROM RouteAddress;
+-- Meter readings (ManageWMTRReadingApplet adds the rest of its values as columns): CompKey is the meter, Readdttm the time.
+CREATE TABLE ASSETMANAGEMENT_WATER.MeterReading (ReadingKey INTEGER PRIMARY KEY, CompKey, Readdttm);
+-- Meter types: a single-register type and a high/low one (Configuration 0 and 1 of MeterRegisterConfig).
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMeterType ([Key] INTEGER PRIMARY KEY, Code, Description, Configuration);
+INSERT INTO ASSETMANAGEMENT_WATER.WaterMeterType (Code, Description, Configuration) VALUES
+ ('SGL', '5/8 inch, one register', 0), ('HL', '2 inch compound, high and low registers', 1);

@@ -3,24 +3,14 @@ using System.Resources;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using Welririx.UI.Base.Resource;
 using Welririx;
-using Welririx.Logging;
 using Welririx.Core;
-using Welririx.Core.Security;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
-using Welririx.UI.Web.Document;
 using Welririx.UI.Web.Events;
-using Welririx.Presentation.DocumentRequest.Report;
-using Welririx.Common;
 using Welririx.Core.Data;
-using Welririx.Collections.Query;
 using Welririx.Core.Business;
-using Welririx.ASM;
-using Welririx.ASM.LoadUnLoadTypes;
 using Welririx.AssetManagement;
-using Welririx.AssetManagement.ManagedInterface;
 
 namespace Welririx.AssetManagement.Water
 {

@@ -7,7 +7,6 @@ using Welririx.Core;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 using Welririx.UI.Web.Events;
-using Welririx.Error;
 namespace Welririx.AssetManagement.Water
 {
 	/// <summary>

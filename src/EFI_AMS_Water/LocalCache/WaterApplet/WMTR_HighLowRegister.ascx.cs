@@ -9,7 +9,6 @@ using Welririx.Core.Business;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 using Welririx.UI.Web.Events;
-using Welririx.Error;
 
 using Welririx.AssetManagement;
 

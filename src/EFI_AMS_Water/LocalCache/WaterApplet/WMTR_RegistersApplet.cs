@@ -1,9 +1,7 @@
 using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
-using Welririx.Error;
 using Welririx.UI.Web.Controls;
-using Welririx.Exceptions;
 using Welririx.UI.Web;
 
 namespace Welririx.AssetManagement.Water

@@ -1,17 +1,7 @@
 using System;
-using Welririx.Common;
-using Welririx.Multimedia;
-using Welririx.Common.Objects;
-using Welririx.Common.Interfaces;
-using Welririx.Common.Exceptions;
-using Welririx.EditGrid.Init;
 using Welririx.UI.Web.Controls;
 using Welririx.UI.Web.Events;
 using Welririx.Property;
-using Welririx.AssetManagement.Data;
-using Welririx.AssetManagement.Common.Enumerations;
-using Welririx.AssetManagement.Common.Objects;
-using Welririx.AssetManagement.Common.Backends;
 namespace Welririx.AssetManagement.Water
 {
 	public class WaterMeterInfoViewer : Welririx.UI.Web.Controls.InfoViewerPage

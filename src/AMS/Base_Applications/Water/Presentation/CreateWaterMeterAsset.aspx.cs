@@ -1,7 +1,6 @@
 namespace Welririx.AssetManagement.Water
 {
 	using System;
-	using Core.UILib.AccessControl;
     using System.Web.UI;
 	using Welririx.UI.Web.Controls;
 	

@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Data;
+using Welririx.AssetManagement;
+using Welririx.Core;
+using Welririx.Core.Business;
+
+namespace Welririx.AssetManagement.Water
+{
+    /// <summary>A reading of a water meter's registers (ASSETMANAGEMENT_WATER.MeterReading: CompKey is the meter, Readdttm the time).</summary>
+    public interface IMeterReading : IComponent
+    {
+        int ReadingKey { get; set; }
+        DateTime ReadingDateTime { get; }
+        IEmployee ReadBy { get; }
+        ICodeValue Source { get; }
+        ICodeValue Reason { get; }
+        double Reading { get; }
+        double HighReading { get; }
+        double Usage { get; }
+        double BillableUsage { get; }
+        double CompoundUsage { get; }
+        double CompoundBillableUsage { get; }
+        bool IsNoRead { get; }
+        bool IsAudit { get; }
+        ICodeValue ReaderCode { get; }
+        ICodeValue ProblemCode { get; }
+        bool IsEstimate { get; }
+        bool IsInitial { get; }
+        bool IsFinal { get; }
+        bool IsCycle { get; }
+        bool IsReadyToBill { get; }
+        bool IsCorrected { get; }
+        string FieldNotes { get; }
+        int Inspection { get; }
+        bool IsLoaded { get; }
+    }
+
+    public class MeterReading : Component, IMeterReading
+    {
+        public MeterReading() { Moniker = "Welririx.AssetManagement.Water.MeterReading"; }
+
+        public override string KeyName { get { return "ReadingKey"; } }
+        public int ReadingKey { get { return Key; } set { Key = value; } }
+        public DateTime ReadingDateTime { get { return GetDate("Readdttm"); } }
+        public IEmployee ReadBy { get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); } }
+        public ICodeValue Source { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Source", "Code"); } }
+        public ICodeValue Reason { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Reason", "Code"); } }
+        public double Reading { get { return GetDouble("Reading"); } }
+        public double HighReading { get { return GetDouble("HighReading"); } }
+        public double Usage { get { return GetDouble("Usage"); } }
+        public double BillableUsage { get { return GetDouble("BillableUsage"); } }
+        /// <summary>The usage of both registers.</summary>
+        public double CompoundUsage { get { return GetDouble("Usage") + GetDouble("HighUsage"); } }
+        public double CompoundBillableUsage { get { return GetDouble("BillableUsage") + GetDouble("HighBillableUsage"); } }
+        public bool IsNoRead { get { return GetBool("IsNoRead"); } }
+        public bool IsAudit { get { return GetBool("IsAudit"); } }
+        public ICodeValue ReaderCode { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "ReaderCode", "Code"); } }
+        public ICodeValue ProblemCode { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "ProblemCode", "Code"); } }
+        public bool IsEstimate { get { return GetBool("IsEstimate"); } }
+        public bool IsInitial { get { return GetBool("IsInitial"); } }
+        public bool IsFinal { get { return GetBool("IsFinal"); } }
+        public bool IsCycle { get { return GetBool("IsCycle"); } }
+        public bool IsReadyToBill { get { return GetBool("IsReadyToBill"); } }
+        public bool IsCorrected { get { return GetBool("IsCorrected"); } }
+        public string FieldNotes { get { return GetString("FieldNotes") ?? ""; } }
+        public int Inspection { get { return GetInt("Inspection"); } }
+    }
+
+    /// <summary>Readings; setting WaterMeter makes Load find the readings of that meter.</summary>
+    public interface IMeterReadingCollection : IComponent, IEnumerable
+    {
+        int WaterMeter { set; }
+        int Count { get; }
+        void SetOrderBy(string name, Welririx.Core.Data.OrderByDirection direction);
+        Result GetWaterMeterReadings(int meterKey, DateTime start, DateTime stop);
+    }
+
+    public class MeterReadingCollection : ComponentCollection, IMeterReadingCollection
+    {
+        public int WaterMeter { set { this["CompKey"] = value; } }
+
+        /// <summary>The reading time is kept as Readdttm.</summary>
+        public override void SetOrderBy(string name, Welririx.Core.Data.OrderByDirection direction)
+        {
+            base.SetOrderBy(name == "ReadingDateTime" ? "Readdttm" : name, direction);
+        }
+
+        /// <summary>Loads the readings of the meter taken from <paramref name="start"/> to <paramref name="stop"/>, latest first.</summary>
+        public Result GetWaterMeterReadings(int meterKey, DateTime start, DateTime stop)
+        {
+            DataSet ds = null;
+            Welririx.Core.Data.DBParameterCollection parms = new Welririx.Core.Data.DBParameterCollection
+            {
+                new Welririx.Core.Data.DBParameter("@CompKey", meterKey, DbType.Int32),
+                new Welririx.Core.Data.DBParameter("@StartDate", start, DbType.DateTime),
+                new Welririx.Core.Data.DBParameter("@EndDate", stop, DbType.DateTime),
+            };
+            Result r = DataServices.ExecSQL("main", "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey"
+                + " and Readdttm >= @StartDate and Readdttm <= @EndDate order by Readdttm desc", parms, ref ds);
+            return r.IsSuccess ? Welririx.Core.Data.DataSetMapper.MapToComponentCollection(ds, this) : r;
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Collections;
+using Welririx.AssetManagement;
+using Welririx.Core;
+using Welririx.Core.Business;
+
+namespace Welririx.AssetManagement.Water
+{
+    /// <summary>A meter type (WaterMeterTypeApplet keeps them): its code and how its meters' registers are read.</summary>
+    public interface IWaterMeterType : IComponent
+    {
+        string Code { get; set; }
+        MeterRegisterConfig Configuration { get; set; }
+    }
+
+    public class WaterMeterType : Component, IWaterMeterType
+    {
+        public WaterMeterType() { Moniker = "Welririx.AssetManagement.Water.WaterMeterType"; }
+
+        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
+
+        /// <summary>Kept as the number of its configuration.</summary>
+        public MeterRegisterConfig Configuration
+        {
+            get { return (MeterRegisterConfig)GetInt("Configuration"); }
+            set { this["Configuration"] = (int)value; }
+        }
+
+        /// <summary>Loads the meter type of this code.</summary>
+        public override Result Load() { return LoadBy("Code"); }
+    }
+
+    /// <summary>A water meter: its type, its low (or only) and high registers, its service line.</summary>
+    public interface IWaterMeter : IAsset
+    {
+        IWaterMeterType UnitType { get; }
+        IWaterMeterRegister LowRegister { get; }
+        IWaterMeterRegister HighRegister { get; }
+        IAsset ServiceLine { get; }
+        string AddressQualifier { get; set; }
+        string UnitDesc { get; set; }
+        Result LoadByID();
+    }
+
+    public class WaterMeter : Asset, IWaterMeter
+    {
+        public WaterMeter() { Moniker = "Welririx.AssetManagement.Water.WaterMeter"; }
+
+        public IWaterMeterType UnitType { get { return Ref<IWaterMeterType>("Welririx.AssetManagement.Water.WaterMeterType", "UnitType", "Code"); } }
+        public IWaterMeterRegister LowRegister { get { return Ref<IWaterMeterRegister>("Welririx.AssetManagement.Water.WaterMeterRegister", "LowRegister"); } }
+        public IWaterMeterRegister HighRegister { get { return Ref<IWaterMeterRegister>("Welririx.AssetManagement.Water.WaterMeterRegister", "HighRegister"); } }
+        public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
+        public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
+        public string UnitDesc { get { return GetString("UnitDesc") ?? ""; } set { this["UnitDesc"] = value; } }
+    }
+
+    /// <summary>Water meters; setting ServiceLine, HighRegister or LowRegister makes Load find the meters with that one.</summary>
+    public interface IWaterMeterCollection : IComponent, IEnumerable
+    {
+        int ServiceLine { set; }
+        int HighRegister { set; }
+        int LowRegister { set; }
+        int MeterComponent { set; }
+        int Count { get; }
+        Result Clear();
+    }
+
+    public class WaterMeterCollection : ComponentCollection, IWaterMeterCollection
+    {
+        public int ServiceLine { set { this["ServiceLine"] = value; } }
+        public int HighRegister { set { this["HighRegister"] = value; } }
+        public int LowRegister { set { this["LowRegister"] = value; } }
+
+        /// <summary>The meter that the component <paramref name="value"/> is a component of.</summary>
+        public int MeterComponent
+        {
+            set
+            {
+                WaterMeterComponent component = new WaterMeterComponent { AssetKey = value };
+                component.LoadByKey();
+                this["AssetKey"] = component.GetInt("MasterComponent");
+            }
+        }
+    }
+
+    /// <summary>A register of a water meter (asset type 118).</summary>
+    public interface IWaterMeterRegister : IAsset
+    {
+        Result LoadByID();
+    }
+
+    public class WaterMeterRegister : Asset, IWaterMeterRegister
+    {
+        public WaterMeterRegister() { Moniker = "Welririx.AssetManagement.Water.WaterMeterRegister"; }
+    }
+
+    /// <summary>A component of a water meter (asset type 119), on the meter MasterComponent.</summary>
+    public interface IWaterMeterComponent : IAsset
+    {
+        string UnitDesc { get; set; }
+    }
+
+    public class WaterMeterComponent : Asset, IWaterMeterComponent
+    {
+        public WaterMeterComponent() { Moniker = "Welririx.AssetManagement.Water.WaterMeterComponent"; }
+
+        public string UnitDesc { get { return GetString("UnitDesc") ?? ""; } set { this["UnitDesc"] = value; } }
+        /// <summary>The meter this is a component of.</summary>
+        public IAsset MasterComponent { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "MasterComponent"); } }
+    }
+
+    /// <summary>Meter components; setting MasterComponent makes Load find the components of that meter.</summary>
+    public interface IWaterMeterComponentCollection : IComponent, IEnumerable
+    {
+        int MasterComponent { set; }
+        int Count { get; }
+    }
+
+    public class WaterMeterComponentCollection : ComponentCollection, IWaterMeterComponentCollection
+    {
+        public int MasterComponent { set { this["MasterComponent"] = value; } }
+    }
+}

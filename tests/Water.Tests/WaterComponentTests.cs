@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md A1 to A3 for the Water Meter Component, through the started site.</summary>
+    [Collection("Site")]
+    public class WaterComponentTests
+    {
+        private readonly Site m_Site;
+
+        public WaterComponentTests(Site site) { m_Site = site; }
+
+        [Fact]
+        public void AComponentOfAMeterIsFoundAndBothViewersShowTheLink()
+        {
+            string reg = WaterMeterTests.NewId("WMR"), meter = WaterMeterTests.NewId("WMTR"), comp = WaterMeterTests.NewId("WMC");
+            WaterMeterTests.CreateRegister(m_Site, reg);
+            WaterMeterTests.CreateMeter(m_Site, meter, "SGL", reg);
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", comp }, { "EBAssetDescription", "strainer" } });
+            Assert.EndsWith("/Water/WaterComponent/WaterComponentAdd.aspx", b.Url.AbsolutePath);
+            b.Press("btnFinish", new Dictionary<string, string> { { "ACMaster", meter }, { "EBUnitType", "Strainer" } });
+            Assert.Contains("The asset was added.", b.Text);
+
+            var l = new Browser(m_Site.Address);
+            l.OpenApplet("Welririx.AssetManagement.Water.LookupWaterComponent");
+            l.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", comp } });
+            Assert.Contains("strainer Strainer", l.Text);
+            l.Press("gdSearch", value: Regex.Match(l.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            Assert.EndsWith("/Water/WaterComponent/WaterComponentInfoViewer.aspx", l.Url.AbsolutePath);
+            Assert.Equal(comp, l.Value("EBUnitID"));
+            l.Press("TPViewer", value: "tabAssociated");
+            Assert.Equal(meter, l.Value("ACMaster"));
+            l.Press("TPViewer", value: "tabMeterAssets");
+            Assert.Contains(meter, l.Text);
+
+            Browser m = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", meter);
+            m.Press("TPViewer", value: "tabMeterAssets");
+            Assert.Contains(comp + " strainer", m.Text);
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md A1 to A3 and D6 for the Water Meter, E4 the meter summary, through the started site.</summary>
+    [Collection("Site")]
+    public class WaterMeterTests
+    {
+        private readonly Site m_Site;
+
+        public WaterMeterTests(Site site) { m_Site = site; }
+
+        internal static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>Creates a register (WaterRegisterApplet: create page, Next, Finish).</summary>
+        internal static void CreateRegister(Site site, string unitId)
+        {
+            var b = new Browser(site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterRegisterApplet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId }, { "EBAssetDescription", "register " + unitId } });
+            Assert.EndsWith("/Water/WaterRegister/WaterRegisterAdd.aspx", b.Url.AbsolutePath);
+            b.Press("btnFinish", new Dictionary<string, string> { { "ebNumberOfDials", "6" } });
+            Assert.Contains("The asset was added.", b.Text);
+        }
+
+        /// <summary>Creates a meter of the meter type <paramref name="type"/> at 100 Main St with its registers; the status view is shown.</summary>
+        internal static Browser CreateMeter(Site site, string unitId, string type, params string[] registers)
+        {
+            var b = new Browser(site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterMeterApplet");
+            Assert.EndsWith("/Water/WaterMeter/CreateWaterMeterAsset.aspx", b.Url.AbsolutePath);
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId }, { "EBAssetDescription", "meter " + unitId }, { "uccAddress", "100 Main St" } });
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterAdd.aspx", b.Url.AbsolutePath);
+            Assert.DoesNotContain("ACHighReg", b.Html);
+            b.Press("btnMeterType", new Dictionary<string, string> { { "EBUnitType", type } });
+            var inputs = new Dictionary<string, string> { { "ACLowReg", registers[0] } };
+            if (registers.Length > 1) inputs["ACHighReg"] = registers[1];
+            b.Press("btnFinish", inputs);
+            Assert.Contains("The asset was added.", b.Text);
+            Assert.Contains(unitId, b.Text);
+            return b;
+        }
+
+        /// <summary>Opens an info viewer from the home page's form for it, by unit id.</summary>
+        internal static Browser OpenViewer(Site site, string className, string unitId)
+        {
+            var b = new Browser(site.Address);
+            b.Get("/Default.aspx");
+            Assert.Contains("name=\"Applet\" value=\"" + className + "\"", b.Html);
+            b.Get("/AppletHost.aspx?Applet=" + HttpUtility.UrlEncode(className) + "&ID=" + HttpUtility.UrlEncode(unitId));
+            return b;
+        }
+
+        [Fact]
+        public void SingleAndHighLowMetersAreStoredWithTheirRegisters()
+        {
+            string low = NewId("WMR"), high = NewId("WMR"), single = NewId("WMR");
+            foreach (string r in new[] { low, high, single }) CreateRegister(m_Site, r);
+
+            string one = NewId("WMTR");
+            Browser b = CreateMeter(m_Site, one, "SGL", single);
+            b.Press("btnOpen");
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
+            b.Press("TPViewer", value: "tabAssociated");
+            string singleConfiguration = b.Value("ebMeterConfiguration");
+            Assert.NotEqual("", singleConfiguration);
+            Assert.Equal(single, b.Value("ACLowReg"));
+            Assert.DoesNotContain("ACHighReg", b.Html);
+
+            string two = NewId("WMTR");
+            b = CreateMeter(m_Site, two, "HL", low, high);
+            b.Press("btnOpen");
+            b.Press("TPViewer", value: "tabAssociated");
+            Assert.NotEqual(singleConfiguration, b.Value("ebMeterConfiguration"));
+            Assert.Equal(low, b.Value("ACLowReg"));
+            Assert.Equal(high, b.Value("ACHighReg"));
+        }
+
+        [Fact]
+        public void LookupFindsTheMeterAndItsViewerKeepsAnUpdate()
+        {
+            string reg = NewId("WMR"), id = NewId("WMTR");
+            CreateRegister(m_Site, reg);
+            CreateMeter(m_Site, id, "SGL", reg);
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMeter");
+            b.Press("btnSearch", new Dictionary<string, string> { { "EBMeterID", id } });
+            Assert.Contains("meter " + id, b.Text);
+            b.Press("gdSearch", value: Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Equal(id, b.Value("EBUnitID"));
+            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabComments");
+            b.Press("button3", new Dictionary<string, string> { { "EBComments", "reads hard" } });
+            Assert.Contains("The asset was updated.", b.Text);
+
+            Browser again = OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id);
+            Assert.Equal("moved to the yard", again.Value("EBAssetDescription"));
+            again.Press("TPViewer", value: "tabComments");
+            Assert.Equal("reads hard", again.Value("EBComments"));
+        }
+
+        [Fact]
+        public void AReadingEnteredFromTheViewerShowsInTheMeterSummary()
+        {
+            string low = NewId("WMR"), high = NewId("WMR"), id = NewId("WMTR");
+            CreateRegister(m_Site, low);
+            CreateRegister(m_Site, high);
+            Browser b = CreateMeter(m_Site, id, "HL", low, high);
+            b.Press("btnOpen");
+            b.Press("TPViewer", value: "tabReadings");
+            b.Press("btnAddReading");
+            Assert.EndsWith("/AssetManagementApplet/ManageWMTRReading.aspx", b.Url.AbsolutePath);
+            b.Press("btnSave", new Dictionary<string, string> { { "EBReadingDate", "2026-10-01" }, { "EBReading", "1200" }, { "EBHighReading", "300" }, { "EBReadBy", "JSMITH" } });
+            b.Press("btnAddReading");
+            b.Press("btnSave", new Dictionary<string, string> { { "EBReadingDate", "2026-11-01" }, { "EBReading", "1350" }, { "EBHighReading", "340" }, { "EBReadBy", "JSMITH" }, { "EBFieldNotes", "dial fogged" } });
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Contains("1350", b.Text);
+
+            Browser s = OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id);
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterSummaryInfoViewer.aspx", s.Url.AbsolutePath);
+            Assert.Equal(id, s.Value("EBUnitID"));
+            Assert.Contains("High Reading Low Reading", s.Text);
+            // Latest first; a high/low meter's usage is both registers': 150 low and 40 high.
+            Assert.Matches("JSMITH 340 1350 190 190 False dial fogged .*JSMITH 300 1200 0 0", s.Text);
+        }
+
+        [Fact]
+        public void TheBillingRouteOfTheMeterAddressOpensAndARenameComesBack()
+        {
+            string reg = NewId("WMR"), id = NewId("WMTR");
+            CreateRegister(m_Site, reg);
+            Browser b = CreateMeter(m_Site, id, "SGL", reg);
+            b.Press("btnOpen");
+            b.Press("TPViewer", value: "tabAssociated");
+            Assert.NotEqual("", b.Value("ebRouteID"));
+            Assert.Equal("10", b.Value("ebSeqNum"));
+            b.Press("btnRoute");
+            Assert.EndsWith("/MeterManagement/WaterMeterBillingRoute.aspx", b.Url.AbsolutePath);
+            Assert.Contains("100 Main St", b.Text);
+            string route = NewId("RT");
+            b.Press("btnSave", new Dictionary<string, string> { { "ebRouteID", route } });
+            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Equal(route, b.Value("ebRouteID"));
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md A1 to A3 for the Water Meter Register, through the started site.</summary>
+    [Collection("Site")]
+    public class WaterRegisterTests
+    {
+        private readonly Site m_Site;
+
+        public WaterRegisterTests(Site site) { m_Site = site; }
+
+        [Fact]
+        public void LookupFindsTheRegisterAndItsViewerListsTheMetersThatUseIt()
+        {
+            string reg = WaterMeterTests.NewId("WMR"), meter = WaterMeterTests.NewId("WMTR");
+            WaterMeterTests.CreateRegister(m_Site, reg);
+            WaterMeterTests.CreateMeter(m_Site, meter, "SGL", reg);
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterRegister");
+            b.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", reg } });
+            Assert.Contains("register " + reg, b.Text);
+            b.Press("gdSearch", value: Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            Assert.EndsWith("/Water/WaterRegister/WaterRegisterInfoViewer.aspx", b.Url.AbsolutePath);
+            Assert.Equal(reg, b.Value("EBUnitID"));
+            b.Press("TPViewer", value: "tabMeterAssets");
+            Assert.Contains(meter + " Single meter " + meter, b.Text);
+        }
+    }
+}

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<label>Attachment <wx:EditBox ID="EBAttachment" runat="server" Bind="WaterMeterComponent.Attachment" /></label>
