@@ -13,8 +13,8 @@ namespace Welririx.AssetManagement.Water
         int ReadingKey { get; set; }
         DateTime ReadingDateTime { get; }
         IEmployee ReadBy { get; }
-        ICodeValue Source { get; }
-        ICodeValue Reason { get; }
+        CodeRef Source { get; }
+        CodeRef Reason { get; }
         double Reading { get; }
         double HighReading { get; }
         double Usage { get; }
@@ -23,8 +23,8 @@ namespace Welririx.AssetManagement.Water
         double CompoundBillableUsage { get; }
         bool IsNoRead { get; }
         bool IsAudit { get; }
-        ICodeValue ReaderCode { get; }
-        ICodeValue ProblemCode { get; }
+        CodeRef ReaderCode { get; }
+        CodeRef ProblemCode { get; }
         bool IsEstimate { get; }
         bool IsInitial { get; }
         bool IsFinal { get; }
@@ -44,8 +44,8 @@ namespace Welririx.AssetManagement.Water
         public int ReadingKey { get { return Key; } set { Key = value; } }
         public DateTime ReadingDateTime { get { return GetDate("Readdttm"); } }
         public IEmployee ReadBy { get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); } }
-        public ICodeValue Source { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Source", "Code"); } }
-        public ICodeValue Reason { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Reason", "Code"); } }
+        public CodeRef Source { get { return new CodeRef(this, "Source"); } }
+        public CodeRef Reason { get { return new CodeRef(this, "Reason"); } }
         public double Reading { get { return GetDouble("Reading"); } }
         public double HighReading { get { return GetDouble("HighReading"); } }
         public double Usage { get { return GetDouble("Usage"); } }
@@ -55,8 +55,8 @@ namespace Welririx.AssetManagement.Water
         public double CompoundBillableUsage { get { return GetDouble("BillableUsage") + GetDouble("HighBillableUsage"); } }
         public bool IsNoRead { get { return GetBool("IsNoRead"); } }
         public bool IsAudit { get { return GetBool("IsAudit"); } }
-        public ICodeValue ReaderCode { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "ReaderCode", "Code"); } }
-        public ICodeValue ProblemCode { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "ProblemCode", "Code"); } }
+        public CodeRef ReaderCode { get { return new CodeRef(this, "ReaderCode"); } }
+        public CodeRef ProblemCode { get { return new CodeRef(this, "ProblemCode"); } }
         public bool IsEstimate { get { return GetBool("IsEstimate"); } }
         public bool IsInitial { get { return GetBool("IsInitial"); } }
         public bool IsFinal { get { return GetBool("IsFinal"); } }

@@ -30,20 +30,6 @@ namespace Welririx.AssetManagement.Water
         public int ServiceLine { set { this["ServiceLine"] = value; } }
     }
 
-    /// <summary>A water valve; on a service line, where it is one of the line's valves.</summary>
-    public interface IWaterValve : IAsset
-    {
-        IAsset ServiceLine { get; }
-        string AddressQualifier { get; set; }
-    }
-
-    public class WaterValve : Asset, IWaterValve
-    {
-        public WaterValve() { Moniker = "Welririx.AssetManagement.Water.WaterValve"; }
-        public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
-        public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
-    }
-
     /// <summary>Water valves; setting ServiceLine makes Load find the valves on that service line.</summary>
     public interface IWaterValveCollection : IComponent, IEnumerable
     {

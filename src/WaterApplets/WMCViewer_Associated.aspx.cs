@@ -6,6 +6,7 @@ namespace Welririx.AssetManagement.Water
 	using System.Web.UI.HtmlControls;
 	using System.Web.SessionState;
 	using Welririx.UI.Web.Controls;
+	using Welririx.Security;
 
 	/// <summary>
 	///		Summary description for WMCViewer_Associated.

@@ -52,8 +52,8 @@ namespace Welririx.UI.Web
         }
 
         public Context VContext { get; private set; }
-        public User CurrentUser { get { return VContext.CurrentUser; } }
         public Context Context { get { return VContext; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; internal set; }
@@ -71,6 +71,24 @@ namespace Welririx.UI.Web
 
         internal Result RunSetDefaultValues() { return SetDefaultValues(); }
         internal Result RunInitialLoad() { return InitialLoad(); }
+        internal Result RunRetrieveStateSettings() { return RetrieveStateSettings(); }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); }
+
+        #region State kept from one request of the applet's view to the next
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+
+        /// <summary>Takes back, as a postback starts, the values that SaveStateSettings kept.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps, as a view is shown, what the applet needs on the next postback.</summary>
+        protected virtual void SaveStateSettings(bool final) { }
+        /// <summary>Drops the kept values as the applet closes.</summary>
+        protected virtual void CleanUpStateSettings() { m_State.Clear(); }
+
+        protected object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        protected T GetStateValue<T>(string name) { object v = GetStateValue(name); return v == null ? default(T) : (T)v; }
+        protected void SaveStateValue(string name, object value) { m_State[name] = value; }
+        protected void ClearStateValue(string name) { m_State.Remove(name); }
+        #endregion
 
         /// <summary>Names the view that shows this applet; once shown, the browser is sent there.</summary>
         public Result SetViewPage(string path)
@@ -87,39 +105,34 @@ namespace Welririx.UI.Web
             return SetViewPage(path);
         }
 
-        public void SetViewTabTitle(string title) { ViewTitle = title; }
-
-        #region Modal views and contained applets
-        private string m_ModalReturn;
-
-        /// <summary>Shows a modal view of this applet; CloseModalView goes back to the view it was opened from.</summary>
+        /// <summary>Shows a view over the current one until CloseModalView.</summary>
         public Result OpenModalWindow(string path, int width, int height, string title)
         {
             m_ModalReturn = ViewPath;
-            ViewTitle = title;
+            SetViewTabTitle(title);
             return OpenWindow(path, width, height);
+        }
+
+        /// <summary>Back from the modal view to the one under it, then that rule; with no modal view open, the rule runs where it is.</summary>
+        public Result CloseModalView(string rule, params object[] args)
+        {
+            CloseModalView();
+            return Invoke(rule, args);
+        }
+
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes.</summary>
+        public Result CloseModalView(bool accepted, params object[] args)
+        {
+            if (CloseModalView()) return Result.Success;
+            CleanUpStateSettings();
+            if (Parent != null) AppletManager.Navigate(Parent);
+            else ReturnToHomePage();
+            if (accepted && Parent != null && OnClose != null) { EventDelegate close = OnClose; Parent.m_Returned = () => close(args); }
+            return Result.Success;
         }
 
         /// <summary>True while this applet was called to hand a value back to its caller.</summary>
         protected bool _IsModalWindow { get { return Parent != null && OnClose != null; } }
-
-        /// <summary>Closes the modal view and runs <paramref name="rule"/> on the view it came from.</summary>
-        public Result CloseModalView(string rule)
-        {
-            if (m_ModalReturn != null) { SetViewPage(m_ModalReturn); m_ModalReturn = null; }
-            return Invoke(rule, new object[0]);
-        }
-
-        /// <summary>Closes the modal view, or else this applet: its caller's view comes back and gets <paramref name="values"/>.</summary>
-        public Result CloseModalView(bool ok, params object[] values)
-        {
-            if (m_ModalReturn != null) { SetViewPage(m_ModalReturn); m_ModalReturn = null; return Result.Success; }
-            CleanUpStateSettings();
-            if (Parent == null) { ReturnToHomePage(); return Result.Success; }
-            AppletManager.Navigate(Parent);
-            if (ok && OnClose != null) { EventDelegate close = OnClose; Parent.m_Returned = () => close(values); }
-            return Result.Success;
-        }
 
         /// <summary>What a closed child hands back, run on this applet's view when it shows again.</summary>
         private Func<Result> m_Returned;
@@ -130,6 +143,19 @@ namespace Welririx.UI.Web
             m_Returned = null;
             return returned == null ? Result.Success : returned();
         }
+
+        private string m_ModalReturn;
+
+        private bool CloseModalView()
+        {
+            if (m_ModalReturn == null) return false;
+            string back = m_ModalReturn;
+            m_ModalReturn = null;
+            SetViewPage(back);
+            return true;
+        }
+
+        public void SetViewTabTitle(string title) { ViewTitle = title; }
 
         /// <summary>Shows the applet <paramref name="appletName"/> in the container <paramref name="containerId"/> of this applet's view,
         /// in place of the one shown there; InitViewEx gets the key, the container's id and <paramref name="args"/>.</summary>
@@ -168,27 +194,8 @@ namespace Welririx.UI.Web
             BindToControls();
             return RunInitialLoad();
         }
-        #endregion
 
-        #region State values
-        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
-        private bool m_StateSaved;
 
-        public void SaveStateValue(string name, object value) { m_State[name] = value; }
-        public object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
-        public T GetStateValue<T>(string name) { object v = GetStateValue(name); return v == null ? default(T) : (T)v; }
-        public void ClearStateValue(string name) { m_State.Remove(name); }
-
-        /// <summary>Takes the applet's own settings back from its state values, at the start of each request after the first.</summary>
-        protected virtual Result RetrieveStateSettings() { return Result.Success; }
-        /// <summary>Keeps the applet's own settings in its state values, at the end of each request.</summary>
-        protected virtual void SaveStateSettings(bool final) { }
-        /// <summary>Drops the applet's state values when it closes.</summary>
-        protected virtual void CleanUpStateSettings() { }
-
-        internal Result RunRetrieveStateSettings() { return m_StateSaved ? RetrieveStateSettings() : Result.Success; }
-        internal void RunSaveStateSettings() { SaveStateSettings(false); m_StateSaved = true; }
-        #endregion
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
@@ -213,9 +220,30 @@ namespace Welririx.UI.Web
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
         public T NewComponent<T>() where T : class, IComponent { return ServerApplication.NewComponent<T>(); }
 
-        /// <summary>Copies components into the bound controls of the view.</summary>
+        /// <summary>The value at a bind path ("Component.Property"): the component's property of that name, else its value.</summary>
+        public object GetComponentProperty(string bind)
+        {
+            Component comp; string prop;
+            if (!Resolve(bind, out comp, out prop)) return null;
+            PropertyInfo p = comp.GetType().GetProperty(prop, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(comp, null) : comp[prop];
+        }
+
+        /// <summary>Copies components into the bound controls of the view, and a bound collection into its grid.</summary>
         internal void BindToControls()
         {
+            foreach (Grid g in AllControls().OfType<Grid>().Where(g => !string.IsNullOrEmpty(g.Bind)))
+            {
+                System.Collections.IEnumerable items = GetComponentProperty(g.Bind) as System.Collections.IEnumerable;
+                if (items == null) continue;
+                g.State.ClearData();
+                g.State.Bind = g.Bind;
+                foreach (Component item in items)
+                {
+                    string row = g.AddRow(g.KeyField == null ? (object)item.Key : item[g.KeyField]);
+                    foreach (GridColumn c in g.Columns) g.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                }
+            }
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
@@ -257,6 +285,7 @@ namespace Welririx.UI.Web
             prop = parts[parts.Length - 1];
             return comp != null;
         }
+
         #endregion
 
         #region View
@@ -334,6 +363,16 @@ namespace Welririx.UI.Web
             return null;
         }
 
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (child is ContainedVisualApplet) r += ((ContainedVisualApplet)child).OnValidate();
+                else if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
+        }
+
         /// <summary>Checks that every required input of the view has a value.</summary>
         public bool ValidatePageControls()
         {
@@ -347,16 +386,6 @@ namespace Welririx.UI.Web
                     ok = false;
                 }
             return ok;
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (child is ContainedVisualApplet) r += ((ContainedVisualApplet)child).OnValidate();
-                else if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         public Result LoadUOMDropDownBox(string controlId, string uomType)
@@ -376,6 +405,14 @@ namespace Welririx.UI.Web
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+
+        /// <summary>The string of that key, with {0}, {1}... filled from <paramref name="args"/>.</summary>
+        public Result LoadLocalString(ref string text, string key, string[] args)
+        {
+            Result r = LoadLocalString(ref text, key);
+            if (args != null && args.Length > 0) text = string.Format(text, args);
+            return r;
+        }
 
         public Result LoadLocalString(ref string text, string key)
         {

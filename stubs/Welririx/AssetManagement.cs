@@ -8,10 +8,10 @@ using System.Web.UI;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
-using Welririx.UI.Web;
-using Welririx.UI.Web.Controls;
 using Welririx.Property;
 using Welririx.Core.Data.Paging;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
 
 namespace Welririx.AssetManagement
 {
@@ -20,17 +20,17 @@ namespace Welririx.AssetManagement
         int AssetKey { get; set; }
         string ID { get; set; }
         Result AddAsset();
+        IAddress Address { get; }
         Result Clear();
         IAssetType AssetType { get; }
         /// <summary>The asset's own record (ASSETMANAGEMENT.Asset), with what every asset type has.</summary>
         IAsset Asset { get; }
         object PerformanceIndicators { get; }
-        IAddress Address { get; }
-        int Position { get; set; }
-        ICodeValue Area { get; }
-        ICodeValue SubArea { get; }
-        ICodeValue District { get; }
-        ICodeValue Location { get; }
+        int Position { get; }
+        CodeRef Area { get; }
+        CodeRef SubArea { get; }
+        CodeRef District { get; }
+        CodeRef Location { get; }
         string MapNumber { get; set; }
         IParcel Parcel { get; }
         double XCoordinate { get; set; }
@@ -39,6 +39,8 @@ namespace Welririx.AssetManagement
         DateTime InstalledDate { get; set; }
         Result IsPositionRequired(IAddress address, ref bool required);
         Result Load(DBOperativeCollection selection, DBOperativeCollection where);
+        /// <summary>The component types linked to a treatment plant asset.</summary>
+        ComponentCollection WPLLinkComponents { get; }
     }
 
     /// <summary>The codes of a failed AddAsset or Update: the asset's position at its address.</summary>
@@ -59,19 +61,7 @@ namespace Welririx.AssetManagement
         public const long POSITION_INVALID = ResultCode.ERR_WATER_POSITION_NO_ADJUST;
     }
 
-    /// <summary>A code of a code table (area, district, ...), kept by its owner as the code.</summary>
-    public interface ICodeValue : IComponent
-    {
-        string Code { get; set; }
-    }
-
-    public class CodeValue : Component, ICodeValue
-    {
-        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
-        public override string ToString() { return Code; }
-    }
-
-    /// <summary>Where assets of a type stand at an address: its default location values and how many positions it has.</summary>
+    /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
     public interface IAssetLocation : IComponent
     {
         int AssetLocationKey { get; set; }
@@ -92,23 +82,25 @@ namespace Welririx.AssetManagement
 
     public class AssetLocation : Component, IAssetLocation
     {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+
         public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get { return Key; } set { Key = value; } }
-        public IAddress Address { get { return Ref<IAddress>("Welririx.Property.Address", "Address"); } }
-        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public int Position { get { return GetInt("Position"); } }
         public string Area { get { return GetString("Area") ?? ""; } }
         public string SubArea { get { return GetString("SubArea") ?? ""; } }
         public string District { get { return GetString("District") ?? ""; } }
         public string Location { get { return GetString("Location") ?? ""; } }
         public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
-        public IParcel Parcel { get { return Ref<IParcel>("Welririx.Property.Parcel", "Parcel"); } }
+        public IParcel Parcel { get { return new Parcel(this); } }
         public double XCoordinate { get { return GetDouble("XCoordinate"); } }
         public double YCoordinate { get { return GetDouble("YCoordinate"); } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
 
-        /// <summary>Loads the location of this asset type at this address.</summary>
-        public override Result Load() { return LoadBy("Address", "AssetType"); }
+        /// <summary>The location of the address and asset type set.</summary>
+        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
     }
 
     /// <summary>How a water meter's registers are read: one register, or a high and a low one.</summary>
@@ -142,8 +134,10 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
+
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
         public override string ToString() { return ID; }
-        public IAssetType AssetType { get { return Ref<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         IAsset IAsset.Asset { get { return this; } }
         /// <summary>The performance indicators recorded for this asset.</summary>
         public object PerformanceIndicators
@@ -156,14 +150,13 @@ namespace Welririx.AssetManagement
                 return c;
             }
         }
-        public IAddress Address { get { return Ref<IAddress>("Welririx.Property.Address", "Address"); } }
         public int Position { get { return GetInt("Position"); } set { this["Position"] = value; } }
-        public ICodeValue Area { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Area", "Code"); } }
-        public ICodeValue SubArea { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "SubArea", "Code"); } }
-        public ICodeValue District { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "District", "Code"); } }
-        public ICodeValue Location { get { return Ref<ICodeValue>("Welririx.AssetManagement.CodeValue", "Location", "Code"); } }
+        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
+        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
+        public CodeRef District { get { return new CodeRef(this, "District"); } }
+        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
         public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return Ref<IParcel>("Welririx.Property.Parcel", "Parcel"); } }
+        public IParcel Parcel { get { return new Parcel(this); } }
         public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
@@ -180,7 +173,19 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        public Result AddAsset()
+        private ComponentCollection m_WPLLinks;
+        public ComponentCollection WPLLinkComponents
+        {
+            get
+            {
+                if (m_WPLLinks != null) return m_WPLLinks;
+                m_WPLLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPLLinkComponentCollection");
+                if (AssetKey > 0) { m_WPLLinks["AssetKey"] = AssetKey; m_WPLLinks.Load(); }
+                return m_WPLLinks;
+            }
+        }
+
+        public virtual Result AddAsset()
         {
             Result check = CheckPosition();
             if (check.HasFailed) return check;
@@ -234,10 +239,10 @@ namespace Welririx.AssetManagement
     public abstract class AssetManagementApplet : VisualApplet
     {
         protected abstract string m_ASSET { get; }
-        /// <summary>The performance indicators of the asset being created.</summary>
-        public virtual object PerfIndCollection { get { return null; } }
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
+        /// <summary>The performance indicators of the asset being created.</summary>
+        public virtual object PerfIndCollection { get { return null; } }
 
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
@@ -249,13 +254,16 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        /// <summary>InitialLoad for an asset of that asset type (ASSETMANAGEMENT.AssetType).</summary>
-        protected Result InitialLoad(int assetType)
+        /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
         {
-            IAsset asset = CompList.GetByID(m_ASSET) as IAsset;
-            if (asset != null) asset.AssetType.AssetType = assetType;
+            IComponent asset = CompList.GetByID(m_ASSET);
+            if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
         }
+
+        /// <summary>Copies the collections of one asset into another; the stand-in asset has none of its own to copy.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset) { return Result.Success; }
 
         public virtual Result OnNextFromCreateAsset()
         {
@@ -355,6 +363,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
@@ -364,13 +374,7 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
-        /// <summary>InitialLoad of an asset of that asset type.</summary>
-        protected Result InitialLoad(int assetKey, int assetType)
-        {
-            IAsset asset = Asset as IAsset;
-            if (asset != null) asset.AssetType.AssetType = assetType;
-            return InitialLoad(assetKey, m_Asset);
-        }
+        protected virtual Result InitialLoad(int assetKey, int assetType) { return InitialLoad(assetKey, APPLET); }
 
         protected virtual Result InitialLoad(string id)
         {
@@ -449,16 +453,50 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
-    using Welririx.Core.Business;
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+    }
 
-    /// <summary>The address of an asset, as one line; bound to an address (its key), it shows that address's line and gives
+    public class Address : Component, IAddress
+    {
+        public Address() { Moniker = "Welririx.Property.Address"; }
+        public override string KeyName { get { return "AddressKey"; } }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+        /// <summary>An address is found by its line.</summary>
+        public override Result LoadByID() { return LoadBy("Address"); }
+    }
+
+    /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
+    public interface IParcel
+    {
+        string ParcelID { get; }
+        int ParcelKey { get; set; }
+        Result Clear();
+    }
+
+    public class Parcel : IParcel
+    {
+        private readonly Component m_Owner;
+
+        public Parcel(Component owner) { m_Owner = owner; }
+
+        public string ParcelID { get { return m_Owner.GetString("Parcel") ?? ""; } }
+        public int ParcelKey { get { return m_Owner.GetInt("ParcelKey"); } set { m_Owner["ParcelKey"] = value; } }
+        public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
+    }
+
+    /// <summary>The address of an asset, as one line; bound to an address key ("....AddressKey"), it shows that address's line and gives
     /// the key of the address typed, adding the address where it is new.</summary>
     public class AddressControl : EditBox, IBoundControl
     {
+        private bool BindsKey { get { return Bind != null && Bind.EndsWith(".AddressKey"); } }
+
         string IBoundControl.BoundText
         {
             get
             {
+                if (!BindsKey) return Text;
                 if (Text.Trim().Length == 0) return "";
                 Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
                 a["Address"] = Text.Trim();
@@ -467,6 +505,7 @@ namespace Welririx.Property
             }
             set
             {
+                if (!BindsKey) { Text = value; return; }
                 Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
                 a.Key = Converter.CastToInt(value);
                 Text = value != null && a.LoadByKey().IsSuccess && a.IsLoaded ? a.GetString("Address") : "";
@@ -474,34 +513,6 @@ namespace Welririx.Property
         }
     }
 
-    /// <summary>A street address (Welririx.Property.Address, keyed by AddressKey).</summary>
-    public interface IAddress : IComponent
-    {
-        int AddressKey { get; set; }
-    }
-
-    public class Address : Component, IAddress
-    {
-        public override string KeyName { get { return "AddressKey"; } }
-        /// <summary>An address is found by its line.</summary>
-        public override Result LoadByID() { return LoadBy("Address"); }
-        public int AddressKey { get { return Key; } set { Key = value; } }
-    }
-
-    /// <summary>A land parcel, by its key and its parcel id.</summary>
-    public interface IParcel : IComponent
-    {
-        int ParcelKey { get; set; }
-        string ParcelID { get; }
-        Result Clear();
-    }
-
-    public class Parcel : Component, IParcel
-    {
-        public override string KeyName { get { return "ParcelKey"; } }
-        public int ParcelKey { get { return Key; } set { Key = value; } }
-        public string ParcelID { get { return GetString("ParcelID") ?? ""; } }
-    }
 }
 
 namespace Welririx.Core.Data.Paging

@@ -34,7 +34,11 @@ namespace Welririx.Core.Business
 
         /// <summary>The value that keys this component's row.</summary>
         public virtual string KeyName { get { return "Key"; } }
-        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; if (m_Owner != null) m_Owner[m_OwnerName] = value; } }
+
+        // The component that keeps this one as a child by its key, and the value it keeps it under.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public IDictionary<string, object> Values { get { return m_Values; } }
 
@@ -52,6 +56,7 @@ namespace Welririx.Core.Business
             }
         }
 
+
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
         public double GetDouble(string name) { double d; object v = this[name]; return v is double ? (double)v : double.TryParse(Converter.CastToString(v), out d) ? d : 0; }
@@ -61,15 +66,10 @@ namespace Welririx.Core.Business
         /// <summary>True once a Load found this component's row.</summary>
         public bool IsLoaded { get; private set; }
 
-        /// <summary>Forgets every value.</summary>
-        public Result Clear() { m_Values.Clear(); IsLoaded = false; return Result.Success; }
-
         #region Linked children
-        // A linked child keeps its value m_OwnerProp in its owner's value m_OwnerName: setting one sets the other.
-        private Component m_Owner;
-        private string m_OwnerName, m_OwnerProp;
+        // A linked child (Ref) keeps its value m_OwnerProp in its owner's value m_OwnerName: setting one sets the other.
+        private string m_OwnerProp;
         private readonly Dictionary<string, Component> m_Refs = new Dictionary<string, Component>(StringComparer.OrdinalIgnoreCase);
-
         /// <summary>The child of that moniker whose <paramref name="keyProp"/> (its key where none is named) this component
         /// keeps as its value <paramref name="name"/>; the child loads by it when that value changes.</summary>
         protected T Ref<T>(string moniker, string name, string keyProp = null) where T : class, IComponent
@@ -99,6 +99,8 @@ namespace Welririx.Core.Business
             Component child = (Component)ComponentFactory.Create(moniker);
             child.Key = GetInt(name);
             child.LoadByKey();
+            child.m_Owner = this;
+            child.m_OwnerName = name;
             return child as T;
         }
 
@@ -141,20 +143,32 @@ namespace Welririx.Core.Business
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
-        private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
-
-        /// <summary>Fills this component from the first row that has the values the operatives name (property = value).</summary>
-        public Result Load(DBOperativeCollection selection, DBOperativeCollection where)
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value; equality as text, as the views enter values).</summary>
+        public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
         {
-            List<string> names = new List<string>();
-            foreach (IDOperativeByCommonID op in where)
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (IDOperativeByCommonID c in criteria)
             {
-                string prop = op.CommonID.Substring(op.CommonID.LastIndexOf('.') + 1);
-                this[prop] = op.Value;
-                names.Add(prop);
+                string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+                if (!columns.Contains(field)) return Result.NoDataFound;
+                bool equality = c.Operator == ComparisonOperator.Equal || c.Operator == ComparisonOperator.NotEqual;
+                where.Add(string.Format(equality ? "CAST([{0}] AS TEXT) {1} CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                parms["p" + parms.Count] = c.Value;
             }
-            return LoadBy(names.ToArray());
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
         }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); IsLoaded = false; return Result.Success; }
+
+        private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
         /// <summary>Stores this component as a new row and takes the key the database gives it.</summary>
         public virtual Result Add()
@@ -196,6 +210,26 @@ namespace Welririx.Core.Business
         }
     }
 
+    /// <summary>The defaults the module compares unset values with.</summary>
+    public static class NullDefault
+    {
+        public static readonly string StringDefault = "";
+        public const int IntDefault = 0;
+        public static readonly DateTime DateTimeDefault = DateTime.MinValue;
+    }
+
+    /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
+    public class CodeRef
+    {
+        private readonly Component m_Owner;
+        private readonly string m_Name;
+
+        public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
+        public override string ToString() { return Code; }
+    }
+
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
     public class ComponentCollection : Component, IEnumerable
     {
@@ -204,6 +238,9 @@ namespace Welririx.Core.Business
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public Result Add(IComponent item) { m_Items.Add(item); return Result.Success; }
+        public Result Remove(IComponent item) { return m_Items.Remove(item) ? Result.Success : Result.NoDataFound; }
 
         public Result CopyFrom(IEnumerable other)
         {
@@ -230,6 +267,7 @@ namespace Welririx.Core.Business
                 m_Items.Add(item);
             }
         }
+
 
         /// <summary>Loads the items whose values match the filter: equal, or with <paramref name="like"/> text containing it.</summary>
         public Result Search(bool like)
@@ -282,7 +320,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
-        public void Add(string moniker, string id) { m_Items[id] = ComponentFactory.Create(moniker); }
+        public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 
@@ -319,26 +357,6 @@ namespace Welririx.Core.Data
     using Welririx.Core.Business;
 
     public enum OrderByDirection { Ascending, Descending }
-
-    public enum ComparisonOperator { Equal, Equals = Equal, EqualTo = Equal, EqualsTo = Equal }
-
-    /// <summary>A condition on a component's value: CommonID "Moniker.Property", compared with Value.</summary>
-    public class IDOperativeByCommonID
-    {
-        public IDOperativeByCommonID(string schema, string commonId) : this(schema, commonId, ComparisonOperator.Equal, null) { }
-
-        public IDOperativeByCommonID(string schema, string commonId, ComparisonOperator op, object value)
-        {
-            Schema = schema; CommonID = commonId; Operator = op; Value = value;
-        }
-
-        public string Schema { get; private set; }
-        public string CommonID { get; private set; }
-        public ComparisonOperator Operator { get; private set; }
-        public object Value { get; private set; }
-    }
-
-    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
 
     /// <summary>A parameter of the code's SQL.</summary>
     public class DBParameter

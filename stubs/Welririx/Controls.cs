@@ -30,7 +30,7 @@ namespace Welririx.UI.Web.Controls
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
         /// <summary>The file name of the view shown.</summary>
-        public string ViewPage { get { return ViewPath == null ? null : VirtualPathUtility.GetFileName(ViewPath); } }
+        public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
         public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
@@ -48,7 +48,6 @@ namespace Welririx.UI.Web.Controls
                 if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
             }
             foreach (VisualApplet child in Applet.Contained.ToList()) child.Show(this, false);
-            Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
@@ -58,6 +57,7 @@ namespace Welririx.UI.Web.Controls
         {
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) { Applet.BindToControls(); Report(Applet.RunInitialLoad()); Report(Applet.RunReturned()); }
+            if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -138,6 +138,7 @@ namespace Welririx.UI.Web.Controls
                 System.Data.DataTable t = id == null ? null : Welririx.Core.Data.Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id ORDER BY AssetKey LIMIT 1",
                     new Dictionary<string, object> { { "id", id.Trim() } });
                 AppletManager.Start(applet, t != null && t.Rows.Count > 0 ? new object[] { Convert.ToInt32(t.Rows[0][0]) } : new object[0]);
+
                 Response.Redirect(AppletManager.UrlOf(applet), false);
                 Context.ApplicationInstance.CompleteRequest();
                 Visible = false;
@@ -219,6 +220,8 @@ namespace Welririx.UI.Web.Controls
         public void AddButtonAt(int index, Button button) { m_Bar.Controls.AddAt(Math.Min(index, m_Bar.Controls.Count), button); }
     }
 
+
+
     /// <summary>A button that runs the applet rule it names.</summary>
     public class Button : System.Web.UI.WebControls.Button
     {
@@ -260,14 +263,11 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
 
-        private readonly List<object> m_Deleted = new List<object>();
+        private readonly List<object> m_DeletedKeys = new List<object>();
         [NonSerialized] private List<GridColumn> m_Columns = new List<GridColumn>();
 
-        public int RowCount { get { return m_Rows.Count; } }
         /// <summary>The key of the row whose button was pressed last.</summary>
         public object SelectedKey { get; set; }
-        /// <summary>The keys of the rows deleted since the last rule.</summary>
-        public List<object> DeletedKeys { get { return m_Deleted; } }
         /// <summary>The grid's columns.</summary>
         public List<GridColumn> Columns { get { return m_Columns ?? (m_Columns = new List<GridColumn>()); } }
 
@@ -282,10 +282,35 @@ namespace Welririx.UI.Web.Controls
             }
             return Result.Success;
         }
+
+        /// <summary>The collection the grid shows ("Component.Property").</summary>
+        public string Bind { get; set; }
+        /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
+        public List<object> DeletedKeys { get { return m_DeletedKeys; } }
+        public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
         public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+
+        /// <summary>Drops the deleted rows for good.</summary>
+        public Result AcceptEdits()
+        {
+            foreach (object key in m_DeletedKeys)
+            {
+                int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
+                if (i >= 0) { m_Keys.RemoveAt(i); m_Rows.RemoveAt(i); }
+            }
+            m_DeletedKeys.Clear();
+            return Result.Success;
+        }
+
+        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection.</summary>
+        public Result Refresh(bool clear)
+        {
+            if (clear) ClearData();
+            return Result.Success;
+        }
 
         public string AddRow(object key)
         {
@@ -341,6 +366,9 @@ namespace Welririx.UI.Web.Controls
         public string SelectRule { get; set; }
         /// <summary>The rule a row's Delete button runs; the row's key is in the state's DeletedKeys.</summary>
         public string DeleteRule { get; set; }
+        /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
+        public string Bind { get; set; }
+        public string KeyField { get; set; }
         public GridState State
         {
             get
@@ -353,9 +381,9 @@ namespace Welririx.UI.Web.Controls
             }
         }
         public GridColumnCollection Columns { get { return new GridColumnCollection(Controls.OfType<GridColumn>()); } }
+        public Result AddData(System.Data.DataTable table, bool clear) { return State.AddData(table, clear); }
 
         public string AddRow(object key) { return State.AddRow(key); }
-        public Result AddData(System.Data.DataTable table, bool clear) { return State.AddData(table, clear); }
         public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
 
         protected override void Pressed(string key)
@@ -372,6 +400,8 @@ namespace Welririx.UI.Web.Controls
             s.SelectedKey = key;
             if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
+
+
 
         protected override void RenderContents(HtmlTextWriter w)
         {
@@ -509,9 +539,34 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+
     public interface ICommand
     {
         void Execute(Page page);
+    }
+
+    /// <summary>Names of control attributes that commands set.</summary>
+    public static class Attributes
+    {
+        public const string Required = "Required";
+    }
+
+    /// <summary>Sets a property (an attribute such as Required) of a control of the view, by id or decorated name.</summary>
+    public class CmdSetControlAttribute : ICommand
+    {
+        private readonly string m_Control, m_Attribute;
+        private readonly object m_Value;
+
+        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
+
+        public void Execute(Page page)
+        {
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
+            if (c == null) return;
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
+            else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
+        }
     }
 
     /// <summary>Sets the value of a control (its id or decorated name) as the view renders.</summary>
@@ -522,19 +577,13 @@ namespace Welririx.UI.Web.Controls
         public void Execute(Page page) { if (m_Control != null) VisualApplet.SetValue(page.Applet.FindControl(m_Control), m_Value); }
     }
 
-    /// <summary>Sets a property (Visible, Required, ...) of a control as the view renders.</summary>
-    public class CmdSetControlAttribute : ICommand
-    {
-        private readonly string m_Control, m_Attribute; private readonly object m_Value;
-        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
-        public void Execute(Page page) { if (m_Control != null) VisualApplet.SetAttribute(page.Applet.FindControl(m_Control), m_Attribute, m_Value); }
-    }
-
-    /// <summary>Shows a validation message for a control.</summary>
+    /// <summary>Shows a validation message at a control of the view.</summary>
     public class CmdSetValidationMsg : ICommand
     {
         private readonly string m_Control, m_Message;
+
         public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+
         public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 
 namespace Welririx.Core
 {
-    /// <summary>Information is the success of a rule that has something to tell: the module tests either name for "all well".</summary>
-    public enum ResultSeverity { Success, Information = Success, Debug, Warning, Error }
+    // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Debug = Success, Warning, Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -14,9 +14,8 @@ namespace Welririx.Core
 
         public ResultSeverity Severity { get; private set; }
         public bool IsNoDataFound { get; private set; }
-        public bool IsSuccess { get { return Severity != ResultSeverity.Error; } }
+        public bool IsSuccess { get { return Severity < ResultSeverity.Error; } }
         public bool HasFailed { get { return !IsSuccess; } }
-        /// <summary>The code its source gave a failure, 0 where none.</summary>
         public long Code { get; private set; }
         public IList<string> Messages { get { return m_Messages; } }
 
@@ -28,7 +27,8 @@ namespace Welririx.Core
             if (message != null) m_Messages.Add(message);
         }
 
-        public Result(object source, long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
+        public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
+        public Result(object source, long code, ResultSeverity severity, string message) : this(code, severity, message) { }
 
         public static Result Success { get { return new Result(); } }
 
@@ -40,23 +40,14 @@ namespace Welririx.Core
         {
             if (a == null) return b;
             if (b == null) return a;
-            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity) };
+            Result r = new Result { Severity = (ResultSeverity)Math.Max((int)a.Severity, (int)b.Severity), Code = a.Code != 0 ? a.Code : b.Code };
             r.IsNoDataFound = a.IsNoDataFound || b.IsNoDataFound;
-            r.Code = b.Code != 0 ? b.Code : a.Code;
             r.m_Messages.AddRange(a.m_Messages);
             r.m_Messages.AddRange(b.m_Messages);
             return r;
         }
 
         public override string ToString() { return Severity + (m_Messages.Count > 0 ? ": " + string.Join("; ", m_Messages) : ""); }
-    }
-
-    /// <summary>The values that stand for "none".</summary>
-    public static class NullDefault
-    {
-        public const string StringDefault = "";
-        public const int IntDefault = 0;
-        public static readonly DateTime DateTimeDefault = DateTime.MinValue;
     }
 
     public static class Converter
@@ -93,25 +84,19 @@ namespace Welririx.Core
         /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
         public string GetProvider() { return "main"; }
     }
-}
 
-namespace Welririx.Core
-{
-    using Welririx.Core.Business;
-    using Welririx.Core.Configuration;
-
-    /// <summary>The server side of the platform: components by moniker or by interface, and the enumerations' configuration.</summary>
     public static class ServerApplication
     {
-        public static IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
+        /// <summary>A new component of that moniker, for that user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
         /// <summary>The component of interface T: its moniker is T's namespace and T's name without the leading I.</summary>
-        public static T NewComponent<T>() where T : class, IComponent
+        public static T NewComponent<T>() where T : class, Welririx.Core.Business.IComponent
         {
-            return ComponentFactory.Create(typeof(T).Namespace + "." + typeof(T).Name.Substring(1)) as T;
+            return Welririx.Core.Business.ComponentFactory.Create(typeof(T).Namespace + "." + typeof(T).Name.Substring(1)) as T;
         }
 
-        public static EnumerationsConfig EnumerationsConfig { get { return new EnumerationsConfig(); } }
+        public static Welririx.Core.Configuration.EnumerationsConfig EnumerationsConfig { get { return new Welririx.Core.Configuration.EnumerationsConfig(); } }
     }
 }
 

@@ -30,7 +30,7 @@ namespace Welririx.MeterManagement.Water
             meter.Key = meterKey;
             if (meter.LoadByKey().IsNoDataFound) return Result.Success;
             DataTable t = Database.Query("SELECT routekey FROM METERMANAGEMENT_WATER.rtaddr WHERE addrkey = @a AND position = @p",
-                new Dictionary<string, object> { { "a", meter.GetInt("Address") }, { "p", meter.GetInt("Position") } });
+                new Dictionary<string, object> { { "a", meter.GetInt("AddressKey") }, { "p", meter.GetInt("Position") } });
             if (t.Rows.Count == 0) return Result.Success;
             Key = Converter.CastToInt(t.Rows[0][0]);
             return LoadByKey();

@@ -6,7 +6,7 @@
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Meter">
   <label>Unit ID <wx:EditBox ID="EBUnitID" runat="server" Bind="WaterMeter.ID" Required="true" /></label>
   <label>Description <wx:EditBox ID="EBAssetDescription" runat="server" Bind="WaterMeter.UnitDesc" /></label>
-  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeter.Address" /></label>
+  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeter.AddressKey" /></label>
   <label>Position <wx:EditBox ID="EBPosition" runat="server" Bind="WaterMeter.Position" /></label>
 </wx:GroupBox>
 <wx:GroupBox ID="GroupBox2" runat="server" GroupingText="Location">

@@ -6,7 +6,7 @@
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Meter Register">
   <label>Unit ID <wx:EditBox ID="EBUnitID" runat="server" Bind="WaterMeterRegister.ID" Required="true" /></label>
   <label>Description <wx:EditBox ID="EBAssetDescription" runat="server" Bind="WaterMeterRegister.UnitDesc" /></label>
-  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeterRegister.Address" /></label>
+  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeterRegister.AddressKey" /></label>
   <label>Position <wx:EditBox ID="EBPosition" runat="server" Bind="WaterMeterRegister.Position" /></label>
 </wx:GroupBox>
 <wx:GroupBox ID="GroupBox2" runat="server" GroupingText="Location">

@@ -20,6 +20,10 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES
+ ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
+ ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
+ ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
 -- Addresses (key 1 stands for none), and a billing route that reads meters at 100 Main St, position 0.
 CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Address);
 INSERT INTO PROPERTY.Address VALUES (1, ''), (2, '100 Main St');

@@ -1,6 +1,7 @@
 namespace Welririx.AssetManagement.Water
 {
 	using System;
+	using Core.UILib.AccessControl;
     using System.Web.UI;
 	using Welririx.UI.Web.Controls;
 	
