@@ -2,6 +2,7 @@
 // compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own build
 // compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a stand-in
 // type lives in it.
+namespace Microsoft.Web.UI.WebControls { }
 namespace Welririx.ASM { }
 namespace Welririx.ASM.LoadUnLoadTypes { }
 namespace Welririx.AccessGroup { }
@@ -11,6 +12,7 @@ namespace Welririx.Applet.Server { }
 namespace Welririx.Applet.UI { }
 namespace Welririx.AssetManagement.Action { }
 namespace Welririx.AssetManagement.Address { }
+namespace Welririx.AssetManagement.BaseApplets { }
 namespace Welririx.AssetManagement.Batch { }
 namespace Welririx.AssetManagement.Common { }
 namespace Welririx.AssetManagement.Common.Backends { }
@@ -20,6 +22,7 @@ namespace Welririx.AssetManagement.Data { }
 namespace Welririx.AssetManagement.ManagedInterface { }
 namespace Welririx.AssetManagement.Operations { }
 namespace Welririx.AssetManagement.Service { }
+namespace Welririx.AssetManagement.UI.Web { }
 namespace Welririx.Break { }
 namespace Welririx.Btl { }
 namespace Welririx.CAM.Web.Controls { }
@@ -27,6 +30,7 @@ namespace Welririx.Collections { }
 namespace Welririx.Collections.Query { }
 namespace Welririx.Common { }
 namespace Welririx.Common.Constants { }
+namespace Welririx.Common.Data { }
 namespace Welririx.Common.Exceptions { }
 namespace Welririx.Common.Interfaces { }
 namespace Welririx.Common.Objects { }
@@ -78,6 +82,7 @@ namespace Welririx.Exceptions { }
 namespace Welririx.FileXMLReader { }
 namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
+namespace Welririx.Graphics { }
 namespace Welririx.IO { }
 namespace Welririx.Json { }
 namespace Welririx.LCCoreBase { }
@@ -88,7 +93,9 @@ namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
 namespace Welririx.Multimedia { }
+namespace Welririx.Office.Global { }
 namespace Welririx.Persistence { }
+namespace Welririx.Platform { }
 namespace Welririx.Presentation.DocumentRequest.Report { }
 namespace Welririx.Property.EventArgs { }
 namespace Welririx.Property.Methods { }
@@ -97,8 +104,8 @@ namespace Welririx.Requests { }
 namespace Welririx.Resources { }
 namespace Welririx.Response { }
 namespace Welririx.ScreenSelection { }
-namespace Welririx.Search { }
 namespace Welririx.Security { }
+namespace Welririx.Security.SecurityServices { }
 namespace Welririx.Services { }
 namespace Welririx.Text { }
 namespace Welririx.Tracer { }
@@ -108,11 +115,14 @@ namespace Welririx.UI.Document { }
 namespace Welririx.UI.HTML { }
 namespace Welririx.UI.HTML.Controls { }
 namespace Welririx.UI.HTML.RO { }
+namespace Welririx.UI.Utility { }
+namespace Welririx.UI.Utils { }
 namespace Welririx.UI.Web.Applet { }
 namespace Welririx.UI.Web.Behavior { }
 namespace Welririx.UI.Web.Document { }
 namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Resources { }
+namespace Welririx.UI.Web.ServerControls { }
 namespace Welririx.UI.Web.Services.Component { }
 namespace Welririx.UI.Web.Session { }
 namespace Welririx.Utility { }

@@ -96,7 +96,7 @@ namespace Welririx.AssetManagement.Water
                 new Welririx.Core.Data.DBParameter("@StartDate", start, DbType.DateTime),
                 new Welririx.Core.Data.DBParameter("@EndDate", stop, DbType.DateTime),
             };
-            Result r = DataServices.ExecSQL("main", "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey"
+            Result r = DataServices.ExecSQL(new User().GetProvider(), "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey"
                 + " and Readdttm >= @StartDate and Readdttm <= @EndDate order by Readdttm desc", parms, ref ds);
             return r.IsSuccess ? Welririx.Core.Data.DataSetMapper.MapToComponentCollection(ds, this) : r;
         }

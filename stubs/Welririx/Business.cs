@@ -113,6 +113,9 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "t", Table } }).Rows.Count > 0;
         }
 
+        /// <summary>A key that LoadBy passes over: set to find another row than this component's own.</summary>
+        internal int ExcludeKey;
+
         /// <summary>Fills this component from the first row where each named value equals its current value.</summary>
         protected Result LoadBy(params string[] names)
         {
@@ -123,9 +126,10 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@p{1} AS TEXT)", names[i], i));
+                where.Add(string.Format("CAST([{0}] AS TEXT) IS CAST(@p{1} AS TEXT)", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
+            if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
             if (t.Rows.Count == 0) return Result.NoDataFound;
             Fill(t.Rows[0]);
@@ -137,6 +141,19 @@ namespace Welririx.Core.Business
             IsLoaded = true;
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
+        }
+
+        /// <summary>Deletes the rows where each named value equals its current value.</summary>
+        protected Result DeleteBy(params string[] names)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            if (names.Any(n => !columns.Contains(n))) return Result.NoDataFound;
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            for (int i = 0; i < names.Length; i++) parms["p" + i] = this[names[i]];
+            int rows = Database.Execute(string.Format("DELETE FROM {0}.[{1}] WHERE {2}", Schema, Table,
+                string.Join(" AND ", names.Select((n, i) => string.Format("[{0}] IS @p{1}", n, i)))), parms);
+            return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
         public virtual Result Load() { return LoadByKey(); }
@@ -201,6 +218,11 @@ namespace Welririx.Core.Business
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
+
+        public Result BeginTransaction() { Database.Execute("BEGIN", null); return Result.Success; }
+        public Result CommitTransaction() { Database.Execute("COMMIT", null); return Result.Success; }
+        public Result RollBackTransaction() { Database.Execute("ROLLBACK", null); return Result.Success; }
+
         public virtual Result Delete()
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -234,6 +256,8 @@ namespace Welririx.Core.Business
     public class ComponentCollection : Component, IEnumerable
     {
         private readonly List<IComponent> m_Items = new List<IComponent>();
+        /// <summary>Further conditions of Search, each made from the columns of the items' table.</summary>
+        internal readonly List<Func<ICollection<string>, string>> Conditions = new List<Func<ICollection<string>, string>>();
 
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
@@ -287,6 +311,7 @@ namespace Welririx.Core.Business
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
                 else { where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@{1} AS TEXT)", f.Key, p)); parms[p] = f.Value; }
             }
+            where.AddRange(Conditions.Select(c => c(columns)));
             string order = m_OrderBy != null && columns.Contains(m_OrderBy) ? m_OrderBy : probe.KeyName;
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}", probe.Schema, probe.Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : ""), parms);
@@ -320,6 +345,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
         public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
@@ -367,7 +393,14 @@ namespace Welririx.Core.Data
         public DbType Type { get; private set; }
     }
 
-    public class DBParameterCollection : List<DBParameter> { }
+    /// <summary>The parameters of the code's SQL, by name (a date as the text SQLite compares).</summary>
+    public class DBParameterCollection : Dictionary<string, object>
+    {
+        public void Add(DBParameter p)
+        {
+            this[p.Name] = p.Value is DateTime ? ((DateTime)p.Value).ToString(p.Type == DbType.Date ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss") : p.Value;
+        }
+    }
 
     public static class DataSetMapper
     {
@@ -378,27 +411,6 @@ namespace Welririx.Core.Data
             if (c == null || ds.Tables.Count == 0) return Result.NoDataFound;
             c.FillFrom(ds.Tables[0]);
             return c.Count == 0 ? Result.NoDataFound : Result.Success;
-        }
-    }
-}
-
-namespace Welririx.Core
-{
-    using Welririx.Core.Data;
-
-    /// <summary>Runs the code's own SQL on the site's database.</summary>
-    public static class DataServices
-    {
-        public static Result ExecSQL(string provider, string sql, DBParameterCollection parms, ref DataSet ds)
-        {
-            Dictionary<string, object> p = new Dictionary<string, object>();
-            if (parms != null)
-                foreach (DBParameter d in parms)
-                    p[d.Name] = d.Value is DateTime ? ((DateTime)d.Value).ToString(d.Type == DbType.Date ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss") : d.Value;
-            DataTable t = Database.Query(sql, p);
-            if (ds == null) ds = new DataSet();
-            ds.Tables.Add(t);
-            return t.Rows.Count == 0 ? Result.NoDataFound : Result.Success;
         }
     }
 }

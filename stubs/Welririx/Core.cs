@@ -70,7 +70,7 @@ namespace Welririx.Core
     }
 
     /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; its licences are the
-    /// site's appSettings "Licenses" (names separated by ';'); the server licence is never held.</summary>
+    /// site's appSettings "Licenses" (names separated by ';').</summary>
     public class User
     {
         public bool HasAccess(int accessId) { return true; }
@@ -82,11 +82,37 @@ namespace Welririx.Core
         }
 
         /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
-        public string GetProvider() { return "main"; }
+        public string GetProvider() { return Welririx.Core.Data.Database.Provider; }
+
+        public global::Welririx.Core.UserInfo.UserInformation UserInfo { get { return new global::Welririx.Core.UserInfo.UserInformation(); } }
+    }
+
+    public static class DataServices
+    {
+        /// <summary>Runs a query on the provider's database; its rows come back as the first table of <paramref name="result"/>.</summary>
+        public static Result ExecSQL(string provider, string sql, IDictionary<string, object> parms, ref System.Data.DataSet result)
+        {
+            if (provider != Welririx.Core.Data.Database.Provider) return Result.Error("No data provider " + provider);
+            try
+            {
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query(sql, parms);
+                result = result ?? new System.Data.DataSet();
+                result.Tables.Clear();
+                result.Tables.Add(t);
+                return Result.Success;
+            }
+            catch (Exception e) { return Result.Error(e.Message); }
+        }
     }
 
     public static class ServerApplication
     {
+        /// <summary>Creates a component of that moniker for the user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user)
+        {
+            return Welririx.Core.Business.ComponentFactory.Create(moniker);
+        }
+
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
@@ -120,5 +146,14 @@ namespace Welririx.Core.Configuration
         public IEnumerator GetEnumerator() { return Enum.GetValues(m_Type).GetEnumerator(); }
 
         public string GetDisplayText(Enum value) { return Regex.Replace(value.ToString(), "(?<=[a-z])(?=[A-Z])", " "); }
+    }
+}
+
+namespace Welririx.Core.UserInfo
+{
+    public class UserInformation
+    {
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string UsersDefaultProvider { get { return Welririx.Core.Data.Database.Provider; } }
     }
 }

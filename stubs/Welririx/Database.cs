@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, Equals = Equal, EqualTo = Equal, EqualsTo = Equal }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, Equals = Equal, EqualTo = Equal, EqualsTo = Equal }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
@@ -38,6 +38,7 @@ namespace Welririx.Core.Data
         private static SqliteConnection s_Connection;
         private static readonly HashSet<string> s_Schemas = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static readonly object Lock = new object();
+        public const string Provider = "SQLite";
 
         public static SqliteConnection Connection
         {

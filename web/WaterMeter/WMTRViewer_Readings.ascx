@@ -1,6 +1,6 @@
 <%@ Control Language="C#" %>
 <wx:Button ID="btnAddReading" runat="server" Text="New meter reading" Rule="OnAddMeterReading" />
-<wx:Grid ID="gridReading" runat="server" SelectRule="OnEditMeterReading" DeleteRule="OnDeleteMeterReading">
+<wx:Grid ID="gridReading" runat="server" SelectRule="OnEditMeterReading" Selectable="true" DeleteRule="OnDeleteMeterReading">
   <wx:GridColumn ID="gcReadingDate" runat="server" HeaderText="Read on" />
   <wx:GridColumn ID="gcReadBy" runat="server" HeaderText="Read by" />
   <wx:GridColumn ID="gcSource" runat="server" HeaderText="Source" />

@@ -13,7 +13,7 @@
     <wx:Label ID="lblHighRegisterNumberOfDials" runat="server" Text="dials" /> <wx:EditBox ID="ebHighRegisterNumberOfDials" runat="server" Bind="WaterMeter.HighRegister.NumberOfDials" ReadOnly="true" /></p>
 </wx:GroupArea>
 <h3>Readings</h3>
-<wx:Grid ID="gridReading" runat="server" SelectRule="OnEditMeterReading" DeleteRule="OnDeleteMeterReading">
+<wx:Grid ID="gridReading" runat="server" SelectRule="OnEditMeterReading" Selectable="true" DeleteRule="OnDeleteMeterReading">
   <wx:GridColumn ID="gcReadingDate" runat="server" HeaderText="Read on" />
   <wx:GridColumn ID="gcReadBy" runat="server" HeaderText="Read by" />
   <wx:GridColumn ID="gcSource" runat="server" HeaderText="Source" />
