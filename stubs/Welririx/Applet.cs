@@ -368,9 +368,16 @@ namespace Welririx.UI.Web
             return values;
         }
 
+        /// <summary>The value of the first control with a value whose decorated name contains <paramref name="name"/>.</summary>
         public object GetControlValueContaining(string name)
         {
-            return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
+            return AllControls().Where(c => c.ID != null && c.UniqueID.Contains(name)).Select(ValueOf).FirstOrDefault(v => v != null);
+        }
+
+        public T GetControlValueContaining<T>(string name)
+        {
+            object v = GetControlValueContaining(name);
+            return v == null ? default(T) : (T)Convert.ChangeType(v, typeof(T));
         }
 
         private static object ValueOf(Control c)

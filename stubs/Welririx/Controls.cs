@@ -285,7 +285,18 @@ namespace Welririx.UI.Web.Controls
         public class GridRow
         {
             public object Key { get; internal set; }
-            public List<GridCell> Cells { get; internal set; }
+            public GridCells Cells { get; internal set; }
+        }
+
+        /// <summary>A row's cells; by name, the cell of the column with that id or showing that value ("Component.Value").</summary>
+        public class GridCells : List<GridCell>
+        {
+            internal GridCells Fill(IEnumerable<GridCell> cells) { AddRange(cells); return this; }
+
+            public GridCell this[string name]
+            {
+                get { return this.FirstOrDefault(c => c.Column.ID == name || c.Column.Property == name.Substring(name.LastIndexOf('.') + 1)); }
+            }
         }
 
         /// <summary>The rows ticked in the grid's first column.</summary>
@@ -296,7 +307,7 @@ namespace Welririx.UI.Web.Controls
                 return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
                 {
                     Key = m_Keys[i],
-                    Cells = (m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }).ToList()
+                    Cells = new GridCells().Fill((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
                 }).ToList();
             }
         }

@@ -47,6 +47,9 @@ namespace Welririx.Core
             return r;
         }
 
+        /// <summary>Stops the rule where the call failed.</summary>
+        public void Assert() { if (HasFailed) throw new InvalidOperationException(ToString()); }
+
         public override string ToString() { return Severity + (m_Messages.Count > 0 ? ": " + string.Join("; ", m_Messages) : ""); }
     }
 
@@ -121,6 +124,8 @@ namespace Welririx.Core
         {
             return Welririx.Core.Business.ComponentFactory.Create(typeof(T).Namespace + "." + typeof(T).Name.Substring(1)) as T;
         }
+
+        public static DateTime GetDateToday() { return DateTime.Today; }
 
         public static Welririx.Core.Configuration.EnumerationsConfig EnumerationsConfig { get { return new Welririx.Core.Configuration.EnumerationsConfig(); } }
     }

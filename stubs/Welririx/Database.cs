@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, Equals = Equal, EqualTo = Equal, EqualsTo = Equal }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, Equals = Equal, EqualTo = Equal, EqualsTo = Equal, Like }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID

@@ -23,6 +23,22 @@ namespace Welririx.Search
             return SetViewPage(path);
         }
 
+        /// <summary>The conditions that every search of this picker meets.</summary>
+        private DBOperativeCollection m_Filter = new DBOperativeCollection();
+
+        public Result InitView(bool modal, bool newWindow, string path, DBOperativeCollection filter)
+        {
+            m_Filter = filter;
+            return InitView(modal, newWindow, path);
+        }
+
+        /// <summary>Only the components of <paramref name="asset"/> not expired: those with no expire date.</summary>
+        protected Result AddExpireOperative(DBOperativeCollection ops, string ns, string asset)
+        {
+            ops.Add(new IDOperativeByCommonID(ns, asset + ".ExpireDate", ComparisonOperator.IsNull, null));
+            return Result.Success;
+        }
+
         private KeyValuePair<string, IComponent> Criteria { get { return CompList.Items.First(); } }
 
         public virtual Result PerformSearch() { return PerformSearch(new DBOperativeCollection(), false); }
@@ -33,7 +49,7 @@ namespace Welririx.Search
             Component criteria = (Component)Criteria.Value;
             ComponentCollection found = (ComponentCollection)NewComponent(criteria.Moniker + "Collection");
             foreach (var v in criteria.Values) found[v.Key] = v.Value;
-            foreach (IDOperativeByCommonID c in conditions) found.Conditions.Add(columns => Sql(c, columns));
+            foreach (IDOperativeByCommonID c in conditions.Concat(m_Filter)) found.Conditions.Add(columns => Sql(c, columns));
             found.Search(!exact);
             Grid grid = FindControl("gdSearch") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
@@ -54,7 +70,9 @@ namespace Welririx.Search
             bool isNull = c.Operator == ComparisonOperator.IsNull;
             if (!columns.Contains(field)) return isNull ? "1 = 1" : "1 = 0";
             if (isNull || c.Operator == ComparisonOperator.IsNotNull) return string.Format("[{0}] IS {1}NULL", field, isNull ? "" : "NOT ");
-            return string.Format("[{0}] {1} {2}", field, c.SqlOperator, Convert.ToString(c.Value) == "" ? "''" : "'" + Convert.ToString(c.Value).Replace("'", "''") + "'");
+            string value = (c.Value is DateTime ? ((DateTime)c.Value).ToString("yyyy-MM-dd") : Convert.ToString(c.Value)).Replace("'", "''");
+            if (c.Operator == ComparisonOperator.Like) return string.Format("[{0}] LIKE '%{1}%'", field, value);
+            return string.Format("[{0}] {1} '{2}'", field, c.SqlOperator, value);
         }
 
         /// <summary>Empties the criteria and the view's inputs.</summary>

@@ -42,5 +42,24 @@ namespace Water.Tests
             m.Press("TPViewer", value: "tabMeterAssets");
             Assert.Contains(comp + " strainer", m.Text);
         }
+
+        [Fact]
+        public void ThePickerFindsAnActiveComponentAndSelectingItClosesThePicker()
+        {
+            string comp = WaterMeterTests.NewId("WMC");
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", comp }, { "EBAssetDescription", "gasket" } });
+            b.Press("btnFinish");
+
+            var p = new Browser(m_Site.Address);
+            p.OpenApplet("Welririx.AssetManagement.Water.WaterComponentPopupApplet");
+            p.Press("btnSearch", new Dictionary<string, string> { { "EBAssetID", comp }, { "ddbStatus", "Expired" } });
+            Assert.DoesNotContain(comp + " gasket", p.Text);
+            p.Press("btnSearch", new Dictionary<string, string> { { "EBAssetID", comp }, { "ddbStatus", "Active" } });
+            Assert.Contains(comp + " gasket", p.Text);
+            p.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.EndsWith("/Default.aspx", p.Url.AbsolutePath);
+        }
     }
 }
