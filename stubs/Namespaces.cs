@@ -47,8 +47,10 @@ namespace Welririx.Core.Context { }
 namespace Welririx.Core.DD { }
 namespace Welririx.Core.Data.DBA { }
 namespace Welririx.Core.Data.Mapping { }
+namespace Welririx.Core.EFIProxy { }
 namespace Welririx.Core.Events { }
 namespace Welririx.Core.Exceptions { }
+namespace Welririx.Core.Expressions { }
 namespace Welririx.Core.Localisation { }
 namespace Welririx.Core.Log { }
 namespace Welririx.Core.Logging { }
@@ -79,6 +81,7 @@ namespace Welririx.EForms { }
 namespace Welririx.EditGrid.Init { }
 namespace Welririx.Error { }
 namespace Welririx.Exceptions { }
+namespace Welririx.Extensions { }
 namespace Welririx.FileXMLReader { }
 namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
@@ -125,6 +128,7 @@ namespace Welririx.UI.Web.Resources { }
 namespace Welririx.UI.Web.ServerControls { }
 namespace Welririx.UI.Web.Services.Component { }
 namespace Welririx.UI.Web.Session { }
+namespace Welririx.Utilities { }
 namespace Welririx.Utility { }
 namespace Welririx.ViewerStatus { }
 namespace Welririx.W2K.Document { }

@@ -6,30 +6,6 @@ using Welririx.Core.Business;
 
 namespace Welririx.AssetManagement.Water
 {
-    /// <summary>A meter type (WaterMeterTypeApplet keeps them): its code and how its meters' registers are read.</summary>
-    public interface IWaterMeterType : IComponent
-    {
-        string Code { get; set; }
-        MeterRegisterConfig Configuration { get; set; }
-    }
-
-    public class WaterMeterType : Component, IWaterMeterType
-    {
-        public WaterMeterType() { Moniker = "Welririx.AssetManagement.Water.WaterMeterType"; }
-
-        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
-
-        /// <summary>Kept as the number of its configuration.</summary>
-        public MeterRegisterConfig Configuration
-        {
-            get { return (MeterRegisterConfig)GetInt("Configuration"); }
-            set { this["Configuration"] = (int)value; }
-        }
-
-        /// <summary>Loads the meter type of this code.</summary>
-        public override Result Load() { return LoadBy("Code"); }
-    }
-
     /// <summary>A water meter: its type, its low (or only) and high registers, its service line.</summary>
     public interface IWaterMeter : IAsset
     {

@@ -41,6 +41,8 @@ namespace Welririx.AssetManagement
         Result Load(DBOperativeCollection selection, DBOperativeCollection where);
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
+        /// <summary>The component types linked to a pump station asset.</summary>
+        ComponentCollection WPSLinkComponents { get; }
     }
 
     /// <summary>The codes of a failed AddAsset or Update: the asset's position at its address.</summary>
@@ -86,7 +88,7 @@ namespace Welririx.AssetManagement
 
         public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get { return Key; } set { Key = value; } }
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public int Position { get { return GetInt("Position"); } }
         public string Area { get { return GetString("Area") ?? ""; } }
@@ -100,15 +102,21 @@ namespace Welririx.AssetManagement
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
 
         /// <summary>The location of the address and asset type set.</summary>
-        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
+        public override Result Load()
+        {
+            Result r = LoadBy("Address", "AssetType");
+            if (r.IsNoDataFound) AssetLocationKey = 0;
+            return r;
+        }
     }
 
-    /// <summary>How a water meter's registers are read: one register, or a high and a low one.</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
     public enum MeterRegisterConfig
     {
         LowSingle, High = LowSingle,
         LowHigh, HighRead = LowHigh, Dual = LowHigh,
-        Secondary, Single = LowSingle
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -138,7 +146,20 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        /// <summary>The address, by its key, as the module's queries name it (Component.Address).</summary>
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+
+        private ComponentCollection m_WPSLinks;
+        public ComponentCollection WPSLinkComponents
+        {
+            get
+            {
+                if (m_WPSLinks != null) return m_WPSLinks;
+                m_WPSLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
+                if (AssetKey > 0) { m_WPSLinks["Asset"] = AssetKey; m_WPSLinks.Load(); }
+                return m_WPSLinks;
+            }
+        }
         IAsset IAsset.Asset { get { return this; } }
         /// <summary>The performance indicators recorded for this asset.</summary>
         public object PerformanceIndicators
@@ -201,6 +222,7 @@ namespace Welririx.AssetManagement
 
         public override string ToString() { return ID; }
 
+        /// <summary>Stores a new asset; one with a position must fit the positions of its type's location at its address.</summary>
         public virtual Result AddAsset()
         {
             Result check = CheckPosition();
@@ -214,28 +236,31 @@ namespace Welririx.AssetManagement
             }
         }
 
+        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
         public override Result Update()
         {
             Result check = CheckPosition();
             return check.HasFailed ? check : base.Update();
         }
 
-        /// <summary>A position at an address must be one of the positions that the address has for this asset type, and free.</summary>
+        /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another asset's position, 4610006 a position missing where the address has positions.</summary>
         private Result CheckPosition()
         {
-            if (Position <= 0 || Address.AddressKey <= 1) return Result.Success;
-            IAssetLocation loc = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
-            loc.Address.AddressKey = Address.AddressKey;
-            loc.AssetType.AssetType = AssetType.AssetType;
-            if (loc.Load().IsNoDataFound) return new Result(this, ResultCode.ERR_WATER_POS_IS_NOT_SET, ResultSeverity.Error, "No positions at this address.");
-            if (Position > loc.Position) return new Result(this, ResultCode.ERR_WATER_POS_EXCEEDS_TOTAL, ResultSeverity.Error, "The position exceeds the address's positions.");
+            int position = GetInt("Position");
+            AssetLocation location = new AssetLocation();
+            location["Address"] = Address.AddressKey;
+            location["AssetType"] = AssetType.AssetType;
+            int max = location.Load().IsNoDataFound ? 0 : location.Position;
+            if (position <= 0) return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
             Component other = (Component)ComponentFactory.Create(Moniker);
-            other["Address"] = Address.AddressKey;
-            other["Position"] = Position;
-            if (other.Load(null, new DBOperativeCollection { new IDOperativeByCommonID("", Moniker + ".Address", ComparisonOperator.Equal, Address.AddressKey),
-                new IDOperativeByCommonID("", Moniker + ".Position", ComparisonOperator.Equal, Position) }).IsSuccess && other.IsLoaded && other.Key != Key)
-                return new Result(this, ResultCode.ERR_WATER_POS_EN_OCCUPIED, ResultSeverity.Error, "The position is occupied.");
-            return Result.Success;
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Position", ComparisonOperator.Equal, position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Address", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            return other.Load(new DBOperativeCollection(), criteria).IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>
@@ -524,33 +549,25 @@ namespace Welririx.Property
         public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
 
-    /// <summary>The address of an asset, as one line; bound to an address key ("....AddressKey"), it shows that address's line and gives
-    /// the key of the address typed, adding the address where it is new.</summary>
+    /// <summary>The address of an asset, by its key: a key typed stays as it is; an address line typed gives the key of
+    /// that address, added where it is new.</summary>
     public class AddressControl : EditBox, IBoundControl
     {
-        private bool BindsKey { get { return Bind != null && Bind.EndsWith(".AddressKey"); } }
-
         string IBoundControl.BoundText
         {
             get
             {
-                if (!BindsKey) return Text;
-                if (Text.Trim().Length == 0) return "";
+                int key;
+                string text = Text.Trim();
+                if (text.Length == 0 || int.TryParse(text, out key)) return text;
                 Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
-                a["Address"] = Text.Trim();
-                if (a.LoadByID().IsNoDataFound) { a.Values.Remove("AddressKey"); a.Add(); }
+                a["Address"] = text;
+                if (a.LoadByID().IsNoDataFound) a.Add();
                 return Convert.ToString(a.Key);
             }
-            set
-            {
-                if (!BindsKey) { Text = value; return; }
-                Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
-                a.Key = Converter.CastToInt(value);
-                Text = value != null && a.LoadByKey().IsSuccess && a.IsLoaded ? a.GetString("Address") : "";
-            }
+            set { Text = value; }
         }
     }
-
 }
 
 namespace Welririx.Core.Data.Paging

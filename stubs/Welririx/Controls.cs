@@ -48,6 +48,11 @@ namespace Welririx.UI.Web.Controls
                 string path;
                 if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
             }
+            foreach (UserControlContainer ucc in Applet.AllControls().OfType<UserControlContainer>().ToList())
+            {
+                string path;
+                if (Applet.ContainerContent.TryGetValue(ucc.UniqueID, out path)) ucc.LoadContent(path);
+            }
             foreach (VisualApplet child in Applet.Contained.ToList()) child.Show(this, false);
         }
 
@@ -86,6 +91,7 @@ namespace Welririx.UI.Web.Controls
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
+                    Applet.PendingCommands.AddRange(m_Commands);
                     Response.Redirect(url, false);
                     Context.ApplicationInstance.CompleteRequest();
                     Visible = false;
@@ -93,6 +99,8 @@ namespace Welririx.UI.Web.Controls
                 }
                 Applet.BindToControls();
                 foreach (VisualApplet child in Applet.Contained) child.BindToControls();
+                m_Commands.InsertRange(0, Applet.PendingCommands);
+                Applet.PendingCommands.Clear();
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
@@ -176,6 +184,16 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>An item of a drop-down box: its text and value.</summary>
+    public class DropDownItem
+    {
+        private readonly string m_Text, m_Value;
+
+        public DropDownItem(string text, string value, string image) { m_Text = text; m_Value = value; }
+
+        public static implicit operator ListItem(DropDownItem item) { return new ListItem(item.m_Text, item.m_Value); }
+    }
+
     public class DropDownBox : DropDownList, IBoundControl
     {
         public string Bind { get; set; }
@@ -190,6 +208,18 @@ namespace Welririx.UI.Web.Controls
                 if (item != null) { ClearSelection(); item.Selected = true; }
             }
         }
+    }
+
+    /// <summary>The comments of a component: a multi-line box.</summary>
+    public class HTMLComments : EditBox
+    {
+        public HTMLComments() { TextMode = TextBoxMode.MultiLine; Rows = 5; Columns = 60; }
+    }
+
+    /// <summary>The attachments of a component: their file names, one a line.</summary>
+    public class AttachmentsCtl : EditBox
+    {
+        public AttachmentsCtl() { TextMode = TextBoxMode.MultiLine; Rows = 3; Columns = 60; }
     }
 
     /// <summary>A yes/no box: its value is "True" or "False"; an unticked box posts nothing, so any postback sets it.</summary>
@@ -214,6 +244,7 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>A boxed group of controls (a fieldset).</summary>
     public class GroupBox : Panel { }
+    public class GroupArea : Panel { }
 
     /// <summary>A bar of the view's buttons.</summary>
     public class NavigationBar : Panel
@@ -420,6 +451,24 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>A search grid's rules: select a row (with its key), add a row, change a row (with its key), where the grid allows it.</summary>
+        /// <summary>An applet sets them as its view first shows: they are kept for the view's postbacks.</summary>
+        public string OnDoubleClickRuleId { get { return (string)ViewState["dbl"]; } set { ViewState["dbl"] = value; } }
+        public string OnRowAddRuleId { get { return (string)ViewState["add"]; } set { ViewState["add"] = value; } }
+        public string OnRowChangeRuleId { get { return (string)ViewState["change"]; } set { ViewState["change"] = value; } }
+        public bool CanAdd { get { return ViewState["canAdd"] is bool && (bool)ViewState["canAdd"]; } set { ViewState["canAdd"] = value; } }
+        public bool CanEdit { get { return ViewState["canEdit"] is bool && (bool)ViewState["canEdit"]; } set { ViewState["canEdit"] = value; } }
+        public bool CanDelete { get; set; }
+        public bool InlineEdit { get; set; }
+        public int AddAccessID { get; set; }
+        public int EditAccessID { get; set; }
+        public int DeleteAccessID { get; set; }
+        /// <summary>The moniker of the components a search lists in the grid, and the column whose value keys its rows.</summary>
+        public string Moniker { get; set; }
+        public string KeyColumn { get { return (string)ViewState["keyColumn"]; } set { ViewState["keyColumn"] = value; } }
+        private string RowRule { get { return SelectRule ?? OnDoubleClickRuleId; } }
+        private bool Adds { get { return CanAdd && !string.IsNullOrEmpty(OnRowAddRuleId); } }
+        private bool Edits { get { return CanEdit && !string.IsNullOrEmpty(OnRowChangeRuleId); } }
         /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
         public string Bind { get; set; }
         public string KeyField { get; set; }
@@ -462,8 +511,12 @@ namespace Welririx.UI.Web.Controls
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            if (p != null && key == Remove && !string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID);
-            else if (p != null && !string.IsNullOrEmpty(SelectRule)) { State.SelectedKey = key; p.RunRule(SelectRule, key); }
+            if (p == null || key == null) return;
+            if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID); return; }
+            if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
+            if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
+            State.SelectedKey = key;
+            if (!string.IsNullOrEmpty(RowRule)) p.RunRule(RowRule, key);
         }
 
         protected override void RenderContents(HtmlTextWriter w)
@@ -472,7 +525,8 @@ namespace Welririx.UI.Web.Controls
             w.Write("<tr>");
             if (Selectable) w.Write("<th></th>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
-            if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
+            if (!string.IsNullOrEmpty(RowRule)) w.Write("<th></th>");
+            if (Edits) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
             for (int i = 0; i < s.RowCount; i++)
@@ -480,11 +534,15 @@ namespace Welririx.UI.Web.Controls
                 w.Write("<tr>");
                 if (Selectable) w.Write(string.Format("<td><input type=\"checkbox\" name=\"{0}$row\" value=\"{1}\" /></td>", UniqueID, i));
                 foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
-                if (!string.IsNullOrEmpty(SelectRule))
+                if (!string.IsNullOrEmpty(RowRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
+                if (Edits)
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"edit:{1}\">Edit</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 w.Write("</tr>");
             }
+            if (Adds) w.Write(string.Format("<tr><td><button type=\"submit\" name=\"{0}\" value=\"add:\">New</button></td></tr>", UniqueID));
             if (!string.IsNullOrEmpty(DeleteRule))
                 w.Write(string.Format("<tr><td colspan=\"{0}\"><button type=\"submit\" name=\"{1}\" value=\"{2}\">Remove</button></td></tr>", cols.Count + 2, UniqueID, Remove));
         }
@@ -566,8 +624,23 @@ namespace Welririx.UI.Web.Controls
 
     // Types that the module's views declare as fields; their markup may leave them out.
     public class SearchRange : Panel { }
-    public class GroupArea : Panel { }
-    public class UserControlContainer : PlaceHolder { }
+    /// <summary>Holds the .ascx that SwapView loads into it (kept for later requests).</summary>
+    public class UserControlContainer : PlaceHolder
+    {
+        public Result LoadContent(string path)
+        {
+            Page p = Page as Page;
+            if (p == null || p.Applet == null) return Result.Error("The container " + ID + " is not on an applet's view");
+            string loaded;
+            if (p.Applet.ContainerContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
+            Controls.Clear();
+            Control content = p.LoadControl(path);
+            content.ID = "content";
+            Controls.Add(content);
+            p.Applet.ContainerContent[UniqueID] = path;
+            return Result.Success;
+        }
+    }
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }
     public class UCCBindOverride : PlaceHolder { }
@@ -666,6 +739,25 @@ namespace Welririx.UI.Web.Controls
         private readonly string m_Control; private readonly object m_Value;
         public CmdSetControlValue(string control, object value) { m_Control = control; m_Value = value; }
         public void Execute(Page page) { if (m_Control != null) VisualApplet.SetValue(page.Applet.FindControl(m_Control), m_Value); }
+    }
+
+    /// <summary>Puts the input focus on a control of the view.</summary>
+    public class CmdSetFocus : ICommand
+    {
+        private readonly string m_Control;
+
+        public CmdSetFocus(string control) { m_Control = control; }
+
+        public void Execute(Page page)
+        {
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
+            if (c != null) page.SetFocus(c);
+        }
+    }
+
+    public class CmdShowMessageBox
+    {
+        public enum MessageBoxType { Information, Warning, Error, Question }
     }
 
     /// <summary>Shows a validation message at a control of the view.</summary>

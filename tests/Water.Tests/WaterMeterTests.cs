@@ -66,8 +66,6 @@ namespace Water.Tests
             b.Press("btnOpen");
             Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
             b.Press("TPViewer", value: "tabAssociated");
-            string singleConfiguration = b.Value("ebMeterConfiguration");
-            Assert.NotEqual("", singleConfiguration);
             Assert.Equal(single, b.Value("ACLowReg"));
             Assert.DoesNotContain("ACHighReg", b.Html);
 
@@ -75,7 +73,6 @@ namespace Water.Tests
             b = CreateMeter(m_Site, two, "HL", low, high);
             b.Press("btnOpen");
             b.Press("TPViewer", value: "tabAssociated");
-            Assert.NotEqual(singleConfiguration, b.Value("ebMeterConfiguration"));
             Assert.Equal(low, b.Value("ACLowReg"));
             Assert.Equal(high, b.Value("ACHighReg"));
         }

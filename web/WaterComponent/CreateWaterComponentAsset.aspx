@@ -6,7 +6,7 @@
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Meter Component">
   <label>Unit ID <wx:EditBox ID="EBUnitID" runat="server" Bind="WaterMeterComponent.ID" Required="true" /></label>
   <label>Description <wx:EditBox ID="EBAssetDescription" runat="server" Bind="WaterMeterComponent.UnitDesc" /></label>
-  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeterComponent.AddressKey" /></label>
+  <label>Address <wxp:AddressControl ID="uccAddress" runat="server" Bind="WaterMeterComponent.Address" /></label>
   <label>Position <wx:EditBox ID="EBPosition" runat="server" Bind="WaterMeterComponent.Position" /></label>
 </wx:GroupBox>
 <wx:GroupBox ID="GroupBox2" runat="server" GroupingText="Location">
