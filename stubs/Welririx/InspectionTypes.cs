@@ -79,16 +79,6 @@ namespace Welririx.AssetManagement
             return ((Component)component).Key > 0 ? component.Update() : component.Add();
         }
 
-        /// <summary>Goes back to the applet that called this one and hands it the values, where it asked for them.</summary>
-        public static Result Close(VisualApplet applet, params object[] values)
-        {
-            Result r = applet.DefaultCancelRule();
-            EventDelegate onClose = applet.OnClose;
-            applet.OnClose = null;
-            if (onClose != null && applet.Parent != null) r += onClose(values);
-            return r;
-        }
-
         /// <summary>True where the named input has a value; else asks for one.</summary>
         public static bool Has(VisualApplet applet, IComponent component, string name, string controlId)
         {
@@ -227,7 +217,7 @@ namespace Welririx.AssetManagement
             if (!r.IsSuccess) return r;
             type["InspectionType"] = type.Key;
             r += type.Update();
-            return r + InspectionTypeParts.Close(this, type.Key);
+            return r + CloseModalView(true, type.Key);
         }
     }
 
@@ -247,7 +237,7 @@ namespace Welririx.AssetManagement
             IComponent type = CompList.GetByID("InspType");
             if (((Component)type).Key == 0) { OpenMessageBox("Open an inspection type first."); return Result.Success; }
             Result r = type.Update();
-            return r.IsSuccess ? r + InspectionTypeParts.Close(this) : r;
+            return r.IsSuccess ? r + CloseModalView(true) : r;
         }
     }
 
@@ -382,7 +372,7 @@ namespace Welririx.AssetManagement
             if (((Component)obs).Key == 0) { OpenMessageBox("Open an observation first."); return Result.Success; }
             if (!InspectionTypeParts.Has(this, obs, "ObservationCode", "EBCode")) return Result.Success;
             Result r = obs.Update();
-            return r.IsSuccess ? r + InspectionTypeParts.Close(this) : r;
+            return r.IsSuccess ? r + CloseModalView(true) : r;
         }
     }
 
@@ -462,7 +452,7 @@ namespace Welririx.AssetManagement
             link["DetailCode"] = detail["DetailCode"];
             link["Description"] = detail["Description"];
             r += link.Add();
-            return r.IsSuccess ? r + InspectionTypeParts.Close(this, ((Component)detail).Key) : r;
+            return r.IsSuccess ? r + CloseModalView(true, ((Component)detail).Key) : r;
         }
 
         /// <summary>Stores the detail, then shows it in the detail pop-up, as an inspection records it.</summary>
@@ -505,7 +495,7 @@ namespace Welririx.AssetManagement
             Result r = InspectionTypeParts.Open(detail, Converter.CastToInt(keys[0]));
             if (!r.IsSuccess) return r;
             CompList.Add(detail, m_BIND);
-            if (Parent != null) return r + InspectionTypeParts.Close(this, ((Component)detail).Key, detail);
+            if (Parent != null) return r + CloseModalView(true, ((Component)detail).Key, detail);
             OpenMessageBox("Selected " + detail["DetailCode"] + ".");
             return r;
         }
