@@ -66,7 +66,7 @@ namespace Welririx.UI.Web
         public ComponentList CompList { get { return m_CompList; } }
         public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
-        public string ViewPath { get; private set; }
+        public string ViewPath { get; internal set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
         public int Width { get; set; }
         public int Height { get; set; }
@@ -95,6 +95,7 @@ namespace Welririx.UI.Web
         protected virtual void CleanUpStateSettings() { m_State.Clear(); }
 
         protected object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        protected T GetStateValue<T>(string name) { object v = GetStateValue(name); return v == null ? default(T) : (T)v; }
         protected void SaveStateValue(string name, object value) { m_State[name] = value; }
         protected void ClearStateValue(string name) { m_State.Remove(name); }
         #endregion
@@ -142,6 +143,9 @@ namespace Welririx.UI.Web
             return Result.Success;
         }
 
+        /// <summary>True while this applet was called to hand a value back to its caller.</summary>
+        protected bool _IsModalWindow { get { return Parent != null && OnClose != null; } }
+
         public Result CloseModalView(params object[] args) { return CloseModalView(false, args); }
 
         private string m_ModalReturn;
@@ -156,6 +160,46 @@ namespace Welririx.UI.Web
         }
 
         public void SetViewTabTitle(string title) { ViewTitle = title; }
+
+        /// <summary>Shows the applet <paramref name="appletName"/> in the container <paramref name="containerId"/> of this applet's view,
+        /// in place of the one shown there; InitViewEx gets the key, the container's id and <paramref name="args"/>.</summary>
+        public Result ChangeContainerChild(string containerId, object key, string appletName, EventDelegate onClose, bool newWindow, object[] args)
+        {
+            Contained.RemoveAll(c => c.ContainerId == containerId);
+            VisualApplet child = AppletManager.Create(appletName);
+            child.Parent = this;
+            child.OnClose = onClose;
+            child.ContainerId = containerId;
+            Contained.Add(child);
+            List<object> all = new List<object> { key, containerId };
+            all.AddRange(args ?? new object[0]);
+            Result r = child.RunSetDefaultValues();
+            if (r.IsSuccess) r += child.Invoke("InitViewEx", all.ToArray());
+            if (r.IsSuccess && Page != null) r += child.Show(Page, true);
+            return r;
+        }
+
+        internal string ContainerId;
+        /// <summary>The control under which a contained applet's view is loaded.</summary>
+        internal Control Root;
+
+        /// <summary>Loads this contained applet's view into its container on the page (once a request); first time, InitialLoad.</summary>
+        internal Result Show(Welririx.UI.Web.Controls.Page page, bool first)
+        {
+            Control container = Parent.AllControls().FirstOrDefault(c => c is UserControlContainer && (c.ID == ContainerId || c.ClientID == ContainerId || c.UniqueID == ContainerId));
+            if (container == null || ViewPath == null) return Result.Success;
+            container.Controls.Clear();
+            Control view = page.LoadControl(ViewPath);
+            view.ID = "child";
+            container.Controls.Add(view);
+            Page = page;
+            Root = container;
+            if (!first) return Result.Success;
+            BindToControls();
+            return RunInitialLoad();
+        }
+
+
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
@@ -186,6 +230,7 @@ namespace Welririx.UI.Web
         #region Components
         public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
+        public T NewComponent<T>() where T : class, IComponent { return ServerApplication.NewComponent<T>(); }
 
         /// <summary>The value at a bind path ("Component.Property"): the component's property of that name, else its value.</summary>
         public object GetComponentProperty(string bind)
@@ -239,27 +284,36 @@ namespace Welririx.UI.Web
             }
         }
 
-        private bool Resolve(string bind, out Component comp, out string prop)
+        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component.</summary>
+        internal bool Resolve(string bind, out Component comp, out string prop)
         {
             comp = null; prop = null;
             if (string.IsNullOrEmpty(bind) || bind.IndexOf('.') < 0) return false;
-            int dot = bind.IndexOf('.');
-            comp = CompList.GetByID(bind.Substring(0, dot)) as Component;
-            prop = bind.Substring(dot + 1);
+            string[] parts = bind.Split('.');
+            comp = CompList.GetByID(parts[0]) as Component;
+            for (int i = 1; comp != null && i < parts.Length - 1; i++)
+            {
+                PropertyInfo p = comp.GetType().GetProperty(parts[i]);
+                comp = p == null ? null : p.GetValue(comp, null) as Component;
+            }
+            prop = parts[parts.Length - 1];
             return comp != null;
         }
+
         #endregion
 
         #region View
         internal IEnumerable<Control> AllControls()
         {
             if (Page == null) yield break;
+            HashSet<Control> others = new HashSet<Control>(Contained.Where(a => a.Root != null).Select(a => a.Root));
             Stack<Control> stack = new Stack<Control>();
-            stack.Push(Page);
+            stack.Push(Root ?? Page);
             while (stack.Count > 0)
             {
                 Control c = stack.Pop();
                 yield return c;
+                if (others.Contains(c)) continue;
                 for (int i = c.Controls.Count - 1; i >= 0; i--) stack.Push(c.Controls[i]);
             }
         }
@@ -267,6 +321,38 @@ namespace Welririx.UI.Web
         public Control FindControl(string id)
         {
             return AllControls().FirstOrDefault(c => c.ID == id) ?? AllControls().FirstOrDefault(c => c.UniqueID == id);
+        }
+
+        public T FindControl<T>(string id) where T : Control { return FindControl(id) as T; }
+
+        private Control FindContaining(string name) { return AllControls().FirstOrDefault(c => c.ID != null && (c.ID == name || c.UniqueID.Contains(name))); }
+
+        /// <summary>Sets the text or value of a control whose name contains <paramref name="name"/>.</summary>
+
+        internal static Result SetValue(Control c, object value)
+        {
+            IBoundControl b = c as IBoundControl;
+            if (b != null) b.BoundText = Convert.ToString(value);
+            else if (c is System.Web.UI.ITextControl) ((System.Web.UI.ITextControl)c).Text = Convert.ToString(value);
+            return Result.Success;
+        }
+
+        /// <summary>Sets a property (Visible, Required, ...) of a control whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlAttribute(string name, string attribute, object value) { return SetAttribute(FindContaining(name), attribute, value); }
+
+        internal static Result SetAttribute(Control c, string attribute, object value)
+        {
+            if (c == null) return Result.Success;
+            PropertyInfo p = c.GetType().GetProperty(attribute);
+            if (p == null) return Result.Error("No attribute " + attribute + " on " + c.ID);
+            p.SetValue(c, p.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, p.PropertyType), null);
+            return Result.Success;
+        }
+
+        public T GetControlValContaining<T>(string name)
+        {
+            object v = ValueOf(FindContaining(name));
+            return v == null ? default(T) : (T)Convert.ChangeType(v, typeof(T));
         }
 
         public string GetDecoratedName(string id)
@@ -280,18 +366,18 @@ namespace Welririx.UI.Web
         /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
         public Result SetControlValueContaining(string name, object value)
         {
-            return SetControlValue(AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl, name, value);
+            return SetControlValue(AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)), value);
         }
 
         /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name), and in the component value it is bound to.</summary>
-        public Result SetControlValue(string name, object value) { return SetControlValue(FindControl(name) as IBoundControl, name, value); }
+        public Result SetControlValue(string name, object value) { return SetControlValue(name == null ? null : FindControl(name), value); }
 
-        private Result SetControlValue(IBoundControl c, string name, object value)
+        private Result SetControlValue(Control c, object value)
         {
-            if (c == null) return Result.Error("No control " + name);
-            c.BoundText = Converter.CastToString(value);
+            SetValue(c, value);
+            IBoundControl b = c as IBoundControl;
             Component comp; string prop;
-            if (Resolve(c.Bind, out comp, out prop)) comp[prop] = value;
+            if (b != null && Resolve(b.Bind, out comp, out prop)) comp[prop] = value;
             return Result.Success;
         }
 
@@ -321,9 +407,16 @@ namespace Welririx.UI.Web
             return values;
         }
 
+        /// <summary>The value of the first control with a value whose decorated name contains <paramref name="name"/>.</summary>
         public object GetControlValueContaining(string name)
         {
-            return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
+            return AllControls().Where(c => c.ID != null && c.UniqueID.Contains(name)).Select(ValueOf).FirstOrDefault(v => v != null);
+        }
+
+        public T GetControlValueContaining<T>(string name)
+        {
+            object v = GetControlValueContaining(name);
+            return v == null ? default(T) : (T)Convert.ChangeType(v, typeof(T));
         }
 
         private static object ValueOf(Control c)
@@ -338,7 +431,8 @@ namespace Welririx.UI.Web
         {
             Result r = Result.Success;
             foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+                if (child is ContainedVisualApplet) r += ((ContainedVisualApplet)child).OnValidate();
+                else if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
             return r;
         }
 
@@ -422,6 +516,82 @@ namespace Welririx.UI.Web
             object[] call = AppletManager.Arguments(m, args ?? new object[0]);
             try { return m.Invoke(this, call) as Result ?? Result.Success; }
             catch (TargetInvocationException e) { OpenErrorBox(e.InnerException); return Result.Error(e.InnerException.Message); }
+        }
+    }
+
+    /// <summary>Shows one asset; next and previous browse the assets of its type.</summary>
+    public abstract class InfoViewerApplet : VisualApplet
+    {
+        protected int m_AssetKey;
+        protected string m_Asset;
+
+        /// <summary>The view of this info viewer.</summary>
+        protected virtual string PageUrl { get { return null; } }
+
+        protected void InitInfoViewer(object objKey, string asset)
+        {
+            m_AssetKey = Converter.CastToInt(objKey);
+            m_Asset = asset;
+        }
+
+        protected Component Asset { get { return CompList.GetByID(m_Asset) as Component; } }
+
+        public virtual Result InfoNextButtonClicked(object val, bool windowClosed) { return Browse(">", "ASC"); }
+        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed) { return Browse("<", "DESC"); }
+
+        private Result Browse(string op, string order)
+        {
+            Component a = Asset;
+            System.Data.DataTable t = Database.Query(string.Format("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE Moniker = @m AND AssetKey {0} @k ORDER BY AssetKey {1} LIMIT 1", op, order),
+                new Dictionary<string, object> { { "m", a.Moniker }, { "k", a.Key } });
+            if (t.Rows.Count == 0) { OpenMessageBox("No more assets."); return Result.Success; }
+            a.Values.Clear();
+            a.Key = m_AssetKey = Converter.CastToInt(t.Rows[0][0]);
+            return a.LoadByKey();
+        }
+    }
+
+    /// <summary>Who contains a contained applet: the id and class name of its parent applet.</summary>
+    public class AppletDelegate
+    {
+        internal AppletDelegate(VisualApplet applet) { AppletID = applet.VContext.InstanceId; Moniker = applet.GetType().FullName; }
+        public int AppletID { get; private set; }
+        public string Moniker { get; private set; }
+    }
+
+    /// <summary>An applet shown inside a container of another applet's view (ChangeContainerChild).</summary>
+    public abstract class ContainedVisualApplet : VisualApplet
+    {
+        /// <summary>The .ascx view this applet shows in its container.</summary>
+        protected virtual string PageUrl { get { return null; } }
+
+        public AppletDelegate ParentDelegate { get { return Parent == null ? null : new AppletDelegate(Parent); } }
+
+        public Result InitViewEx(object key, UserControlContainer ucc) { return InitViewEx(key, ucc.ID); }
+
+        public Result InitViewEx(object key, string id)
+        {
+            ContainerId = id;
+            ViewPath = PageUrl;
+            return Result.Success;
+        }
+
+        /// <summary>Checks the inputs of this applet's view; the containing applet's ValidateChildApplets calls it.</summary>
+        public virtual Result OnValidate()
+        {
+            return ValidatePageControls() ? Result.Success : new Result(ResultSeverity.Warning, GetType().Name);
+        }
+
+        /// <summary>Sets a value of another applet's component: "[appletId,class]Comp.Child.Value".</summary>
+        public Result SetComponentProperty(string path, object value)
+        {
+            int close = path.IndexOf(']');
+            string[] head = path.Substring(1, close - 1).Split(',');
+            VisualApplet target = AppletManager.Get(head[0]);
+            Welririx.Core.Business.Component comp; string prop;
+            if (target == null || !target.Resolve(path.Substring(close + 1), out comp, out prop)) return Result.Error("No component at " + path);
+            comp[prop] = value;
+            return Result.Success;
         }
     }
 

@@ -9,6 +9,7 @@ using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Property;
+using Welririx.Core.Data.Paging;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
@@ -21,37 +22,45 @@ namespace Welririx.AssetManagement
         IAssetType AssetType { get; }
         Result AddAsset();
         IAddress Address { get; }
+        Result Clear();
+        /// <summary>The asset's own record (ASSETMANAGEMENT.Asset), with what every asset type has.</summary>
+        IAsset Asset { get; }
+        object PerformanceIndicators { get; }
+        int Position { get; }
+        CodeRef Area { get; }
+        CodeRef SubArea { get; }
+        CodeRef District { get; }
+        CodeRef Location { get; }
+        string MapNumber { get; set; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; set; }
+        double YCoordinate { get; set; }
+        double ZCoordinate { get; set; }
+        DateTime InstalledDate { get; set; }
+        Result IsPositionRequired(IAddress address, ref bool required);
+        Result Load(DBOperativeCollection selection, DBOperativeCollection where);
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
         /// <summary>The component types linked to a pump station asset.</summary>
         ComponentCollection WPSLinkComponents { get; }
     }
 
-    /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
-    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
-    public enum MeterRegisterConfig
+    /// <summary>The codes of a failed AddAsset or Update: the asset's position at its address.</summary>
+    public static class ResultCode
     {
-        LowSingle, High = LowSingle,
-        LowHigh, HighRead = LowHigh, Dual = LowHigh,
-        Secondary, Single = LowSingle,
-        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+        public const long ERR_WATER_POS_IS_NOT_SET = 4610003;
+        public const long ERR_WATER_POS_EXCEEDS_TOTAL = 4610004;
+        public const long ERR_WATER_POS_EN_OCCUPIED = 4610005;
+        public const long ERR_WATER_POSITION_NO_ADJUST = 4610006;
     }
 
-    public interface IAssetType : IComponent
+    /// <summary>The same codes, under the names the asset applets give them.</summary>
+    public static class AssetManagementError
     {
-        int AssetType { get; set; }
-        string Description { get; set; }
-        /// <summary>The short code of the asset type (WMN, WND...).</summary>
-        string ComponentTypeCode { get; }
-    }
-
-    public class AssetTypeComponent : Component, IAssetType
-    {
-        public AssetTypeComponent() { Moniker = "Welririx.AssetManagement.AssetType"; }
-        public override string KeyName { get { return "AssetType"; } }
-        public int AssetType { get { return Key; } set { Key = value; } }
-        public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
-        public string ComponentTypeCode { get { return GetString("Prefix"); } }
+        public const long POSITION_NONE = ResultCode.ERR_WATER_POS_IS_NOT_SET;
+        public const long POSITION_EXCEEDS_MAX = ResultCode.ERR_WATER_POS_EXCEEDS_TOTAL;
+        public const long POSITION_OCCUPIED = ResultCode.ERR_WATER_POS_EN_OCCUPIED;
+        public const long POSITION_INVALID = ResultCode.ERR_WATER_POSITION_NO_ADJUST;
     }
 
     /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
@@ -101,6 +110,33 @@ namespace Welririx.AssetManagement
         }
     }
 
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+    }
+
+    /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    public interface IAssetType : IComponent
+    {
+        int AssetType { get; set; }
+        string Description { get; set; }
+        /// <summary>The short code of the asset type (WMN, WND...).</summary>
+        string ComponentTypeCode { get; }
+    }
+
+    public class AssetTypeComponent : Component, IAssetType
+    {
+        public AssetTypeComponent() { Moniker = "Welririx.AssetManagement.AssetType"; }
+        public override string KeyName { get { return "AssetType"; } }
+        public int AssetType { get { return Key; } set { Key = value; } }
+        public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+        public string ComponentTypeCode { get { return GetString("Prefix"); } }
+    }
+
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
     public class Asset : Component, IAsset
     {
@@ -123,6 +159,40 @@ namespace Welririx.AssetManagement
                 if (AssetKey > 0) { m_WPSLinks["Asset"] = AssetKey; m_WPSLinks.Load(); }
                 return m_WPSLinks;
             }
+        }
+        IAsset IAsset.Asset { get { return this; } }
+        /// <summary>The performance indicators recorded for this asset.</summary>
+        public object PerformanceIndicators
+        {
+            get
+            {
+                ComponentCollection c = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.PerformanceIndicatorCollection");
+                c["AssetKey"] = AssetKey;
+                c.Load();
+                return c;
+            }
+        }
+        public int Position { get { return GetInt("Position"); } set { this["Position"] = value; } }
+        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
+        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
+        public CodeRef District { get { return new CodeRef(this, "District"); } }
+        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
+        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value; } }
+
+        /// <summary>A position is required where the address has a location for this asset type that counts positions.</summary>
+        public Result IsPositionRequired(IAddress address, ref bool required)
+        {
+            IAssetLocation loc = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
+            loc.Address.AddressKey = address.AddressKey;
+            loc.AssetType.AssetType = AssetType.AssetType;
+            Result r = loc.Load();
+            required = !r.IsNoDataFound && loc.Position > 0;
+            return Result.Success;
         }
 
         private ComponentCollection m_WPLLinks;
@@ -212,6 +282,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_ASSET { get; }
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
+        /// <summary>The performance indicators of the asset being created.</summary>
+        public virtual object PerfIndCollection { get { return null; } }
 
         protected int m_AssetType;
 
@@ -280,13 +352,41 @@ namespace Welririx.AssetManagement
             found.Search(true);
             Grid grid = FindControl("gdSearch") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
-            grid.State.ClearData();
+            DataTablePager table = new DataTablePager();
+            table.Columns.Add("COMPKEY");
+            foreach (GridColumn c in grid.Columns)
+                if (!table.Columns.Contains(DataTablePager.ColumnOf(c.Field ?? c.ID))) table.Columns.Add(DataTablePager.ColumnOf(c.Field ?? c.ID));
             foreach (Component item in found)
             {
-                string row = grid.AddRow(item.Key);
-                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                DataRow row = table.NewRow();
+                foreach (var v in item.Values)
+                {
+                    string column = DataTablePager.ColumnOf(v.Key);
+                    if (!table.Columns.Contains(column)) table.Columns.Add(column);
+                    row[column] = v.Value ?? DBNull.Value;
+                }
+                row["COMPKEY"] = item.Key;
+                table.Rows.Add(row);
             }
+            Result r = LoadGridData(table, grid.State);
             if (found.Count == 0) OpenMessageBox("No matching assets.");
+            return r;
+        }
+
+        /// <summary>Shows the rows found in the grid: a row a match, a cell a column by its value's name.</summary>
+        protected virtual Result LoadGridData(DataTablePager table, GridState gdState)
+        {
+            Grid grid = FindControl("gdSearch") as Grid;
+            gdState.ClearData();
+            foreach (DataRow r in table.Rows)
+            {
+                string row = gdState.AddRow(r["COMPKEY"]);
+                foreach (GridColumn c in grid.Columns)
+                {
+                    string column = DataTablePager.ColumnOf(c.Field ?? c.ID);
+                    gdState.SetCellData(row, c.ID, table.Columns.Contains(column) && !(r[column] is DBNull) ? r[column] : null);
+                }
+            }
             return Result.Success;
         }
 
@@ -301,11 +401,9 @@ namespace Welririx.AssetManagement
     }
 
     /// <summary>Shows one asset with its tabs; update saves it, next and previous browse its asset type.</summary>
-    public abstract class AssetInfoViewerApplet : VisualApplet
+    public abstract class AssetInfoViewerApplet : InfoViewerApplet
     {
-        protected int m_AssetKey;
         protected int m_AssetType;
-        private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
@@ -316,14 +414,6 @@ namespace Welririx.AssetManagement
         protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
-
-        protected void InitInfoViewer(object objKey, string asset)
-        {
-            m_AssetKey = Converter.CastToInt(objKey);
-            m_Asset = asset;
-        }
-
-        protected Component Asset { get { return CompList.GetByID(m_Asset) as Component; } }
 
         protected virtual Result InitialLoad(int assetKey, string id)
         {
@@ -374,20 +464,6 @@ namespace Welririx.AssetManagement
                 OpenMessageBox(msg);
             }
             return r;
-        }
-
-        public virtual Result InfoNextButtonClicked(object val, bool windowClosed) { return Browse(">", "ASC"); }
-        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed) { return Browse("<", "DESC"); }
-
-        private Result Browse(string op, string order)
-        {
-            Component a = Asset;
-            DataTable t = Database.Query(string.Format("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE Moniker = @m AND AssetKey {0} @k ORDER BY AssetKey {1} LIMIT 1", op, order),
-                new Dictionary<string, object> { { "m", a.Moniker }, { "k", a.Key } });
-            if (t.Rows.Count == 0) { OpenMessageBox("No more assets."); return Result.Success; }
-            a.Values.Clear();
-            a.Key = m_AssetKey = Converter.CastToInt(t.Rows[0][0]);
-            return a.LoadByKey();
         }
 
         /// <summary>Fills the grid gdSafetyMessage with the safety messages stored for this asset.</summary>
@@ -443,6 +519,8 @@ namespace Welririx.Property
         public Address() { Moniker = "Welririx.Property.Address"; }
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
+        /// <summary>An address is found by its line.</summary>
+        public override Result LoadByID() { return LoadBy("Address"); }
 
         /// <summary>The address as one line: its values, in the order they were set.</summary>
         public Result AsString(ref string text)
@@ -471,6 +549,38 @@ namespace Welririx.Property
         public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
 
-    /// <summary>The address of an asset, as one line.</summary>
-    public class AddressControl : EditBox { }
+    /// <summary>The address of an asset, by its key: a key typed stays as it is; an address line typed gives the key of
+    /// that address, added where it is new.</summary>
+    public class AddressControl : EditBox, IBoundControl
+    {
+        string IBoundControl.BoundText
+        {
+            get
+            {
+                int key;
+                string text = Text.Trim();
+                if (text.Length == 0 || int.TryParse(text, out key)) return text;
+                Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
+                a["Address"] = text;
+                if (a.LoadByID().IsNoDataFound) a.Add();
+                return Convert.ToString(a.Key);
+            }
+            set { Text = value; }
+        }
+    }
+}
+
+namespace Welririx.Core.Data.Paging
+{
+    /// <summary>The rows of a search, columns named as the product's tables name them (COMPKEY for the asset key).</summary>
+    public class DataTablePager : DataTable
+    {
+        private static readonly Dictionary<string, string> s_Columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "AssetKey", "COMPKEY" }, { "ModelNumber", "MODELNO" },
+        };
+
+        /// <summary>The product's column of a component value.</summary>
+        public static string ColumnOf(string value) { string c; return s_Columns.TryGetValue(value, out c) ? c : value; }
+    }
 }

@@ -1,11 +1,27 @@
 // Stand-in for the Welririx platform's customer service (Welririx.CRM): service request types (CRM.ServiceRequestType:
-// RequestTypeKey, RequestType, Description) and their lookup, which hands the picked request type back to its caller.
+// RequestTypeKey, RequestType, Description), service requests, and the request types' lookup, which hands the picked request type back to its caller.
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.UI.Web;
 
 namespace Welririx.CRM
 {
+    /// <summary>A service request (CRM.ServiceRequest, keyed by its number): resolved or not.</summary>
+    public interface IServiceRequest : IComponent
+    {
+        int ServiceRequestNumber { get; }
+        bool IsResolved { get; }
+    }
+
+    public class ServiceRequest : Component, IServiceRequest
+    {
+        public ServiceRequest() { Moniker = "Welririx.CRM.ServiceRequest"; }
+
+        public override string KeyName { get { return "ServiceRequestNumber"; } }
+        public int ServiceRequestNumber { get { return Key; } }
+        public bool IsResolved { get { return GetBool("IsResolved"); } }
+    }
+
     public interface IServiceRequestType : IComponent
     {
         string RequestType { get; set; }

@@ -1,6 +1,6 @@
 // Stand-in for the Welririx platform's work management (Welririx.WorkManagement): activity definitions
 // (WORKMANAGEMENT.ActivityDefinition: ActivityCode, Description, StandardWorkOrder), standard work orders
-// (WORKMANAGEMENT.StandardWorkOrder: Name, Description, Activities as codes separated by ','), and their pickers.
+// (WORKMANAGEMENT.StandardWorkOrder: Name, Description, Activities as codes separated by ','), work orders, and their pickers.
 using System;
 using System.Linq;
 using Welririx.Core;
@@ -8,6 +8,22 @@ using Welririx.Core.Business;
 
 namespace Welririx.WorkManagement
 {
+    /// <summary>A work order (WORKMANAGEMENT.WorkOrder, keyed by its number): completed or not.</summary>
+    public interface IWorkOrder : IComponent
+    {
+        int WorkOrderNumber { get; }
+        bool IsCompleted { get; }
+    }
+
+    public class WorkOrder : Component, IWorkOrder
+    {
+        public WorkOrder() { Moniker = "Welririx.WorkManagement.WorkOrder"; }
+
+        public override string KeyName { get { return "WorkOrderNumber"; } }
+        public int WorkOrderNumber { get { return Key; } }
+        public bool IsCompleted { get { return GetBool("IsCompleted"); } }
+    }
+
     public interface IStandardWorkOrder : IComponent
     {
         string Name { get; set; }
