@@ -75,5 +75,61 @@ namespace Water.Tests
             b.Press("btnSave", new Dictionary<string, string> { { "ebCode", "" } });
             Assert.Contains("ebCode: A value is required.", b.Text);
         }
+    
+        /// <summary>Opens a code's applet from the home page and saves a new code: the applet closes to the home page.</summary>
+        private static Browser DefineCode(Site site, string applet, string code, Dictionary<string, string> more = null)
+        {
+            var b = new Browser(site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water." + applet);
+            var inputs = new Dictionary<string, string> { { "ebCode", code }, { "ebDescription", "code " + code } };
+            if (more != null) foreach (var m in more) inputs[m.Key] = m.Value;
+            b.Press("btnSave", inputs);
+            return b;
+        }
+
+        [Fact]
+        public void AProblemCodeIsStoredOnceAndItsRequestAndWorkOrderNeedTheirLicences()
+        {
+            string code = NewCode("P");
+            Browser b = DefineCode(m_Site, "WaterMeterProblemCodeApplet", code);
+            Assert.EndsWith("/Default.aspx", b.Url.AbsolutePath);
+
+            b = DefineCode(m_Site, "WaterMeterProblemCodeApplet", code, new Dictionary<string, string> { { "chkException", "on" } });
+            Assert.EndsWith("/Water/WaterMeter/ManageWaterMeterProblemCode.aspx", b.Url.AbsolutePath);
+            Assert.Contains("A code with this name exists already.", b.Text);
+            foreach (string box in new[] { "ebRequestType", "ebWorkOrder", "ebStandardWorkOrder" })
+                Assert.Contains("disabled", System.Text.RegularExpressions.Regex.Match(b.Html, "<input[^>]*name=\"" + box + "\"[^>]*>").Value);
+
+            b.Press("btnSave", new Dictionary<string, string> { { "ebCode", "" } });
+            Assert.Contains("ebCode: A value is required.", b.Text);
+        }
+
+        [Fact]
+        public void AReaderCodeIsListedInTheReaderCodePicker()
+        {
+            string code = NewCode("R");
+            Browser b = DefineCode(m_Site, "WaterMeterReaderCodeApplet", code);
+            Assert.EndsWith("/Default.aspx", b.Url.AbsolutePath);
+            b.Get("/AppletHost.aspx?Applet=Welririx.AssetManagement.MeterReaderCodePopUpApplet");
+            b.Press("btnFind", new Dictionary<string, string> { { "ebFind", code } });
+            Assert.Contains(code + " code " + code, b.Text);
+
+            b = DefineCode(m_Site, "WaterMeterReaderCodeApplet", code);
+            Assert.Contains("A code with this name exists already.", b.Text);
+        }
+
+        [Fact]
+        public void ReadyToBillOpensItsHoursAndTheRequestAndWorkOrderStayHiddenWithoutTheirLicences()
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterMeterReaderCodeApplet");
+            Assert.DoesNotContain("name=\"ebRequestType\"", b.Html);
+            Assert.DoesNotContain("name=\"ebWorkOrder\"", b.Html);
+            Assert.Contains("disabled", System.Text.RegularExpressions.Regex.Match(b.Html, "<input[^>]*name=\"ebAfterHours\"[^>]*>").Value);
+            b.Press("btnSave", new Dictionary<string, string> { { "chkAssetReadyToBill", "on" } });
+            Assert.Contains("ebCode: A value is required.", b.Text);
+            Assert.Equal("24", b.Value("ebAfterHours"));
+            Assert.DoesNotContain("disabled", System.Text.RegularExpressions.Regex.Match(b.Html, "<input[^>]*name=\"ebAfterHours\"[^>]*>").Value);
+        }
     }
 }
