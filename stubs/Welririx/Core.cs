@@ -84,17 +84,13 @@ namespace Welririx.Core
         public static int CastToInt(this object value) { return Converter.CastToInt(value); }
     }
 
-    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; its licences are the
-    /// site's appSettings "Licenses" (names separated by ';'); the server licence is never held.</summary>
+    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; it holds no licence,
+    /// and nothing gives it one: the licence checks stay in force.</summary>
     public class User
     {
         public bool HasAccess(int accessId) { return true; }
 
-        public bool HasLicense(string name)
-        {
-            string list = System.Configuration.ConfigurationManager.AppSettings["Licenses"] ?? "";
-            return Array.Exists(list.Split(';'), l => string.Equals(l.Trim(), name, StringComparison.OrdinalIgnoreCase));
-        }
+        public bool HasLicense(string name) { return false; }
 
         /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
         public string GetProvider() { return Welririx.Core.Data.Database.Provider; }

@@ -125,24 +125,5 @@ namespace Water.Tests
             // Latest first; a high/low meter's usage is both registers': 150 low and 40 high.
             Assert.Matches("JSMITH 340 1350 190 190 False dial fogged .*JSMITH 300 1200 0 0", s.Text);
         }
-
-        [Fact]
-        public void TheBillingRouteOfTheMeterAddressOpensAndARenameComesBack()
-        {
-            string reg = NewId("WMR"), id = NewId("WMTR");
-            CreateRegister(m_Site, reg);
-            Browser b = CreateMeter(m_Site, id, "SGL", reg);
-            b.Press("btnOpen");
-            b.Press("TPViewer", value: "tabAssociated");
-            Assert.NotEqual("", b.Value("ebRouteID"));
-            Assert.Equal("10", b.Value("ebSeqNum"));
-            b.Press("btnRoute");
-            Assert.EndsWith("/MeterManagement/WaterMeterBillingRoute.aspx", b.Url.AbsolutePath);
-            Assert.Contains("100 Main St", b.Text);
-            string route = NewId("RT");
-            b.Press("btnSave", new Dictionary<string, string> { { "ebRouteID", route } });
-            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
-            Assert.Equal(route, b.Value("ebRouteID"));
-        }
     }
 }
