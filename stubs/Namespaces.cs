@@ -16,6 +16,7 @@ namespace Welririx.Common.Utility { }
 namespace Welririx.Controller.Security { }
 namespace Welririx.Controller.Terrain { }
 namespace Welririx.Controller.Trace.LinearEvent { }
+namespace Welririx.Core.AccessControl { }
 namespace Welririx.Core.Collections { }
 namespace Welririx.Core.ConfigComp { }
 namespace Welririx.Core.Context { }
@@ -23,6 +24,7 @@ namespace Welririx.Core.DD { }
 namespace Welririx.Core.Exceptions { }
 namespace Welririx.Core.Localisation { }
 namespace Welririx.Core.Logging { }
+namespace Welririx.Core.Messages { }
 namespace Welririx.Core.Meta.ComponentSystem { }
 namespace Welririx.Core.Navigation { }
 namespace Welririx.Core.Output { }
@@ -45,6 +47,7 @@ namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
 namespace Welririx.Persistence { }
+namespace Welririx.Resources { }
 namespace Welririx.Response { }
 namespace Welririx.Search { }
 namespace Welririx.Security { }

@@ -1,3 +1,4 @@
+using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
@@ -19,8 +20,18 @@ namespace Welririx.AssetManagement.Water
         double XCoordinate { get; set; }
         double YCoordinate { get; set; }
         double ZCoordinate { get; set; }
-        int Position { get; }
+        int Position { get; set; }
+        DateTime InstalledDate { get; set; }
+        CodeRef ServiceStatus { get; }
+        double TotalUsage { get; set; }
+        /// <summary>The valve as an asset.</summary>
+        IAsset Asset { get; }
         bool ProcessCollectionsRecursively { get; set; }
+        /// <summary>Stores the valve where its address and position say, on its installed date.</summary>
+        Result InstallAsset();
+        Result RemoveAsset(DateTime removalDate);
+        /// <summary>Removes this installed valve and installs <paramref name="installable"/> in its place.</summary>
+        Result ExchangeAsset(IWaterValve installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         Result IsPositionRequired(IAddress address, ref bool required);
     }
@@ -39,7 +50,15 @@ namespace Welririx.AssetManagement.Water
         public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } }
+        public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
+        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
+        public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
+        public IAsset Asset { get { return this; } }
+
+        public Result InstallAsset() { return AssetInstallation.Install(this); }
+        public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
+        public Result ExchangeAsset(IWaterValve installable) { return AssetInstallation.Exchange(this, (WaterValve)installable); }
 
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)

@@ -29,6 +29,28 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
+        internal VisualApplet Applet;
+
+        /// <summary>The values of the current view's inputs, by their names.</summary>
+        public System.Collections.IDictionary ControlValues
+        {
+            get
+            {
+                System.Collections.Hashtable values = new System.Collections.Hashtable();
+                foreach (IBoundControl c in Applet.AllControls().OfType<IBoundControl>()) values[((Control)c).UniqueID] = c.BoundText;
+                return values;
+            }
+        }
+    }
+
+    /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
+    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid }
+
+    /// <summary>A contained applet, as its parent reaches it: its properties and rules by name.</summary>
+    public class VisualDelegate
+    {
+        internal VisualDelegate(VisualApplet applet) { Applet = applet; }
+        internal VisualApplet Applet { get; private set; }
     }
 
     public abstract class VisualApplet
@@ -47,15 +69,20 @@ namespace Welririx.UI.Web
         protected VisualApplet()
         {
             VContext = new Context { CurrentUser = new User() };
+            VContext.Applet = this;
             Width = 800;
             Height = 600;
         }
 
         public Context VContext { get; private set; }
+        /// <summary>When the view's inputs are checked.</summary>
+        public PageValidationMode PageValidationMode { get; set; }
         public Context Context { get { return VContext; } }
         public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
+        /// <summary>The view of an applet that names its own.</summary>
+        protected virtual string PageUrl { get { return null; } }
         public string ViewPath { get; private set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
         public int Width { get; set; }
@@ -140,7 +167,7 @@ namespace Welririx.UI.Web
             return true;
         }
 
-        public void SetViewTabTitle(string title) { ViewTitle = title; }
+        public Result SetViewTabTitle(string title) { ViewTitle = title; return Result.Success; }
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
@@ -148,6 +175,50 @@ namespace Welririx.UI.Web
             child.Parent = this;
             child.OnClose = onClose;
             return AppletManager.Start(child, args);
+        }
+
+        /// <summary>Closes this applet's view: back to the applet that called it, which gets <paramref name="values"/> where it asked; else home.</summary>
+        public Result CloseView(bool ok, params object[] values)
+        {
+            CleanUpStateSettings();
+            if (Parent == null) { ReturnToHomePage(); return Result.Success; }
+            AppletManager.Navigate(Parent);
+            EventDelegate close = OnClose;
+            OnClose = null;
+            if (ok && close != null) Parent.m_Returned = () => close(values);
+            return Result.Success;
+        }
+
+        /// <summary>What a closed child applet hands back, run when this applet's view shows again.</summary>
+        private Func<Result> m_Returned;
+
+        internal Result RunReturned()
+        {
+            Func<Result> returned = m_Returned;
+            m_Returned = null;
+            return returned == null ? Result.Success : returned();
+        }
+
+        /// <summary>The applet contained in this one's view whose class is <paramref name="moniker"/>.</summary>
+        public VisualDelegate FindChild(string moniker)
+        {
+            VisualApplet child = Contained.FirstOrDefault(c => c.GetType().FullName == moniker);
+            return child == null ? null : new VisualDelegate(child);
+        }
+
+        public object GetDelegateProperty(VisualDelegate child, string name)
+        {
+            PropertyInfo p = child.Applet.GetType().GetProperty(name);
+            return p == null ? null : p.GetValue(child.Applet, null);
+        }
+
+        /// <summary>Runs the rule <paramref name="rule"/> of a contained applet.</summary>
+        public Result CallChildApplet(VisualDelegate child, string rule, params object[] args) { return child.Applet.Invoke(rule, args); }
+
+        /// <summary>Opens a search of the components of <paramref name="moniker"/>; the chosen row (its <paramref name="field"/>) goes to <paramref name="onClose"/>.</summary>
+        public Result OpenGenericSearchWindow(EventDelegate onClose, bool modal, bool single, string moniker, string field)
+        {
+            return CallChildApplet("Welririx.UI.Web.GenericSearchApplet", onClose, moniker, field);
         }
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
@@ -257,6 +328,27 @@ namespace Welririx.UI.Web
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
         }
 
+        private Control FindContaining(string name) { return FindControl(name) ?? AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)); }
+
+        /// <summary>Sets the text of a control of the view (by id or decorated name), or of the one whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlValue(string name, object value) { return SetValue(FindControl(name), value); }
+        public Result SetControlValueContaining(string name, object value) { return SetValue(FindContaining(name), value); }
+
+        private static Result SetValue(Control c, object value)
+        {
+            if (c is IBoundControl) ((IBoundControl)c).BoundText = value is bool ? value.ToString() : Convert.ToString(value);
+            else if (c is ITextControl) ((ITextControl)c).Text = Convert.ToString(value);
+            return Result.Success;
+        }
+
+        /// <summary>Sets a property (checked, enabled, Required...) of the control whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlAttribute(string name, string attribute, object value)
+        {
+            Control c = FindContaining(name);
+            if (c != null) new CmdSetControlAttribute(c.UniqueID, attribute, value).Execute(Page);
+            return Result.Success;
+        }
+
         private static object ValueOf(Control c)
         {
             if (c is Grid) return ((Grid)c).State;
@@ -303,6 +395,7 @@ namespace Welririx.UI.Web
 
         #region Messages and strings
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
+        public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { OpenMessageBox(message); return Result.Success; }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
 

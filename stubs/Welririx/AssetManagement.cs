@@ -20,6 +20,16 @@ namespace Welririx.AssetManagement
         string ID { get; set; }
         Result AddAsset();
         IAddress Address { get; }
+        IAssetType AssetType { get; }
+        /// <summary>The key of the asset (AssetKey).</summary>
+        int PrimaryKey { get; set; }
+        /// <summary>When the asset expires (DateTime.MinValue: never), and who expired it.</summary>
+        DateTime ExpireDate { get; set; }
+        Employee ExpiredBy { get; }
+        bool IsLoaded { get; }
+        /// <summary>Loads the asset of the ID and asset type (AssetType.AssetType) set.</summary>
+        Result LoadAssetByIDandType();
+        Result Clear();
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
     }
@@ -90,7 +100,20 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int PrimaryKey { get { return Key; } set { Key = value; } }
+        public DateTime ExpireDate { get { return GetDate("ExpireDate"); } set { this["ExpireDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public Employee ExpiredBy { get { return new Employee(this, "ExpiredBy"); } }
+
+        public Result LoadAssetByIDandType()
+        {
+            DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.ID = @id AND t.AssetType = @type",
+                new Dictionary<string, object> { { "id", ID }, { "type", GetInt("AssetType") } });
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            AssetKey = Converter.CastToInt(t.Rows[0][0]);
+            return LoadByKey();
+        }
 
         private ComponentCollection m_WPLLinks;
         public ComponentCollection WPLLinkComponents
@@ -343,6 +366,8 @@ namespace Welririx.Property
     public interface IAddress : IComponent
     {
         int AddressKey { get; set; }
+        /// <summary>The address as one line: house number (Block) and street.</summary>
+        Result AsString(ref string text);
     }
 
     public class Address : Component, IAddress
@@ -350,6 +375,12 @@ namespace Welririx.Property
         public Address() { Moniker = "Welririx.Property.Address"; }
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
+
+        public Result AsString(ref string text)
+        {
+            text = (GetString("Block") + " " + GetString("Street")).Trim();
+            return Result.Success;
+        }
     }
 
     /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
@@ -371,6 +402,17 @@ namespace Welririx.Property
         public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
 
-    /// <summary>The address of an asset, as one line.</summary>
-    public class AddressControl : EditBox { }
+    /// <summary>The address of an asset, as one line. On an applet's view it carries the applet's address entry
+    /// (AddressFullApplet), which keeps the address typed from one showing of the view to the next.</summary>
+    public class AddressControl : EditBox
+    {
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Welririx.UI.Web.Controls.Page p = Page as Welririx.UI.Web.Controls.Page;
+            if (p == null || p.Applet == null || string.IsNullOrEmpty(ID)) return;
+            AddressFullApplet entry = AddressFullApplet.For(p.Applet, this);
+            if (!p.IsPostBack && Text.Length == 0 && string.IsNullOrEmpty(Bind)) Text = entry.Text;
+        }
+    }
 }

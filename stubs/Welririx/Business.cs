@@ -51,6 +51,11 @@ namespace Welririx.Core.Business
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
         public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
+        /// <summary>The value as a date; DateTime.MinValue where it has none.</summary>
+        public DateTime GetDate(string name) { object v = this[name]; DateTime d; return v is DateTime ? (DateTime)v : DateTime.TryParse(GetString(name), out d) ? d : DateTime.MinValue; }
+
+        /// <summary>True once the component was filled from its stored row.</summary>
+        public bool IsLoaded { get; private set; }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -95,6 +100,7 @@ namespace Welririx.Core.Business
         {
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
+            IsLoaded = true;
         }
 
         public virtual Result Load() { return LoadByKey(); }
@@ -123,7 +129,7 @@ namespace Welririx.Core.Business
         }
 
         /// <summary>Forgets every value.</summary>
-        public Result Clear() { m_Values.Clear(); return Result.Success; }
+        public Result Clear() { m_Values.Clear(); IsLoaded = false; return Result.Success; }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
@@ -171,6 +177,10 @@ namespace Welririx.Core.Business
     public static class NullDefault
     {
         public static readonly string StringDefault = "";
+        public static readonly int IntDefault = 0;
+        public static readonly double DoubleDefault = 0;
+        public static readonly bool BoolDefault = false;
+        public static readonly DateTime DateTimeDefault = DateTime.MinValue;
     }
 
     /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
@@ -242,6 +252,7 @@ namespace Welririx.Core.Business
         public void Add(IComponent component, string id) { m_Items[id] = component; }
         public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
+        public T GetById<T>(string id) where T : class, IComponent { return GetByID(id) as T; }
     }
 
     /// <summary>Creates the class a moniker names, else a generic component (or collection) of that moniker.</summary>

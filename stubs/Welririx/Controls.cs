@@ -32,7 +32,7 @@ namespace Welririx.UI.Web.Controls
         /// <summary>The file name of the view shown.</summary>
         public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
-        public void AddCommand(ICommand command) { m_Commands.Add(command); }
+        public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
         protected override void OnInit(EventArgs e)
         {
@@ -57,6 +57,7 @@ namespace Welririx.UI.Web.Controls
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
             if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
+            if (Applet != null) Report(Applet.RunReturned());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -151,9 +152,26 @@ namespace Welririx.UI.Web.Controls
     public class EditBox : TextBox, IBoundControl
     {
         public string Bind { get; set; }
+        /// <summary>The moniker of the component that Bind names.</summary>
+        public string Moniker { get; set; }
         public bool Required { get; set; }
         public string BoundText { get { return Text; } set { Text = value; } }
         public bool IsInput { get { return Enabled && !ReadOnly; } }
+        /// <summary>The applet rule that runs when the box's text is changed (the form posts back as it changes).</summary>
+        public string ChangeRule { get; set; }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (!string.IsNullOrEmpty(ChangeRule)) AutoPostBack = true;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
+        }
 
         /// <summary>A multi-line box renders unindented: indent tabs inside a textarea would become its text.</summary>
         protected override void Render(HtmlTextWriter writer)
@@ -190,6 +208,36 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>A boxed group of controls (a fieldset).</summary>
     public class GroupBox : Panel { }
+
+    /// <summary>An area of a view that groups controls under a title (a fieldset).</summary>
+    public class GroupArea : Panel { }
+
+    /// <summary>A check box bound to a component's value ("True" or "False").</summary>
+    public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public string Moniker { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        public string BoundText { get { return Checked.ToString(); } set { Checked = string.Equals(value, "True", StringComparison.OrdinalIgnoreCase); } }
+        /// <summary>The applet rule that runs when the box is ticked or cleared (the form posts back).</summary>
+        public string ChangeRule { get; set; }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (!string.IsNullOrEmpty(ChangeRule)) AutoPostBack = true;
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
+        }
+    }
+
+    /// <summary>A text of the view that runs the rule it names when clicked.</summary>
+    public class TextTemplate : Button { }
 
     /// <summary>A bar of the view's buttons.</summary>
     public class NavigationBar : Panel { }
@@ -228,6 +276,44 @@ namespace Welririx.UI.Web.Controls
         /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
         public List<object> DeletedKeys { get { return m_DeletedKeys; } }
         public int RowCount { get { return m_Rows.Count; } }
+
+        /// <summary>The row last chosen in the grid, -1 for none.</summary>
+        internal int SelectedIndex = -1;
+        public object SelectedKey { get { return SelectedIndex < 0 ? null : m_Keys[SelectedIndex]; } }
+
+        /// <summary>The chosen row (none or one): its cells by column id.</summary>
+        public List<GridRow> SelectedRows
+        {
+            get
+            {
+                List<GridRow> rows = new List<GridRow>();
+                if (SelectedIndex >= 0) rows.Add(new GridRow(m_Rows[SelectedIndex]));
+                return rows;
+            }
+        }
+
+        internal void Select(object key) { SelectedIndex = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key)); }
+
+        public class GridRow
+        {
+            private readonly Dictionary<string, object> m_Cells;
+            internal GridRow(Dictionary<string, object> cells) { m_Cells = cells; }
+            public Cell this[string column] { get { return Cells[column]; } }
+            public CellList Cells { get { return new CellList(m_Cells); } }
+        }
+
+        public class CellList
+        {
+            private readonly Dictionary<string, object> m_Cells;
+            internal CellList(Dictionary<string, object> cells) { m_Cells = cells; }
+            public Cell this[string column] { get { object v; return new Cell(m_Cells.TryGetValue(column, out v) ? v : null); } }
+        }
+
+        public class Cell
+        {
+            internal Cell(object value) { Value = value; }
+            public object Value { get; private set; }
+        }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
@@ -319,6 +405,7 @@ namespace Welririx.UI.Web.Controls
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
+            State.Select(key);
             if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
         }
 
@@ -441,7 +528,7 @@ namespace Welririx.UI.Web.Controls
         {
             Control c = page.Applet.FindControl(m_Control);
             if (c == null) return;
-            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
             if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
             else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
         }
@@ -455,6 +542,26 @@ namespace Welririx.UI.Web.Controls
         public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
 
         public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
+    }
+
+    /// <summary>Puts the input focus on a control of the view.</summary>
+    public class CmdSetFocus : ICommand
+    {
+        private readonly string m_Control;
+
+        public CmdSetFocus(string control) { m_Control = control; }
+
+        public void Execute(Page page)
+        {
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
+            if (c != null) c.Focus();
+        }
+    }
+
+    /// <summary>The kinds of message box.</summary>
+    public static class CmdShowMessageBox
+    {
+        public enum MessageBoxType { OK, Ok = OK, Warning, Error }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

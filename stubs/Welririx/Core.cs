@@ -29,6 +29,9 @@ namespace Welririx.Core
 
         public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
+        /// <summary>A result that <paramref name="source"/> (the applet or component) raises, with its own code.</summary>
+        public Result(object source, long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
+
         public static Result Success { get { return new Result(); } }
 
         public static Result NoDataFound { get { return new Result { IsNoDataFound = true }; } }
@@ -58,14 +61,72 @@ namespace Welririx.Core
             if (value is string) return int.TryParse(((string)value).Trim(), out i) ? i : 0;
             return Convert.ToInt32(value);
         }
+
+        public static string CastToString(object value) { return value == null || value is DBNull ? "" : Convert.ToString(value); }
+
+        public static double CastToDouble(object value)
+        {
+            double d;
+            return value == null || value is DBNull ? 0 : value is double ? (double)value : double.TryParse(Convert.ToString(value).Trim(), out d) ? d : 0;
+        }
+
+        /// <summary>"True", "Yes", "On", "1" (any case) are true.</summary>
+        public static bool StringToBoolean(string value)
+        {
+            string v = (value ?? "").Trim().ToUpperInvariant();
+            return v == "TRUE" || v == "YES" || v == "ON" || v == "1" || v == "Y";
+        }
     }
 
     /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User { }
+    public class User
+    {
+        private readonly Employee m_Employee = new Employee { EmployeeID = Environment.UserName };
+
+        /// <summary>The employee record of the user: its id is the account's name.</summary>
+        public Employee Employee { get { return m_Employee; } }
+    }
+
+    /// <summary>An employee, by id; where it is a value of a component (who expired an asset), the id is kept there.</summary>
+    public class Employee
+    {
+        private readonly Welririx.Core.Business.Component m_Owner;
+        private readonly string m_Name;
+        private string m_ID = "";
+
+        public Employee() { }
+        public Employee(Welririx.Core.Business.Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string EmployeeID
+        {
+            get { return m_Owner == null ? m_ID : m_Owner.GetString(m_Name) ?? ""; }
+            set { if (m_Owner == null) m_ID = value ?? ""; else m_Owner[m_Name] = value; }
+        }
+
+        public Result CopyFrom(Employee other) { EmployeeID = other.EmployeeID; return Result.Success; }
+    }
 
     public static class ServerApplication
     {
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
+
+        /// <summary>The module's local strings.</summary>
+        public static readonly LocalStrings Strings = new LocalStrings();
+
+        /// <summary>The system's date and time formats.</summary>
+        public static readonly SystemConfiguration SysConfig = new SystemConfiguration();
+    }
+
+    public class LocalStrings
+    {
+        /// <summary>The string of that key for the applet's module (its App_Data/strings.xml); <paramref name="text"/> stays where there is none.</summary>
+        public Result LoadLocalString(ref string text, Welririx.UI.Web.VisualApplet applet, string key) { return applet.LoadLocalString(ref text, key); }
+    }
+
+    public class SystemConfiguration
+    {
+        public string FormatToShortDateString(DateTime value) { return value.ToShortDateString(); }
+        public string FormatToShortTimeString(DateTime value) { return value.ToShortTimeString(); }
     }
 }

@@ -50,7 +50,7 @@ namespace Welririx.Core.Data
                         SqliteConnection c = new SqliteConnection("Data Source=:memory:");
                         c.Open();
                         s_Connection = c;
-                        foreach (string schema in new[] { "ASSETMANAGEMENT_WATER", "ASSETMANAGEMENT", "METERMANAGEMENT_WATER" })
+                        foreach (string schema in new[] { "ASSETMANAGEMENT_WATER", "ASSETMANAGEMENT", "METERMANAGEMENT_WATER", "PROPERTY" })
                             Attach(schema);
                         string file = Path.Combine(HttpRuntime.AppDomainAppPath ?? ".", "App_Data", "schema.sql");
                         if (File.Exists(file)) Execute(File.ReadAllText(file), null);

@@ -121,8 +121,8 @@ namespace Water.Tests
             foreach (Match m in Regex.Matches(Html, "<input[^>]*>"))
             {
                 string type = Attr(m.Value, "type");
-                if (type == "submit" || type == "checkbox") continue;
-                f[Attr(m.Value, "name")] = Attr(m.Value, "value") ?? "";
+                if (type == "submit" || (type == "checkbox" && Attr(m.Value, "checked") == null)) continue;
+                f[Attr(m.Value, "name")] = Attr(m.Value, "value") ?? (type == "checkbox" ? "on" : "");
             }
             foreach (Match m in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
                 f[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\r', '\n');

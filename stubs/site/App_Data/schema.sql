@@ -22,3 +22,6 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
  ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
+-- Addresses (the Property module's): house number (Block) and street; key 1 stands for no address.
+CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Block, Street);
+INSERT INTO PROPERTY.Address VALUES (2, '12', 'Elm Street'), (3, '40', 'Oak Avenue'), (4, '7', 'Mill Road');

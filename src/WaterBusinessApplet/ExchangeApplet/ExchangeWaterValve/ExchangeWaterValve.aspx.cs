@@ -19,7 +19,6 @@ namespace Welririx.AssetManagement.Water
 	using Welririx.UI.Web.Controls;
 	
 	using Welririx.Core;
-	using Welririx.AssetManagement.Core;
 
 	using Welririx.Modules.Terrain.Navigation;
 	using Welririx.Controller.Terrain;

@@ -1,0 +1,45 @@
+// Stand-in for the Welririx platform's generic search window (Welririx.UI.Web): lists the stored components of a
+// moniker; the chosen row goes back to the applet that opened it.
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.UI.Web
+{
+    public class GenericSearchApplet : VisualApplet
+    {
+        private string m_Moniker, m_Field;
+
+        /// <param name="field">"Component.Value": the value each row shows and hands back.</param>
+        public Result InitView(string moniker, string field)
+        {
+            m_Moniker = moniker;
+            m_Field = field;
+            return SetViewPage("~/GenericSearch.aspx");
+        }
+
+        protected override Result InitialLoad()
+        {
+            Grid grid = FindControl("gdSearch") as Grid;
+            if (grid == null) return Result.Error("The view has no search grid");
+            ComponentCollection items = (ComponentCollection)NewComponent(m_Moniker + "Collection");
+            items.Load();
+            string name = m_Field.Substring(m_Field.LastIndexOf('.') + 1);
+            grid.State.ClearData();
+            foreach (Component item in items)
+            {
+                string row = grid.AddRow(item[name]);
+                grid.SetCellData(row, "colValue", item[name]);
+                grid.SetCellData(row, m_Field, item[name]);
+            }
+            if (items.Count == 0) OpenMessageBox("Nothing to choose from.");
+            return Result.Success;
+        }
+
+        public Result OnSelect(object key)
+        {
+            Grid grid = FindControl("gdSearch") as Grid;
+            return CloseView(true, grid.State);
+        }
+    }
+}

@@ -1,0 +1,77 @@
+// Stand-in for the Welririx platform's property applets (Welririx.Property): the address entry that an AddressControl
+// carries (AddressFullApplet) and the address viewer (AddressViewerApplet). Addresses are PROPERTY.Address rows.
+using System.Linq;
+using System.Web.UI;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.UI.Web;
+
+namespace Welririx.Property
+{
+    /// <summary>The address typed into an AddressControl of its parent's view: GetExistingAddress finds the stored address
+    /// it names (house number and street), PrimaryKey is that address's key (1 where none is found).</summary>
+    public class AddressFullApplet : VisualApplet
+    {
+        internal string ControlId;
+        /// <summary>The address text last read from the control.</summary>
+        internal string Text = "";
+
+        public int PrimaryKey { get; private set; }
+        public int TotalLengthAddress { get { return Text.Length; } }
+
+        /// <summary>The address entry of the AddressControl <paramref name="control"/> of <paramref name="parent"/>'s view.</summary>
+        internal static AddressFullApplet For(VisualApplet parent, Control control)
+        {
+            AddressFullApplet entry = parent.Contained.OfType<AddressFullApplet>().FirstOrDefault(a => a.ControlId == control.ID);
+            if (entry == null)
+            {
+                entry = new AddressFullApplet { ControlId = control.ID, Parent = parent };
+                parent.Contained.Add(entry);
+            }
+            return entry;
+        }
+
+        public Result GetExistingAddress()
+        {
+            EditBoxText();
+            PrimaryKey = 1;
+            if (Text.Length == 0) return Result.Success;
+            ComponentCollection addresses = (ComponentCollection)NewComponent("Welririx.Property.AddressCollection");
+            addresses.Load();
+            foreach (IAddress a in addresses)
+            {
+                string line = "";
+                a.AsString(ref line);
+                if (string.Equals(Normal(line), Normal(Text), System.StringComparison.OrdinalIgnoreCase)) { PrimaryKey = a.AddressKey; break; }
+            }
+            return Result.Success;
+        }
+
+        private void EditBoxText()
+        {
+            AddressControl c = Parent.FindControl(ControlId) as AddressControl;
+            if (c != null) Text = c.Text.Trim();
+        }
+
+        private static string Normal(string s) { return string.Join(" ", s.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)); }
+    }
+
+    /// <summary>Shows an address; Close goes back to the caller with the address's key.</summary>
+    public class AddressViewerApplet : VisualApplet
+    {
+        public Result InitView(int addressKey)
+        {
+            IAddress address = (IAddress)NewComponent("Welririx.Property.Address");
+            address.AddressKey = addressKey;
+            Result r = address.LoadByKey();
+            CompList.Add(address, "Address");
+            return r + SetViewPage("~/Property/AddressViewer.aspx");
+        }
+
+        public Result OnClickClose()
+        {
+            IAddress address = (IAddress)CompList.GetByID("Address");
+            return CloseView(true, address.AddressKey);
+        }
+    }
+}

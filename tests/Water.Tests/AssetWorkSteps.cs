@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>Install, remove and exchange of one asset type (JOBS.md D4, D5) as a person takes them from the home page.
+    /// Addresses 2 ("12 Elm Street") and 3 ("40 Oak Avenue") are the stand-in's reference rows.</summary>
+    public class AssetWorkSteps
+    {
+        private const string Ns = "Welririx.AssetManagement.Water.";
+        private readonly Site m_Site;
+        private readonly string m_Asset, m_Prefix, m_LookupField;
+
+        /// <param name="asset">WaterValve or WaterPump: the name in its applets.</param>
+        /// <param name="lookupField">The unit id input of its lookup view.</param>
+        public AssetWorkSteps(Site site, string asset, string prefix, string lookupField)
+        {
+            m_Site = site;
+            m_Asset = asset;
+            m_Prefix = prefix;
+            m_LookupField = lookupField;
+        }
+
+        /// <summary>A new asset of the type, not installed: its unit id.</summary>
+        public string Create()
+        {
+            string id = m_Prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + m_Asset + "Applet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });
+            b.Press("btnFinish");
+            Assert.Contains("The asset was added.", b.Text);
+            return id;
+        }
+
+        /// <summary>Opens the install, remove or exchange applet (Install, Remove, Exchange).</summary>
+        public Browser Open(string job)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + job + m_Asset + "Applet");
+            Assert.EndsWith("/Water/" + m_Asset + "/" + job + m_Asset + ".aspx", b.Url.AbsolutePath);
+            return b;
+        }
+
+        /// <summary>Types into a box whose change posts the form back, as leaving the box does.</summary>
+        public static void Change(Browser b, string box, string value)
+        {
+            b.Press("__EVENTTARGET", new Dictionary<string, string> { { box, value } }, b.NameOf(box));
+        }
+
+        public Browser Install(string id, string address, string date = "2026-03-01", string position = "")
+        {
+            Browser b = Open("Install");
+            Change(b, "ebAssetId", id);
+            b.Press("btnSave", new Dictionary<string, string> { { "ebInstalledDate", date }, { "AddressControl", address }, { "ebPosition", position }, { "ebReading", "5" } });
+            return b;
+        }
+
+        public Browser Remove(string id, string date = "2026-06-01")
+        {
+            Browser b = Open("Remove");
+            Change(b, "ebAssetID", id);
+            b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", date }, { "ebReading", "9" } });
+            return b;
+        }
+
+        public Browser Exchange(string removed, string installed, string date = "2026-07-01")
+        {
+            Browser b = Open("Exchange");
+            Change(b, "ebRemovableAssetId", removed);
+            Change(b, "ebInstallableAssetId", installed);
+            b.Press("btnSave", new Dictionary<string, string> { { "ebExchangeDate", date }, { "ebRemovableAssetReading", "11" }, { "ebInstallableAssetReading", "1" } });
+            return b;
+        }
+
+        /// <summary>Where the asset stands, as its info viewer shows it: the address key and position ("" for none).</summary>
+        public string Where(string id)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + "Lookup" + m_Asset);
+            b.Press("btnSearch", new Dictionary<string, string> { { m_LookupField, id } });
+            MatchCollection rows = Regex.Matches(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"");
+            Assert.Single(rows);
+            b.Press("gdSearch", value: rows[0].Groups[1].Value);
+            b.Press("TPViewer", value: "tabLocation");
+            Assert.Equal(id, b.Value("EBUnitID"));
+            string position = b.Value("EBPosition");
+            return b.Value("uccAddress") + (position.Length > 0 ? "/" + position : "");
+        }
+    }
+}
