@@ -21,6 +21,8 @@ namespace Welririx.AssetManagement.Water
         double YCoordinate { get; set; }
         double ZCoordinate { get; set; }
         int Position { get; set; }
+        string UnitDesc { get; }
+        IAddress Address { get; }
         DateTime InstalledDate { get; set; }
         CodeRef ServiceStatus { get; }
         double TotalUsage { get; set; }
@@ -51,6 +53,7 @@ namespace Welririx.AssetManagement.Water
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
         public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
+        public string UnitDesc { get { return GetString("UnitDesc"); } }
         public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
         public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
@@ -63,12 +66,18 @@ namespace Welririx.AssetManagement.Water
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
         {
+            IAssetLocation location = LocationAt(address.AddressKey);
+            required = location != null && location.Position > 0;
+            return Result.Success;
+        }
+
+        /// <summary>The asset location of valves at that address, if there is one.</summary>
+        private IAssetLocation LocationAt(int addressKey)
+        {
             IAssetLocation location = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
-            location.Address.AddressKey = address.AddressKey;
+            location.Address.AddressKey = addressKey;
             location.AssetType.AssetType = AssetType.AssetType;
-            Result r = location.Load();
-            required = !r.IsNoDataFound && location.Position > 0;
-            return r.IsNoDataFound ? Result.Success : r;
+            return location.Load().IsNoDataFound ? null : location;
         }
     }
 }

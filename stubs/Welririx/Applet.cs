@@ -29,18 +29,9 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
-        internal VisualApplet Applet;
-
-        /// <summary>The values of the current view's inputs, by their names.</summary>
-        public System.Collections.IDictionary ControlValues
-        {
-            get
-            {
-                System.Collections.Hashtable values = new System.Collections.Hashtable();
-                foreach (IBoundControl c in Applet.AllControls().OfType<IBoundControl>()) values[((Control)c).UniqueID] = c.BoundText;
-                return values;
-            }
-        }
+        public System.Web.SessionState.HttpSessionState Session { get { return HttpContext.Current == null ? null : HttpContext.Current.Session; } }
+        /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
+        public Dictionary<string, object> ControlValues { get; internal set; }
     }
 
     /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
@@ -60,16 +51,22 @@ namespace Welririx.UI.Web
         private readonly ComponentList m_CompList = new ComponentList();
         internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
+        internal readonly Dictionary<string, string> ContainerContent = new Dictionary<string, string>();
         internal VisualApplet Parent;
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
+        /// <summary>What a closed child applet handed back, for OnClose to run with once this applet's view shows again.</summary>
+        internal Func<Result> PendingClose;
+        /// <summary>The arguments the caller started this applet with.</summary>
+        internal object[] StartArguments = new object[0];
         internal string ViewTitle;
+        /// <summary>Commands of a rule whose view changed: they act on the next view shown.</summary>
+        internal readonly List<ICommand> PendingCommands = new List<ICommand>();
 
         protected VisualApplet()
         {
             VContext = new Context { CurrentUser = new User() };
-            VContext.Applet = this;
             Width = 800;
             Height = 600;
         }
@@ -78,8 +75,8 @@ namespace Welririx.UI.Web
         /// <summary>When the view's inputs are checked.</summary>
         public PageValidationMode PageValidationMode { get; set; }
         public Context Context { get { return VContext; } }
-        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
         /// <summary>The view of an applet that names its own.</summary>
         protected virtual string PageUrl { get { return null; } }
@@ -146,15 +143,20 @@ namespace Welririx.UI.Web
             return Invoke(rule, args);
         }
 
-        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes.</summary>
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes, back to
+        /// its caller's view, where the caller's close handler then runs with <paramref name="args"/>.</summary>
         public Result CloseModalView(bool accepted, params object[] args)
         {
             if (CloseModalView()) return Result.Success;
             CleanUpStateSettings();
+            EventDelegate handler = OnClose;
+            if (Parent != null && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
+
+        public Result CloseModalView(params object[] args) { return CloseModalView(false, args); }
 
         private string m_ModalReturn;
 
@@ -180,23 +182,8 @@ namespace Welririx.UI.Web
         /// <summary>Closes this applet's view: back to the applet that called it, which gets <paramref name="values"/> where it asked; else home.</summary>
         public Result CloseView(bool ok, params object[] values)
         {
-            CleanUpStateSettings();
-            if (Parent == null) { ReturnToHomePage(); return Result.Success; }
-            AppletManager.Navigate(Parent);
-            EventDelegate close = OnClose;
-            OnClose = null;
-            if (ok && close != null) Parent.m_Returned = () => close(values);
-            return Result.Success;
-        }
-
-        /// <summary>What a closed child applet hands back, run when this applet's view shows again.</summary>
-        private Func<Result> m_Returned;
-
-        internal Result RunReturned()
-        {
-            Func<Result> returned = m_Returned;
-            m_Returned = null;
-            return returned == null ? Result.Success : returned();
+            if (!ok) OnClose = null;
+            return CloseModalView(ok, values);
         }
 
         /// <summary>The applet contained in this one's view whose class is <paramref name="moniker"/>.</summary>
@@ -222,6 +209,14 @@ namespace Welririx.UI.Web
         }
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
+
+        /// <summary>Runs the close handler of the child applet that closed, now that this applet's view is live.</summary>
+        internal Result RunPendingClose()
+        {
+            Func<Result> close = PendingClose;
+            PendingClose = null;
+            return close == null ? Result.Success : close();
+        }
 
         public virtual Result DefaultCancelRule()
         {
@@ -277,10 +272,12 @@ namespace Welririx.UI.Web
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && Page.Request.Form[((Control)c).UniqueID] != null && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : text;
+                    // An asset control and its type list hold keys: numbers.
+                    bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
+                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
         }
@@ -323,6 +320,32 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
+        /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
+        public Result SetControlValueContaining(string name, object value)
+        {
+            IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
+            if (c == null) return Result.Error("No control " + name);
+            c.BoundText = Converter.CastToString(value);
+            Component comp; string prop;
+            if (Resolve(c.Bind, out comp, out prop)) comp[prop] = value;
+            return Result.Success;
+        }
+
+        /// <summary>Loads the .ascx <paramref name="path"/> into the container <paramref name="containerId"/> of the view, in place of what it held.</summary>
+        public Result SwapView(string containerId, string path)
+        {
+            UserControlContainer ucc = FindControl(containerId) as UserControlContainer;
+            if (ucc == null) return Result.Error("No container " + containerId);
+            return ucc.LoadContent(path);
+        }
+
+        internal Dictionary<string, object> ControlValueMap()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (Control c in AllControls().Where(x => x.ID != null)) values[c.UniqueID] = ValueOf(c);
+            return values;
+        }
+
         public object GetControlValueContaining(string name)
         {
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
@@ -330,9 +353,8 @@ namespace Welririx.UI.Web
 
         private Control FindContaining(string name) { return FindControl(name) ?? AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)); }
 
-        /// <summary>Sets the text of a control of the view (by id or decorated name), or of the one whose name contains <paramref name="name"/>.</summary>
+        /// <summary>Sets the text of a control of the view, by id or decorated name.</summary>
         public Result SetControlValue(string name, object value) { return SetValue(FindControl(name), value); }
-        public Result SetControlValueContaining(string name, object value) { return SetValue(FindContaining(name), value); }
 
         private static Result SetValue(Control c, object value)
         {
@@ -377,6 +399,14 @@ namespace Welririx.UI.Web
                     SetValidationMessage(e.ID, msg);
                     ok = false;
                 }
+            foreach (AssetControl a in AllControls().OfType<AssetControl>())
+                if (a.Visible && a.Text.Trim().Length > 0 && a.AssetKey == null)
+                {
+                    string msg = "No such asset";
+                    LoadLocalString(ref msg, "NoSuchAsset");
+                    SetValidationMessage(a.ID, msg);
+                    ok = false;
+                }
             return ok;
         }
 
@@ -394,8 +424,9 @@ namespace Welririx.UI.Web
         #endregion
 
         #region Messages and strings
-        public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
-        public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { OpenMessageBox(message); return Result.Success; }
+        public Result OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); return Result.Success; }
+        public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { return OpenMessageBox(message); }
+        public static Result OpenMessageBox(string title, string message, Welririx.UI.Web.Controls.Page page) { return page.Applet.OpenMessageBox(message); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
 
@@ -486,6 +517,7 @@ namespace Welririx.UI.Web
         /// <summary>SetDefaultValues once, then InitView with the caller's arguments.</summary>
         public static Result Start(VisualApplet applet, object[] args)
         {
+            applet.StartArguments = args;
             Result r = applet.RunSetDefaultValues();
             if (r.IsSuccess) r += applet.Invoke("InitView", args);
             if (applet.ViewPath != null) Navigate(applet);
@@ -520,7 +552,10 @@ namespace Welririx.UI.Web
         {
             var candidates = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToList();
             return candidates.FirstOrDefault(m => Fits(m, args, true)) ?? candidates.FirstOrDefault(m => Fits(m, args, false))
-                ?? candidates.FirstOrDefault(m => IsParams(m)) ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
+                ?? candidates.FirstOrDefault(m => IsParams(m))
+                ?? candidates.Where(m => m.GetParameters().Length < args.Length && Fits(m, args.Take(m.GetParameters().Length).ToArray(), false))
+                    .OrderByDescending(m => m.GetParameters().Length).FirstOrDefault()
+                ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
         }
 
         private static bool IsParams(MethodInfo m)

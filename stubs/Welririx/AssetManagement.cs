@@ -18,9 +18,9 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
+        IAssetType AssetType { get; }
         Result AddAsset();
         IAddress Address { get; }
-        IAssetType AssetType { get; }
         /// <summary>The key of the asset (AssetKey).</summary>
         int PrimaryKey { get; set; }
         /// <summary>When the asset expires (DateTime.MinValue: never), and who expired it.</summary>
@@ -32,13 +32,26 @@ namespace Welririx.AssetManagement
         Result Clear();
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
+        /// <summary>The component types linked to a pump station asset.</summary>
+        ComponentCollection WPSLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+    }
+
     public interface IAssetType : IComponent
     {
         int AssetType { get; set; }
         string Description { get; set; }
+        /// <summary>The short code of the asset type (WMN, WND...).</summary>
+        string ComponentTypeCode { get; }
     }
 
     public class AssetTypeComponent : Component, IAssetType
@@ -47,6 +60,7 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetType"; } }
         public int AssetType { get { return Key; } set { Key = value; } }
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+        public string ComponentTypeCode { get { return GetString("Prefix"); } }
     }
 
     /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
@@ -74,7 +88,7 @@ namespace Welririx.AssetManagement
 
         public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get { return Key; } set { Key = value; } }
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public int Position { get { return GetInt("Position"); } }
         public string Area { get { return GetString("Area") ?? ""; } }
@@ -88,7 +102,12 @@ namespace Welririx.AssetManagement
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
 
         /// <summary>The location of the address and asset type set.</summary>
-        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
+        public override Result Load()
+        {
+            Result r = LoadBy("Address", "AssetType");
+            if (r.IsNoDataFound) AssetLocationKey = 0;
+            return r;
+        }
     }
 
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
@@ -100,8 +119,6 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
-        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public int PrimaryKey { get { return Key; } set { Key = value; } }
         public DateTime ExpireDate { get { return GetDate("ExpireDate"); } set { this["ExpireDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public Employee ExpiredBy { get { return new Employee(this, "ExpiredBy"); } }
@@ -113,6 +130,21 @@ namespace Welririx.AssetManagement
             if (t.Rows.Count == 0) return Result.NoDataFound;
             AssetKey = Converter.CastToInt(t.Rows[0][0]);
             return LoadByKey();
+        }
+
+        /// <summary>The address, by its key, as the module's queries name it (Component.Address).</summary>
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+
+        private ComponentCollection m_WPSLinks;
+        public ComponentCollection WPSLinkComponents
+        {
+            get
+            {
+                if (m_WPSLinks != null) return m_WPSLinks;
+                m_WPSLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
+                if (AssetKey > 0) { m_WPSLinks["Asset"] = AssetKey; m_WPSLinks.Load(); }
+                return m_WPSLinks;
+            }
         }
 
         private ComponentCollection m_WPLLinks;
@@ -127,8 +159,27 @@ namespace Welririx.AssetManagement
             }
         }
 
-        public Result AddAsset()
+        /// <summary>The asset type set on this asset (its value AssetType), else the asset type of its moniker.</summary>
+        public IAssetType AssetType
         {
+            get
+            {
+                IAssetType type = Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType");
+                if (type.AssetType != 0) return type;
+                DataTable t = Database.Query("SELECT AssetType FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m", new Dictionary<string, object> { { "m", Moniker } });
+                type["AssetType"] = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
+                type.LoadByKey();
+                return type;
+            }
+        }
+
+        public override string ToString() { return ID; }
+
+        /// <summary>Stores a new asset; one with a position must fit the positions of its type's location at its address.</summary>
+        public virtual Result AddAsset()
+        {
+            Result check = CheckPosition();
+            if (check.HasFailed) return check;
             lock (Database.Lock)
             {
                 Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
@@ -136,6 +187,33 @@ namespace Welririx.AssetManagement
                 AssetKey = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
                 return Add();
             }
+        }
+
+        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
+        public override Result Update()
+        {
+            Result check = CheckPosition();
+            return check.HasFailed ? check : base.Update();
+        }
+
+        /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another asset's position, 4610006 a position missing where the address has positions.</summary>
+        private Result CheckPosition()
+        {
+            int position = GetInt("Position");
+            AssetLocation location = new AssetLocation();
+            location["Address"] = Address.AddressKey;
+            location["AssetType"] = AssetType.AssetType;
+            int max = location.Load().IsNoDataFound ? 0 : location.Position;
+            if (position <= 0) return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
+            Component other = (Component)ComponentFactory.Create(Moniker);
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Position", ComparisonOperator.Equal, position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Address", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            return other.Load(new DBOperativeCollection(), criteria).IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>
@@ -158,6 +236,8 @@ namespace Welririx.AssetManagement
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
 
+        protected int m_AssetType;
+
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
@@ -171,6 +251,7 @@ namespace Welririx.AssetManagement
         /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
         protected virtual Result InitialLoad(int assetType)
         {
+            m_AssetType = assetType;
             IComponent asset = CompList.GetByID(m_ASSET);
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
@@ -246,11 +327,14 @@ namespace Welririx.AssetManagement
     public abstract class AssetInfoViewerApplet : VisualApplet
     {
         protected int m_AssetKey;
+        protected int m_AssetType;
         private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a condition inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECONDINSP { get { return null; } }
         /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
         protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
@@ -270,7 +354,12 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
-        protected virtual Result InitialLoad(int assetKey, int assetType) { return InitialLoad(assetKey, APPLET); }
+        /// <summary>Loads the view for the asset of that key and asset type.</summary>
+        protected virtual Result InitialLoad(int assetKey, int assetType)
+        {
+            m_AssetType = assetType;
+            return InitialLoad(assetKey, APPLET);
+        }
 
         protected virtual Result InitialLoad(string id)
         {
@@ -284,15 +373,18 @@ namespace Welririx.AssetManagement
             if (tab == null) return Result.Error("No tab " + tabId);
             TabPane pane = tab.Parent as TabPane;
             if (pane != null) pane.CurrentTab = tab.ID;
-            return tab.LoadContent(path);
+            Result r = tab.LoadContent(path);
+            return r.IsSuccess ? r + InitialLoad(tabId) : r;
         }
 
-        /// <summary>True where another asset of the same type already has this one's unit id.</summary>
+        /// <summary>True where another asset of the same type already has this one's unit id (what LoadByID finds it by).</summary>
         protected bool IsDuplicateID(IComponent asset)
         {
             Component other = (Component)NewComponent(asset.Moniker);
-            other["ID"] = asset["ID"];
-            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+            foreach (var v in ((Component)asset).Values) other[v.Key] = v.Value;
+            other.ExcludeKey = ((Component)asset).Key;
+            Result r = other.LoadByID();
+            return r.IsSuccess && !r.IsNoDataFound;
         }
 
         public virtual Result DefaultUpdateRule()
@@ -366,7 +458,6 @@ namespace Welririx.Property
     public interface IAddress : IComponent
     {
         int AddressKey { get; set; }
-        /// <summary>The address as one line: house number (Block) and street.</summary>
         Result AsString(ref string text);
     }
 
@@ -376,9 +467,10 @@ namespace Welririx.Property
         public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get { return Key; } set { Key = value; } }
 
+        /// <summary>The address as one line: its values, in the order they were set.</summary>
         public Result AsString(ref string text)
         {
-            text = (GetString("Block") + " " + GetString("Street")).Trim();
+            text = string.Join(" ", Values.Where(v => v.Key != KeyName && v.Value != null && Convert.ToString(v.Value).Trim().Length > 0).Select(v => Convert.ToString(v.Value).Trim()));
             return Result.Success;
         }
     }

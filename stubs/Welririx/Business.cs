@@ -77,6 +77,9 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "t", Table } }).Rows.Count > 0;
         }
 
+        /// <summary>A key that LoadBy passes over: set to find another row than this component's own.</summary>
+        internal int ExcludeKey;
+
         /// <summary>Fills this component from the first row where each named value equals its current value.</summary>
         protected Result LoadBy(params string[] names)
         {
@@ -87,9 +90,10 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                where.Add(string.Format("[{0}] IS @p{1}", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
+            if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
             if (t.Rows.Count == 0) return Result.NoDataFound;
             Fill(t.Rows[0]);
@@ -103,11 +107,24 @@ namespace Welririx.Core.Business
             IsLoaded = true;
         }
 
+        /// <summary>Deletes the rows where each named value equals its current value.</summary>
+        protected Result DeleteBy(params string[] names)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            if (names.Any(n => !columns.Contains(n))) return Result.NoDataFound;
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            for (int i = 0; i < names.Length; i++) parms["p" + i] = this[names[i]];
+            int rows = Database.Execute(string.Format("DELETE FROM {0}.[{1}] WHERE {2}", Schema, Table,
+                string.Join(" AND ", names.Select((n, i) => string.Format("[{0}] IS @p{1}", n, i)))), parms);
+            return rows == 0 ? Result.NoDataFound : Result.Success;
+        }
+
         public virtual Result Load() { return LoadByKey(); }
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
 
-        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value).</summary>
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value; equality as text, as the views enter values).</summary>
         public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -118,7 +135,8 @@ namespace Welririx.Core.Business
             {
                 string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
                 if (!columns.Contains(field)) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                bool equality = c.Operator == ComparisonOperator.Equal || c.Operator == ComparisonOperator.NotEqual;
+                where.Add(string.Format(equality ? "CAST([{0}] AS TEXT) {1} CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
                 parms["p" + parms.Count] = c.Value;
             }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
@@ -164,6 +182,11 @@ namespace Welririx.Core.Business
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
+
+        public Result BeginTransaction() { Database.Execute("BEGIN", null); return Result.Success; }
+        public Result CommitTransaction() { Database.Execute("COMMIT", null); return Result.Success; }
+        public Result RollBackTransaction() { Database.Execute("ROLLBACK", null); return Result.Success; }
+
         public virtual Result Delete()
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -198,6 +221,8 @@ namespace Welririx.Core.Business
     public class ComponentCollection : Component, IEnumerable
     {
         private readonly List<IComponent> m_Items = new List<IComponent>();
+        /// <summary>Further conditions of Search, each made from the columns of the items' table.</summary>
+        internal readonly List<Func<ICollection<string>, string>> Conditions = new List<Func<ICollection<string>, string>>();
 
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
@@ -232,6 +257,7 @@ namespace Welririx.Core.Business
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
                 else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
             }
+            where.AddRange(Conditions.Select(c => c(columns)));
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
             foreach (DataRow row in t.Rows)
@@ -250,6 +276,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
         public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
         public T GetById<T>(string id) where T : class, IComponent { return GetByID(id) as T; }

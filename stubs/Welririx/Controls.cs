@@ -9,6 +9,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Welririx.Core;
+using Welririx.Core.Data;
 using Welririx.UI.Web;
 
 namespace Welririx.UI.Web.Controls
@@ -47,6 +48,11 @@ namespace Welririx.UI.Web.Controls
                 string path;
                 if (Applet.TabContent.TryGetValue(tab.UniqueID, out path)) tab.LoadContent(path);
             }
+            foreach (UserControlContainer ucc in Applet.AllControls().OfType<UserControlContainer>().ToList())
+            {
+                string path;
+                if (Applet.ContainerContent.TryGetValue(ucc.UniqueID, out path)) ucc.LoadContent(path);
+            }
         }
 
         /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
@@ -57,7 +63,7 @@ namespace Welririx.UI.Web.Controls
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
             if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
-            if (Applet != null) Report(Applet.RunReturned());
+            if (Applet != null) Report(Applet.RunPendingClose());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -66,6 +72,7 @@ namespace Welririx.UI.Web.Controls
             if (Applet == null || string.IsNullOrEmpty(rule)) return;
             Applet.VContext.SourceID = args != null && args.Length > 0 ? Convert.ToString(args[0]) : null;
             Applet.UnbindFromControls();
+            Applet.VContext.ControlValues = Applet.ControlValueMap();
             Report(Applet.Invoke(rule, args));
         }
 
@@ -82,12 +89,15 @@ namespace Welririx.UI.Web.Controls
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
+                    Applet.PendingCommands.AddRange(m_Commands);
                     Response.Redirect(url, false);
                     Context.ApplicationInstance.CompleteRequest();
                     Visible = false;
                     return;
                 }
                 Applet.BindToControls();
+                m_Commands.InsertRange(0, Applet.PendingCommands);
+                Applet.PendingCommands.Clear();
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
@@ -183,6 +193,16 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>An item of a drop-down box: its text and value.</summary>
+    public class DropDownItem
+    {
+        private readonly string m_Text, m_Value;
+
+        public DropDownItem(string text, string value, string image) { m_Text = text; m_Value = value; }
+
+        public static implicit operator ListItem(DropDownItem item) { return new ListItem(item.m_Text, item.m_Value); }
+    }
+
     public class DropDownBox : DropDownList, IBoundControl
     {
         public string Bind { get; set; }
@@ -199,26 +219,29 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    public class Label : System.Web.UI.WebControls.Label, IBoundControl
+    /// <summary>The comments of a component: a multi-line box.</summary>
+    public class HTMLComments : EditBox
     {
-        public string Bind { get; set; }
-        public string BoundText { get { return Text; } set { Text = HttpUtility.HtmlEncode(value); } }
-        public bool IsInput { get { return false; } }
+        public HTMLComments() { TextMode = TextBoxMode.MultiLine; Rows = 5; Columns = 60; }
     }
 
-    /// <summary>A boxed group of controls (a fieldset).</summary>
-    public class GroupBox : Panel { }
+    /// <summary>The attachments of a component: their file names, one a line.</summary>
+    public class AttachmentsCtl : EditBox
+    {
+        public AttachmentsCtl() { TextMode = TextBoxMode.MultiLine; Rows = 3; Columns = 60; }
+    }
 
-    /// <summary>An area of a view that groups controls under a title (a fieldset).</summary>
-    public class GroupArea : Panel { }
-
-    /// <summary>A check box bound to a component's value ("True" or "False").</summary>
+    /// <summary>A yes/no box: its value is "True" or "False"; an unticked box posts nothing, so any postback sets it.</summary>
     public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
     {
         public string Bind { get; set; }
         public string Moniker { get; set; }
         public bool IsInput { get { return Enabled; } }
-        public string BoundText { get { return Checked.ToString(); } set { Checked = string.Equals(value, "True", StringComparison.OrdinalIgnoreCase); } }
+        public string BoundText
+        {
+            get { return Checked.ToString(); }
+            set { bool b; Checked = bool.TryParse(value, out b) && b; }
+        }
         /// <summary>The applet rule that runs when the box is ticked or cleared (the form posts back).</summary>
         public string ChangeRule { get; set; }
 
@@ -235,6 +258,17 @@ namespace Welririx.UI.Web.Controls
             if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
         }
     }
+
+    public class Label : System.Web.UI.WebControls.Label, IBoundControl
+    {
+        public string Bind { get; set; }
+        public string BoundText { get { return Text; } set { Text = HttpUtility.HtmlEncode(value); } }
+        public bool IsInput { get { return false; } }
+    }
+
+    /// <summary>A boxed group of controls (a fieldset).</summary>
+    public class GroupBox : Panel { }
+    public class GroupArea : Panel { }
 
     /// <summary>A text of the view that runs the rule it names when clicked.</summary>
     public class TextTemplate : Button { }
@@ -260,6 +294,9 @@ namespace Welririx.UI.Web.Controls
         public string HeaderText { get; set; }
         /// <summary>The component value this column shows, where a search fills the grid.</summary>
         public string Field { get; set; }
+        /// <summary>"Component.Property": the value this column shows.</summary>
+        public string Bind { get; set; }
+        internal string Property { get { return Field ?? (Bind != null ? Bind.Substring(Bind.IndexOf('.') + 1) : ID); } }
     }
 
     /// <summary>A grid's rows: a key and cell texts by column id.</summary>
@@ -268,66 +305,71 @@ namespace Welririx.UI.Web.Controls
     {
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
+        private readonly List<int> m_Marked = new List<int>();
+        [NonSerialized] private List<GridColumn> m_Columns = new List<GridColumn>();
 
-        private readonly List<object> m_DeletedKeys = new List<object>();
+        public class GridCell
+        {
+            public GridColumn Column { get; internal set; }
+            public object Value { get; internal set; }
+        }
 
-        /// <summary>The collection the grid shows ("Component.Property").</summary>
-        public string Bind { get; set; }
-        /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
-        public List<object> DeletedKeys { get { return m_DeletedKeys; } }
-        public int RowCount { get { return m_Rows.Count; } }
+        /// <summary>A row's cells; a column's id (or field) names one.</summary>
+        public class GridCells : List<GridCell>
+        {
+            public GridCells(IEnumerable<GridCell> cells) : base(cells) { }
+            public GridCell this[string column] { get { return Find(c => c.Column.ID == column || c.Column.Property == column) ?? new GridCell(); } }
+        }
 
-        /// <summary>The row last chosen in the grid, -1 for none.</summary>
-        internal int SelectedIndex = -1;
-        public object SelectedKey { get { return SelectedIndex < 0 ? null : m_Keys[SelectedIndex]; } }
+        public class GridRow
+        {
+            public object Key { get; internal set; }
+            public GridCells Cells { get; internal set; }
+        }
 
-        /// <summary>The chosen row (none or one): its cells by column id.</summary>
+        /// <summary>The rows ticked in the grid's first column.</summary>
         public List<GridRow> SelectedRows
         {
             get
             {
-                List<GridRow> rows = new List<GridRow>();
-                if (SelectedIndex >= 0) rows.Add(new GridRow(m_Rows[SelectedIndex]));
-                return rows;
+                return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
+                {
+                    Key = m_Keys[i],
+                    Cells = new GridCells((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
+                }).ToList();
             }
         }
 
-        internal void Select(object key) { SelectedIndex = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key)); }
+        /// <summary>The keys of the rows ticked to be removed (deleted in the grid, not yet accepted).</summary>
+        public ArrayList DeletedKeys { get { return new ArrayList(m_Marked.Where(i => i < m_Keys.Count).Select(i => m_Keys[i]).ToList()); } }
 
-        public class GridRow
+        internal void Mark(IEnumerable<GridColumn> columns, string[] rows)
         {
-            private readonly Dictionary<string, object> m_Cells;
-            internal GridRow(Dictionary<string, object> cells) { m_Cells = cells; }
-            public Cell this[string column] { get { return Cells[column]; } }
-            public CellList Cells { get { return new CellList(m_Cells); } }
+            m_Columns = columns.ToList();
+            m_Marked.Clear();
+            int i;
+            foreach (string r in rows ?? new string[0]) if (int.TryParse(r, out i)) m_Marked.Add(i);
         }
 
-        public class CellList
-        {
-            private readonly Dictionary<string, object> m_Cells;
-            internal CellList(Dictionary<string, object> cells) { m_Cells = cells; }
-            public Cell this[string column] { get { object v; return new Cell(m_Cells.TryGetValue(column, out v) ? v : null); } }
-        }
-
-        public class Cell
-        {
-            internal Cell(object value) { Value = value; }
-            public object Value { get; private set; }
-        }
+        /// <summary>The collection the grid shows ("Component.Property").</summary>
+        public string Bind { get; set; }
+        public int RowCount { get { return m_Rows.Count; } }
+        /// <summary>The key of the row whose button was pressed last.</summary>
+        public object SelectedKey { get; set; }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
-        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); m_Marked.Clear(); }
 
         /// <summary>Drops the deleted rows for good.</summary>
         public Result AcceptEdits()
         {
-            foreach (object key in m_DeletedKeys)
+            foreach (object key in DeletedKeys)
             {
                 int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
                 if (i >= 0) { m_Keys.RemoveAt(i); m_Rows.RemoveAt(i); }
             }
-            m_DeletedKeys.Clear();
+            m_Marked.Clear();
             return Result.Success;
         }
 
@@ -349,7 +391,7 @@ namespace Welririx.UI.Web.Controls
         {
             int row;
             if (!int.TryParse(rowId, out row) || row < 0 || row >= m_Rows.Count) return Result.Error("No grid row " + rowId);
-            m_Rows[row][column] = value;
+            m_Rows[row][column] = value == null || value is IConvertible ? value : Convert.ToString(value);
             return Result.Success;
         }
     }
@@ -375,7 +417,7 @@ namespace Welririx.UI.Web.Controls
             Page.RegisterRequiresPostBack(this);
         }
 
-        public bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        public virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             m_Pressed = postCollection[postDataKey];
             return m_Pressed != null;
@@ -390,42 +432,99 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>A search grid's rules: select a row (with its key), add a row, change a row (with its key), where the grid allows it.</summary>
+        /// <summary>An applet sets them as its view first shows: they are kept for the view's postbacks.</summary>
+        public string OnDoubleClickRuleId { get { return (string)ViewState["dbl"]; } set { ViewState["dbl"] = value; } }
+        public string OnRowAddRuleId { get { return (string)ViewState["add"]; } set { ViewState["add"] = value; } }
+        public string OnRowChangeRuleId { get { return (string)ViewState["change"]; } set { ViewState["change"] = value; } }
+        public bool CanAdd { get { return ViewState["canAdd"] is bool && (bool)ViewState["canAdd"]; } set { ViewState["canAdd"] = value; } }
+        public bool CanEdit { get { return ViewState["canEdit"] is bool && (bool)ViewState["canEdit"]; } set { ViewState["canEdit"] = value; } }
+        public bool CanDelete { get; set; }
+        public bool InlineEdit { get; set; }
+        public int AddAccessID { get; set; }
+        public int EditAccessID { get; set; }
+        public int DeleteAccessID { get; set; }
+        /// <summary>The moniker of the components a search lists in the grid, and the column whose value keys its rows.</summary>
+        public string Moniker { get; set; }
+        public string KeyColumn { get { return (string)ViewState["keyColumn"]; } set { ViewState["keyColumn"] = value; } }
+        private string RowRule { get { return SelectRule ?? OnDoubleClickRuleId; } }
+        private bool Adds { get { return CanAdd && !string.IsNullOrEmpty(OnRowAddRuleId); } }
+        private bool Edits { get { return CanEdit && !string.IsNullOrEmpty(OnRowChangeRuleId); } }
         /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
         public string Bind { get; set; }
         public string KeyField { get; set; }
+        /// <summary>Rows carry a tick box (posted as ID$row) that marks them for the next rule.</summary>
+        public bool Selectable { get; set; }
+        /// <summary>The rule that the grid's Remove button runs, with the grid as its source, on the ticked rows.</summary>
+        public string DeleteRule { get; set; }
+        private const string Remove = "$remove";
         public GridState State
         {
             get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
         }
         public IEnumerable<GridColumn> Columns { get { return Controls.OfType<GridColumn>(); } }
 
-        public string AddRow(object key) { return State.AddRow(key); }
+        private bool m_Filling;
+
+        /// <summary>Adds a row; the first row added in a request starts the grid's rows afresh, as a loader fills them all.</summary>
+        public string AddRow(object key)
+        {
+            if (!m_Filling) State.ClearData();
+            m_Filling = true;
+            return State.AddRow(key);
+        }
         public Result SetCellData(string rowId, string column, object value) { return State.SetCellData(rowId, column, value); }
+
+        public override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
+        {
+            if (Selectable) State.Mark(Columns, postCollection.GetValues(postDataKey + "$row"));
+            return base.LoadPostData(postDataKey, postCollection);
+        }
 
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
-            State.Select(key);
-            if (p != null && !string.IsNullOrEmpty(SelectRule)) p.RunRule(SelectRule, key);
+            if (p == null || key == null) return;
+            if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID); return; }
+            if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
+            if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
+            State.SelectedKey = key;
+            if (!string.IsNullOrEmpty(RowRule)) p.RunRule(RowRule, key);
+        }
+
+        /// <summary>A cell's text: a date as a short date, none where it has no value.</summary>
+        private static string CellText(object value)
+        {
+            if (!(value is DateTime)) return Convert.ToString(value);
+            return (DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToShortDateString();
         }
 
         protected override void RenderContents(HtmlTextWriter w)
         {
             List<GridColumn> cols = Columns.ToList();
             w.Write("<tr>");
+            if (Selectable) w.Write("<th></th>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
-            if (!string.IsNullOrEmpty(SelectRule)) w.Write("<th></th>");
+            if (!string.IsNullOrEmpty(RowRule)) w.Write("<th></th>");
+            if (Edits) w.Write("<th></th>");
             w.Write("</tr>");
             GridState s = State;
             for (int i = 0; i < s.RowCount; i++)
             {
                 w.Write("<tr>");
-                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
-                if (!string.IsNullOrEmpty(SelectRule))
+                if (Selectable) w.Write(string.Format("<td><input type=\"checkbox\" name=\"{0}$row\" value=\"{1}\" /></td>", UniqueID, i));
+                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(CellText(s.CellAt(i, c.ID))) + "</td>");
+                if (!string.IsNullOrEmpty(RowRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
+                        UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
+                if (Edits)
+                    w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"edit:{1}\">Edit</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
                 w.Write("</tr>");
             }
+            if (Adds) w.Write(string.Format("<tr><td><button type=\"submit\" name=\"{0}\" value=\"add:\">New</button></td></tr>", UniqueID));
+            if (!string.IsNullOrEmpty(DeleteRule))
+                w.Write(string.Format("<tr><td colspan=\"{0}\"><button type=\"submit\" name=\"{1}\" value=\"{2}\">Remove</button></td></tr>", cols.Count + 2, UniqueID, Remove));
         }
     }
 
@@ -473,7 +572,7 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>A tab; its content is its markup or an .ascx that LoadContent loads (kept for later requests).</summary>
+    /// <summary>A tab; its content is its markup or an .ascx that LoadContent loads afresh (and again on later requests).</summary>
     public class TabPage : Panel, INamingContainer
     {
         public string Title { get; set; }
@@ -484,8 +583,6 @@ namespace Welririx.UI.Web.Controls
         {
             Page p = Page as Page;
             if (p == null || p.Applet == null) return Result.Error("The tab " + ID + " is not on an applet's view");
-            string loaded;
-            if (p.Applet.TabContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
             Controls.Clear();
             Control content = p.LoadControl(path);
             content.ID = "content";
@@ -497,13 +594,82 @@ namespace Welririx.UI.Web.Controls
 
     // Types that the module's views declare as fields; their markup may leave them out.
     public class SearchRange : Panel { }
-    public class UserControlContainer : PlaceHolder { }
+    /// <summary>Holds the .ascx that SwapView loads into it (kept for later requests).</summary>
+    public class UserControlContainer : PlaceHolder
+    {
+        public Result LoadContent(string path)
+        {
+            Page p = Page as Page;
+            if (p == null || p.Applet == null) return Result.Error("The container " + ID + " is not on an applet's view");
+            string loaded;
+            if (p.Applet.ContainerContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
+            Controls.Clear();
+            Control content = p.LoadControl(path);
+            content.ID = "content";
+            Controls.Add(content);
+            p.Applet.ContainerContent[UniqueID] = path;
+            return Result.Success;
+        }
+    }
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }
     public class UCCBindOverride : PlaceHolder { }
 
-    /// <summary>The unit id of an associated asset.</summary>
-    public class AssetControl : EditBox { }
+    /// <summary>An asset, named by its type (the drop-down ID_ddl, bound by TypeBind) and its unit id (the text);
+    /// Bind takes the asset's key.</summary>
+    public class AssetControl : EditBox, IBoundControl
+    {
+        private readonly DropDownBox m_Type = new DropDownBox();
+
+        public string TypeBind { get; set; }
+
+        protected override ControlCollection CreateControlCollection() { return new ControlCollection(this); }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            m_Type.ID = ID + "_ddl";
+            m_Type.Bind = TypeBind;
+            m_Type.Enabled = Enabled;
+            m_Type.Items.Add("");
+            foreach (System.Data.DataRow r in Database.Query("SELECT AssetType, Description FROM ASSETMANAGEMENT.AssetType ORDER BY Description", null).Rows)
+                m_Type.Items.Add(new ListItem(Convert.ToString(r["Description"]), Convert.ToString(r["AssetType"])));
+            Controls.Add(m_Type);
+        }
+
+        /// <summary>The key of the asset of the chosen type (any, where none is chosen) with the unit id typed; null where there is none.</summary>
+        public string AssetKey
+        {
+            get
+            {
+                if (Text.Trim().Length == 0) return null;
+                System.Data.DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker " +
+                    "WHERE a.ID = @id AND (@type = '' OR t.AssetType = @type) ORDER BY a.AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", Text.Trim() }, { "type", m_Type.SelectedValue } });
+                return t.Rows.Count == 0 ? null : Convert.ToString(t.Rows[0][0]);
+            }
+        }
+
+        string IBoundControl.BoundText
+        {
+            get { return AssetKey ?? ""; }
+            set
+            {
+                System.Data.DataTable t = Database.Query("SELECT a.ID, t.AssetType FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.AssetKey = @k",
+                    new Dictionary<string, object> { { "k", Converter.CastToInt(value) } });
+                Text = t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);
+                if (t.Rows.Count > 0) ((IBoundControl)m_Type).BoundText = Convert.ToString(t.Rows[0][1]);
+            }
+        }
+
+        protected override void RenderContents(HtmlTextWriter writer) { }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            m_Type.RenderControl(writer);
+            base.Render(writer);
+        }
+    }
 
     public interface ICommand
     {
@@ -534,16 +700,6 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>Shows a validation message at a control of the view.</summary>
-    public class CmdSetValidationMsg : ICommand
-    {
-        private readonly string m_Control, m_Message;
-
-        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
-
-        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
-    }
-
     /// <summary>Puts the input focus on a control of the view.</summary>
     public class CmdSetFocus : ICommand
     {
@@ -554,14 +710,23 @@ namespace Welririx.UI.Web.Controls
         public void Execute(Page page)
         {
             Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
-            if (c != null) c.Focus();
+            if (c != null) page.SetFocus(c);
         }
     }
 
-    /// <summary>The kinds of message box.</summary>
-    public static class CmdShowMessageBox
+    public class CmdShowMessageBox
     {
-        public enum MessageBoxType { OK, Ok = OK, Warning, Error }
+        public enum MessageBoxType { Information, Warning, Error, Question, OK, Ok = OK }
+    }
+
+    /// <summary>Shows a validation message at a control of the view.</summary>
+    public class CmdSetValidationMsg : ICommand
+    {
+        private readonly string m_Control, m_Message;
+
+        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+
+        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

@@ -29,7 +29,6 @@ namespace Welririx.Core
 
         public Result(long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
-        /// <summary>A result that <paramref name="source"/> (the applet or component) raises, with its own code.</summary>
         public Result(object source, long code, ResultSeverity severity, string message) : this(severity, message) { Code = code; }
 
         public static Result Success { get { return new Result(); } }
@@ -54,6 +53,19 @@ namespace Welririx.Core
 
     public static class Converter
     {
+        /// <summary>The text of a value; an enumeration's value is kept as its number.</summary>
+        public static string CastToString(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            return value is Enum ? Convert.ToInt64(value).ToString() : Convert.ToString(value);
+        }
+
+        public static bool StringToBoolean(string value)
+        {
+            value = (value ?? "").Trim();
+            return value == "1" || value.Equals("true", StringComparison.OrdinalIgnoreCase) || value.Equals("on", StringComparison.OrdinalIgnoreCase);
+        }
+
         public static int CastToInt(object value)
         {
             if (value == null || value is DBNull) return 0;
@@ -62,30 +74,13 @@ namespace Welririx.Core
             return Convert.ToInt32(value);
         }
 
-        public static string CastToString(object value) { return value == null || value is DBNull ? "" : Convert.ToString(value); }
-
         public static double CastToDouble(object value)
         {
             double d;
             return value == null || value is DBNull ? 0 : value is double ? (double)value : double.TryParse(Convert.ToString(value).Trim(), out d) ? d : 0;
         }
-
-        /// <summary>"True", "Yes", "On", "1" (any case) are true.</summary>
-        public static bool StringToBoolean(string value)
-        {
-            string v = (value ?? "").Trim().ToUpperInvariant();
-            return v == "TRUE" || v == "YES" || v == "ON" || v == "1" || v == "Y";
-        }
     }
 
-    /// <summary>The one fixed local user: sign-in is not rebuilt.</summary>
-    public class User
-    {
-        private readonly Employee m_Employee = new Employee { EmployeeID = Environment.UserName };
-
-        /// <summary>The employee record of the user: its id is the account's name.</summary>
-        public Employee Employee { get { return m_Employee; } }
-    }
 
     /// <summary>An employee, by id; where it is a value of a component (who expired an asset), the id is kept there.</summary>
     public class Employee
@@ -106,27 +101,102 @@ namespace Welririx.Core
         public Result CopyFrom(Employee other) { EmployeeID = other.EmployeeID; return Result.Success; }
     }
 
+    public static class ConverterExtensions
+    {
+        public static string CastToString(this object value) { return Converter.CastToString(value); }
+    }
+
+    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; the server licence is never held.</summary>
+    public class User
+    {
+        public bool HasAccess(int accessId) { return true; }
+
+        public bool HasPurchasedServerLicense(string name) { return false; }
+
+        private readonly Employee m_Employee = new Employee { EmployeeID = Environment.UserName };
+
+        /// <summary>The employee record of the user: its id is the account's name.</summary>
+        public Employee Employee { get { return m_Employee; } }
+
+        public global::Welririx.Core.UserInfo.UserInformation UserInfo { get { return new global::Welririx.Core.UserInfo.UserInformation(); } }
+    }
+
+    public static class DataServices
+    {
+        /// <summary>Runs a query on the provider's database; its rows come back as the first table of <paramref name="result"/>.</summary>
+        public static Result ExecSQL(string provider, string sql, IDictionary<string, object> parms, ref System.Data.DataSet result)
+        {
+            if (provider != Welririx.Core.Data.Database.Provider) return Result.Error("No data provider " + provider);
+            try
+            {
+                System.Data.DataTable t = Welririx.Core.Data.Database.Query(sql, parms);
+                result = result ?? new System.Data.DataSet();
+                result.Tables.Clear();
+                result.Tables.Add(t);
+                return Result.Success;
+            }
+            catch (Exception e) { return Result.Error(e.Message); }
+        }
+    }
+
     public static class ServerApplication
     {
+        /// <summary>Creates a component of that moniker for the user.</summary>
+        public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user)
+        {
+            return Welririx.Core.Business.ComponentFactory.Create(moniker);
+        }
+
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
-        /// <summary>The module's local strings.</summary>
-        public static readonly LocalStrings Strings = new LocalStrings();
-
         /// <summary>The system's date and time formats.</summary>
-        public static readonly SystemConfiguration SysConfig = new SystemConfiguration();
+        public static SystemConfiguration SysConfig { get { return new SystemConfiguration(); } }
+
+        /// <summary>The module's local strings (web/App_Data/strings.xml).</summary>
+        public static LocalStrings Strings { get { return new LocalStrings(); } }
+
+        /// <summary>The units of measure of ASSETMANAGEMENT.UOM, by type.</summary>
+        public static UnitsOfMeasureConfig UnitsOfMeasureConfig { get { return new UnitsOfMeasureConfig(); } }
+
+        public static Welririx.Core.ConfigurationNew.ConfigContext ConfigContext { get { return new Welririx.Core.ConfigurationNew.ConfigContext(); } }
     }
 
     public class LocalStrings
     {
-        /// <summary>The string of that key for the applet's module (its App_Data/strings.xml); <paramref name="text"/> stays where there is none.</summary>
-        public Result LoadLocalString(ref string text, Welririx.UI.Web.VisualApplet applet, string key) { return applet.LoadLocalString(ref text, key); }
+        /// <summary>The string of that key for the applet <paramref name="owner"/>; <paramref name="text"/> stays as it is where there is none.</summary>
+        public Result LoadLocalString(ref string text, object owner, string key)
+        {
+            Welririx.UI.Web.VisualApplet applet = owner as Welririx.UI.Web.VisualApplet;
+            return applet == null ? Result.Error("No applet to load the string " + key + " for") : applet.LoadLocalString(ref text, key);
+        }
     }
 
     public class SystemConfiguration
     {
         public string FormatToShortDateString(DateTime value) { return value.ToShortDateString(); }
         public string FormatToShortTimeString(DateTime value) { return value.ToShortTimeString(); }
+    }
+
+    public class UnitsOfMeasureConfig
+    {
+        /// <summary>The units of that type (volume, length...): code and description.</summary>
+        public System.Collections.IDictionary GetUnits(string type)
+        {
+            var units = new System.Collections.Specialized.OrderedDictionary();
+            foreach (System.Data.DataRow r in Welririx.Core.Data.Database.Query("SELECT Code, Description FROM ASSETMANAGEMENT.UOM WHERE UPPER(UOMType) = UPPER(@t) ORDER BY Code",
+                new Dictionary<string, object> { { "t", type } }).Rows)
+                units[Convert.ToString(r["Code"])] = Convert.ToString(r["Description"]);
+            return units;
+        }
+    }
+}
+
+namespace Welririx.Core.UserInfo
+{
+    public class UserInformation
+    {
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string UsersDefaultProvider { get { return Welririx.Core.Data.Database.Provider; } }
     }
 }

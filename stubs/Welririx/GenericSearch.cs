@@ -1,5 +1,7 @@
 // Stand-in for the Welririx platform's generic search window (Welririx.UI.Web): lists the stored components of a
 // moniker; the chosen row goes back to the applet that opened it.
+using System;
+using System.Linq;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.UI.Web.Controls;
@@ -36,9 +38,14 @@ namespace Welririx.UI.Web
             return Result.Success;
         }
 
+        /// <summary>The row of <paramref name="key"/> is the one chosen: its cell carries the field's name.</summary>
         public Result OnSelect(object key)
         {
             Grid grid = FindControl("gdSearch") as Grid;
+            GridColumn column = grid.Columns.First();
+            column.Field = m_Field;
+            for (int i = 0; i < grid.State.RowCount; i++)
+                if (Convert.ToString(grid.State.KeyAt(i)) == Convert.ToString(key)) grid.State.Mark(new[] { column }, new[] { i.ToString() });
             return CloseView(true, grid.State);
         }
     }

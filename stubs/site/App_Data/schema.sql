@@ -4,14 +4,18 @@ CREATE TABLE ASSETMANAGEMENT.Asset (AssetKey INTEGER PRIMARY KEY, Moniker, ID);
 -- Asset types under the keys the module's code names; Folder is the name the asset's classes and views carry.
 CREATE TABLE ASSETMANAGEMENT.AssetType (AssetType INTEGER PRIMARY KEY, Description, Moniker, Prefix, Folder, InfoViewerApplet);
 INSERT INTO ASSETMANAGEMENT.AssetType VALUES
+ (38, 'Water Backflow Preventer', 'Welririx.AssetManagement.Water.WaterBackflowPreventer', 'WBF', 'WaterBackflow', 'Welririx.AssetManagement.Water.WaterBackflowInfoViewerApplet'),
  (40, 'Water Well', 'Welririx.AssetManagement.Water.WaterWell', 'WELL', 'WaterWell', 'Welririx.AssetManagement.Water.WaterWellInfoViewerApplet'),
  (41, 'Water Main', 'Welririx.AssetManagement.Water.WaterMain', 'WMN', 'WaterMain', 'Welririx.AssetManagement.Water.WaterMainInfoViewerApplet'),
  (42, 'Water Meter', 'Welririx.AssetManagement.Water.WaterMeter', 'WMTR', 'WaterMeter', 'Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet'),
  (43, 'Water Node', 'Welririx.AssetManagement.Water.WaterNode', 'WND', 'WaterNode', 'Welririx.AssetManagement.Water.WaterNodeInfoViewerApplet'),
  (44, 'Water Pump', 'Welririx.AssetManagement.Water.WaterPump', 'WP', 'WaterPump', 'Welririx.AssetManagement.Water.WaterPumpInfoViewerApplet'),
  (45, 'Water Service Line', 'Welririx.AssetManagement.Water.WaterServiceLine', 'WSL', 'WaterServiceLine', NULL),
+ (12, 'Water Hydrant', 'Welririx.AssetManagement.Water.WaterHydrant', 'WHY', 'WaterHydrant', 'Welririx.AssetManagement.Water.WaterHydrantInfoViewerApplet'),
  (46, 'Water Valve', 'Welririx.AssetManagement.Water.WaterValve', 'WV', 'WaterValve', 'Welririx.AssetManagement.Water.WaterValveInfoViewerApplet'),
  (67, 'Water Storage Unit', 'Welririx.AssetManagement.Water.WaterStorageUnit', 'WSU', 'WaterStorage', 'Welririx.AssetManagement.Water.WaterStorageInfoViewerApplet'),
+ (75, 'Water Miscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneous', 'WMS', 'WaterMiscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneousInfoViewerApplet'),
+ (78, 'Water Pump Station', 'Welririx.AssetManagement.Water.WaterPumpStation', 'WPS', 'WaterPumpStation', 'Welririx.AssetManagement.Water.WaterPumpStationInfoViewerApplet'),
  (99, 'Water Treatment Plant', 'Welririx.AssetManagement.Water.WaterTreatmentPlant', 'WPL', 'WaterTreatmentPlant', 'Welririx.AssetManagement.Water.WaterTreatmentPlantInfoViewerApplet'),
  (118, 'Water Meter Register', 'Welririx.AssetManagement.Water.WaterMeterRegister', 'WMR', 'WaterRegister', 'Welririx.AssetManagement.Water.WaterRegisterInfoViewerApplet'),
  (119, 'Water Meter Component', 'Welririx.AssetManagement.Water.WaterMeterComponent', 'WMC', 'WaterComponent', 'Welririx.AssetManagement.Water.WaterComponentInfoViewerApplet');
@@ -22,6 +26,30 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
  ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES ('LB', 'Pounds', 'WEIGHT'), ('KG', 'Kilograms', 'WEIGHT');
+-- Where pumps stand at an address (Address is the address's key) and how many positions it has.
+CREATE TABLE ASSETMANAGEMENT.AssetLocation (AssetLocationKey INTEGER PRIMARY KEY, Address, AssetType, Area, SubArea, District, Location, MapNumber, Parcel, XCoordinate, YCoordinate, ZCoordinate, Position);
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (2, 2, 44, 'Plant', 'East', 'D1', 'Pump house', 'M-7', NULL, '10', '20', '0', 2);
+-- The product's tables that the Water module's SQL reads, as views over the components' tables (a table per
+-- moniker, created here with the columns the views read; components add further columns on first use).
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterHydrant (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterValve (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterServiceLine (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine, CriticalService);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainAffected ([Key] INTEGER PRIMARY KEY, AffectingWaterMain, AffectedWaterMain);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainShutOffValve ([Key] INTEGER PRIMARY KEY, WaterMain, Valve);
+CREATE TABLE ASSETMANAGEMENT_WATER.CriticalServiceType ([Key] INTEGER PRIMARY KEY, Code, Phone, Description);
+-- Addresses are kept with each asset as one line, so no address keys.
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWMN AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterMain;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPHY AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, MainLine AS MAINKEY FROM WaterHydrant;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWV AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterValve;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWSL AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, NULL AS TAPADDRKEY,
+ MainLine AS MAINKEY, CriticalService AS CRITSRV FROM WaterServiceLine;
+CREATE VIEW ASSETMANAGEMENT_WATER.WMAFFC AS SELECT AffectingWaterMain AS WMKEY, AffectedWaterMain AS WMAFFC FROM WaterMainAffected;
+CREATE VIEW ASSETMANAGEMENT_WATER.SOVALVES AS SELECT WaterMain AS WMKEY, Valve AS VALVEKEY FROM WaterMainShutOffValve;
+CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS CODE, Phone AS PHONE, Description AS DESCRIPT FROM CriticalServiceType;
+-- The access rights of the code definitions' add, edit and delete (none configured: the grids offer each action).
+CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
 -- Addresses (the Property module's): house number (Block) and street; key 1 stands for no address.
 CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Block, Street);
 INSERT INTO PROPERTY.Address VALUES (2, '12', 'Elm Street'), (3, '40', 'Oak Avenue'), (4, '7', 'Mill Road');
