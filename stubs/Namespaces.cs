@@ -61,6 +61,7 @@ namespace Welririx.Resources { }
 namespace Welririx.Response { }
 namespace Welririx.Security { }
 namespace Welririx.Security.SecurityServices { }
+namespace Welririx.UI.AmSecurityArea { }
 namespace Welririx.UI.AppletServices { }
 namespace Welririx.UI.Utility { }
 namespace Welririx.UI.Utils { }

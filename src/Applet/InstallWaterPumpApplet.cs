@@ -4,7 +4,7 @@ using System.Web.UI;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.ServerApplication;
+using static Welririx.Core.ServerApplication;
 using Welririx.UI.AmSecurityArea;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
@@ -1252,7 +1252,7 @@ namespace Welririx.AssetManagement.Water
 
             if (rtResult.IsSuccess)
             {
-                rtResult += objWaterPump.IsPositionRequired(Address, ref bIsPositionRequired);
+                rtResult += objWaterPump.IsPositionRequired(Address, out bIsPositionRequired);
                 if (rtResult.IsSuccess)
                     Page.AddCommand(new CmdSetControlAttribute(m_Position, "Required", bIsPositionRequired));
             }

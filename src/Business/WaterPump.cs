@@ -1,3 +1,4 @@
+using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
@@ -19,7 +20,19 @@ namespace Welririx.AssetManagement.Water
         double XCoordinate { get; set; }
         double YCoordinate { get; set; }
         double ZCoordinate { get; set; }
-        int Position { get; }
+        int Position { get; set; }
+        DateTime InstalledDate { get; set; }
+        /// <summary>The date of the pump's usage reading (TotalUsage).</summary>
+        DateTime UsageDate { get; set; }
+        CodeRef ServiceStatus { get; }
+        double TotalUsage { get; set; }
+        /// <summary>The pump as an asset.</summary>
+        IAsset Asset { get; }
+        /// <summary>Stores the pump where its address and position say, on its installed date.</summary>
+        Result InstallAsset();
+        Result RemoveAsset(DateTime removalDate);
+        /// <summary>Removes this installed pump and installs <paramref name="installable"/> in its place.</summary>
+        Result ExchangeAsset(IWaterPump installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         /// <summary>A pump at <paramref name="address"/> needs a position where its asset type's location there has positions.</summary>
         Result IsPositionRequired(IAddress address, out bool required);
@@ -39,7 +52,16 @@ namespace Welririx.AssetManagement.Water
         public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } }
+        public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
+        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public DateTime UsageDate { get { return GetDate("UsageDate"); } set { this["UsageDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
+        public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
+        public IAsset Asset { get { return this; } }
+
+        public Result InstallAsset() { return AssetInstallation.Install(this); }
+        public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
+        public Result ExchangeAsset(IWaterPump installable) { return AssetInstallation.Exchange(this, (WaterPump)installable); }
 
         public Result IsPositionRequired(IAddress address, out bool required)
         {

@@ -164,7 +164,8 @@ namespace Welririx.UI.Web.Controls
         public string Bind { get; set; }
         /// <summary>The moniker of the component that Bind names.</summary>
         public string Moniker { get; set; }
-        public bool Required { get; set; }
+        /// <summary>Whether the box needs a value; set by a command, it lasts for the view's later requests.</summary>
+        public bool Required { get { return (bool?)ViewState["Required"] ?? false; } set { ViewState["Required"] = value; } }
         public string BoundText { get { return Text; } set { Text = value; } }
         public bool IsInput { get { return Enabled && !ReadOnly; } }
         /// <summary>The applet rule that runs when the box's text is changed (the form posts back as it changes).</summary>
@@ -716,7 +717,7 @@ namespace Welririx.UI.Web.Controls
 
     public class CmdShowMessageBox
     {
-        public enum MessageBoxType { Information, Warning, Error, Question, OK, Ok = OK }
+        public enum MessageBoxType { Information, Warning, Error, Question, OK, Ok = OK, OkOnly = OK, ERROR = Error }
     }
 
     /// <summary>Shows a validation message at a control of the view.</summary>

@@ -53,3 +53,5 @@ CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, Edi
 -- Addresses (the Property module's): house number (Block) and street; key 1 stands for no address.
 CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Block, Street);
 INSERT INTO PROPERTY.Address VALUES (2, '12', 'Elm Street'), (3, '40', 'Oak Avenue'), (4, '7', 'Mill Road');
+-- A second pump location: three positions at address 4 ("7 Mill Road").
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (3, 4, 44, 'Mill', 'West', 'D2', 'Mill pump house', 'M-9', NULL, '30', '40', '0', 3);

@@ -1,0 +1,33 @@
+<%@ Page Language="C#" Inherits="Welririx.AssetManagement.Water.RemoveWaterPump" %>
+<html>
+<head runat="server"><title>Remove Pump</title></head>
+<body>
+<form id="form1" runat="server">
+<wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Pump">
+  <label>Pump ID <wx:EditBox ID="ebAssetID" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeAssetID" /></label>
+  <label>Removed <wx:EditBox ID="ebRemovalDate" runat="server" Required="true" /></label>
+  <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterPump.ServiceStatus" /></label>
+</wx:GroupArea>
+<wx:GroupArea ID="GroupArea1" runat="server" GroupingText="Where it stands">
+  <label>Address <wx:EditBox ID="ebAddress" runat="server" ReadOnly="true" /></label>
+  <label>Position <wx:EditBox ID="ebPosition" runat="server" Bind="WaterPump.Position" ReadOnly="true" /></label>
+  <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="WaterPump.InstalledDate" ReadOnly="true" /></label>
+</wx:GroupArea>
+<wx:GroupArea ID="gaUsageReading" runat="server" GroupingText="Usage">
+  <label>Reading <wx:EditBox ID="ebReading" runat="server" Bind="WaterPump.TotalUsage" /></label>
+  <label><wx:CheckBox ID="chkZeroReading" runat="server" /> <wx:TextTemplate ID="ttRecordZeroReading" runat="server" Text="Record zero reading" Rule="OnClickSetZeroReading" /></label>
+</wx:GroupArea>
+<wx:GroupArea ID="gaAssetInventory" runat="server" GroupingText="Expire">
+  <label><wx:CheckBox ID="chkExpireAsset" runat="server" ChangeRule="OnCheckChangeExpireAsset" /> Expire the asset</label>
+  <label>Expired by <wx:EditBox ID="ebExpiredBy" runat="server" Enabled="false" /></label>
+  <wx:Button ID="btnExpiredBy" runat="server" Text="Choose" Rule="OnClickExpiredBy" />
+  <label>Expire date <wx:EditBox ID="ebExpiredDate" runat="server" Enabled="false" /></label>
+</wx:GroupArea>
+<wx:NavigationBar ID="nbRemoveAsset" runat="server">
+  <wx:Button ID="btnSave" runat="server" Text="Save" Rule="OnClickSave" />
+  <wx:Button ID="btnClear" runat="server" Text="Clear" Rule="OnClickClear" />
+  <wx:Button ID="btnClose" runat="server" Text="Close" Rule="OnClickClose" />
+</wx:NavigationBar>
+</form>
+</body>
+</html>
