@@ -11,17 +11,6 @@ namespace Welririx.AssetManagement.Water
     public interface IWaterPump : IAsset
     {
         IAssetType AssetType { get; }
-        CodeRef Area { get; }
-        CodeRef SubArea { get; }
-        CodeRef District { get; }
-        CodeRef Location { get; }
-        string MapNumber { get; set; }
-        IParcel Parcel { get; }
-        double XCoordinate { get; set; }
-        double YCoordinate { get; set; }
-        double ZCoordinate { get; set; }
-        int Position { get; set; }
-        DateTime InstalledDate { get; set; }
         /// <summary>The date of the pump's usage reading (TotalUsage).</summary>
         DateTime UsageDate { get; set; }
         CodeRef ServiceStatus { get; }
@@ -43,17 +32,6 @@ namespace Welririx.AssetManagement.Water
         public WaterPump() { Moniker = "Welririx.AssetManagement.Water.WaterPump"; }
 
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
-        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
-        public CodeRef District { get { return new CodeRef(this, "District"); } }
-        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
-        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return new Parcel(this); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
-        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public DateTime UsageDate { get { return GetDate("UsageDate"); } set { this["UsageDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
         public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }

@@ -11,19 +11,8 @@ namespace Welririx.AssetManagement.Water
     public interface IWaterValve : IAsset
     {
         IAssetType AssetType { get; }
-        CodeRef Area { get; }
-        CodeRef SubArea { get; }
-        CodeRef District { get; }
-        CodeRef Location { get; }
-        string MapNumber { get; set; }
-        IParcel Parcel { get; }
-        double XCoordinate { get; set; }
-        double YCoordinate { get; set; }
-        double ZCoordinate { get; set; }
-        int Position { get; set; }
         string UnitDesc { get; }
         IAddress Address { get; }
-        DateTime InstalledDate { get; set; }
         CodeRef ServiceStatus { get; }
         double TotalUsage { get; set; }
         /// <summary>The valve as an asset.</summary>
@@ -36,6 +25,8 @@ namespace Welririx.AssetManagement.Water
         Result ExchangeAsset(IWaterValve installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         Result IsPositionRequired(IAddress address, ref bool required);
+        IAsset ServiceLine { get; }
+        string AddressQualifier { get; set; }
     }
 
     public class WaterValve : Asset, IWaterValve
@@ -43,18 +34,10 @@ namespace Welririx.AssetManagement.Water
         public WaterValve() { Moniker = "Welririx.AssetManagement.Water.WaterValve"; }
 
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
-        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
-        public CodeRef District { get { return new CodeRef(this, "District"); } }
-        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
-        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return new Parcel(this); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
+        /// <summary>The service line the valve is on, where it is one of a line's valves.</summary>
+        public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
+        public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
         public string UnitDesc { get { return GetString("UnitDesc"); } }
-        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
         public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
         public IAsset Asset { get { return this; } }

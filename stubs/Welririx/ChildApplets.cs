@@ -6,9 +6,6 @@ namespace Welririx.UI.Web
 {
     public abstract class ChildVisualApplet : VisualApplet
     {
-        /// <summary>The applet's page.</summary>
-        protected virtual string PageUrl { get { return null; } }
-
         /// <summary>Opens the applet's page.</summary>
         public override Result InitView()
         {

@@ -9,7 +9,7 @@ using Welririx.UI.Web;
 namespace Welririx.Property
 {
     /// <summary>The address typed into an AddressControl of its parent's view: GetExistingAddress finds the stored address
-    /// it names (house number and street), PrimaryKey is that address's key (1 where none is found).</summary>
+    /// it names as the control does (AddressControl.KeyOf, adding none), PrimaryKey is that address's key (1 where none is found).</summary>
     public class AddressFullApplet : VisualApplet
     {
         internal string ControlId;
@@ -34,16 +34,7 @@ namespace Welririx.Property
         public Result GetExistingAddress()
         {
             EditBoxText();
-            PrimaryKey = 1;
-            if (Text.Length == 0) return Result.Success;
-            ComponentCollection addresses = (ComponentCollection)NewComponent("Welririx.Property.AddressCollection");
-            addresses.Load();
-            foreach (IAddress a in addresses)
-            {
-                string line = "";
-                a.AsString(ref line);
-                if (string.Equals(Normal(line), Normal(Text), System.StringComparison.OrdinalIgnoreCase)) { PrimaryKey = a.AddressKey; break; }
-            }
+            PrimaryKey = Text.Length == 0 ? 1 : AddressControl.KeyOf(Text, false);
             return Result.Success;
         }
 
@@ -52,8 +43,6 @@ namespace Welririx.Property
             AddressControl c = Parent.FindControl(ControlId) as AddressControl;
             if (c != null) Text = c.Text.Trim();
         }
-
-        private static string Normal(string s) { return string.Join(" ", s.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)); }
     }
 
     /// <summary>Shows an address; Close goes back to the caller with the address's key.</summary>

@@ -43,6 +43,22 @@ namespace Welririx.Search
         /// <summary>A picker of sGrid lists every component as its view first shows.</summary>
         protected override Result InitialLoad() { return FindControl("sGrid") is Grid ? PerformSearch() : Result.Success; }
 
+        /// <summary>The conditions that every search of this picker meets.</summary>
+        private DBOperativeCollection m_Filter = new DBOperativeCollection();
+
+        public Result InitView(bool modal, bool newWindow, string path, DBOperativeCollection filter)
+        {
+            m_Filter = filter;
+            return InitView(modal, newWindow, path);
+        }
+
+        /// <summary>Only the components of <paramref name="asset"/> not expired: those with no expire date.</summary>
+        protected Result AddExpireOperative(DBOperativeCollection ops, string ns, string asset)
+        {
+            ops.Add(new IDOperativeByCommonID(ns, asset + ".ExpireDate", ComparisonOperator.IsNull, null));
+            return Result.Success;
+        }
+
         private KeyValuePair<string, IComponent> Criteria { get { return CompList.Items.First(); } }
 
         public virtual Result PerformSearch() { return PerformSearch(new DBOperativeCollection(), false); }
@@ -55,7 +71,7 @@ namespace Welririx.Search
             Component criteria = sGrid != null ? null : (Component)Criteria.Value;
             ComponentCollection found = (ComponentCollection)NewComponent((sGrid != null ? sGrid.Moniker : criteria.Moniker) + "Collection");
             if (criteria != null) foreach (var v in criteria.Values) found[v.Key] = v.Value;
-            foreach (IDOperativeByCommonID c in conditions) found.Conditions.Add(columns => Sql(c, columns));
+            foreach (IDOperativeByCommonID c in conditions.Concat(m_Filter)) found.Conditions.Add(columns => Sql(c, columns));
             found.Search(!exact);
             Grid grid = sGrid ?? FindControl("gdSearch") as Grid;
             if (grid == null) return Result.Error("The view has no search grid");
@@ -88,9 +104,10 @@ namespace Welririx.Search
             bool isNull = c.Operator == ComparisonOperator.IsNull;
             if (!columns.Contains(field)) return isNull ? "1 = 1" : "1 = 0";
             if (isNull || c.Operator == ComparisonOperator.IsNotNull) return string.Format("[{0}] IS {1}NULL", field, isNull ? "" : "NOT ");
-            if (c.Operator == ComparisonOperator.BeginsWith)
-                return string.Format("CAST([{0}] AS TEXT) LIKE '{1}%'", field, Convert.ToString(c.Value).Replace("'", "''"));
-            return string.Format("[{0}] {1} {2}", field, c.SqlOperator, Convert.ToString(c.Value) == "" ? "''" : "'" + Convert.ToString(c.Value).Replace("'", "''") + "'");
+            string value = (c.Value is DateTime ? ((DateTime)c.Value).ToString("yyyy-MM-dd") : Convert.ToString(c.Value)).Replace("'", "''");
+            if (c.Operator == ComparisonOperator.BeginsWith) return string.Format("CAST([{0}] AS TEXT) LIKE '{1}%'", field, value);
+            if (c.Operator == ComparisonOperator.Like) return string.Format("[{0}] LIKE '%{1}%'", field, value);
+            return string.Format("[{0}] {1} '{2}'", field, c.SqlOperator, value);
         }
 
         /// <summary>Empties the criteria and the view's inputs.</summary>

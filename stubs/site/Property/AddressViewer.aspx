@@ -5,8 +5,7 @@
 <body>
 <form id="form1" runat="server">
 <wx:GroupBox ID="gbAddress" runat="server" GroupingText="Address">
-  <label>House number <wx:Label ID="lblBlock" runat="server" Bind="Address.Block" /></label>
-  <label>Street <wx:Label ID="lblStreet" runat="server" Bind="Address.Street" /></label>
+  <label>Address <wx:Label ID="lblAddress" runat="server" Bind="Address.Address" /></label>
 </wx:GroupBox>
 <wx:Button ID="btnClose" runat="server" Text="Close" Rule="OnClickClose" />
 </form>
