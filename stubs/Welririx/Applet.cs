@@ -53,6 +53,7 @@ namespace Welririx.UI.Web
 
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; private set; }
@@ -103,6 +104,13 @@ namespace Welririx.UI.Web
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
             return Result.Success;
+        }
+
+        /// <summary>Closes this applet: back to the applet that called it, whose close handler gets <paramref name="args"/>.</summary>
+        internal Result ReturnToParent(params object[] args)
+        {
+            DefaultCancelRule();
+            return OnClose == null ? Result.Success : OnClose(args);
         }
         #endregion
 

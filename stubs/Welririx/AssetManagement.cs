@@ -169,6 +169,9 @@ namespace Welririx.AssetManagement
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
+        /// <summary>Opens the create-inspection applet of this asset type for the asset shown.</summary>
+        public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
+
         protected void InitInfoViewer(object objKey, string asset)
         {
             m_AssetKey = Converter.CastToInt(objKey);

@@ -189,6 +189,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
 

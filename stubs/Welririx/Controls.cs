@@ -32,6 +32,9 @@ namespace Welririx.UI.Web.Controls
 
         public void AddCommand(ICommand command) { m_Commands.Add(command); }
 
+        /// <summary>The title of the view's page.</summary>
+        public string HeaderTitle { get; set; }
+
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
@@ -86,6 +89,7 @@ namespace Welririx.UI.Web.Controls
                 Applet.BindToControls();
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
+                else if (HeaderTitle != null && Header != null) Title = HeaderTitle;
             }
             ShowMessages();
             base.OnPreRender(e);
@@ -385,6 +389,15 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>The unit id of an associated asset.</summary>
     public class AssetControl : EditBox { }
+
+    /// <summary>Comments, as one multi-line box.</summary>
+    public class HTMLComments : EditBox
+    {
+        public HTMLComments() { TextMode = TextBoxMode.MultiLine; }
+    }
+
+    /// <summary>Attachments, as the names of the attached documents.</summary>
+    public class AttachmentsCtl : EditBox { }
 
     public interface ICommand
     {
