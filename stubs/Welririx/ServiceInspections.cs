@@ -195,18 +195,19 @@ namespace Welririx.AssetManagement
                 .FirstOrDefault(r => Convert.ToString(r["Moniker"]).Split('.').Last().Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
         }
 
-        /// <summary>Loads the inspection type whose ID the view names; a message at its control where there is none.</summary>
-        private bool LoadInspType()
+        /// <summary>Loads the inspection type of this asset type whose code the view names; a message at its control where there is none.</summary>
+        private bool LoadInspType(DataRow assetType)
         {
-            string id = Insp.GetString("InspectionTypeID");
+            string code = (Insp.GetString("InspectionTypeCode") ?? "").Trim();
+            Component found = assetType == null ? null : Inspections.Load(this, m_MON_SERVINSPTYPE, "AssetType", assetType["AssetType"])
+                .FirstOrDefault(t => code.Equals(t.GetString("Code"), StringComparison.OrdinalIgnoreCase));
             InspType.Values.Clear();
-            InspType["ID"] = id == null ? null : id.Trim();
-            Result r = InspType.LoadByID();
-            if (r.IsNoDataFound || !r.IsSuccess)
+            if (found == null)
             {
-                SetValidationMessage("inspTypeEditBox", string.Format(Inspections.Text(this, "NoInspType", "There is no inspection type {0}."), id));
+                SetValidationMessage("inspTypeEditBox", string.Format(Inspections.Text(this, "NoInspType", "There is no inspection type {0}."), code));
                 return false;
             }
+            foreach (var v in found.Values) InspType[v.Key] = v.Value;
             return true;
         }
 
@@ -223,7 +224,7 @@ namespace Welririx.AssetManagement
                 SetValidationMessage("ACAsset", string.Format(Inspections.Text(this, "NoAsset", "There is no {0} with the unit ID {1}."), m_ASSETNAME, assetId));
                 ok = false;
             }
-            ok &= LoadInspType();
+            ok &= LoadInspType(type);
             ok &= Inspections.CheckDates(this, Insp);
             if (!ok) return Result.Success;
 
@@ -231,7 +232,7 @@ namespace Welririx.AssetManagement
             insp["AssetID"] = assetId;
             insp["AssetKey"] = Converter.CastToInt(asset.Rows[0][0]);
             insp["InspectionType"] = InspType.Key;
-            insp["InspectionTypeID"] = InspType["ID"];
+            insp["InspectionTypeCode"] = InspType["Code"];
             Result r = insp.AddInspection(Converter.CastToInt(type["AssetType"]), m_APP_INFOVIEWER);
             // The inspection records a value for each index its type defines.
             foreach (Component index in Inspections.Load(this, m_MON_SERVINSPTYPEINDX, "InspectionType", InspType.Key))
@@ -249,7 +250,7 @@ namespace Welririx.AssetManagement
 
         public Result OpenInstructionRule()
         {
-            if (!LoadInspType()) return Result.Success;
+            if (!LoadInspType(AssetTypeRow())) return Result.Success;
             return CallChildApplet(m_APP_INFOBUTTON, null, InspType.Key);
         }
     }
@@ -290,7 +291,7 @@ namespace Welririx.AssetManagement
                 Result r = insp.LoadByKey();
                 if (r.IsNoDataFound || !r.IsSuccess) continue;
                 if ((Input("ebInspNum").Length == 0 || Input("ebInspNum") == Convert.ToString(insp.Key))
-                    && Contains(insp, "InspectionTypeID", Input("inspTypeEditBox")) && Contains(insp, "AssetID", Input("acAsset"))
+                    && Contains(insp, "InspectionTypeCode", Input("inspTypeEditBox")) && Contains(insp, "AssetID", Input("acAsset"))
                     && InRange(insp, "ScheduledDate", "ebSchedDateFrom", "ebSchedDateTo") && InRange(insp, "CompletedDate", "ebCompDateFrom", "ebCompDateTo"))
                     found.Add(insp);
             }
@@ -553,11 +554,8 @@ namespace Welririx.AssetManagement
         protected abstract string m_COMPTYPE { get; }
 
         protected override string SearchMoniker { get { return m_MON_INSPTYPECOMP; } }
-        protected override string CodePath { get { return m_COMPTYPE; } }
-        protected override IDictionary<string, string> Children
-        {
-            get { return new Dictionary<string, string> { { m_COMPTYPE.Split('.')[0], m_MONIKER } }; }
-        }
+        /// <summary>The type's row keeps the component type's code (m_COMPTYPE, "ComponentType.Code") under its first name.</summary>
+        protected override string CodePath { get { return m_COMPTYPE.Split('.')[0]; } }
 
         public Result InitView(int inspectionType) { return Open(inspectionType); }
 
@@ -568,49 +566,51 @@ namespace Welririx.AssetManagement
         }
     }
 
-    /// <summary>Shows and saves one component of an inspection type's or observation's details (a pop-up of the type screens).</summary>
-    public abstract class AssetDetailPopApplet : VisualApplet
+    /// <summary>Shows a detail that an inspection type defines (code, description, page) as an inspection records it; Save keeps changes.</summary>
+    public abstract class AssetServiceDetailPopApplet : VisualApplet
     {
+        protected abstract string m_MON_SERVINSPDETAIL { get; }
         protected abstract string m_APP_SERVINSPDETAILPAGESEL { get; }
         protected abstract string m_APP_SERVINSPCREATEDETAIL { get; }
-        protected abstract string DetailMoniker { get; }
 
-        protected Component Detail
-        {
-            get
-            {
-                Component c = (Component)CompList.GetByID("ServiceInspDetail");
-                if (c == null) CompList.Add(c = (Component)NewComponent(DetailMoniker), "ServiceInspDetail");
-                return c;
-            }
-        }
+        private Component Detail { get { return (Component)CompList.GetByID("ServiceInspDetail"); } }
 
-        public Result InitView(object key)
+        public Result InitView(object detailKey)
         {
-            Detail.Key = Converter.CastToInt(key);
-            Result r = Detail.Key > 0 ? Detail.LoadByKey() : Result.Success;
-            if (r.IsNoDataFound) return Result.Error("No " + DetailMoniker + " " + key);
-            return SetViewPage("~/AssetManagementApplet/AssetDetailPop.aspx");
+            Detail.Key = Converter.CastToInt(detailKey);
+            Result r = Detail.LoadByKey();
+            if (r.IsNoDataFound) return Result.Error("There is no detail " + detailKey);
+            return SetViewPage("~/AssetManagementApplet/AssetServiceDetailPop.aspx");
         }
 
         public Result SaveDetailRule()
         {
             if (!ValidatePageControls()) return Result.Success;
-            Result r = Detail.Key > 0 ? Detail.Update() : Detail.Add();
+            Result r = Detail.Update();
             return r.IsSuccess ? ReturnToParent(Detail.Key) : r;
         }
     }
 
-    public abstract class AssetServiceDetailPopApplet : AssetDetailPopApplet
-    {
-        protected abstract string m_MON_SERVINSPDETAIL { get; }
-        protected override string DetailMoniker { get { return m_MON_SERVINSPDETAIL; } }
-    }
-
-    public abstract class AssetServiceObsDetailPopApplet : AssetDetailPopApplet
+    /// <summary>Shows what the inspections recorded for one observation of an inspection type.</summary>
+    public abstract class AssetServiceObsDetailPopApplet : VisualApplet
     {
         protected abstract string m_MON_SERVINSPOBS { get; }
-        protected override string DetailMoniker { get { return m_MON_SERVINSPOBS; } }
+        protected abstract string m_APP_SERVINSPDETAILPAGESEL { get; }
+        protected abstract string m_APP_SERVINSPCREATEDETAIL { get; }
+
+        private int m_ObservationKey;
+
+        public Result InitView(int observationKey)
+        {
+            m_ObservationKey = observationKey;
+            return SetViewPage("~/AssetManagementApplet/AssetServiceObsDetailPop.aspx");
+        }
+
+        protected override Result InitialLoad()
+        {
+            Inspections.Fill(FindControl("gdObservations") as Grid, Inspections.Load(this, m_MON_SERVINSPOBS, "ObservationKey", m_ObservationKey), null);
+            return Result.Success;
+        }
     }
 
     /// <summary>Shows an inspection type's instructions.</summary>

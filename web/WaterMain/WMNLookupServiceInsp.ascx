@@ -13,7 +13,7 @@
 </wx:NavigationBar>
 <wx:Grid ID="gLookupInsp" runat="server" SelectRule="OpenInspection">
   <wx:GridColumn ID="gcInspNum" runat="server" HeaderText="Number" Field="InspectionNumber" />
-  <wx:GridColumn ID="gcInspType" runat="server" HeaderText="Type" Field="InspectionTypeID" />
+  <wx:GridColumn ID="gcInspType" runat="server" HeaderText="Type" Field="InspectionTypeCode" />
   <wx:GridColumn ID="gcAsset" runat="server" HeaderText="Water Main" Field="AssetID" />
   <wx:GridColumn ID="gcSched" runat="server" HeaderText="Scheduled" Field="ScheduledDate" />
   <wx:GridColumn ID="gcComp" runat="server" HeaderText="Completed" Field="CompletedDate" />

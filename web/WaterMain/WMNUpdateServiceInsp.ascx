@@ -2,7 +2,7 @@
 <h1>Water Main Inspection</h1>
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Inspection">
   <label>Number <wx:EditBox ID="ebInspKey" runat="server" Bind="ServiceInsp.InspectionNumber" ReadOnly="true" /></label>
-  <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeID" ReadOnly="true" /></label>
+  <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeCode" ReadOnly="true" /></label>
   <wx:Button ID="infoButton" runat="server" Text="Instructions" Rule="OpenInstructionRule" />
   <label>Water Main <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetID" ReadOnly="true" /></label>
   <label>Length <wx:EditBox ID="assetLengthEditBox" runat="server" Bind="ServiceInsp.AssetLength" /></label>

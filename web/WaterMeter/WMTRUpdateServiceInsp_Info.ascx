@@ -9,6 +9,7 @@
   <label>Completed by <wx:EditBox ID="completedByEditBox" runat="server" Bind="ServiceInsp.CompletedBy" /></label>
 </wx:GroupBox>
 <wx:Grid ID="GridIndexes" runat="server">
-  <wx:GridColumn ID="gcIndex" runat="server" HeaderText="Index" Field="Description" />
-  <wx:GridColumn ID="gcIndexValue" runat="server" HeaderText="Value" Field="Value" />
+  <wx:GridColumn ID="gcIndexCode" runat="server" HeaderText="Index" Field="IndexCode" />
+  <wx:GridColumn ID="gcIndexDesc" runat="server" HeaderText="Description" Field="Description" />
+  <wx:GridColumn ID="gcIndexWeight" runat="server" HeaderText="Weight" Field="Weight" />
 </wx:Grid>

@@ -5,7 +5,7 @@
 <form id="form1" runat="server">
 <wx:GroupBox ID="InspTypeGroupBox" runat="server" GroupingText="Water Node Inspection">
   <label>Water Node <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetID" Required="true" /></label>
-  <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeID" Required="true" /></label>
+  <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeCode" Required="true" /></label>
   <wx:Button ID="infoButton" runat="server" Text="Instructions" Rule="OpenInstructionRule" />
   <label>Description <wx:EditBox ID="description" runat="server" Bind="ServiceInsp.Description" /></label>
   <label>Service request <wx:EditBox ID="ebServiceRequest" runat="server" Bind="ServiceInsp.ServiceRequest" /></label>
