@@ -1,0 +1,19 @@
+<%@ Page Language="C#" Inherits="Welririx.UI.Web.Controls.Page" %>
+<html>
+<head runat="server"><title>Create Condition Inspection</title></head>
+<body>
+<form id="form1" runat="server">
+<wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Main Condition Inspection">
+  <label>Water Main <wx:AssetControl ID="ACAsset" runat="server" Bind="ConditionInsp.AssetID" Required="true" /></label>
+  <label>Inspected <wx:EditBox ID="ebInspectionDate" runat="server" Bind="ConditionInsp.InspectionDate" Required="true" /></label>
+  <label>Condition <wx:EditBox ID="ebCondition" runat="server" Bind="ConditionInsp.Condition" Required="true" /></label>
+  <label>Inspected by <wx:EditBox ID="ebInspectedBy" runat="server" Bind="ConditionInsp.InspectedBy" /></label>
+  <label>Comments <wx:HTMLComments ID="HTMLComments1" runat="server" Rows="4" Columns="60" Bind="ConditionInsp.Comments" /></label>
+</wx:GroupBox>
+<wx:NavigationBar ID="NavigationBar1" runat="server">
+  <wx:Button ID="saveButton" runat="server" Text="Save" Rule="SaveConditionInspectionRule" />
+  <wx:Button ID="closeButton" runat="server" Text="Close" Rule="DefaultCancelRule" />
+</wx:NavigationBar>
+</form>
+</body>
+</html>
