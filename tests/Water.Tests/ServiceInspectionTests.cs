@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node, through the started site.</summary>
+    [Collection("Site")]
+    public class ServiceInspectionTests
+    {
+        private readonly Site m_Site;
+
+        public ServiceInspectionTests(Site site) { m_Site = site; }
+
+        private static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        private static string Applet(string name) { return "Welririx.AssetManagement.Water." + name; }
+
+        private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
+
+        /// <summary>An inspection type of the asset type, through its screens: instructions, observation LEAK with severity HIGH.</summary>
+        private void CreateType(string prefix, string code)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet(prefix + "InspectionTypeApplet"));
+            b.Press("btnNew");
+            b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Flushing" } });
+            b.Press("btnTypeDetail");
+            b.Press("btnSave", new Dictionary<string, string> { { "EBInstructions", "Open the valve slowly" } });
+            b.Press("btnObservations");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
+            b.Press("btnClose");
+            b.Press("gdObservations", value: RowKey(b, "gdObservations"));
+            b.Press("btnSeverities");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
+            Assert.Contains("HIGH Water on the surface", b.Text);
+        }
+
+        /// <summary>A node through its create screens; the browser is left on its info viewer.</summary>
+        private Browser CreateNode(string unitId)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WaterNodeApplet"));
+            b.Press("btnFinish", new Dictionary<string, string> { { "EBUnitID", unitId } });
+            b.Press("btnOpen");
+            Assert.EndsWith("/Water/WaterNode/WaterNodeInfoViewer.aspx", b.Url.AbsolutePath);
+            return b;
+        }
+
+        /// <summary>A node, a type, and from the node's info viewer an inspection of that type: the update view shows it.</summary>
+        private Browser CreateInspection(string node, string type)
+        {
+            CreateType("WND", type);
+            Browser b = CreateNode(node);
+            b.Press("btnCreateInsp");
+            Assert.EndsWith("/Water/WaterNode/WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
+            Assert.Equal(node, b.Value("ACAsset"));
+            b.Press("saveButton", new Dictionary<string, string> { { "inspTypeEditBox", type }, { "scheduledDateEditBox", "2026-05-04" }, { "crewEditBox", "North crew" } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+            Assert.Equal(type, b.Value("inspTypeEditBox"));
+            Assert.Equal(node, b.Value("ACAsset"));
+            return b;
+        }
+
+        /// <summary>The lookup finds the node's inspections; the first row opens in the update view.</summary>
+        private Browser Find(string node)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WNDLookupServiceInspApplet"));
+            b.Press("btnSearch", new Dictionary<string, string> { { "acAsset", node } });
+            Assert.Contains(node, b.Text);
+            b.Press("gLookupInsp", value: RowKey(b, "gLookupInsp"));
+            Assert.Contains("Water Node Inspection", b.Text);
+            return b;
+        }
+
+        [Fact]
+        public void AnInspectionOfANodeIsStoredAndTheLookupFindsIt()
+        {
+            string node = NewId("WND"), type = NewId("T");
+            string number = CreateInspection(node, type).Value("ebInspKey");
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WNDLookupServiceInspApplet"));
+            b.Press("btnSearch", new Dictionary<string, string> { { "inspTypeEditBox", type }, { "ebSchedDateFrom", "2026-05-01" }, { "ebSchedDateTo", "2026-05-31" } });
+            Assert.Contains(number + " " + type + " " + node + " 2026-05-04", b.Text);
+            b.Press("btnSearch", new Dictionary<string, string> { { "ebSchedDateFrom", "2026-06-01" } });
+            Assert.Contains("No matching inspections.", b.Text);
+
+            Browser found = Find(node);
+            Assert.Equal(number, found.Value("ebInspKey"));
+            Assert.Equal("North crew", found.Value("crewEditBox"));
+        }
+
+        [Fact]
+        public void TheUpdateKeepsADateAndAComment()
+        {
+            string node = NewId("WND");
+            Browser b = CreateInspection(node, NewId("T"));
+            b.Press("btnUpdate", new Dictionary<string, string> { { "completedDateEditBox", "5/6/2026" } });
+            Assert.Matches("Inspection \\d+ was updated.", b.Text);
+            b.Press("tpInspection", value: "tpComments");
+            b.Press("btnUpdate", new Dictionary<string, string> { { "HTMLComments1", "joint weeps at the flange" } });
+
+            Browser again = Find(node);
+            Assert.Equal("2026-05-06", again.Value("completedDateEditBox"));
+            again.Press("tpInspection", value: "tpComments");
+            Assert.Equal("joint weeps at the flange", again.Value("HTMLComments1"));
+        }
+
+        [Fact]
+        public void AnObservationIsRecordedWithASeverityOfItsType()
+        {
+            Browser b = CreateInspection(NewId("WND"), NewId("T"));
+            b.Press("btnAddObs");
+            b.Press("btnObsSearch");
+            Assert.Contains("LEAK Leaking joint", b.Text);
+            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            Assert.Equal("LEAK", b.Value("ebObsCode"));
+            b.Press("btnSevSearch");
+            Assert.Contains("HIGH Water on the surface", b.Text);
+            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "near the hydrant" } });
+            Assert.Contains("Water Node Inspection", b.Text);
+            Assert.Contains("LEAK Leaking joint HIGH", b.Text);
+        }
+
+        [Fact]
+        public void TheInstructionsOfTheInspectionTypeOpen()
+        {
+            Browser b = CreateInspection(NewId("WND"), NewId("T"));
+            b.Press("infoButton");
+            Assert.EndsWith("/AssetManagementApplet/AssetOpenInstruction.aspx", b.Url.AbsolutePath);
+            Assert.Contains("Open the valve slowly", b.Text);
+        }
+
+        [Fact]
+        public void TheCreateViewAsksForATypeOfItsAssetTypeAnExistingNodeAndDates()
+        {
+            string node = NewId("WND"), mainType = NewId("T");
+            CreateNode(node);
+            CreateType("WMN", mainType);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WNDCreateServiceInspApplet"));
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node } });
+            Assert.Contains("inspTypeEditBox: A value is required.", b.Text);
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", "no-such-node" }, { "inspTypeEditBox", mainType }, { "startDateEditBox", "someday" } });
+            Assert.Contains("ACAsset: There is no Water Node with the unit ID no-such-node.", b.Text);
+            Assert.Contains("inspTypeEditBox: There is no inspection type " + mainType + ".", b.Text);
+            Assert.Contains("startDateEditBox: Not a date.", b.Text);
+            Assert.EndsWith("WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void AnObservationMustBeOneOfTheTypesAndItsSeverityOneOfTheObservations()
+        {
+            Browser b = CreateInspection(NewId("WND"), NewId("T"));
+            b.Press("btnAddObs");
+            b.Press("btnSave", new Dictionary<string, string> { { "ebObsCode", "CRACK" } });
+            Assert.Contains("ebObsCode: CRACK is not an observation of this inspection type.", b.Text);
+            b.Press("btnSave", new Dictionary<string, string> { { "ebObsCode", "LEAK" }, { "ebSeverity", "LOW" } });
+            Assert.Contains("ebSeverity: LOW is not a severity of observation LEAK.", b.Text);
+            Assert.EndsWith("AssetCreateServiceInspObs.aspx", b.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void TheLookupDeletesAnInspectionByItsNumber()
+        {
+            string node = NewId("WND");
+            string number = CreateInspection(node, NewId("T")).Value("ebInspKey");
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WNDLookupServiceInspApplet"));
+            b.Press("btnDelete", new Dictionary<string, string> { { "ebInspNum", number } });
+            Assert.Contains("Inspection " + number + " was deleted.", b.Text);
+            b.Press("btnDelete");
+            Assert.Contains("ebInspNum: There is no inspection " + number + ".", b.Text);
+            b.Press("btnSearch", new Dictionary<string, string> { { "ebInspNum", "" }, { "acAsset", node } });
+            Assert.Contains("No matching inspections.", b.Text);
+        }
+    }
+}
