@@ -29,6 +29,8 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
+        /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
+        public IDictionary<string, object> ControlValues { get; internal set; }
     }
 
     public abstract class VisualApplet
@@ -42,6 +44,10 @@ namespace Welririx.UI.Web
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
         internal EventDelegate OnClose;
+        /// <summary>What a closed child applet handed back, for OnClose to run with once this applet's view shows again.</summary>
+        internal Func<Result> PendingClose;
+        /// <summary>The arguments the caller started this applet with.</summary>
+        internal object[] StartArguments = new object[0];
         internal string ViewTitle;
 
         protected VisualApplet()
@@ -71,6 +77,23 @@ namespace Welririx.UI.Web
 
         internal Result RunSetDefaultValues() { return SetDefaultValues(); }
         internal Result RunInitialLoad() { return InitialLoad(); }
+        internal Result RunRetrieveStateSettings() { return RetrieveStateSettings(); }
+        internal void RunSaveStateSettings() { SaveStateSettings(false); }
+
+        #region State kept from one request of the applet's view to the next
+        private readonly Dictionary<string, object> m_State = new Dictionary<string, object>();
+
+        /// <summary>Takes back, as a postback starts, the values that SaveStateSettings kept.</summary>
+        protected virtual Result RetrieveStateSettings() { return Result.Success; }
+        /// <summary>Keeps, as a view is shown, what the applet needs on the next postback.</summary>
+        protected virtual void SaveStateSettings(bool final) { }
+        /// <summary>Drops the kept values as the applet closes.</summary>
+        protected virtual void CleanUpStateSettings() { m_State.Clear(); }
+
+        protected object GetStateValue(string name) { object v; return m_State.TryGetValue(name, out v) ? v : null; }
+        protected void SaveStateValue(string name, object value) { m_State[name] = value; }
+        protected void ClearStateValue(string name) { m_State.Remove(name); }
+        #endregion
 
         /// <summary>Names the view that shows this applet; once shown, the browser is sent there.</summary>
         public Result SetViewPage(string path)
@@ -87,6 +110,47 @@ namespace Welririx.UI.Web
             return SetViewPage(path);
         }
 
+        /// <summary>Shows a view over the current one until CloseModalView.</summary>
+        public Result OpenModalWindow(string path, int width, int height, string title)
+        {
+            m_ModalReturn = ViewPath;
+            SetViewTabTitle(title);
+            return OpenWindow(path, width, height);
+        }
+
+        /// <summary>Back from the modal view to the one under it, then that rule; with no modal view open, the rule runs where it is.</summary>
+        public Result CloseModalView(string rule, params object[] args)
+        {
+            CloseModalView();
+            return Invoke(rule, args);
+        }
+
+        /// <summary>Back from the modal view to the one under it; with no modal view open, the applet closes, back to
+        /// its caller's view, where the caller's close handler then runs with <paramref name="args"/>.</summary>
+        public Result CloseModalView(bool accepted, params object[] args)
+        {
+            if (CloseModalView()) return Result.Success;
+            CleanUpStateSettings();
+            EventDelegate handler = OnClose;
+            if (Parent != null && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
+            if (Parent != null) AppletManager.Navigate(Parent);
+            else ReturnToHomePage();
+            return Result.Success;
+        }
+
+        public Result CloseModalView(params object[] args) { return CloseModalView(false, args); }
+
+        private string m_ModalReturn;
+
+        private bool CloseModalView()
+        {
+            if (m_ModalReturn == null) return false;
+            string back = m_ModalReturn;
+            m_ModalReturn = null;
+            SetViewPage(back);
+            return true;
+        }
+
         public void SetViewTabTitle(string title) { ViewTitle = title; }
 
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
@@ -98,6 +162,14 @@ namespace Welririx.UI.Web
         }
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
+
+        /// <summary>Runs the close handler of the child applet that closed, now that this applet's view is live.</summary>
+        internal Result RunPendingClose()
+        {
+            Func<Result> close = PendingClose;
+            PendingClose = null;
+            return close == null ? Result.Success : close();
+        }
 
         public virtual Result DefaultCancelRule()
         {
@@ -118,9 +190,30 @@ namespace Welririx.UI.Web
         public IComponent NewComponent(string moniker) { return ComponentFactory.Create(moniker); }
         public IComponent NewComponent(string moniker, User user) { return ComponentFactory.Create(moniker); }
 
-        /// <summary>Copies components into the bound controls of the view.</summary>
+        /// <summary>The value at a bind path ("Component.Property"): the component's property of that name, else its value.</summary>
+        public object GetComponentProperty(string bind)
+        {
+            Component comp; string prop;
+            if (!Resolve(bind, out comp, out prop)) return null;
+            PropertyInfo p = comp.GetType().GetProperty(prop, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            return p != null && p.GetIndexParameters().Length == 0 ? p.GetValue(comp, null) : comp[prop];
+        }
+
+        /// <summary>Copies components into the bound controls of the view, and a bound collection into its grid.</summary>
         internal void BindToControls()
         {
+            foreach (Grid g in AllControls().OfType<Grid>().Where(g => !string.IsNullOrEmpty(g.Bind)))
+            {
+                System.Collections.IEnumerable items = GetComponentProperty(g.Bind) as System.Collections.IEnumerable;
+                if (items == null) continue;
+                g.State.ClearData();
+                g.State.Bind = g.Bind;
+                foreach (Component item in items)
+                {
+                    string row = g.AddRow(g.KeyField == null ? (object)item.Key : item[g.KeyField]);
+                    foreach (GridColumn c in g.Columns) g.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
+                }
+            }
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
@@ -139,10 +232,12 @@ namespace Welririx.UI.Web
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && Page.Request.Form[((Control)c).UniqueID] != null && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : text;
+                    // An asset control and its type list hold keys: numbers.
+                    bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
+                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
         }
@@ -185,6 +280,19 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
+        public void SetControlValueContaining(string name, string value)
+        {
+            IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
+            if (c != null) c.BoundText = value;
+        }
+
+        internal Dictionary<string, object> ControlValueMap()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (Control c in AllControls().Where(x => x.ID != null)) values[c.UniqueID] = ValueOf(c);
+            return values;
+        }
+
         public object GetControlValueContaining(string name)
         {
             return ValueOf(AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)));
@@ -197,6 +305,15 @@ namespace Welririx.UI.Web
             return null;
         }
 
+        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        public Result ValidateChildApplets()
+        {
+            Result r = Result.Success;
+            foreach (VisualApplet child in Contained)
+                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
+            return r;
+        }
+
         /// <summary>Checks that every required input of the view has a value.</summary>
         public bool ValidatePageControls()
         {
@@ -207,6 +324,14 @@ namespace Welririx.UI.Web
                     string msg = "Required";
                     LoadLocalString(ref msg, "Required");
                     SetValidationMessage(e.ID, msg);
+                    ok = false;
+                }
+            foreach (AssetControl a in AllControls().OfType<AssetControl>())
+                if (a.Visible && a.Text.Trim().Length > 0 && a.AssetKey == null)
+                {
+                    string msg = "No such asset";
+                    LoadLocalString(ref msg, "NoSuchAsset");
+                    SetValidationMessage(a.ID, msg);
                     ok = false;
                 }
             return ok;
@@ -229,6 +354,14 @@ namespace Welririx.UI.Web
         public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+
+        /// <summary>The string of that key, with {0}, {1}... filled from <paramref name="args"/>.</summary>
+        public Result LoadLocalString(ref string text, string key, string[] args)
+        {
+            Result r = LoadLocalString(ref text, key);
+            if (args != null && args.Length > 0) text = string.Format(text, args);
+            return r;
+        }
 
         public Result LoadLocalString(ref string text, string key)
         {
@@ -309,6 +442,7 @@ namespace Welririx.UI.Web
         /// <summary>SetDefaultValues once, then InitView with the caller's arguments.</summary>
         public static Result Start(VisualApplet applet, object[] args)
         {
+            applet.StartArguments = args;
             Result r = applet.RunSetDefaultValues();
             if (r.IsSuccess) r += applet.Invoke("InitView", args);
             if (applet.ViewPath != null) Navigate(applet);
@@ -343,7 +477,10 @@ namespace Welririx.UI.Web
         {
             var candidates = type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToList();
             return candidates.FirstOrDefault(m => Fits(m, args, true)) ?? candidates.FirstOrDefault(m => Fits(m, args, false))
-                ?? candidates.FirstOrDefault(m => IsParams(m)) ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
+                ?? candidates.FirstOrDefault(m => IsParams(m))
+                ?? candidates.Where(m => m.GetParameters().Length < args.Length && Fits(m, args.Take(m.GetParameters().Length).ToArray(), false))
+                    .OrderByDescending(m => m.GetParameters().Length).FirstOrDefault()
+                ?? candidates.OrderBy(m => Math.Abs(m.GetParameters().Length - args.Length)).FirstOrDefault();
         }
 
         private static bool IsParams(MethodInfo m)

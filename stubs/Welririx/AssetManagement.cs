@@ -8,6 +8,7 @@ using System.Web.UI;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
+using Welririx.Property;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
@@ -17,7 +18,11 @@ namespace Welririx.AssetManagement
     {
         int AssetKey { get; set; }
         string ID { get; set; }
+        IAssetType AssetType { get; }
         Result AddAsset();
+        IAddress Address { get; }
+        /// <summary>The component types linked to a treatment plant asset.</summary>
+        ComponentCollection WPLLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
@@ -25,6 +30,8 @@ namespace Welririx.AssetManagement
     {
         int AssetType { get; set; }
         string Description { get; set; }
+        /// <summary>The short code of the asset type (WMN, WND...).</summary>
+        string ComponentTypeCode { get; }
     }
 
     public class AssetTypeComponent : Component, IAssetType
@@ -33,6 +40,49 @@ namespace Welririx.AssetManagement
         public override string KeyName { get { return "AssetType"; } }
         public int AssetType { get { return Key; } set { Key = value; } }
         public string Description { get { return GetString("Description"); } set { this["Description"] = value; } }
+        public string ComponentTypeCode { get { return GetString("Prefix"); } }
+    }
+
+    /// <summary>Where assets of a type stand at an address: how many positions it has, and the location values they take.</summary>
+    public interface IAssetLocation : IComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        int Position { get; }
+        string Area { get; }
+        string SubArea { get; }
+        string District { get; }
+        string Location { get; }
+        string MapNumber { get; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; }
+        double YCoordinate { get; }
+        double ZCoordinate { get; }
+        Result Clear();
+    }
+
+    public class AssetLocation : Component, IAssetLocation
+    {
+        public AssetLocation() { Moniker = "Welririx.AssetManagement.AssetLocation"; }
+
+        public override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get { return Key; } set { Key = value; } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public int Position { get { return GetInt("Position"); } }
+        public string Area { get { return GetString("Area") ?? ""; } }
+        public string SubArea { get { return GetString("SubArea") ?? ""; } }
+        public string District { get { return GetString("District") ?? ""; } }
+        public string Location { get { return GetString("Location") ?? ""; } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
+
+        /// <summary>The location of the address and asset type set.</summary>
+        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
     }
 
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
@@ -44,7 +94,36 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public Result AddAsset()
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+
+        private ComponentCollection m_WPLLinks;
+        public ComponentCollection WPLLinkComponents
+        {
+            get
+            {
+                if (m_WPLLinks != null) return m_WPLLinks;
+                m_WPLLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPLLinkComponentCollection");
+                if (AssetKey > 0) { m_WPLLinks["AssetKey"] = AssetKey; m_WPLLinks.Load(); }
+                return m_WPLLinks;
+            }
+        }
+
+        /// <summary>The asset type of this asset's moniker.</summary>
+        public IAssetType AssetType
+        {
+            get
+            {
+                AssetTypeComponent type = new AssetTypeComponent();
+                DataTable t = Database.Query("SELECT AssetType FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m", new Dictionary<string, object> { { "m", Moniker } });
+                type.AssetType = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
+                type.LoadByKey();
+                return type;
+            }
+        }
+
+        public override string ToString() { return ID; }
+
+        public virtual Result AddAsset()
         {
             lock (Database.Lock)
             {
@@ -75,6 +154,8 @@ namespace Welririx.AssetManagement
         public virtual string CreatePageURL { get { return null; } }
         public virtual string AddPageURL { get { return null; } }
 
+        protected int m_AssetType;
+
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
@@ -85,18 +166,21 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
+        /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
+        protected virtual Result InitialLoad(int assetType)
+        {
+            m_AssetType = assetType;
+            IComponent asset = CompList.GetByID(m_ASSET);
+            if (asset != null) asset["AssetType"] = assetType;
+            return InitialLoad(APPLET);
+        }
+
+        /// <summary>Copies the collections of one asset into another; the stand-in asset has none of its own to copy.</summary>
+        protected virtual Result DuplicateCollections(IAsset oDestAsset, IAsset oSrcAsset) { return Result.Success; }
+
         public virtual Result OnNextFromCreateAsset()
         {
             return AddPageURL == null ? Result.Success : SetViewPage(AddPageURL);
-        }
-
-        /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
-        public Result ValidateChildApplets()
-        {
-            Result r = Result.Success;
-            foreach (VisualApplet child in Contained)
-                if (!child.ValidatePageControls()) r += new Result(ResultSeverity.Warning, child.GetType().Name);
-            return r;
         }
 
         /// <summary>Stores a link from the new asset to each associated asset named in the view's asset controls.</summary>
@@ -161,16 +245,23 @@ namespace Welririx.AssetManagement
     public abstract class AssetInfoViewerApplet : VisualApplet
     {
         protected int m_AssetKey;
+        protected int m_AssetType;
         private string m_Asset;
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
         protected abstract string m_PAGE_INFOVIEWER { get; }
+        /// <summary>The applet that creates a condition inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECONDINSP { get { return null; } }
+        /// <summary>The applet that creates a component inspection of the asset, where its type has one.</summary>
+        protected virtual string m_APP_CREATECOMPINSP { get { return null; } }
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
         /// <summary>Opens the create-inspection applet of this asset type for the asset shown.</summary>
         public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-condition-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateConditionInspRule() { return m_APP_CREATECONDINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECONDINSP, null, m_AssetKey); }
 
         protected void InitInfoViewer(object objKey, string asset)
         {
@@ -186,6 +277,13 @@ namespace Welririx.AssetManagement
             return InitialLoad(id);
         }
 
+        /// <summary>Loads the view for the asset of that key and asset type.</summary>
+        protected virtual Result InitialLoad(int assetKey, int assetType)
+        {
+            m_AssetType = assetType;
+            return InitialLoad(assetKey, APPLET);
+        }
+
         protected virtual Result InitialLoad(string id)
         {
             BindToControls();
@@ -198,15 +296,18 @@ namespace Welririx.AssetManagement
             if (tab == null) return Result.Error("No tab " + tabId);
             TabPane pane = tab.Parent as TabPane;
             if (pane != null) pane.CurrentTab = tab.ID;
-            return tab.LoadContent(path);
+            Result r = tab.LoadContent(path);
+            return r.IsSuccess ? r + InitialLoad(tabId) : r;
         }
 
-        /// <summary>True where another asset of the same type already has this one's unit id.</summary>
+        /// <summary>True where another asset of the same type already has this one's unit id (what LoadByID finds it by).</summary>
         protected bool IsDuplicateID(IComponent asset)
         {
             Component other = (Component)NewComponent(asset.Moniker);
-            other["ID"] = asset["ID"];
-            return other.LoadByID().IsSuccess && other.Key != ((Component)asset).Key;
+            foreach (var v in ((Component)asset).Values) other[v.Key] = v.Value;
+            other.ExcludeKey = ((Component)asset).Key;
+            Result r = other.LoadByID();
+            return r.IsSuccess && !r.IsNoDataFound;
         }
 
         public virtual Result DefaultUpdateRule()
@@ -277,6 +378,45 @@ namespace Welririx.AssetManagement
 
 namespace Welririx.Property
 {
+    public interface IAddress : IComponent
+    {
+        int AddressKey { get; set; }
+        Result AsString(ref string text);
+    }
+
+    public class Address : Component, IAddress
+    {
+        public Address() { Moniker = "Welririx.Property.Address"; }
+        public override string KeyName { get { return "AddressKey"; } }
+        public int AddressKey { get { return Key; } set { Key = value; } }
+
+        /// <summary>The address as one line: its values, in the order they were set.</summary>
+        public Result AsString(ref string text)
+        {
+            text = string.Join(" ", Values.Where(v => v.Key != KeyName && v.Value != null && Convert.ToString(v.Value).Trim().Length > 0).Select(v => Convert.ToString(v.Value).Trim()));
+            return Result.Success;
+        }
+    }
+
+    /// <summary>The parcel of a component: its id (the value Parcel) and key (ParcelKey).</summary>
+    public interface IParcel
+    {
+        string ParcelID { get; }
+        int ParcelKey { get; set; }
+        Result Clear();
+    }
+
+    public class Parcel : IParcel
+    {
+        private readonly Component m_Owner;
+
+        public Parcel(Component owner) { m_Owner = owner; }
+
+        public string ParcelID { get { return m_Owner.GetString("Parcel") ?? ""; } }
+        public int ParcelKey { get { return m_Owner.GetInt("ParcelKey"); } set { m_Owner["ParcelKey"] = value; } }
+        public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
+    }
+
     /// <summary>The address of an asset, as one line.</summary>
     public class AddressControl : EditBox { }
 }

@@ -34,7 +34,11 @@ namespace Welririx.Core.Business
 
         /// <summary>The value that keys this component's row.</summary>
         public virtual string KeyName { get { return "Key"; } }
-        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; if (m_Owner != null) m_Owner[m_OwnerName] = value; } }
+
+        // The component that keeps this one as a child by its key, and the value it keeps it under.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public IDictionary<string, object> Values { get { return m_Values; } }
 
@@ -46,6 +50,7 @@ namespace Welririx.Core.Business
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+        public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -53,6 +58,8 @@ namespace Welririx.Core.Business
             Component child = (Component)ComponentFactory.Create(moniker);
             child.Key = GetInt(name);
             child.LoadByKey();
+            child.m_Owner = this;
+            child.m_OwnerName = name;
             return child as T;
         }
 
@@ -65,6 +72,9 @@ namespace Welririx.Core.Business
                 new Dictionary<string, object> { { "t", Table } }).Rows.Count > 0;
         }
 
+        /// <summary>A key that LoadBy passes over: set to find another row than this component's own.</summary>
+        internal int ExcludeKey;
+
         /// <summary>Fills this component from the first row where each named value equals its current value.</summary>
         protected Result LoadBy(params string[] names)
         {
@@ -75,9 +85,10 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] = @p{1}", names[i], i));
+                where.Add(string.Format("[{0}] IS @p{1}", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
+            if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}] WHERE {2} LIMIT 1", Schema, Table, string.Join(" AND ", where)), parms);
             if (t.Rows.Count == 0) return Result.NoDataFound;
             Fill(t.Rows[0]);
@@ -90,9 +101,47 @@ namespace Welririx.Core.Business
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
         }
 
+        /// <summary>Deletes the rows where each named value equals its current value.</summary>
+        protected Result DeleteBy(params string[] names)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            if (names.Any(n => !columns.Contains(n))) return Result.NoDataFound;
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            for (int i = 0; i < names.Length; i++) parms["p" + i] = this[names[i]];
+            int rows = Database.Execute(string.Format("DELETE FROM {0}.[{1}] WHERE {2}", Schema, Table,
+                string.Join(" AND ", names.Select((n, i) => string.Format("[{0}] IS @p{1}", n, i)))), parms);
+            return rows == 0 ? Result.NoDataFound : Result.Success;
+        }
+
         public virtual Result Load() { return LoadByKey(); }
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
+
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value; equality as text, as the views enter values).</summary>
+        public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (IDOperativeByCommonID c in criteria)
+            {
+                string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+                if (!columns.Contains(field)) return Result.NoDataFound;
+                bool equality = c.Operator == ComparisonOperator.Equal || c.Operator == ComparisonOperator.NotEqual;
+                where.Add(string.Format(equality ? "CAST([{0}] AS TEXT) {1} CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                parms["p" + parms.Count] = c.Value;
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
+        }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); return Result.Success; }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
@@ -127,6 +176,11 @@ namespace Welririx.Core.Business
             return rows == 0 ? Result.NoDataFound : Result.Success;
         }
 
+
+        public Result BeginTransaction() { Database.Execute("BEGIN", null); return Result.Success; }
+        public Result CommitTransaction() { Database.Execute("COMMIT", null); return Result.Success; }
+        public Result RollBackTransaction() { Database.Execute("ROLLBACK", null); return Result.Success; }
+
         public virtual Result Delete()
         {
             if (!TableExists()) return Result.NoDataFound;
@@ -136,14 +190,36 @@ namespace Welririx.Core.Business
         }
     }
 
+    /// <summary>The defaults the module compares unset values with.</summary>
+    public static class NullDefault
+    {
+        public static readonly string StringDefault = "";
+    }
+
+    /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
+    public class CodeRef
+    {
+        private readonly Component m_Owner;
+        private readonly string m_Name;
+
+        public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
+    }
+
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
     public class ComponentCollection : Component, IEnumerable
     {
         private readonly List<IComponent> m_Items = new List<IComponent>();
+        /// <summary>Further conditions of Search, each made from the columns of the items' table.</summary>
+        internal readonly List<Func<ICollection<string>, string>> Conditions = new List<Func<ICollection<string>, string>>();
 
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public Result Add(IComponent item) { m_Items.Add(item); return Result.Success; }
+        public Result Remove(IComponent item) { return m_Items.Remove(item) ? Result.Success : Result.NoDataFound; }
 
         public Result CopyFrom(IEnumerable other)
         {
@@ -171,6 +247,7 @@ namespace Welririx.Core.Business
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
                 else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
             }
+            where.AddRange(Conditions.Select(c => c(columns)));
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
             foreach (DataRow row in t.Rows)
@@ -189,6 +266,7 @@ namespace Welririx.Core.Business
         private readonly Dictionary<string, IComponent> m_Items = new Dictionary<string, IComponent>(StringComparer.OrdinalIgnoreCase);
 
         public void Add(IComponent component, string id) { m_Items[id] = component; }
+        internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
         public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
     }
