@@ -25,7 +25,9 @@ namespace Welririx.Core.Collections { }
 namespace Welririx.Core.ConfigComp { }
 namespace Welririx.Core.Context { }
 namespace Welririx.Core.DD { }
+namespace Welririx.Core.EFIProxy { }
 namespace Welririx.Core.Exceptions { }
+namespace Welririx.Core.Expressions { }
 namespace Welririx.Core.Localisation { }
 namespace Welririx.Core.Logging { }
 namespace Welririx.Core.Meta.ComponentSystem { }
@@ -44,6 +46,7 @@ namespace Welririx.Data.OracleClient { }
 namespace Welririx.Data.Terrain.Trace.LinearEvent { }
 namespace Welririx.Error { }
 namespace Welririx.Exceptions { }
+namespace Welririx.Extensions { }
 namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
 namespace Welririx.Graphics { }
@@ -67,5 +70,6 @@ namespace Welririx.UI.Web.EventWebParts { }
 namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Resources { }
 namespace Welririx.UI.Web.ServerControls { }
+namespace Welririx.Utilities { }
 namespace Welririx.Utility { }
 namespace Welririx.Web { }

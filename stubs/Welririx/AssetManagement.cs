@@ -23,9 +23,20 @@ namespace Welririx.AssetManagement
         IAddress Address { get; }
         /// <summary>The component types linked to a treatment plant asset.</summary>
         ComponentCollection WPLLinkComponents { get; }
+        /// <summary>The component types linked to a pump station asset.</summary>
+        ComponentCollection WPSLinkComponents { get; }
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+    }
+
     public interface IAssetType : IComponent
     {
         int AssetType { get; set; }
@@ -68,7 +79,7 @@ namespace Welririx.AssetManagement
 
         public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get { return Key; } set { Key = value; } }
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public int Position { get { return GetInt("Position"); } }
         public string Area { get { return GetString("Area") ?? ""; } }
@@ -82,7 +93,12 @@ namespace Welririx.AssetManagement
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } }
 
         /// <summary>The location of the address and asset type set.</summary>
-        public override Result Load() { return LoadBy("AddressKey", "AssetType"); }
+        public override Result Load()
+        {
+            Result r = LoadBy("Address", "AssetType");
+            if (r.IsNoDataFound) AssetLocationKey = 0;
+            return r;
+        }
     }
 
     /// <summary>An asset: keys are unique across asset types (ASSETMANAGEMENT.Asset lists them all).</summary>
@@ -94,7 +110,20 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
-        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "AddressKey"); } }
+        /// <summary>The address, by its key, as the module's queries name it (Component.Address).</summary>
+        public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
+
+        private ComponentCollection m_WPSLinks;
+        public ComponentCollection WPSLinkComponents
+        {
+            get
+            {
+                if (m_WPSLinks != null) return m_WPSLinks;
+                m_WPSLinks = (ComponentCollection)ComponentFactory.Create("Welririx.AssetManagement.Water.WPSLinkComponentCollection");
+                if (AssetKey > 0) { m_WPSLinks["Asset"] = AssetKey; m_WPSLinks.Load(); }
+                return m_WPSLinks;
+            }
+        }
 
         private ComponentCollection m_WPLLinks;
         public ComponentCollection WPLLinkComponents
@@ -123,8 +152,11 @@ namespace Welririx.AssetManagement
 
         public override string ToString() { return ID; }
 
+        /// <summary>Stores a new asset; one with a position must fit the positions of its type's location at its address.</summary>
         public virtual Result AddAsset()
         {
+            Result check = CheckPosition();
+            if (check.HasFailed) return check;
             lock (Database.Lock)
             {
                 Database.Execute("INSERT INTO ASSETMANAGEMENT.Asset (Moniker, ID) VALUES (@m, @id)",
@@ -132,6 +164,33 @@ namespace Welririx.AssetManagement
                 AssetKey = Converter.CastToInt(Database.Query("SELECT last_insert_rowid()", null).Rows[0][0]);
                 return Add();
             }
+        }
+
+        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
+        public override Result Update()
+        {
+            Result check = CheckPosition();
+            return check.HasFailed ? check : base.Update();
+        }
+
+        /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another asset's position, 4610006 a position missing where the address has positions.</summary>
+        private Result CheckPosition()
+        {
+            int position = GetInt("Position");
+            AssetLocation location = new AssetLocation();
+            location["Address"] = Address.AddressKey;
+            location["AssetType"] = AssetType.AssetType;
+            int max = location.Load().IsNoDataFound ? 0 : location.Position;
+            if (position <= 0) return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
+            Component other = (Component)ComponentFactory.Create(Moniker);
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Position", ComparisonOperator.Equal, position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "Address", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement", "AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            return other.Load(new DBOperativeCollection(), criteria).IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
         }
 
         /// <summary>A plain Asset loads as the asset type its key was added under.</summary>

@@ -4,6 +4,7 @@ CREATE TABLE ASSETMANAGEMENT.Asset (AssetKey INTEGER PRIMARY KEY, Moniker, ID);
 -- Asset types under the keys the module's code names; Folder is the name the asset's classes and views carry.
 CREATE TABLE ASSETMANAGEMENT.AssetType (AssetType INTEGER PRIMARY KEY, Description, Moniker, Prefix, Folder, InfoViewerApplet);
 INSERT INTO ASSETMANAGEMENT.AssetType VALUES
+ (38, 'Water Backflow Preventer', 'Welririx.AssetManagement.Water.WaterBackflowPreventer', 'WBF', 'WaterBackflow', 'Welririx.AssetManagement.Water.WaterBackflowInfoViewerApplet'),
  (40, 'Water Well', 'Welririx.AssetManagement.Water.WaterWell', 'WELL', 'WaterWell', 'Welririx.AssetManagement.Water.WaterWellInfoViewerApplet'),
  (41, 'Water Main', 'Welririx.AssetManagement.Water.WaterMain', 'WMN', 'WaterMain', 'Welririx.AssetManagement.Water.WaterMainInfoViewerApplet'),
  (42, 'Water Meter', 'Welririx.AssetManagement.Water.WaterMeter', 'WMTR', 'WaterMeter', 'Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet'),
@@ -13,6 +14,8 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
  (12, 'Water Hydrant', 'Welririx.AssetManagement.Water.WaterHydrant', 'WHY', 'WaterHydrant', 'Welririx.AssetManagement.Water.WaterHydrantInfoViewerApplet'),
  (46, 'Water Valve', 'Welririx.AssetManagement.Water.WaterValve', 'WV', 'WaterValve', 'Welririx.AssetManagement.Water.WaterValveInfoViewerApplet'),
  (67, 'Water Storage Unit', 'Welririx.AssetManagement.Water.WaterStorageUnit', 'WSU', 'WaterStorage', 'Welririx.AssetManagement.Water.WaterStorageInfoViewerApplet'),
+ (75, 'Water Miscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneous', 'WMS', 'WaterMiscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneousInfoViewerApplet'),
+ (78, 'Water Pump Station', 'Welririx.AssetManagement.Water.WaterPumpStation', 'WPS', 'WaterPumpStation', 'Welririx.AssetManagement.Water.WaterPumpStationInfoViewerApplet'),
  (99, 'Water Treatment Plant', 'Welririx.AssetManagement.Water.WaterTreatmentPlant', 'WPL', 'WaterTreatmentPlant', 'Welririx.AssetManagement.Water.WaterTreatmentPlantInfoViewerApplet'),
  (118, 'Water Meter Register', 'Welririx.AssetManagement.Water.WaterMeterRegister', 'WMR', 'WaterRegister', 'Welririx.AssetManagement.Water.WaterRegisterInfoViewerApplet'),
  (119, 'Water Meter Component', 'Welririx.AssetManagement.Water.WaterMeterComponent', 'WMC', 'WaterComponent', 'Welririx.AssetManagement.Water.WaterComponentInfoViewerApplet');
@@ -23,6 +26,10 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
  ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES ('LB', 'Pounds', 'WEIGHT'), ('KG', 'Kilograms', 'WEIGHT');
+-- Where pumps stand at an address (Address is the address's key) and how many positions it has.
+CREATE TABLE ASSETMANAGEMENT.AssetLocation (AssetLocationKey INTEGER PRIMARY KEY, Address, AssetType, Area, SubArea, District, Location, MapNumber, Parcel, XCoordinate, YCoordinate, ZCoordinate, Position);
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (2, 2, 44, 'Plant', 'East', 'D1', 'Pump house', 'M-7', NULL, '10', '20', '0', 2);
 -- The product's tables that the Water module's SQL reads, as views over the components' tables (a table per
 -- moniker, created here with the columns the views read; components add further columns on first use).
 CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
@@ -41,5 +48,7 @@ CREATE VIEW ASSETMANAGEMENT_WATER.COMPWSL AS SELECT AssetKey AS COMPKEY, ID AS U
 CREATE VIEW ASSETMANAGEMENT_WATER.WMAFFC AS SELECT AffectingWaterMain AS WMKEY, AffectedWaterMain AS WMAFFC FROM WaterMainAffected;
 CREATE VIEW ASSETMANAGEMENT_WATER.SOVALVES AS SELECT WaterMain AS WMKEY, Valve AS VALVEKEY FROM WaterMainShutOffValve;
 CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS CODE, Phone AS PHONE, Description AS DESCRIPT FROM CriticalServiceType;
+-- The access rights of the code definitions' add, edit and delete (none configured: the grids offer each action).
+CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
 -- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
 CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);
