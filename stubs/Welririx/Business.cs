@@ -44,13 +44,54 @@ namespace Welririx.Core.Business
 
         public object this[string name]
         {
-            get { object v; return m_Values.TryGetValue(name, out v) ? v : null; }
-            set { m_Values[name] = value; }
+            get
+            {
+                if (m_Owner != null && string.Equals(name, m_OwnerProp, StringComparison.OrdinalIgnoreCase)) return m_Owner[m_OwnerName];
+                object v; return m_Values.TryGetValue(name, out v) ? v : null;
+            }
+            set
+            {
+                if (m_Owner != null && string.Equals(name, m_OwnerProp, StringComparison.OrdinalIgnoreCase)) m_Owner[m_OwnerName] = value;
+                else m_Values[name] = value;
+            }
         }
+
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
-        public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
+        public double GetDouble(string name) { double d; object v = this[name]; return v is double ? (double)v : double.TryParse(Converter.CastToString(v), out d) ? d : 0; }
+        public bool GetBool(string name) { object v = this[name]; return v is bool ? (bool)v : Converter.CastToInt(v) != 0 || string.Equals(Converter.CastToString(v), "true", StringComparison.OrdinalIgnoreCase); }
+        public DateTime GetDate(string name) { DateTime d; object v = this[name]; return v is DateTime ? (DateTime)v : DateTime.TryParse(Converter.CastToString(v), out d) ? d : NullDefault.DateTimeDefault; }
+
+        /// <summary>True once a Load found this component's row.</summary>
+        public bool IsLoaded { get; private set; }
+
+        #region Linked children
+        // A linked child (Ref) keeps its value m_OwnerProp in its owner's value m_OwnerName: setting one sets the other.
+        private string m_OwnerProp;
+        private readonly Dictionary<string, Component> m_Refs = new Dictionary<string, Component>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The child of that moniker whose <paramref name="keyProp"/> (its key where none is named) this component
+        /// keeps as its value <paramref name="name"/>; the child loads by it when that value changes.</summary>
+        protected T Ref<T>(string moniker, string name, string keyProp = null) where T : class, IComponent
+        {
+            Component c;
+            if (!m_Refs.TryGetValue(name, out c))
+            {
+                c = (Component)ComponentFactory.Create(moniker);
+                c.m_Owner = this; c.m_OwnerName = name; c.m_OwnerProp = keyProp ?? c.KeyName;
+                m_Refs[name] = c;
+            }
+            object v = this[name];
+            if (v != null && !Equals(Converter.CastToString(v), c.m_LoadedFor))
+            {
+                c.m_LoadedFor = Converter.CastToString(v);
+                foreach (string k in c.m_Values.Keys.ToList()) c.m_Values.Remove(k);
+                if (c.TableExists() && Database.Columns(c.Schema, c.Table).Contains(c.m_OwnerProp)) c.LoadBy(c.m_OwnerProp);
+            }
+            return c as T;
+        }
+        private string m_LoadedFor;
+        #endregion
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -85,7 +126,7 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("[{0}] IS @p{1}", names[i], i));
+                where.Add(string.Format("CAST([{0}] AS TEXT) IS CAST(@p{1} AS TEXT)", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
             if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }
@@ -97,6 +138,7 @@ namespace Welririx.Core.Business
 
         internal void Fill(DataRow row)
         {
+            IsLoaded = true;
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
         }
@@ -141,7 +183,7 @@ namespace Welririx.Core.Business
         }
 
         /// <summary>Forgets every value.</summary>
-        public Result Clear() { m_Values.Clear(); return Result.Success; }
+        public Result Clear() { m_Values.Clear(); IsLoaded = false; return Result.Success; }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
@@ -194,6 +236,8 @@ namespace Welririx.Core.Business
     public static class NullDefault
     {
         public static readonly string StringDefault = "";
+        public const int IntDefault = 0;
+        public static readonly DateTime DateTimeDefault = DateTime.MinValue;
     }
 
     /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
@@ -205,6 +249,7 @@ namespace Welririx.Core.Business
         public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
 
         public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
+        public override string ToString() { return Code; }
     }
 
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
@@ -229,6 +274,25 @@ namespace Welririx.Core.Business
 
         public override Result Load() { return Search(false); }
 
+        private string m_OrderBy;
+        private bool m_Descending;
+
+        /// <summary>The value Load orders the items by.</summary>
+        public virtual void SetOrderBy(string name, OrderByDirection direction) { m_OrderBy = name; m_Descending = direction == OrderByDirection.Descending; }
+
+        /// <summary>Replaces the items with components of the rows of the first table.</summary>
+        internal void FillFrom(DataTable table)
+        {
+            m_Items.Clear();
+            foreach (DataRow row in table.Rows)
+            {
+                Component item = (Component)ComponentFactory.Create(ItemMoniker);
+                item.Fill(row);
+                m_Items.Add(item);
+            }
+        }
+
+
         /// <summary>Loads the items whose values match the filter: equal, or with <paramref name="like"/> text containing it.</summary>
         public Result Search(bool like)
         {
@@ -245,11 +309,12 @@ namespace Welririx.Core.Business
                 if (!columns.Contains(f.Key)) return Result.NoDataFound;
                 string p = "p" + parms.Count;
                 if (like && f.Value is string) { where.Add(string.Format("CAST([{0}] AS TEXT) LIKE @{1}", f.Key, p)); parms[p] = "%" + ((string)f.Value).Trim() + "%"; }
-                else { where.Add(string.Format("[{0}] = @{1}", f.Key, p)); parms[p] = f.Value; }
+                else { where.Add(string.Format("CAST([{0}] AS TEXT) = CAST(@{1} AS TEXT)", f.Key, p)); parms[p] = f.Value; }
             }
             where.AddRange(Conditions.Select(c => c(columns)));
-            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]", probe.Schema, probe.Table,
-                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), probe.KeyName), parms);
+            string order = m_OrderBy != null && columns.Contains(m_OrderBy) ? m_OrderBy : probe.KeyName;
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}", probe.Schema, probe.Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : ""), parms);
             foreach (DataRow row in t.Rows)
             {
                 Component item = (Component)ComponentFactory.Create(ItemMoniker);
@@ -258,6 +323,20 @@ namespace Welririx.Core.Business
             }
             return m_Items.Count == 0 ? Result.NoDataFound : Result.Success;
         }
+    }
+
+    /// <summary>An employee, by employee id.</summary>
+    public interface IEmployee : IComponent
+    {
+        string EmployeeID { get; }
+        string Name { get; }
+    }
+
+    public class Employee : Component, IEmployee
+    {
+        public string EmployeeID { get { return GetString("EmployeeID") ?? ""; } }
+        /// <summary>The employee's name, where the employee is on file; else the employee id.</summary>
+        public string Name { get { return GetString("Name") ?? EmployeeID; } }
     }
 
     /// <summary>The components an applet works on, each under a name that views bind to.</summary>
@@ -295,6 +374,43 @@ namespace Welririx.Core.Business
                 : moniker.EndsWith("Collection") ? new ComponentCollection() : new Component();
             c.Moniker = moniker;
             return c;
+        }
+    }
+}
+
+namespace Welririx.Core.Data
+{
+    using Welririx.Core.Business;
+
+    public enum OrderByDirection { Ascending, Descending }
+
+    /// <summary>A parameter of the code's SQL.</summary>
+    public class DBParameter
+    {
+        public DBParameter(string name, object value, DbType type) { Name = name; Value = value; Type = type; }
+        public string Name { get; private set; }
+        public object Value { get; private set; }
+        public DbType Type { get; private set; }
+    }
+
+    /// <summary>The parameters of the code's SQL, by name (a date as the text SQLite compares).</summary>
+    public class DBParameterCollection : Dictionary<string, object>
+    {
+        public void Add(DBParameter p)
+        {
+            this[p.Name] = p.Value is DateTime ? ((DateTime)p.Value).ToString(p.Type == DbType.Date ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss") : p.Value;
+        }
+    }
+
+    public static class DataSetMapper
+    {
+        /// <summary>Fills the collection with components of the rows of the data set's first table.</summary>
+        public static Result MapToComponentCollection(DataSet ds, IComponent collection)
+        {
+            ComponentCollection c = collection as ComponentCollection;
+            if (c == null || ds.Tables.Count == 0) return Result.NoDataFound;
+            c.FillFrom(ds.Tables[0]);
+            return c.Count == 0 ? Result.NoDataFound : Result.Success;
         }
     }
 }

@@ -56,6 +56,7 @@ namespace Welririx.UI.Web.Controls
                 string path;
                 if (Applet.ContainerContent.TryGetValue(ucc.UniqueID, out path)) ucc.LoadContent(path);
             }
+            foreach (VisualApplet child in Applet.Contained.ToList()) child.Show(this, false);
         }
 
         /// <summary>Loads the applet's .ascx view, where this page hosts one.</summary>
@@ -64,7 +65,7 @@ namespace Welririx.UI.Web.Controls
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && !IsPostBack) { Applet.BindToControls(); Report(Applet.RunInitialLoad()); }
             if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
             if (Applet != null) Report(Applet.RunPendingClose());
         }
@@ -75,6 +76,7 @@ namespace Welririx.UI.Web.Controls
             if (Applet == null || string.IsNullOrEmpty(rule)) return;
             Applet.VContext.SourceID = args != null && args.Length > 0 ? Convert.ToString(args[0]) : null;
             Applet.UnbindFromControls();
+            foreach (VisualApplet child in Applet.Contained) child.UnbindFromControls();
             Applet.VContext.ControlValues = Applet.ControlValueMap();
             Report(Applet.Invoke(rule, args));
         }
@@ -99,6 +101,7 @@ namespace Welririx.UI.Web.Controls
                     return;
                 }
                 Applet.BindToControls();
+                foreach (VisualApplet child in Applet.Contained) child.BindToControls();
                 m_Commands.InsertRange(0, Applet.PendingCommands);
                 Applet.PendingCommands.Clear();
                 foreach (ICommand c in m_Commands) c.Execute(this);
@@ -145,7 +148,12 @@ namespace Welririx.UI.Web.Controls
             if (name != null)
             {
                 VisualApplet applet = AppletManager.Create(name);
-                AppletManager.Start(applet, new object[0]);
+                // An info viewer opens the asset of the unit ID given.
+                string id = Request.QueryString["ID"];
+                System.Data.DataTable t = id == null ? null : Welririx.Core.Data.Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id ORDER BY AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", id.Trim() } });
+                AppletManager.Start(applet, t != null && t.Rows.Count > 0 ? new object[] { Convert.ToInt32(t.Rows[0][0]) } : new object[0]);
+
                 Response.Redirect(AppletManager.UrlOf(applet), false);
                 Context.ApplicationInstance.CompleteRequest();
                 Visible = false;
@@ -233,6 +241,7 @@ namespace Welririx.UI.Web.Controls
     public class Label : System.Web.UI.WebControls.Label, IBoundControl
     {
         public string Bind { get; set; }
+        public bool IsVisible { get { return Visible; } set { Visible = value; } }
         public string BoundText { get { return Text; } set { Text = HttpUtility.HtmlEncode(value); } }
         public bool IsInput { get { return false; } }
     }
@@ -242,12 +251,33 @@ namespace Welririx.UI.Web.Controls
     public class GroupArea : Panel { }
 
     /// <summary>A bar of the view's buttons.</summary>
-    public class NavigationBar : Panel { }
+    public class NavigationBar : Panel
+    {
+        public NavigationBarItems Items { get { return new NavigationBarItems(this); } }
+    }
+
+    public class NavigationBarItems
+    {
+        private readonly NavigationBar m_Bar;
+        internal NavigationBarItems(NavigationBar bar) { m_Bar = bar; }
+        public void AddButtonAt(int index, Button button) { m_Bar.Controls.AddAt(Math.Min(index, m_Bar.Controls.Count), button); }
+    }
+
+
 
     /// <summary>A button that runs the applet rule it names.</summary>
     public class Button : System.Web.UI.WebControls.Button
     {
+        public enum PredefinedButtons { First, Previous, Next, Last }
+
         public string Rule { get; set; }
+
+        /// <summary>A browse button of an info viewer: its text, and the rule Info&lt;name&gt;ButtonClicked.</summary>
+        public PredefinedButtons PredefinedType
+        {
+            get { PredefinedButtons b; return Enum.TryParse(Text, out b) ? b : PredefinedButtons.First; }
+            set { Text = value.ToString(); Rule = "Info" + value + "ButtonClicked"; ID = "btn" + value; }
+        }
 
         protected override void OnClick(EventArgs e)
         {
@@ -260,6 +290,11 @@ namespace Welririx.UI.Web.Controls
     public class GridColumn : Control
     {
         public string HeaderText { get; set; }
+        public string DisplayName { get { return HeaderText; } set { HeaderText = value; } }
+        /// <summary>A column hidden always is not shown.</summary>
+        public bool HideAlways { get { return !Visible; } set { Visible = !value; } }
+        /// <summary>The access right that shows the column.</summary>
+        public int ViewAccessID { get; set; }
         /// <summary>The component value this column shows, where a search fills the grid.</summary>
         public string Field { get; set; }
         /// <summary>"Component.Property": the value this column shows.</summary>
@@ -285,7 +320,18 @@ namespace Welririx.UI.Web.Controls
         public class GridRow
         {
             public object Key { get; internal set; }
-            public List<GridCell> Cells { get; internal set; }
+            public GridCells Cells { get; internal set; }
+        }
+
+        /// <summary>A row's cells; by name, the cell of the column with that id or showing that value ("Component.Value").</summary>
+        public class GridCells : List<GridCell>
+        {
+            internal GridCells Fill(IEnumerable<GridCell> cells) { AddRange(cells); return this; }
+
+            public GridCell this[string name]
+            {
+                get { return this.FirstOrDefault(c => c.Column.ID == name || c.Column.Property == name.Substring(name.LastIndexOf('.') + 1)); }
+            }
         }
 
         /// <summary>The rows ticked in the grid's first column.</summary>
@@ -296,7 +342,7 @@ namespace Welririx.UI.Web.Controls
                 return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
                 {
                     Key = m_Keys[i],
-                    Cells = (m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }).ToList()
+                    Cells = new GridCells().Fill((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
                 }).ToList();
             }
         }
@@ -312,11 +358,27 @@ namespace Welririx.UI.Web.Controls
             foreach (string r in rows ?? new string[0]) if (int.TryParse(r, out i)) m_Marked.Add(i);
         }
 
+        /// <summary>The key of the row whose button was pressed last.</summary>
+        public object SelectedKey { get; set; }
+        /// <summary>The grid's columns.</summary>
+        public List<GridColumn> Columns { get { return m_Columns ?? (m_Columns = new List<GridColumn>()); } }
+
+        /// <summary>Shows the rows of the table (after the rows shown, with <paramref name="append"/>): the first column
+        /// is a row's key, each column fills the grid column of its name.</summary>
+        public Result AddData(System.Data.DataTable table, bool append)
+        {
+            if (!append) ClearData();
+            foreach (System.Data.DataRow r in table.Rows)
+            {
+                string row = AddRow(r[0]);
+                foreach (System.Data.DataColumn c in table.Columns) SetCellData(row, c.ColumnName, r[c] is DBNull ? null : r[c]);
+            }
+            return Result.Success;
+        }
+
         /// <summary>The collection the grid shows ("Component.Property").</summary>
         public string Bind { get; set; }
         public int RowCount { get { return m_Rows.Count; } }
-        /// <summary>The key of the row whose button was pressed last.</summary>
-        public object SelectedKey { get; set; }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
@@ -421,9 +483,17 @@ namespace Welririx.UI.Web.Controls
         private const string Remove = "$remove";
         public GridState State
         {
-            get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
+            get
+            {
+                GridState s = ViewState["state"] as GridState;
+                if (s == null) ViewState["state"] = s = new GridState();
+                s.Columns.Clear();
+                s.Columns.AddRange(Columns);
+                return s;
+            }
         }
-        public IEnumerable<GridColumn> Columns { get { return Controls.OfType<GridColumn>(); } }
+        public GridColumnCollection Columns { get { return new GridColumnCollection(Controls.OfType<GridColumn>()); } }
+        public Result AddData(System.Data.DataTable table, bool append) { return State.AddData(table, append); }
 
         private bool m_Filling;
 
@@ -455,7 +525,7 @@ namespace Welririx.UI.Web.Controls
 
         protected override void RenderContents(HtmlTextWriter w)
         {
-            List<GridColumn> cols = Columns.ToList();
+            List<GridColumn> cols = Columns.Where(c => !c.HideAlways).ToList();
             w.Write("<tr>");
             if (Selectable) w.Write("<th></th>");
             foreach (GridColumn c in cols) w.Write("<th>" + HttpUtility.HtmlEncode(c.HeaderText ?? c.ID) + "</th>");
@@ -480,6 +550,16 @@ namespace Welririx.UI.Web.Controls
             if (!string.IsNullOrEmpty(DeleteRule))
                 w.Write(string.Format("<tr><td colspan=\"{0}\"><button type=\"submit\" name=\"{1}\" value=\"{2}\">Remove</button></td></tr>", cols.Count + 2, UniqueID, Remove));
         }
+    }
+
+    /// <summary>A grid's columns, by id.</summary>
+    public class GridColumnCollection : IEnumerable<GridColumn>
+    {
+        private readonly List<GridColumn> m_Columns;
+        internal GridColumnCollection(IEnumerable<GridColumn> columns) { m_Columns = columns.ToList(); }
+        public GridColumn this[string id] { get { return m_Columns.FirstOrDefault(c => c.ID == id); } }
+        public IEnumerator<GridColumn> GetEnumerator() { return m_Columns.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     /// <summary>Tabs: a button a tab; the clicked tab becomes current and its Method rule runs with its id.</summary>
@@ -577,6 +657,9 @@ namespace Welririx.UI.Web.Controls
 
         public string TypeBind { get; set; }
 
+        /// <summary>Shows the asset without letting it be changed.</summary>
+        public bool DisabledCanEdit { get { return ReadOnly; } set { ReadOnly = value; } }
+
         protected override ControlCollection CreateControlCollection() { return new ControlCollection(this); }
 
         protected override void OnInit(EventArgs e)
@@ -646,12 +729,20 @@ namespace Welririx.UI.Web.Controls
 
         public void Execute(Page page)
         {
-            Control c = page.Applet.FindControl(m_Control);
+            Control c = m_Control == null ? null : page.Applet.FindControl(m_Control);
             if (c == null) return;
             System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
             if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
             else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
         }
+    }
+
+    /// <summary>Sets the value of a control (its id or decorated name) as the view renders.</summary>
+    public class CmdSetControlValue : ICommand
+    {
+        private readonly string m_Control; private readonly object m_Value;
+        public CmdSetControlValue(string control, object value) { m_Control = control; m_Value = value; }
+        public void Execute(Page page) { if (m_Control != null) VisualApplet.SetValue(page.Applet.FindControl(m_Control), m_Value); }
     }
 
     /// <summary>Puts the input focus on a control of the view.</summary>

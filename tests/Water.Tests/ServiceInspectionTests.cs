@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Water.Tests
 {
-    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node and Water Main, through the started site.</summary>
+    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node, Water Main and Water Meter, through the started site.</summary>
     [Collection("Site")]
     public class ServiceInspectionTests
     {
@@ -175,6 +175,29 @@ namespace Water.Tests
             c.OpenApplet(Applet("WMNCreateServiceInspApplet"));
             c.Press("saveButton", new Dictionary<string, string> { { "ACAsset", to }, { "inspTypeEditBox", type } });
             Assert.Contains("ACAsset: There is no Water Main with the unit ID " + to + ".", c.Text);
+        }
+
+        /// <summary>A meter's inspection, from the meter's viewer; the lookup finds it by the meter's unit id.</summary>
+        [Fact]
+        public void AnInspectionOfAMeterIsStoredAndTheLookupFindsIt()
+        {
+            string type = NewId("T"), register = NewId("WMR"), meter = NewId("WMTR");
+            CreateType("WMTR", type);
+            WaterMeterTests.CreateRegister(m_Site, register);
+            Browser b = WaterMeterTests.CreateMeter(m_Site, meter, "SGL", register);
+            b.Press("btnOpen");
+            b.Press("btnCreateInsp");
+            Assert.EndsWith("/Water/WaterMeter/WMTRCreateServiceInspection.aspx", b.Url.AbsolutePath);
+            b.Press("saveButton", new Dictionary<string, string> { { "inspTypeEditBox", type }, { "scheduledDateEditBox", "2026-09-01" } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+            string number = b.Value("ebInspKey");
+
+            var l = new Browser(m_Site.Address);
+            l.OpenApplet(Applet("WMTRLookupServiceInspApplet"));
+            l.Press("btnSearch", new Dictionary<string, string> { { "acAsset", meter } });
+            Assert.Contains(number + " " + type + " " + meter + " 2026-09-01", l.Text);
+            l.Press("gLookupInsp", value: number);
+            Assert.Equal(meter, l.Value("ACAsset"));
         }
 
         [Fact]

@@ -22,7 +22,6 @@ using System.Web;
 using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
 using Welririx.AssetManagement;
 using Welririx.Billing;
 using Welririx.Core.Data.DBA;
