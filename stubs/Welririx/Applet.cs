@@ -63,8 +63,8 @@ namespace Welririx.UI.Web
 
         public Context VContext { get; private set; }
         public Context Context { get { return VContext; } }
-        public User CurrentUser { get { return VContext.CurrentUser; } }
         public ComponentList CompList { get { return m_CompList; } }
+        public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
         public string ViewPath { get; internal set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
@@ -224,13 +224,6 @@ namespace Welririx.UI.Web
             if (Parent != null) AppletManager.Navigate(Parent);
             else ReturnToHomePage();
             return Result.Success;
-        }
-
-        /// <summary>Closes this applet: back to the applet that called it, whose close handler gets <paramref name="args"/>.</summary>
-        internal Result ReturnToParent(params object[] args)
-        {
-            DefaultCancelRule();
-            return OnClose == null ? Result.Success : OnClose(args);
         }
         #endregion
 

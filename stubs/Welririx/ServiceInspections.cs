@@ -456,7 +456,7 @@ namespace Welririx.AssetManagement
             Obs["Description"] = Obs["Description"] ?? def["Description"];
             Obs["SeverityKey"] = sev == null ? (object)null : sev.Key;
             Result r = Obs.Add();
-            return r.IsSuccess ? ReturnToParent(Obs.Key) : r;
+            return r.IsSuccess ? CloseModalView(true, Obs.Key) : r;
         }
     }
 
@@ -506,7 +506,7 @@ namespace Welririx.AssetManagement
             Component item = m_Found.FirstOrDefault(c => Convert.ToString(c.Key) == Convert.ToString(keys[0]));
             if (item == null) return Result.Error("No row " + keys[0]);
             CompList.Add(item, m_BIND);
-            return ReturnToParent(item.Key, item["Code"], item["Description"]);
+            return CloseModalView(true, item.Key, item["Code"], item["Description"]);
         }
     }
 
@@ -578,7 +578,7 @@ namespace Welririx.AssetManagement
         {
             if (!ValidatePageControls()) return Result.Success;
             Result r = Detail.Update();
-            return r.IsSuccess ? ReturnToParent(Detail.Key) : r;
+            return r.IsSuccess ? CloseModalView(true, Detail.Key) : r;
         }
     }
 
