@@ -19,7 +19,7 @@ namespace Water.Tests
 
         private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
 
-        /// <summary>An inspection type of the asset type, through its screens: instructions, observation LEAK with severity HIGH.</summary>
+        /// <summary>An inspection type of the asset type, through its screens: instructions, index COND, observation LEAK with severity HIGH.</summary>
         private void CreateType(string prefix, string code)
         {
             var b = new Browser(m_Site.Address);
@@ -28,6 +28,9 @@ namespace Water.Tests
             b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Flushing" } });
             b.Press("btnTypeDetail");
             b.Press("btnSave", new Dictionary<string, string> { { "EBInstructions", "Open the valve slowly" } });
+            b.Press("btnIndexes");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "COND" }, { "EBDescription", "Condition" }, { "EBWeight", "2" } });
+            b.Press("btnClose");
             b.Press("btnObservations");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
             b.Press("btnClose");
@@ -91,6 +94,7 @@ namespace Water.Tests
             Browser found = Find(node);
             Assert.Equal(number, found.Value("ebInspKey"));
             Assert.Equal("North crew", found.Value("crewEditBox"));
+            Assert.Contains("COND Condition 2", found.Text);
         }
 
         [Fact]
