@@ -171,11 +171,15 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        /// <summary>The asset type row whose moniker ends in m_ASSETTYPE ("waternode" for ...Water.WaterNode).</summary>
+        /// <summary>The asset type whose moniker's name is m_ASSETTYPE ("waternode" for ...Water.WaterNode), else begins with it
+        /// ("waterbackflow" for ...Water.WaterBackflowPreventer).</summary>
         private DataRow AssetTypeRow()
         {
-            return Database.Query("SELECT AssetType, Moniker FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
-                .FirstOrDefault(r => Convert.ToString(r["Moniker"]).Split('.').Last().Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
+            var rows = Database.Query("SELECT AssetType, Moniker FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
+                .Select(r => new { Row = r, Name = Convert.ToString(r["Moniker"]).Split('.').Last() }).ToList();
+            var match = rows.FirstOrDefault(r => r.Name.Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase))
+                ?? rows.FirstOrDefault(r => r.Name.StartsWith(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
+            return match == null ? null : match.Row;
         }
 
         /// <summary>Loads the inspection type of this asset type whose code the view names; a message at its control where there is none.</summary>
