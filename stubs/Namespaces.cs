@@ -7,6 +7,7 @@ namespace Welririx.ASM { }
 namespace Welririx.ASM.LoadUnLoadTypes { }
 namespace Welririx.AccessGroup { }
 namespace Welririx.Address { }
+namespace Welririx.AddressManagement { }
 namespace Welririx.Applet { }
 namespace Welririx.Applet.Server { }
 namespace Welririx.Applet.UI { }
@@ -77,6 +78,7 @@ namespace Welririx.DBAT.DatabaseAccessor { }
 namespace Welririx.DBAT.MetadataRepository { }
 namespace Welririx.DBAT.Tables { }
 namespace Welririx.Data.Common.PrimaryKey { }
+namespace Welririx.Data.OracleClient { }
 namespace Welririx.Data.Terrain.Trace.LinearEvent { }
 namespace Welririx.EForms { }
 namespace Welririx.EditGrid.Init { }
@@ -91,6 +93,7 @@ namespace Welririx.IO { }
 namespace Welririx.Json { }
 namespace Welririx.LCCoreBase { }
 namespace Welririx.Logging { }
+namespace Welririx.Minidata { }
 namespace Welririx.Misc { }
 namespace Welririx.Misc.Admin { }
 namespace Welririx.Modules.Terrain.Asset { }
@@ -125,6 +128,7 @@ namespace Welririx.UI.Utils { }
 namespace Welririx.UI.Web.Applet { }
 namespace Welririx.UI.Web.Behavior { }
 namespace Welririx.UI.Web.Document { }
+namespace Welririx.UI.Web.EventWebParts { }
 namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Resources { }
 namespace Welririx.UI.Web.ServerControls { }

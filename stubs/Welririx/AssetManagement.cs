@@ -438,6 +438,11 @@ namespace Welririx.AssetManagement
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
+        /// <summary>Opens the create-inspection applet of this asset type for the asset shown.</summary>
+        public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-condition-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateConditionInspRule() { return m_APP_CREATECONDINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECONDINSP, null, m_AssetKey); }
+
         protected virtual Result InitialLoad(int assetKey, string id)
         {
             m_AssetKey = assetKey;

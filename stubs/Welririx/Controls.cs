@@ -35,6 +35,9 @@ namespace Welririx.UI.Web.Controls
 
         public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
+        /// <summary>The title of the view's page.</summary>
+        public string HeaderTitle { get; set; }
+
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
@@ -104,6 +107,7 @@ namespace Welririx.UI.Web.Controls
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
+                else if (HeaderTitle != null && Header != null) Title = HeaderTitle;
             }
             ShowMessages();
             base.OnPreRender(e);

@@ -69,3 +69,5 @@ CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS COD
 CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
 -- A second pump location: three positions at address 4 ("7 Mill Road").
 INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (3, 4, 44, 'Mill', 'West', 'D2', 'Mill pump house', 'M-9', NULL, '30', '40', '0', 3);
+-- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
+CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);
