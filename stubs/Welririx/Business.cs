@@ -34,7 +34,11 @@ namespace Welririx.Core.Business
 
         /// <summary>The value that keys this component's row.</summary>
         public virtual string KeyName { get { return "Key"; } }
-        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; } }
+        public int Key { get { return GetInt(KeyName); } set { this[KeyName] = value; if (m_Owner != null) m_Owner[m_OwnerName] = value; } }
+
+        // The component that keeps this one as a child by its key, and the value it keeps it under.
+        private Component m_Owner;
+        private string m_OwnerName;
 
         public IDictionary<string, object> Values { get { return m_Values; } }
 
@@ -46,6 +50,7 @@ namespace Welririx.Core.Business
 
         public string GetString(string name) { object v = this[name]; return v == null || v is DBNull ? null : Convert.ToString(v); }
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
+        public double GetDouble(string name) { double d; return double.TryParse(GetString(name), out d) ? d : 0; }
 
         /// <summary>The child component of that moniker whose key this component keeps under <paramref name="name"/>.</summary>
         protected T Child<T>(string moniker, string name) where T : class, IComponent
@@ -53,6 +58,8 @@ namespace Welririx.Core.Business
             Component child = (Component)ComponentFactory.Create(moniker);
             child.Key = GetInt(name);
             child.LoadByKey();
+            child.m_Owner = this;
+            child.m_OwnerName = name;
             return child as T;
         }
 
@@ -93,6 +100,31 @@ namespace Welririx.Core.Business
         public virtual Result Load() { return LoadByKey(); }
         public virtual Result LoadByKey() { return LoadBy(KeyName); }
         public virtual Result LoadByID() { return LoadBy("ID"); }
+
+        /// <summary>Fills this component from the first row that meets every criterion (field "Component.Value" compared to a value; equality as text, as the views enter values).</summary>
+        public Result Load(DBOperativeCollection selects, DBOperativeCollection criteria)
+        {
+            if (!TableExists()) return Result.NoDataFound;
+            HashSet<string> columns = Database.Columns(Schema, Table);
+            List<string> where = new List<string>();
+            Dictionary<string, object> parms = new Dictionary<string, object>();
+            foreach (IDOperativeByCommonID c in criteria)
+            {
+                string field = c.Field.Substring(c.Field.LastIndexOf('.') + 1);
+                if (!columns.Contains(field)) return Result.NoDataFound;
+                bool equality = c.Operator == ComparisonOperator.Equal || c.Operator == ComparisonOperator.NotEqual;
+                where.Add(string.Format(equality ? "CAST([{0}] AS TEXT) {1} CAST(@p{2} AS TEXT)" : "[{0}] {1} @p{2}", field, c.SqlOperator, parms.Count));
+                parms["p" + parms.Count] = c.Value;
+            }
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} LIMIT 1", Schema, Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where)), parms);
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            Fill(t.Rows[0]);
+            return Result.Success;
+        }
+
+        /// <summary>Forgets every value.</summary>
+        public Result Clear() { m_Values.Clear(); return Result.Success; }
 
         private List<string> ValueNames() { return m_Values.Keys.Where(k => !string.Equals(k, KeyName, StringComparison.OrdinalIgnoreCase)).ToList(); }
 
@@ -136,6 +168,23 @@ namespace Welririx.Core.Business
         }
     }
 
+    /// <summary>The defaults the module compares unset values with.</summary>
+    public static class NullDefault
+    {
+        public static readonly string StringDefault = "";
+    }
+
+    /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
+    public class CodeRef
+    {
+        private readonly Component m_Owner;
+        private readonly string m_Name;
+
+        public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
+
+        public string Code { get { return m_Owner.GetString(m_Name) ?? ""; } set { m_Owner[m_Name] = value; } }
+    }
+
     /// <summary>Components of one item moniker; the values set on the collection itself filter what Load finds.</summary>
     public class ComponentCollection : Component, IEnumerable
     {
@@ -144,6 +193,9 @@ namespace Welririx.Core.Business
         public string ItemMoniker { get { return Moniker.EndsWith("Collection") ? Moniker.Substring(0, Moniker.Length - "Collection".Length) : Moniker; } }
         public int Count { get { return m_Items.Count; } }
         public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
+
+        public Result Add(IComponent item) { m_Items.Add(item); return Result.Success; }
+        public Result Remove(IComponent item) { return m_Items.Remove(item) ? Result.Success : Result.NoDataFound; }
 
         public Result CopyFrom(IEnumerable other)
         {

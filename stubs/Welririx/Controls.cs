@@ -29,6 +29,8 @@ namespace Welririx.UI.Web.Controls
 
         public VisualApplet Applet { get; private set; }
         public virtual string ViewPath { get { return Request.AppRelativeCurrentExecutionFilePath; } }
+        /// <summary>The file name of the view shown.</summary>
+        public string ViewPage { get { return ViewPath == null ? null : System.IO.Path.GetFileName(ViewPath); } }
 
         public void AddCommand(ICommand command) { m_Commands.Add(command); }
 
@@ -57,6 +59,7 @@ namespace Welririx.UI.Web.Controls
         {
             base.OnLoad(e);
             if (Applet != null && !IsPostBack) Report(Applet.RunInitialLoad());
+            if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
         }
 
         /// <summary>Posted values into the components, then the rule, as a button or tab asks.</summary>
@@ -88,6 +91,7 @@ namespace Welririx.UI.Web.Controls
                 }
                 Applet.BindToControls();
                 foreach (ICommand c in m_Commands) c.Execute(this);
+                Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
                 else if (HeaderTitle != null && Header != null) Title = HeaderTitle;
             }
@@ -221,11 +225,36 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
 
+        private readonly List<object> m_DeletedKeys = new List<object>();
+
+        /// <summary>The collection the grid shows ("Component.Property").</summary>
+        public string Bind { get; set; }
+        /// <summary>Keys of rows deleted in the grid, not yet accepted.</summary>
+        public List<object> DeletedKeys { get { return m_DeletedKeys; } }
         public int RowCount { get { return m_Rows.Count; } }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
         public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); }
+
+        /// <summary>Drops the deleted rows for good.</summary>
+        public Result AcceptEdits()
+        {
+            foreach (object key in m_DeletedKeys)
+            {
+                int i = m_Keys.FindIndex(k => Convert.ToString(k) == Convert.ToString(key));
+                if (i >= 0) { m_Keys.RemoveAt(i); m_Rows.RemoveAt(i); }
+            }
+            m_DeletedKeys.Clear();
+            return Result.Success;
+        }
+
+        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection.</summary>
+        public Result Refresh(bool clear)
+        {
+            if (clear) ClearData();
+            return Result.Success;
+        }
 
         public string AddRow(object key)
         {
@@ -279,6 +308,9 @@ namespace Welririx.UI.Web.Controls
         public Grid() : base(HtmlTextWriterTag.Table) { }
 
         public string SelectRule { get; set; }
+        /// <summary>The collection the grid shows, and the item value that keys its rows.</summary>
+        public string Bind { get; set; }
+        public string KeyField { get; set; }
         public GridState State
         {
             get { GridState s = ViewState["state"] as GridState; if (s == null) ViewState["state"] = s = new GridState(); return s; }
@@ -402,6 +434,40 @@ namespace Welririx.UI.Web.Controls
     public interface ICommand
     {
         void Execute(Page page);
+    }
+
+    /// <summary>Names of control attributes that commands set.</summary>
+    public static class Attributes
+    {
+        public const string Required = "Required";
+    }
+
+    /// <summary>Sets a property (an attribute such as Required) of a control of the view, by id or decorated name.</summary>
+    public class CmdSetControlAttribute : ICommand
+    {
+        private readonly string m_Control, m_Attribute;
+        private readonly object m_Value;
+
+        public CmdSetControlAttribute(string control, string attribute, object value) { m_Control = control; m_Attribute = attribute; m_Value = value; }
+
+        public void Execute(Page page)
+        {
+            Control c = page.Applet.FindControl(m_Control);
+            if (c == null) return;
+            System.Reflection.PropertyInfo p = c.GetType().GetProperty(m_Attribute);
+            if (p != null) p.SetValue(c, Convert.ChangeType(m_Value, p.PropertyType), null);
+            else if (c is WebControl) ((WebControl)c).Attributes[m_Attribute] = Convert.ToString(m_Value);
+        }
+    }
+
+    /// <summary>Shows a validation message at a control of the view.</summary>
+    public class CmdSetValidationMsg : ICommand
+    {
+        private readonly string m_Control, m_Message;
+
+        public CmdSetValidationMsg(string control, string message) { m_Control = control; m_Message = message; }
+
+        public void Execute(Page page) { page.Applet.SetValidationMessage(m_Control, m_Message); }
     }
 
     /// <summary>Makes a tab of a tab pane current.</summary>

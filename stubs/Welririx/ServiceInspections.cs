@@ -14,50 +14,6 @@ using Welririx.Core.Data;
 using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 
-namespace Welririx.Core.Data
-{
-    /// <summary>A condition of a search: the value at Path ("Moniker.Property.ChildProperty...") of each item equals Value.</summary>
-    public class IDOperativeByCommonID
-    {
-        public IDOperativeByCommonID(string application, string path, object value)
-        {
-            Path = path;
-            Value = value;
-        }
-
-        public string Path { get; private set; }
-        public object Value { get; private set; }
-
-        internal bool Matches(Component item, IDictionary<string, string> children)
-        {
-            object v = Resolve(item, Path, children);
-            return v != null && string.Equals(Convert.ToString(v).Trim(), Convert.ToString(Value).Trim(), StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>The value at a path of a component: a property that keeps a child's key leads into that child
-        /// (of the moniker <paramref name="children"/> names for it); "X.X" is the key of the child that X keeps.</summary>
-        internal static object Resolve(Component item, string path, IDictionary<string, string> children)
-        {
-            string[] names = path.Split('.');
-            Component c = item;
-            for (int i = 1; i < names.Length; i++)
-            {
-                object v = c[names[i]];
-                if (i == names.Length - 1 || (i == names.Length - 2 && names[i + 1] == names[i])) return v;
-                string moniker;
-                if (v == null || children == null || !children.TryGetValue(names[i], out moniker)) return null;
-                c = (Component)ComponentFactory.Create(moniker);
-                c.Key = Converter.CastToInt(v);
-                Result r = c.LoadByKey();
-                if (r.IsNoDataFound || !r.IsSuccess) return null;
-            }
-            return null;
-        }
-    }
-
-    public class DBOperativeCollection : List<IDOperativeByCommonID> { }
-}
-
 namespace Welririx.AssetManagement
 {
     /// <summary>An inspection of an asset; its number is unique across asset types:

@@ -18,5 +18,9 @@ INSERT INTO ASSETMANAGEMENT.AssetType VALUES
 CREATE TABLE ASSETMANAGEMENT.UOM (Code PRIMARY KEY, Description, UOMType);
 INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('FT', 'Feet', 'LENGTH'), ('IN', 'Inches', 'LENGTH'), ('M', 'Meters', 'LENGTH'), ('MM', 'Millimeters', 'LENGTH');
+INSERT INTO ASSETMANAGEMENT.UOM VALUES
+ ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
+ ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
+ ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
 -- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
 CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);

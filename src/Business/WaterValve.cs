@@ -1,0 +1,93 @@
+using Welririx.AssetManagement;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.Property;
+
+namespace Welririx.AssetManagement.Water
+{
+    /// <summary>A water valve asset (moniker Welririx.AssetManagement.Water.WaterValve), at a position of its address's asset location.</summary>
+    public interface IWaterValve : IAsset
+    {
+        IAssetType AssetType { get; }
+        CodeRef Area { get; }
+        CodeRef SubArea { get; }
+        CodeRef District { get; }
+        CodeRef Location { get; }
+        string MapNumber { get; set; }
+        IParcel Parcel { get; }
+        double XCoordinate { get; set; }
+        double YCoordinate { get; set; }
+        double ZCoordinate { get; set; }
+        int Position { get; }
+        bool ProcessCollectionsRecursively { get; set; }
+        Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
+        Result IsPositionRequired(IAddress address, ref bool required);
+    }
+
+    public class WaterValve : Asset, IWaterValve
+    {
+        public WaterValve() { Moniker = "Welririx.AssetManagement.Water.WaterValve"; }
+
+        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
+        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
+        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
+        public CodeRef District { get { return new CodeRef(this, "District"); } }
+        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
+        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
+        public IParcel Parcel { get { return new Parcel(this); } }
+        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
+        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
+        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
+        public int Position { get { return GetInt("Position"); } }
+
+        /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
+        public Result IsPositionRequired(IAddress address, ref bool required)
+        {
+            IAssetLocation location = LocationAt(address.AddressKey);
+            required = location != null && location.Position > 0;
+            return Result.Success;
+        }
+
+        /// <summary>Stores the valve where its position fits its address's asset location.</summary>
+        public override Result AddAsset()
+        {
+            Result r = CheckPosition();
+            return r.HasFailed ? r : base.AddAsset();
+        }
+
+        public override Result Update()
+        {
+            Result r = CheckPosition();
+            return r.HasFailed ? r : base.Update();
+        }
+
+        /// <summary>The asset location of valves at that address, if there is one.</summary>
+        private IAssetLocation LocationAt(int addressKey)
+        {
+            IAssetLocation location = (IAssetLocation)ComponentFactory.Create("Welririx.AssetManagement.AssetLocation");
+            location.Address.AddressKey = addressKey;
+            location.AssetType.AssetType = AssetType.AssetType;
+            return location.Load().IsNoDataFound ? null : location;
+        }
+
+        /// <summary>The codes the valve applets read: 4610003 no position at the address, 4610004 past its last position,
+        /// 4610005 another valve's position, 4610006 a position missing where the address has positions.</summary>
+        private Result CheckPosition()
+        {
+            IAssetLocation location = LocationAt(Address.AddressKey);
+            int max = location == null ? 0 : location.Position;
+            if (Position <= 0)
+                return max > 0 ? new Result(4610006, ResultSeverity.Error, "PositionNotValid") : Result.Success;
+            if (max == 0) return new Result(4610003, ResultSeverity.Error, "NoPositionFound");
+            if (Position > max) return new Result(4610004, ResultSeverity.Error, "PositionExceedsMax");
+            WaterValve other = new WaterValve();
+            DBOperativeCollection criteria = new DBOperativeCollection();
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Position", ComparisonOperator.Equal, Position));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.AddressKey", ComparisonOperator.Equal, Address.AddressKey));
+            criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.AssetKey", ComparisonOperator.NotEqual, AssetKey));
+            Result found = other.Load(new DBOperativeCollection(), criteria);
+            return found.IsNoDataFound ? Result.Success : new Result(4610005, ResultSeverity.Error, "PositionIsOccupied");
+        }
+    }
+}
