@@ -169,6 +169,21 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>A yes/no value: checked is "Y".</summary>
+    public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
+    {
+        public string Bind { get; set; }
+        public bool IsInput { get { return Enabled; } }
+        public string BoundText
+        {
+            get { return Checked ? "Y" : "N"; }
+            set { Checked = value == "Y" || value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase); }
+        }
+    }
+
+    /// <summary>A command row of a grid (named by the module's using directives only).</summary>
+    public class GridCommandItem { }
+
     public class DropDownBox : DropDownList, IBoundControl
     {
         public string Bind { get; set; }

@@ -24,6 +24,7 @@ namespace Welririx.AssetManagement
     {
         WaterMain = 41,
         WaterMiscellaneous = 75,
+        WPS = 78,
     }
 
     /// <summary>The parent access groups of an asset type's inspection types.</summary>

@@ -144,11 +144,12 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        /// <summary>The asset type row whose moniker ends in m_ASSETTYPE ("waternode" for ...Water.WaterNode).</summary>
+        /// <summary>The asset type row whose moniker ends in m_ASSETTYPE ("waternode" for ...Water.WaterNode), or whose folder it names ("waterbackflow").</summary>
         private DataRow AssetTypeRow()
         {
-            return Database.Query("SELECT AssetType, Moniker FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
-                .FirstOrDefault(r => Convert.ToString(r["Moniker"]).Split('.').Last().Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
+            return Database.Query("SELECT AssetType, Moniker, Folder FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
+                .FirstOrDefault(r => Convert.ToString(r["Moniker"]).Split('.').Last().Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase)
+                    || Convert.ToString(r["Folder"]).Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>Loads the inspection type of this asset type whose code the view names; a message at its control where there is none.</summary>

@@ -4,14 +4,18 @@ CREATE TABLE ASSETMANAGEMENT.Asset (AssetKey INTEGER PRIMARY KEY, Moniker, ID);
 -- Asset types under the keys the module's code names; Folder is the name the asset's classes and views carry.
 CREATE TABLE ASSETMANAGEMENT.AssetType (AssetType INTEGER PRIMARY KEY, Description, Moniker, Prefix, Folder, InfoViewerApplet);
 INSERT INTO ASSETMANAGEMENT.AssetType VALUES
+ (38, 'Water Backflow Preventer', 'Welririx.AssetManagement.Water.WaterBackflowPreventer', 'WBF', 'WaterBackflow', 'Welririx.AssetManagement.Water.WaterBackflowInfoViewerApplet'),
  (40, 'Water Well', 'Welririx.AssetManagement.Water.WaterWell', 'WELL', 'WaterWell', 'Welririx.AssetManagement.Water.WaterWellInfoViewerApplet'),
  (41, 'Water Main', 'Welririx.AssetManagement.Water.WaterMain', 'WMN', 'WaterMain', 'Welririx.AssetManagement.Water.WaterMainInfoViewerApplet'),
  (42, 'Water Meter', 'Welririx.AssetManagement.Water.WaterMeter', 'WMTR', 'WaterMeter', 'Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet'),
  (43, 'Water Node', 'Welririx.AssetManagement.Water.WaterNode', 'WND', 'WaterNode', 'Welririx.AssetManagement.Water.WaterNodeInfoViewerApplet'),
  (44, 'Water Pump', 'Welririx.AssetManagement.Water.WaterPump', 'WP', 'WaterPump', 'Welririx.AssetManagement.Water.WaterPumpInfoViewerApplet'),
  (45, 'Water Service Line', 'Welririx.AssetManagement.Water.WaterServiceLine', 'WSL', 'WaterServiceLine', NULL),
+ (12, 'Water Hydrant', 'Welririx.AssetManagement.Water.WaterHydrant', 'WHY', 'WaterHydrant', 'Welririx.AssetManagement.Water.WaterHydrantInfoViewerApplet'),
  (46, 'Water Valve', 'Welririx.AssetManagement.Water.WaterValve', 'WV', 'WaterValve', 'Welririx.AssetManagement.Water.WaterValveInfoViewerApplet'),
  (67, 'Water Storage Unit', 'Welririx.AssetManagement.Water.WaterStorageUnit', 'WSU', 'WaterStorage', 'Welririx.AssetManagement.Water.WaterStorageInfoViewerApplet'),
+ (75, 'Water Miscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneous', 'WMS', 'WaterMiscellaneous', 'Welririx.AssetManagement.Water.WaterMiscellaneousInfoViewerApplet'),
+ (78, 'Water Pump Station', 'Welririx.AssetManagement.Water.WaterPumpStation', 'WPS', 'WaterPumpStation', 'Welririx.AssetManagement.Water.WaterPumpStationInfoViewerApplet'),
  (99, 'Water Treatment Plant', 'Welririx.AssetManagement.Water.WaterTreatmentPlant', 'WPL', 'WaterTreatmentPlant', 'Welririx.AssetManagement.Water.WaterTreatmentPlantInfoViewerApplet'),
  (118, 'Water Meter Register', 'Welririx.AssetManagement.Water.WaterMeterRegister', 'WMR', 'WaterRegister', 'Welririx.AssetManagement.Water.WaterRegisterInfoViewerApplet'),
  (119, 'Water Meter Component', 'Welririx.AssetManagement.Water.WaterMeterComponent', 'WMC', 'WaterComponent', 'Welririx.AssetManagement.Water.WaterComponentInfoViewerApplet');

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<label>Attachments <wx:AttachmentsCtl ID="AttachmentsCtl1" runat="server" Bind="ServiceInsp.Attachments" /></label>

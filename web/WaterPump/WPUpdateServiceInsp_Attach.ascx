@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="Welririx.AssetManagement.Water.WPUpdateServiceInsp_Attach" %>
+<label>Attachments <wx:AttachmentsCtl ID="AttachmentsCtl1" runat="server" Bind="ServiceInsp.Attachments" /></label>
