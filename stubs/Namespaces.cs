@@ -5,6 +5,7 @@
 namespace Microsoft.Web.UI.WebControls { }
 namespace Welririx.AccessGroup { }
 namespace Welririx.Address { }
+namespace Welririx.AddressManagement { }
 namespace Welririx.AssetManagement.Address { }
 namespace Welririx.AssetManagement.BaseApplets { }
 namespace Welririx.AssetManagement.Batch { }
@@ -41,6 +42,7 @@ namespace Welririx.Core.SearchCriteria { }
 namespace Welririx.Core.Security { }
 namespace Welririx.Core.Utilities.Logging { }
 namespace Welririx.Data.Common.PrimaryKey { }
+namespace Welririx.Data.OracleClient { }
 namespace Welririx.Data.Terrain.Trace.LinearEvent { }
 namespace Welririx.Error { }
 namespace Welririx.Exceptions { }
@@ -49,6 +51,7 @@ namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
 namespace Welririx.Graphics { }
 namespace Welririx.Json { }
+namespace Welririx.Minidata { }
 namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
@@ -56,6 +59,7 @@ namespace Welririx.Office.Global { }
 namespace Welririx.Persistence { }
 namespace Welririx.Platform { }
 namespace Welririx.Response { }
+namespace Welririx.Search { }
 namespace Welririx.Security { }
 namespace Welririx.Security.SecurityServices { }
 namespace Welririx.UI.AppletServices { }
@@ -63,6 +67,7 @@ namespace Welririx.UI.Utility { }
 namespace Welririx.UI.Utils { }
 namespace Welririx.UI.Web.Applet { }
 namespace Welririx.UI.Web.Behavior { }
+namespace Welririx.UI.Web.EventWebParts { }
 namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Resources { }
 namespace Welririx.UI.Web.ServerControls { }
