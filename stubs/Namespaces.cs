@@ -2,6 +2,7 @@
 // compiled module code does not use. An empty namespace is not kept in Welririx.dll, so the module's own build
 // compiles this file (src/Welririx.AssetManagement.Water.csproj); a namespace leaves this list once a stand-in
 // type lives in it.
+namespace Microsoft.Web.UI.WebControls { }
 namespace Welririx.AccessGroup { }
 namespace Welririx.Address { }
 namespace Welririx.AddressManagement { }
@@ -11,10 +12,12 @@ namespace Welririx.Applet.UI { }
 namespace Welririx.Applet.View { }
 namespace Welririx.AssetManagement.Address { }
 namespace Welririx.AssetManagement.AddressApplet { }
+namespace Welririx.AssetManagement.BaseApplets { }
 namespace Welririx.AssetManagement.Batch { }
 namespace Welririx.AssetManagement.Common { }
 namespace Welririx.AssetManagement.EntityObject.Interface { }
 namespace Welririx.AssetManagement.Operations { }
+namespace Welririx.AssetManagement.UI.Web { }
 namespace Welririx.AssetManagement.Work { }
 namespace Welririx.CAM.Web.Controls { }
 namespace Welririx.Collections { }
@@ -34,6 +37,7 @@ namespace Welririx.Core.ConfigComp { }
 namespace Welririx.Core.Context { }
 namespace Welririx.Core.DD { }
 namespace Welririx.Core.Domain { }
+namespace Welririx.Core.EFIProxy { }
 namespace Welririx.Core.Exceptions { }
 namespace Welririx.Core.Expressions { }
 namespace Welririx.Core.Localisation { }
@@ -64,23 +68,29 @@ namespace Welririx.Data.OracleClient { }
 namespace Welririx.Data.Terrain.Trace.LinearEvent { }
 namespace Welririx.Error { }
 namespace Welririx.Exceptions { }
+namespace Welririx.Extensions { }
 namespace Welririx.Foundation { }
 namespace Welririx.GIS { }
+namespace Welririx.Graphics { }
 namespace Welririx.Json { }
 namespace Welririx.Minidata { }
 namespace Welririx.Modules.Terrain.Asset { }
 namespace Welririx.Modules.Terrain.Navigation { }
 namespace Welririx.Modules.Terrain.Security { }
+namespace Welririx.Office.Global { }
 namespace Welririx.Persistence { }
+namespace Welririx.Platform { }
 namespace Welririx.Response { }
 namespace Welririx.Search { }
 namespace Welririx.Security { }
 namespace Welririx.Security.Authentication { }
 namespace Welririx.Security.Authorization { }
+namespace Welririx.Security.SecurityServices { }
 namespace Welririx.UI.AppletServices { }
 namespace Welririx.UI.Boundary { }
 namespace Welririx.UI.Framework { }
 namespace Welririx.UI.MultiPartService { }
+namespace Welririx.UI.Utility { }
 namespace Welririx.UI.Utils { }
 namespace Welririx.UI.Web.Applet { }
 namespace Welririx.UI.Web.Behavior { }
@@ -93,6 +103,8 @@ namespace Welririx.UI.Web.Infragistics { }
 namespace Welririx.UI.Web.Pages { }
 namespace Welririx.UI.Web.Resources { }
 namespace Welririx.UI.Web.Security { }
+namespace Welririx.UI.Web.ServerControls { }
+namespace Welririx.Utilities { }
 namespace Welririx.Utility { }
 namespace Welririx.Validation.UI { }
 namespace Welririx.Web { }

@@ -10,7 +10,7 @@ using Welririx.Core.Business;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
@@ -69,6 +69,7 @@ namespace Welririx.Core.Data
         private static SqliteConnection s_Connection;
         private static readonly HashSet<string> s_Schemas = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public static readonly object Lock = new object();
+        public const string Provider = "SQLite";
 
         public static SqliteConnection Connection
         {

@@ -132,8 +132,7 @@ namespace Welririx.AssetManagement
         /// <summary>From an asset's info viewer: the inspection is of that asset.</summary>
         public Result InitView(object assetKey)
         {
-            DataTable t = Database.Query("SELECT ID FROM ASSETMANAGEMENT.Asset WHERE AssetKey = @k", new Dictionary<string, object> { { "k", Converter.CastToInt(assetKey) } });
-            if (t.Rows.Count > 0) Insp["AssetID"] = t.Rows[0][0];
+            Insp["AssetKey"] = Converter.CastToInt(assetKey);
             return InitView();
         }
 
@@ -172,7 +171,8 @@ namespace Welririx.AssetManagement
         {
             if (!ValidatePageControls()) return Result.Success;
             DataRow type = AssetTypeRow();
-            string assetId = Insp.GetString("AssetID").Trim();
+            // The asset control (bound to the key) shows the unit id; the asset must be of this applet's asset type.
+            string assetId = ((EditBox)FindControl("ACAsset")).Text.Trim();
             DataTable asset = Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id AND Moniker = @m",
                 new Dictionary<string, object> { { "id", assetId }, { "m", type == null ? null : type["Moniker"] } });
             bool ok = true;
@@ -221,7 +221,11 @@ namespace Welririx.AssetManagement
 
         public override Result InitView() { return SetViewPage(PageUrl); }
 
-        private string Input(string id) { return Convert.ToString(GetControlValue(id) ?? "").Trim(); }
+        private string Input(string id)
+        {
+            EditBox box = FindControl(id) as EditBox;
+            return (box != null ? box.Text : Convert.ToString(GetControlValue(id) ?? "")).Trim();
+        }
 
         private static bool Contains(Component c, string name, string text)
         {

@@ -145,8 +145,9 @@ namespace Water.Tests
             b.OpenApplet(Applet("WNDCreateServiceInspApplet"));
             b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node } });
             Assert.Contains("inspTypeEditBox: A value is required.", b.Text);
-            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", "no-such-node" }, { "inspTypeEditBox", mainType }, { "startDateEditBox", "someday" } });
-            Assert.Contains("ACAsset: There is no Water Node with the unit ID no-such-node.", b.Text);
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", "no-such-node" }, { "inspTypeEditBox", mainType } });
+            Assert.Contains("ACAsset: There is no asset with that unit ID.", b.Text);
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node }, { "inspTypeEditBox", mainType }, { "startDateEditBox", "someday" } });
             Assert.Contains("inspTypeEditBox: There is no inspection type " + mainType + ".", b.Text);
             Assert.Contains("startDateEditBox: Not a date.", b.Text);
             Assert.EndsWith("WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);

@@ -4,7 +4,7 @@
 <body>
 <form id="form1" runat="server">
 <wx:GroupBox ID="InspTypeGroupBox" runat="server" GroupingText="Water Meter Component Inspection">
-  <label>Water Meter Component <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetID" Required="true" /></label>
+  <label>Water Meter Component <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetKey" Required="true" /></label>
   <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeCode" Required="true" /></label>
   <wx:Button ID="infoButton" runat="server" Text="Instructions" Rule="OpenInstructionRule" />
   <label>Description <wx:EditBox ID="description" runat="server" Bind="ServiceInsp.Description" /></label>

@@ -4,7 +4,7 @@
   <label>Number <wx:EditBox ID="ebInspKey" runat="server" Bind="ServiceInsp.InspectionNumber" ReadOnly="true" /></label>
   <label>Inspection type <wx:EditBox ID="inspTypeEditBox" runat="server" Bind="ServiceInsp.InspectionTypeCode" ReadOnly="true" /></label>
   <wx:Button ID="infoButton" runat="server" Text="Instructions" Rule="OpenInstructionRule" />
-  <label>Water Pump Station <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetID" ReadOnly="true" /></label>
+  <label>Water Pump Station <wx:AssetControl ID="ACAsset" runat="server" Bind="ServiceInsp.AssetKey" ReadOnly="true" /></label>
   <label>Length <wx:EditBox ID="assetLengthEditBox" runat="server" Bind="ServiceInsp.AssetLength" /></label>
   <wx:DropDownBox ID="ddbLengthUOM" runat="server" Bind="ServiceInsp.LengthUOM" />
   <label>Width <wx:EditBox ID="assetWidthEditBox" runat="server" Bind="ServiceInsp.AssetWidth" /></label>
