@@ -18,7 +18,7 @@ namespace Welririx.AssetManagement.Water
 
       protected override int m_AssetType
       {
-          get { return (int)AssetType.WaterMain; }
+          get { return (int)AssetType.WaterMiscellaneous; }
       }
 
 

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md B1 to B5 (service inspections) for the asset types beside node, main and meter, through the started site:
+    /// an asset made with its register, a type made with its screens, then the inspection's own screens.</summary>
+    [Collection("Site")]
+    public class AssetServiceInspectionTests
+    {
+        private const string Ns = "Welririx.AssetManagement.Water.";
+        private readonly Site m_Site;
+
+        public AssetServiceInspectionTests(Site site) { m_Site = site; }
+
+        private static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
+
+        /// <summary>An inspection type of the asset type with instructions, observation LEAK and its severity HIGH.</summary>
+        private void CreateType(string prefix, string code)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + prefix + "InspectionTypeApplet");
+            b.Press("btnNew");
+            b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Yearly" } });
+            b.Press("btnTypeDetail");
+            b.Press("btnSave", new Dictionary<string, string> { { "EBInstructions", "Check the seals" } });
+            b.Press("btnObservations");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
+            b.Press("btnClose");
+            b.Press("gdObservations", value: RowKey(b, "gdObservations"));
+            b.Press("btnSeverities");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
+            Assert.Contains("HIGH Water on the surface", b.Text);
+        }
+
+        /// <summary>An asset through its register's create screens (unit id, Next, Finish).</summary>
+        private void CreateAsset(string asset, string unitId)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + asset + "Applet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId } });
+            b.Press("btnFinish");
+            Assert.True(b.Text.Contains("The asset was added.") || b.Url.AbsolutePath.EndsWith("InfoViewer.aspx"), b.Text);
+        }
+
+        [Theory]
+        [InlineData("WBF", "WaterBackflow", "Water Backflow")]
+        [InlineData("WELL", "WaterWell", "Water Well")]
+        [InlineData("WHY", "WaterHydrant", "Water Hydrant")]
+        [InlineData("WMS", "WaterMiscellaneous", "Water Miscellaneous")]
+        [InlineData("WP", "WaterPump", "Water Pump")]
+        [InlineData("WPL", "WaterTreatmentPlant", "Water Treatment Plant")]
+        [InlineData("WPS", "WaterPumpStation", "Water Pump Station")]
+        [InlineData("WSU", "WaterStorageUnit", "Water Storage Unit")]
+        [InlineData("WV", "WaterValve", "Water Valve")]
+        public void AnInspectionIsCreatedFoundUpdatedAndGivenAnObservation(string prefix, string asset, string name)
+        {
+            string unitId = NewId(prefix), type = NewId("T");
+            CreateType(prefix, type);
+            CreateAsset(asset, unitId);
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + prefix + "CreateServiceInspApplet");
+            Assert.EndsWith("/Water/" + asset + "/" + prefix + "CreateServiceInspection.aspx", b.Url.AbsolutePath);
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", unitId }, { "inspTypeEditBox", type }, { "scheduledDateEditBox", "2026-05-04" }, { "crewEditBox", "North crew" } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+            Assert.Contains(name + " Inspection", b.Text);
+            string number = b.Value("ebInspKey");
+            Assert.Equal(unitId, b.Value("ACAsset"));
+
+            b.Press("btnUpdate", new Dictionary<string, string> { { "completedDateEditBox", "5/6/2026" } });
+            Assert.Contains("Inspection " + number + " was updated.", b.Text);
+            b.Press("btnAddObs");
+            b.Press("btnObsSearch");
+            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("btnSevSearch");
+            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "at the inlet" } });
+            Assert.Contains("LEAK Leaking joint HIGH", b.Text);
+            b.Press("infoButton");
+            Assert.Contains("Check the seals", b.Text);
+
+            var lookup = new Browser(m_Site.Address);
+            lookup.OpenApplet(Ns + prefix + "LookupServiceInspApplet");
+            lookup.Press("btnSearch", new Dictionary<string, string> { { "acAsset", unitId } });
+            Assert.Contains(number + " " + type + " " + unitId + " 2026-05-04 2026-05-06", lookup.Text);
+            lookup.Press("gLookupInsp", value: RowKey(lookup, "gLookupInsp"));
+            Assert.Equal(number, lookup.Value("ebInspKey"));
+            Assert.Equal("North crew", lookup.Value("crewEditBox"));
+            Assert.Contains("LEAK Leaking joint HIGH", lookup.Text);
+        }
+    }
+}
