@@ -29,6 +29,7 @@ namespace Welririx.UI.Web
         public int InstanceId { get; internal set; }
         public string SourceID { get; internal set; }
         public User CurrentUser { get; internal set; }
+        public System.Web.SessionState.HttpSessionState Session { get { return HttpContext.Current == null ? null : HttpContext.Current.Session; } }
         /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
         public IDictionary<string, object> ControlValues { get; internal set; }
     }
@@ -40,6 +41,7 @@ namespace Welririx.UI.Web
         private readonly ComponentList m_CompList = new ComponentList();
         internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
+        internal readonly Dictionary<string, string> ContainerContent = new Dictionary<string, string>();
         internal VisualApplet Parent;
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
@@ -282,10 +284,23 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
-        public void SetControlValueContaining(string name, string value)
+        /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
+        public Result SetControlValueContaining(string name, object value)
         {
             IBoundControl c = AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)) as IBoundControl;
-            if (c != null) c.BoundText = value;
+            if (c == null) return Result.Error("No control " + name);
+            c.BoundText = Converter.CastToString(value);
+            Component comp; string prop;
+            if (Resolve(c.Bind, out comp, out prop)) comp[prop] = value;
+            return Result.Success;
+        }
+
+        /// <summary>Loads the .ascx <paramref name="path"/> into the container <paramref name="containerId"/> of the view, in place of what it held.</summary>
+        public Result SwapView(string containerId, string path)
+        {
+            UserControlContainer ucc = FindControl(containerId) as UserControlContainer;
+            if (ucc == null) return Result.Error("No container " + containerId);
+            return ucc.LoadContent(path);
         }
 
         internal Dictionary<string, object> ControlValueMap()
@@ -353,7 +368,9 @@ namespace Welririx.UI.Web
         #endregion
 
         #region Messages and strings
-        public void OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); }
+        public Result OpenMessageBox(string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(null, message)); return Result.Success; }
+        public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { return OpenMessageBox(message); }
+        public static Result OpenMessageBox(string title, string message, Welririx.UI.Web.Controls.Page page) { return page.Applet.OpenMessageBox(message); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
         public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
 

@@ -28,6 +28,15 @@ namespace Welririx.AssetManagement
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    public enum MeterRegisterConfig
+    {
+        LowSingle, High = LowSingle,
+        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        Secondary, Single = LowSingle,
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+    }
+
     public interface IAssetType : IComponent
     {
         int AssetType { get; set; }
@@ -310,6 +319,8 @@ namespace Welririx.AssetManagement
 
         /// <summary>Opens the create-inspection applet of this asset type for the asset shown.</summary>
         public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-condition-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateConditionInspRule() { return m_APP_CREATECONDINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECONDINSP, null, m_AssetKey); }
 
         protected void InitInfoViewer(object objKey, string asset)
         {

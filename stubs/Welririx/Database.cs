@@ -6,19 +6,16 @@ using System.Data;
 using System.IO;
 using System.Web;
 using Mono.Data.Sqlite;
-using Welririx.Core.Business;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, BeginsWith }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
     {
         public IDOperativeByCommonID(string ns, string field) : this(ns, field, ComparisonOperator.Equal, null) { }
-
-        /// <summary>A condition of a search: the value at the path ("Moniker.Property.ChildProperty...") of each item equals the value.</summary>
-        public IDOperativeByCommonID(string ns, string path, object value) : this(ns, path, ComparisonOperator.Equal, value) { }
+        public IDOperativeByCommonID(string ns, string field, object value) : this(ns, field, ComparisonOperator.Equal, value) { }
 
         public IDOperativeByCommonID(string ns, string field, ComparisonOperator op, object value)
         {
@@ -33,36 +30,24 @@ namespace Welririx.Core.Data
         public ComparisonOperator Operator { get; private set; }
         public object Value { get; private set; }
         internal string SqlOperator { get { return Operator == ComparisonOperator.NotEqual ? "<>" : Operator == ComparisonOperator.LessThan ? "<" : Operator == ComparisonOperator.GreaterThan ? ">" : "="; } }
-        public string Path { get { return Field; } }
-
-        internal bool Matches(Component item, IDictionary<string, string> children)
-        {
-            object v = Resolve(item, Path, children);
-            return v != null && string.Equals(Convert.ToString(v).Trim(), Convert.ToString(Value).Trim(), StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>The value at a path of a component: a property that keeps a child's key leads into that child
-        /// (of the moniker <paramref name="children"/> names for it); "X.X" is the key of the child that X keeps.</summary>
-        internal static object Resolve(Component item, string path, IDictionary<string, string> children)
-        {
-            string[] names = path.Split('.');
-            Component c = item;
-            for (int i = 1; i < names.Length; i++)
-            {
-                object v = c[names[i]];
-                if (i == names.Length - 1 || (i == names.Length - 2 && names[i + 1] == names[i])) return v;
-                string moniker;
-                if (v == null || children == null || !children.TryGetValue(names[i], out moniker)) return null;
-                c = (Component)ComponentFactory.Create(moniker);
-                c.Key = Converter.CastToInt(v);
-                Result r = c.LoadByKey();
-                if (r.IsNoDataFound || !r.IsSuccess) return null;
-            }
-            return null;
-        }
     }
 
     public class DBOperativeCollection : List<IDOperativeByCommonID> { }
+
+    public enum Concatinator { None, AND, OR }
+
+    /// <summary>Conditions grouped in parentheses, joined to the ones before by <see cref="Before"/>.</summary>
+    public class IDOpNestCollection : IDOperativeByCommonID
+    {
+        public IDOpNestCollection(DBOperativeCollection inner, Concatinator before, Concatinator after) : base(null, null)
+        {
+            Inner = inner;
+            Before = before;
+        }
+
+        public DBOperativeCollection Inner { get; private set; }
+        public Concatinator Before { get; private set; }
+    }
 
     internal static class Database
     {

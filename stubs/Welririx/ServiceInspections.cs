@@ -44,9 +44,36 @@ namespace Welririx.AssetManagement
         }
     }
 
-    /// <summary>What the inspection applets share: messages from the module's strings, dates, grids.</summary>
+    /// <summary>What the inspection applets share: paths of components, messages from the module's strings, dates, grids.</summary>
     internal static class Inspections
     {
+        /// <summary>True where the value at the condition's path (its Field, "Moniker.Property.ChildProperty...") equals its value.</summary>
+        public static bool Matches(IDOperativeByCommonID op, Component item, IDictionary<string, string> children)
+        {
+            object v = Resolve(item, op.Field, children);
+            return v != null && string.Equals(Convert.ToString(v).Trim(), Convert.ToString(op.Value).Trim(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The value at a path of a component: a property that keeps a child's key leads into that child
+        /// (of the moniker <paramref name="children"/> names for it); "X.X" is the key of the child that X keeps.</summary>
+        public static object Resolve(Component item, string path, IDictionary<string, string> children)
+        {
+            string[] names = path.Split('.');
+            Component c = item;
+            for (int i = 1; i < names.Length; i++)
+            {
+                object v = c[names[i]];
+                if (i == names.Length - 1 || (i == names.Length - 2 && names[i + 1] == names[i])) return v;
+                string moniker;
+                if (v == null || children == null || !children.TryGetValue(names[i], out moniker)) return null;
+                c = (Component)ComponentFactory.Create(moniker);
+                c.Key = Converter.CastToInt(v);
+                Result r = c.LoadByKey();
+                if (r.IsNoDataFound || !r.IsSuccess) return null;
+            }
+            return null;
+        }
+
         public static readonly string[] DateFields = { "ScheduledDate", "StartDate", "CompletedDate", "ExpireDate" };
 
         public static string Text(VisualApplet applet, string key, string text)
@@ -86,7 +113,7 @@ namespace Welririx.AssetManagement
                 foreach (GridColumn c in grid.Columns)
                 {
                     string field = c.Field ?? c.ID;
-                    grid.SetCellData(row, c.ID, field.Contains(".") ? IDOperativeByCommonID.Resolve(item, "." + field, children) : item[field]);
+                    grid.SetCellData(row, c.ID, field.Contains(".") ? Resolve(item, "." + field, children) : item[field]);
                 }
             }
         }
@@ -132,7 +159,8 @@ namespace Welririx.AssetManagement
         /// <summary>From an asset's info viewer: the inspection is of that asset.</summary>
         public Result InitView(object assetKey)
         {
-            Insp["AssetKey"] = Converter.CastToInt(assetKey);
+            DataTable t = Database.Query("SELECT ID FROM ASSETMANAGEMENT.Asset WHERE AssetKey = @k", new Dictionary<string, object> { { "k", Converter.CastToInt(assetKey) } });
+            if (t.Rows.Count > 0) { Insp["AssetKey"] = Converter.CastToInt(assetKey); Insp["AssetID"] = t.Rows[0][0]; }
             return InitView();
         }
 
@@ -171,10 +199,13 @@ namespace Welririx.AssetManagement
         {
             if (!ValidatePageControls()) return Result.Success;
             DataRow type = AssetTypeRow();
-            // The asset control (bound to the key) shows the unit id; the asset must be of this applet's asset type.
-            string assetId = ((EditBox)FindControl("ACAsset")).Text.Trim();
-            DataTable asset = Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id AND Moniker = @m",
-                new Dictionary<string, object> { { "id", assetId }, { "m", type == null ? null : type["Moniker"] } });
+            // The asset control gives the unit id typed and the asset it found; the asset must be of this applet's asset type:
+            // the one found where it is, else this type's asset with the unit id typed.
+            AssetControl control = FindControl("ACAsset") as AssetControl;
+            string assetId = control == null ? Insp.GetString("AssetID").Trim() : control.Text.Trim();
+            Dictionary<string, object> parms = new Dictionary<string, object> { { "k", Insp.GetInt("AssetKey") }, { "id", assetId }, { "m", type == null ? null : type["Moniker"] } };
+            DataTable asset = Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE AssetKey = @k AND Moniker = @m", parms);
+            if (asset.Rows.Count == 0) asset = Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id AND Moniker = @m ORDER BY AssetKey", parms);
             bool ok = true;
             if (asset.Rows.Count == 0)
             {
@@ -223,8 +254,8 @@ namespace Welririx.AssetManagement
 
         private string Input(string id)
         {
-            EditBox box = FindControl(id) as EditBox;
-            return (box != null ? box.Text : Convert.ToString(GetControlValue(id) ?? "")).Trim();
+            EditBox e = FindControl(id) as EditBox;
+            return e == null ? "" : e.Text.Trim();
         }
 
         private static bool Contains(Component c, string name, string text)
@@ -460,9 +491,9 @@ namespace Welririx.AssetManagement
             m_Found.Clear();
             foreach (Component item in Inspections.Load(this, SearchMoniker, null, null))
             {
-                string code = Convert.ToString(IDOperativeByCommonID.Resolve(item, "." + CodePath, Children));
+                string code = Convert.ToString(Inspections.Resolve(item, "." + CodePath, Children));
                 item["Code"] = code;
-                if (ops.All(o => o.Matches(item, Children)) && (filter.Length == 0 || code.IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0
+                if (ops.All(o => Inspections.Matches(o, item, Children)) && (filter.Length == 0 || code.IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0
                     || (item.GetString("Description") ?? "").IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0))
                     m_Found.Add(item);
             }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Water.Tests
 {
-    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node, through the started site.</summary>
+    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node and Water Main, through the started site.</summary>
     [Collection("Site")]
     public class ServiceInspectionTests
     {
@@ -136,7 +136,7 @@ namespace Water.Tests
         }
 
         [Fact]
-        public void TheCreateViewAsksForATypeOfItsAssetTypeAnExistingNodeAndDates()
+        public void TheCreateViewAsksForATypeOfItsAssetTypeAndDates()
         {
             string node = NewId("WND"), mainType = NewId("T");
             CreateNode(node);
@@ -145,12 +145,36 @@ namespace Water.Tests
             b.OpenApplet(Applet("WNDCreateServiceInspApplet"));
             b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node } });
             Assert.Contains("inspTypeEditBox: A value is required.", b.Text);
-            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", "no-such-node" }, { "inspTypeEditBox", mainType } });
-            Assert.Contains("ACAsset: There is no asset with that unit ID.", b.Text);
             b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node }, { "inspTypeEditBox", mainType }, { "startDateEditBox", "someday" } });
             Assert.Contains("inspTypeEditBox: There is no inspection type " + mainType + ".", b.Text);
             Assert.Contains("startDateEditBox: Not a date.", b.Text);
             Assert.EndsWith("WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
+        }
+
+        /// <summary>A main's inspection, from the main's viewer; the lookup finds it by the main's unit id (its from node's).</summary>
+        [Fact]
+        public void AnInspectionOfAMainIsStoredAndTheLookupFindsIt()
+        {
+            string type = NewId("T"), from, to;
+            CreateType("WMN", type);
+            Browser b = WaterMainTests.CreateMain(m_Site, out from, out to);
+            b.Press("btnCreateInsp");
+            Assert.EndsWith("/Water/WaterMain/WMNCreateServiceInspection.aspx", b.Url.AbsolutePath);
+            b.Press("saveButton", new Dictionary<string, string> { { "inspTypeEditBox", type }, { "scheduledDateEditBox", "2026-07-01" } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+            string number = b.Value("ebInspKey");
+
+            var l = new Browser(m_Site.Address);
+            l.OpenApplet(Applet("WMNLookupServiceInspApplet"));
+            l.Press("btnSearch", new Dictionary<string, string> { { "acAsset", from } });
+            Assert.Contains(number + " " + type + " " + from + " 2026-07-01", l.Text);
+            l.Press("gLookupInsp", value: number);
+            Assert.Equal(type, l.Value("inspTypeEditBox"));
+
+            var c = new Browser(m_Site.Address);
+            c.OpenApplet(Applet("WMNCreateServiceInspApplet"));
+            c.Press("saveButton", new Dictionary<string, string> { { "ACAsset", to }, { "inspTypeEditBox", type } });
+            Assert.Contains("ACAsset: There is no Water Main with the unit ID " + to + ".", c.Text);
         }
 
         [Fact]

@@ -48,5 +48,7 @@ CREATE VIEW ASSETMANAGEMENT_WATER.COMPWSL AS SELECT AssetKey AS COMPKEY, ID AS U
 CREATE VIEW ASSETMANAGEMENT_WATER.WMAFFC AS SELECT AffectingWaterMain AS WMKEY, AffectedWaterMain AS WMAFFC FROM WaterMainAffected;
 CREATE VIEW ASSETMANAGEMENT_WATER.SOVALVES AS SELECT WaterMain AS WMKEY, Valve AS VALVEKEY FROM WaterMainShutOffValve;
 CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS CODE, Phone AS PHONE, Description AS DESCRIPT FROM CriticalServiceType;
+-- The access rights of the code definitions' add, edit and delete (none configured: the grids offer each action).
+CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
 -- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
 CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);

@@ -1,4 +1,3 @@
-using System.Data;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
@@ -23,9 +22,7 @@ namespace Welririx.AssetManagement.Water
         /// <summary>From the main's info viewer: the inspection is of that main.</summary>
         public Result InitView(object assetKey)
         {
-            IWaterMain main = (IWaterMain)NewComponent("Welririx.AssetManagement.Water.WaterMain", CurrentUser);
-            main.AssetKey = Converter.CastToInt(assetKey);
-            if (main.LoadByKey().IsSuccess) CompList.GetByID(m_INSP)["AssetID"] = main.ID;
+            CompList.GetByID(m_INSP)["AssetKey"] = Converter.CastToInt(assetKey);
             return InitView();
         }
 
@@ -34,16 +31,16 @@ namespace Welririx.AssetManagement.Water
             if (!ValidatePageControls()) return Result.Success;
             IComponent insp = CompList.GetByID(m_INSP);
             IWaterMain main = (IWaterMain)NewComponent("Welririx.AssetManagement.Water.WaterMain", CurrentUser);
-            main.ID = System.Convert.ToString(insp["AssetID"]).Trim();
-            Result r = main.LoadByID();
-            if (r.IsNoDataFound)
+            main.AssetKey = Converter.CastToInt(insp["AssetKey"]);
+            Result r = main.LoadByKey();
+            if (main.AssetKey == 0 || r.IsNoDataFound)
             {
-                SetValidationMessage("ACAsset", "There is no Water Main with the unit ID " + main.ID + ".");
+                SetValidationMessage("ACAsset", "There is no such Water Main.");
                 return Result.Success;
             }
-            insp["AssetKey"] = main.AssetKey;
+            insp["AssetID"] = main.ID;
             r += insp.Add();
-            if (r.IsSuccess) OpenMessageBox("The condition inspection was added.");
+            if (r.IsSuccess) OpenMessageBox("The condition inspection of " + main.ID + " was added.");
             return r;
         }
     }
