@@ -26,6 +26,8 @@ namespace Welririx.AssetManagement.Water
         bool ProcessCollectionsRecursively { get; set; }
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         Result IsPositionRequired(IAddress address, ref bool required);
+        IAsset ServiceLine { get; }
+        string AddressQualifier { get; set; }
     }
 
     public class WaterValve : Asset, IWaterValve
@@ -43,6 +45,9 @@ namespace Welririx.AssetManagement.Water
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
         public int Position { get { return GetInt("Position"); } }
+        /// <summary>The service line the valve is on, where it is one of a line's valves.</summary>
+        public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
+        public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
         public string UnitDesc { get { return GetString("UnitDesc"); } }
         public string ExpireDate { get { return GetString("ExpireDate"); } }
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Welririx.Core
 {
     // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
-    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Warning, Error, Critical }
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Debug = Success, Warning, Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -48,6 +48,9 @@ namespace Welririx.Core
             return r;
         }
 
+        /// <summary>Stops the rule where the call failed.</summary>
+        public void Assert() { if (HasFailed) throw new InvalidOperationException(ToString()); }
+
         public override string ToString() { return Severity + (m_Messages.Count > 0 ? ": " + string.Join("; ", m_Messages) : ""); }
     }
 
@@ -78,12 +81,23 @@ namespace Welririx.Core
     public static class ConverterExtensions
     {
         public static string CastToString(this object value) { return Converter.CastToString(value); }
+        public static int CastToInt(this object value) { return Converter.CastToInt(value); }
     }
 
-    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; the server licence is never held.</summary>
+    /// <summary>The one fixed local user: sign-in is not rebuilt. It holds every access right; its licences are the
+    /// site's appSettings "Licenses" (names separated by ';'); the server licence is never held.</summary>
     public class User
     {
         public bool HasAccess(int accessId) { return true; }
+
+        public bool HasLicense(string name)
+        {
+            string list = System.Configuration.ConfigurationManager.AppSettings["Licenses"] ?? "";
+            return Array.Exists(list.Split(';'), l => string.Equals(l.Trim(), name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The data provider the user's SQL runs on: the site's one database.</summary>
+        public string GetProvider() { return Welririx.Core.Data.Database.Provider; }
 
         public bool HasPurchasedServerLicense(string name) { return false; }
 
@@ -119,6 +133,16 @@ namespace Welririx.Core
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
+        /// <summary>The component of interface T: its moniker is T's namespace and T's name without the leading I.</summary>
+        public static T NewComponent<T>() where T : class, Welririx.Core.Business.IComponent
+        {
+            return Welririx.Core.Business.ComponentFactory.Create(typeof(T).Namespace + "." + typeof(T).Name.Substring(1)) as T;
+        }
+
+        public static DateTime GetDateToday() { return DateTime.Today; }
+
+        public static Welririx.Core.Configuration.EnumerationsConfig EnumerationsConfig { get { return new Welririx.Core.Configuration.EnumerationsConfig(); } }
+
         /// <summary>The module's local strings (web/App_Data/strings.xml).</summary>
         public static LocalStrings Strings { get { return new LocalStrings(); } }
 
@@ -149,6 +173,29 @@ namespace Welririx.Core
                 units[Convert.ToString(r["Code"])] = Convert.ToString(r["Description"]);
             return units;
         }
+    }
+}
+
+namespace Welririx.Core.Configuration
+{
+    using System.Collections;
+    using System.Text.RegularExpressions;
+
+    public class EnumerationsConfig
+    {
+        public EnumerationUtil GetEnumerationUtil(Type enumType) { return new EnumerationUtil(enumType); }
+    }
+
+    /// <summary>The values of an enumeration, each with the text shown for it (its name in words).</summary>
+    public class EnumerationUtil : IEnumerable
+    {
+        private readonly Type m_Type;
+
+        public EnumerationUtil(Type enumType) { m_Type = enumType; }
+
+        public IEnumerator GetEnumerator() { return Enum.GetValues(m_Type).GetEnumerator(); }
+
+        public string GetDisplayText(Enum value) { return Regex.Replace(value.ToString(), "(?<=[a-z])(?=[A-Z])", " "); }
     }
 }
 

@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, BeginsWith }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, BeginsWith, Equals = Equal, EqualTo = Equal, EqualsTo = Equal, Like }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
@@ -67,7 +67,7 @@ namespace Welririx.Core.Data
                         SqliteConnection c = new SqliteConnection("Data Source=:memory:");
                         c.Open();
                         s_Connection = c;
-                        foreach (string schema in new[] { "ASSETMANAGEMENT_WATER", "ASSETMANAGEMENT", "METERMANAGEMENT_WATER" })
+                        foreach (string schema in new[] { "ASSETMANAGEMENT_WATER", "ASSETMANAGEMENT", "METERMANAGEMENT_WATER", "PROPERTY" })
                             Attach(schema);
                         string file = Path.Combine(HttpRuntime.AppDomainAppPath ?? ".", "App_Data", "schema.sql");
                         if (File.Exists(file)) Execute(File.ReadAllText(file), null);
