@@ -51,6 +51,8 @@ namespace Water.Tests
         [InlineData("WBF", "WaterBackflow", "Water Backflow")]
         [InlineData("WELL", "WaterWell", "Water Well")]
         [InlineData("WHY", "WaterHydrant", "Water Hydrant")]
+        [InlineData("WMC", "WaterComponent", "Water Meter Component")]
+        [InlineData("WMR", "WaterRegister", "Water Meter Register")]
         [InlineData("WMS", "WaterMiscellaneous", "Water Miscellaneous")]
         [InlineData("WP", "WaterPump", "Water Pump")]
         [InlineData("WPL", "WaterTreatmentPlant", "Water Treatment Plant")]
