@@ -37,10 +37,18 @@ namespace Water.Tests
             Assert.Contains("HIGH Water on the surface", b.Text);
         }
 
-        /// <summary>An asset through its register's create screens (unit id, Next, Finish).</summary>
+        /// <summary>An asset through its register's create screens (unit id, Next, Finish); a service line, which has no
+        /// register in the module, through the stand-in's plain asset entry.</summary>
         private void CreateAsset(string asset, string unitId)
         {
             var b = new Browser(m_Site.Address);
+            if (asset == "WaterServiceLine")
+            {
+                b.Get("/AppletHost.aspx?Applet=Welririx.AssetManagement.AssetEntryApplet");
+                b.Press("btnSave", new Dictionary<string, string> { { "ddbAssetType", Ns + asset }, { "EBUnitID", unitId } });
+                Assert.Contains("The asset was added.", b.Text);
+                return;
+            }
             b.OpenApplet(Ns + asset + "Applet");
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId } });
             b.Press("btnFinish");
@@ -57,6 +65,7 @@ namespace Water.Tests
         [InlineData("WP", "WaterPump", "Water Pump")]
         [InlineData("WPL", "WaterTreatmentPlant", "Water Treatment Plant")]
         [InlineData("WPS", "WaterPumpStation", "Water Pump Station")]
+        [InlineData("WSL", "WaterServiceLine", "Water Service Line")]
         [InlineData("WSU", "WaterStorageUnit", "Water Storage Unit")]
         [InlineData("WV", "WaterValve", "Water Valve")]
         public void AnInspectionIsCreatedFoundUpdatedAndGivenAnObservation(string prefix, string asset, string name)
@@ -94,6 +103,19 @@ namespace Water.Tests
             Assert.Equal(number, lookup.Value("ebInspKey"));
             Assert.Equal("North crew", lookup.Value("crewEditBox"));
             Assert.Contains("LEAK Leaking joint HIGH", lookup.Text);
+        }
+
+        [Fact]
+        public void AServiceLineInspectionRefusesTheUnitIdOfAnotherAssetType()
+        {
+            string well = NewId("WELL"), type = NewId("T");
+            CreateType("WSL", type);
+            CreateAsset("WaterWell", well);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + "WSLCreateServiceInspApplet");
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", well }, { "inspTypeEditBox", type } });
+            Assert.Contains("ACAsset: There is no Water Service Line with the unit ID " + well + ".", b.Text);
+            Assert.EndsWith("WSLCreateServiceInspection.aspx", b.Url.AbsolutePath);
         }
     }
 }
