@@ -419,6 +419,8 @@ namespace Welririx.AssetManagement
         public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
         /// <summary>Opens the create-condition-inspection applet, where the asset type has one, for the asset shown.</summary>
         public Result CreateConditionInspRule() { return m_APP_CREATECONDINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECONDINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-component-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateComponentInspRule() { return m_APP_CREATECOMPINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECOMPINSP, null, m_AssetKey); }
 
         protected virtual Result InitialLoad(int assetKey, string id)
         {

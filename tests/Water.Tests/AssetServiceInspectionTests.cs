@@ -117,5 +117,34 @@ namespace Water.Tests
             Assert.Contains("ACAsset: There is no Water Service Line with the unit ID " + well + ".", b.Text);
             Assert.EndsWith("WSLCreateServiceInspection.aspx", b.Url.AbsolutePath);
         }
+
+        [Theory]
+        [InlineData("WPL", "WaterTreatmentPlant")]
+        [InlineData("WPS", "WaterPumpStation")]
+        public void TheViewerOfAPlantOrStationStartsItsInspectionAndComponentInspection(string prefix, string asset)
+        {
+            string unitId = NewId(prefix), type = NewId("T");
+            CreateType(prefix, type);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Ns + asset + "Applet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId } });
+            b.Press("btnFinish");
+            b.Press("btnOpen");
+            string viewer = b.Url.PathAndQuery;
+
+            b.Press("btnCreateCompInsp");
+            Assert.EndsWith("/Water/" + asset + "/" + prefix + "CreateComponentInspection.aspx", b.Url.AbsolutePath);
+            Assert.Equal(unitId, b.Value("ACAsset"));
+            b.Press("saveButton", new Dictionary<string, string> { { "ebComponent", "Filter 2" }, { "ebInspectionDate", "2026-05-07" } });
+            Assert.Contains("ebCondition: A value is required.", b.Text);
+            b.Press("saveButton", new Dictionary<string, string> { { "ebCondition", "Fair" } });
+            Assert.Contains("The component inspection of " + unitId + " was added.", b.Text);
+
+            b.Get(viewer);
+            b.Press("btnCreateInsp");
+            Assert.Equal(unitId, b.Value("ACAsset"));
+            b.Press("saveButton", new Dictionary<string, string> { { "inspTypeEditBox", type } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+        }
     }
 }
