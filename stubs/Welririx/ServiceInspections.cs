@@ -171,12 +171,15 @@ namespace Welririx.AssetManagement
             return Result.Success;
         }
 
-        /// <summary>The asset type row whose moniker ends in m_ASSETTYPE ("waternode" for ...Water.WaterNode), or whose folder it names ("waterbackflow").</summary>
+        /// <summary>The asset type whose moniker's name is m_ASSETTYPE ("waternode" for ...Water.WaterNode), else begins with it
+        /// ("waterbackflow" for ...Water.WaterBackflowPreventer).</summary>
         private DataRow AssetTypeRow()
         {
-            return Database.Query("SELECT AssetType, Moniker, Folder FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
-                .FirstOrDefault(r => Convert.ToString(r["Moniker"]).Split('.').Last().Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase)
-                    || Convert.ToString(r["Folder"]).Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
+            var rows = Database.Query("SELECT AssetType, Moniker FROM ASSETMANAGEMENT.AssetType", null).Rows.Cast<DataRow>()
+                .Select(r => new { Row = r, Name = Convert.ToString(r["Moniker"]).Split('.').Last() }).ToList();
+            var match = rows.FirstOrDefault(r => r.Name.Equals(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase))
+                ?? rows.FirstOrDefault(r => r.Name.StartsWith(m_ASSETTYPE, StringComparison.OrdinalIgnoreCase));
+            return match == null ? null : match.Row;
         }
 
         /// <summary>Loads the inspection type of this asset type whose code the view names; a message at its control where there is none.</summary>
@@ -457,7 +460,7 @@ namespace Welririx.AssetManagement
             Obs["Description"] = Obs["Description"] ?? def["Description"];
             Obs["SeverityKey"] = sev == null ? (object)null : sev.Key;
             Result r = Obs.Add();
-            return r.IsSuccess ? ReturnToParent(Obs.Key) : r;
+            return r.IsSuccess ? CloseModalView(true, Obs.Key) : r;
         }
     }
 
@@ -507,7 +510,7 @@ namespace Welririx.AssetManagement
             Component item = m_Found.FirstOrDefault(c => Convert.ToString(c.Key) == Convert.ToString(keys[0]));
             if (item == null) return Result.Error("No row " + keys[0]);
             CompList.Add(item, m_BIND);
-            return ReturnToParent(item.Key, item["Code"], item["Description"]);
+            return CloseModalView(true, item.Key, item["Code"], item["Description"]);
         }
     }
 
@@ -579,7 +582,7 @@ namespace Welririx.AssetManagement
         {
             if (!ValidatePageControls()) return Result.Success;
             Result r = Detail.Update();
-            return r.IsSuccess ? ReturnToParent(Detail.Key) : r;
+            return r.IsSuccess ? CloseModalView(true, Detail.Key) : r;
         }
     }
 

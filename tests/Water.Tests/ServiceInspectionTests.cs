@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Water.Tests
 {
-    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node and Water Main, through the started site.</summary>
+    /// <summary>JOBS.md B1 to B5 (service inspections) for the Water Node, Water Main and Water Meter, through the started site.</summary>
     [Collection("Site")]
     public class ServiceInspectionTests
     {
@@ -19,7 +19,7 @@ namespace Water.Tests
 
         private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
 
-        /// <summary>An inspection type of the asset type, through its screens: instructions, observation LEAK with severity HIGH.</summary>
+        /// <summary>An inspection type of the asset type, through its screens: instructions, index COND, observation LEAK with severity HIGH.</summary>
         private void CreateType(string prefix, string code)
         {
             var b = new Browser(m_Site.Address);
@@ -28,6 +28,9 @@ namespace Water.Tests
             b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Flushing" } });
             b.Press("btnTypeDetail");
             b.Press("btnSave", new Dictionary<string, string> { { "EBInstructions", "Open the valve slowly" } });
+            b.Press("btnIndexes");
+            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "COND" }, { "EBDescription", "Condition" }, { "EBWeight", "2" } });
+            b.Press("btnClose");
             b.Press("btnObservations");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
             b.Press("btnClose");
@@ -91,6 +94,7 @@ namespace Water.Tests
             Browser found = Find(node);
             Assert.Equal(number, found.Value("ebInspKey"));
             Assert.Equal("North crew", found.Value("crewEditBox"));
+            Assert.Contains("COND Condition 2", found.Text);
         }
 
         [Fact]
@@ -175,6 +179,29 @@ namespace Water.Tests
             c.OpenApplet(Applet("WMNCreateServiceInspApplet"));
             c.Press("saveButton", new Dictionary<string, string> { { "ACAsset", to }, { "inspTypeEditBox", type } });
             Assert.Contains("ACAsset: There is no Water Main with the unit ID " + to + ".", c.Text);
+        }
+
+        /// <summary>A meter's inspection, from the meter's viewer; the lookup finds it by the meter's unit id.</summary>
+        [Fact]
+        public void AnInspectionOfAMeterIsStoredAndTheLookupFindsIt()
+        {
+            string type = NewId("T"), register = NewId("WMR"), meter = NewId("WMTR");
+            CreateType("WMTR", type);
+            WaterMeterTests.CreateRegister(m_Site, register);
+            Browser b = WaterMeterTests.CreateMeter(m_Site, meter, "SGL", register);
+            b.Press("btnOpen");
+            b.Press("btnCreateInsp");
+            Assert.EndsWith("/Water/WaterMeter/WMTRCreateServiceInspection.aspx", b.Url.AbsolutePath);
+            b.Press("saveButton", new Dictionary<string, string> { { "inspTypeEditBox", type }, { "scheduledDateEditBox", "2026-09-01" } });
+            Assert.Matches("Inspection \\d+ was added.", b.Text);
+            string number = b.Value("ebInspKey");
+
+            var l = new Browser(m_Site.Address);
+            l.OpenApplet(Applet("WMTRLookupServiceInspApplet"));
+            l.Press("btnSearch", new Dictionary<string, string> { { "acAsset", meter } });
+            Assert.Contains(number + " " + type + " " + meter + " 2026-09-01", l.Text);
+            l.Press("gLookupInsp", value: number);
+            Assert.Equal(meter, l.Value("ACAsset"));
         }
 
         [Fact]
