@@ -206,6 +206,9 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
+    /// <summary>A command row of a grid (named by the module's using directives only).</summary>
+    public class GridCommandItem { }
+
     /// <summary>An item of a drop-down box: its text and value.</summary>
     public class DropDownItem
     {
