@@ -100,6 +100,7 @@ namespace Water.Tests
         [InlineData("WMR")]
         [InlineData("WMS")]
         [InlineData("WMTR")]
+        [InlineData("WND")]
         [InlineData("WP")]
         [InlineData("WPL")]
         [InlineData("WPS")]
