@@ -68,7 +68,7 @@ namespace Water.Tests
         [InlineData("WSL", "WaterServiceLine", "Water Service Line")]
         [InlineData("WSU", "WaterStorageUnit", "Water Storage Unit")]
         [InlineData("WV", "WaterValve", "Water Valve")]
-        public void AnInspectionIsCreatedFoundUpdatedAndGivenAnObservation(string prefix, string asset, string name)
+        public void AnInspectionIsCreatedUpdatedGivenAnObservationFoundAndDeleted(string prefix, string asset, string name)
         {
             string unitId = NewId(prefix), type = NewId("T");
             CreateType(prefix, type);
@@ -103,6 +103,14 @@ namespace Water.Tests
             Assert.Equal(number, lookup.Value("ebInspKey"));
             Assert.Equal("North crew", lookup.Value("crewEditBox"));
             Assert.Contains("LEAK Leaking joint HIGH", lookup.Text);
+
+            // The lookup's Delete runs the asset type's own DeleteInspection.
+            var delete = new Browser(m_Site.Address);
+            delete.OpenApplet(Ns + prefix + "LookupServiceInspApplet");
+            delete.Press("btnDelete", new Dictionary<string, string> { { "ebInspNum", number } });
+            Assert.Contains("Inspection " + number + " was deleted.", delete.Text);
+            delete.Press("btnSearch", new Dictionary<string, string> { { "ebInspNum", "" }, { "acAsset", unitId } });
+            Assert.Contains("No matching inspections.", delete.Text);
         }
 
         [Fact]
