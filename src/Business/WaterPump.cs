@@ -1,3 +1,4 @@
+using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
@@ -10,16 +11,17 @@ namespace Welririx.AssetManagement.Water
     public interface IWaterPump : IAsset
     {
         IAssetType AssetType { get; }
-        CodeRef Area { get; }
-        CodeRef SubArea { get; }
-        CodeRef District { get; }
-        CodeRef Location { get; }
-        string MapNumber { get; set; }
-        IParcel Parcel { get; }
-        double XCoordinate { get; set; }
-        double YCoordinate { get; set; }
-        double ZCoordinate { get; set; }
-        int Position { get; }
+        /// <summary>The date of the pump's usage reading (TotalUsage).</summary>
+        DateTime UsageDate { get; set; }
+        CodeRef ServiceStatus { get; }
+        double TotalUsage { get; set; }
+        /// <summary>The pump as an asset.</summary>
+        IAsset Asset { get; }
+        /// <summary>Stores the pump where its address and position say, on its installed date.</summary>
+        Result InstallAsset();
+        Result RemoveAsset(DateTime removalDate);
+        /// <summary>Removes this installed pump and installs <paramref name="installable"/> in its place.</summary>
+        Result ExchangeAsset(IWaterPump installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         /// <summary>A pump at <paramref name="address"/> needs a position where its asset type's location there has positions.</summary>
         Result IsPositionRequired(IAddress address, out bool required);
@@ -30,16 +32,14 @@ namespace Welririx.AssetManagement.Water
         public WaterPump() { Moniker = "Welririx.AssetManagement.Water.WaterPump"; }
 
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
-        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
-        public CodeRef District { get { return new CodeRef(this, "District"); } }
-        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
-        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return new Parcel(this); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } }
+        public DateTime UsageDate { get { return GetDate("UsageDate"); } set { this["UsageDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
+        public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
+        public IAsset Asset { get { return this; } }
+
+        public Result InstallAsset() { return AssetInstallation.Install(this); }
+        public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
+        public Result ExchangeAsset(IWaterPump installable) { return AssetInstallation.Exchange(this, (WaterPump)installable); }
 
         public Result IsPositionRequired(IAddress address, out bool required)
         {

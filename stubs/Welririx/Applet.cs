@@ -31,7 +31,17 @@ namespace Welririx.UI.Web
         public User CurrentUser { get; internal set; }
         public System.Web.SessionState.HttpSessionState Session { get { return HttpContext.Current == null ? null : HttpContext.Current.Session; } }
         /// <summary>The values of the view's controls when the current rule runs, by their decorated names.</summary>
-        public IDictionary<string, object> ControlValues { get; internal set; }
+        public Dictionary<string, object> ControlValues { get; internal set; }
+    }
+
+    /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
+    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, OnlyPage }
+
+    /// <summary>A contained applet, as its parent reaches it: its properties and rules by name.</summary>
+    public class VisualDelegate
+    {
+        internal VisualDelegate(VisualApplet applet) { Applet = applet; }
+        internal VisualApplet Applet { get; private set; }
     }
 
     public abstract class VisualApplet
@@ -62,10 +72,14 @@ namespace Welririx.UI.Web
         }
 
         public Context VContext { get; private set; }
+        /// <summary>When the view's inputs are checked.</summary>
+        public PageValidationMode PageValidationMode { get; set; }
         public Context Context { get { return VContext; } }
         public ComponentList CompList { get { return m_CompList; } }
         public User CurrentUser { get { return VContext.CurrentUser; } }
         public string PagePath { get { return "~/Water"; } }
+        /// <summary>The view of an applet that names its own.</summary>
+        protected virtual string PageUrl { get { return null; } }
         public string ViewPath { get; internal set; }
         public Welririx.UI.Web.Controls.Page Page { get; internal set; }
         public int Width { get; set; }
@@ -159,7 +173,7 @@ namespace Welririx.UI.Web
             return true;
         }
 
-        public void SetViewTabTitle(string title) { ViewTitle = title; }
+        public Result SetViewTabTitle(string title) { ViewTitle = title; return Result.Success; }
 
         /// <summary>Shows the applet <paramref name="appletName"/> in the container <paramref name="containerId"/> of this applet's view,
         /// in place of the one shown there; InitViewEx gets the key, the container's id and <paramref name="args"/>.</summary>
@@ -207,6 +221,35 @@ namespace Welririx.UI.Web
             child.Parent = this;
             child.OnClose = onClose;
             return AppletManager.Start(child, args);
+        }
+
+        /// <summary>Closes this applet's view: back to the applet that called it, which gets <paramref name="values"/> where it asked; else home.</summary>
+        public Result CloseView(bool ok, params object[] values)
+        {
+            if (!ok) OnClose = null;
+            return CloseModalView(ok, values);
+        }
+
+        /// <summary>The applet contained in this one's view whose class is <paramref name="moniker"/>.</summary>
+        public VisualDelegate FindChild(string moniker)
+        {
+            VisualApplet child = Contained.FirstOrDefault(c => c.GetType().FullName == moniker);
+            return child == null ? null : new VisualDelegate(child);
+        }
+
+        public object GetDelegateProperty(VisualDelegate child, string name)
+        {
+            PropertyInfo p = child.Applet.GetType().GetProperty(name);
+            return p == null ? null : p.GetValue(child.Applet, null);
+        }
+
+        /// <summary>Runs the rule <paramref name="rule"/> of a contained applet.</summary>
+        public Result CallChildApplet(VisualDelegate child, string rule, params object[] args) { return child.Applet.Invoke(rule, args); }
+
+        /// <summary>Opens a search of the components of <paramref name="moniker"/>; the chosen row (its <paramref name="field"/>) goes to <paramref name="onClose"/>.</summary>
+        public Result OpenGenericSearchWindow(EventDelegate onClose, bool modal, bool single, string moniker, string field)
+        {
+            return CallChildApplet("Welririx.UI.Web.GenericSearchApplet", onClose, moniker, field);
         }
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
@@ -325,7 +368,8 @@ namespace Welririx.UI.Web
 
         public T FindControl<T>(string id) where T : Control { return FindControl(id) as T; }
 
-        private Control FindContaining(string name) { return AllControls().FirstOrDefault(c => c.ID != null && (c.ID == name || c.UniqueID.Contains(name))); }
+        /// <summary>The control of that id or decorated name, else the first whose decorated name contains <paramref name="name"/>.</summary>
+        private Control FindContaining(string name) { return FindControl(name) ?? AllControls().FirstOrDefault(c => c.ID != null && c.UniqueID.Contains(name)); }
 
         /// <summary>Sets the text or value of a control whose name contains <paramref name="name"/>.</summary>
 
@@ -337,15 +381,11 @@ namespace Welririx.UI.Web
             return Result.Success;
         }
 
-        /// <summary>Sets a property (Visible, Required, ...) of a control whose name contains <paramref name="name"/>.</summary>
-        public Result SetControlAttribute(string name, string attribute, object value) { return SetAttribute(FindContaining(name), attribute, value); }
-
-        internal static Result SetAttribute(Control c, string attribute, object value)
+        /// <summary>Sets a property (checked, enabled, Visible, Required...) of the control whose name contains <paramref name="name"/>.</summary>
+        public Result SetControlAttribute(string name, string attribute, object value)
         {
-            if (c == null) return Result.Success;
-            PropertyInfo p = c.GetType().GetProperty(attribute);
-            if (p == null) return Result.Error("No attribute " + attribute + " on " + c.ID);
-            p.SetValue(c, p.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, p.PropertyType), null);
+            Control c = FindContaining(name);
+            if (c != null) new CmdSetControlAttribute(c.UniqueID, attribute, value).Execute(Page);
             return Result.Success;
         }
 
@@ -363,21 +403,20 @@ namespace Welririx.UI.Web
 
         public object GetControlValue(string name) { return ValueOf(FindControl(name)); }
 
-        /// <summary>Shows a value in the control whose name contains <paramref name="name"/>, and in the component value it is bound to.</summary>
+        /// <summary>Shows a value in the control whose name contains <paramref name="name"/>.</summary>
         public Result SetControlValueContaining(string name, object value)
         {
             return SetControlValue(AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)), value);
         }
 
-        /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name), and in the component value it is bound to.</summary>
+        /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name).</summary>
         public Result SetControlValue(string name, object value) { return SetControlValue(name == null ? null : FindControl(name), value); }
 
+        /// <summary>Shows the value now and again as the view renders, over the bound value; the component keeps its own until the form posts.</summary>
         private Result SetControlValue(Control c, object value)
         {
             SetValue(c, value);
-            IBoundControl b = c as IBoundControl;
-            Component comp; string prop;
-            if (b != null && Resolve(b.Bind, out comp, out prop)) comp[prop] = value;
+            if (c != null && Page != null) Page.AddCommand(new CmdSetControlValue(c.UniqueID, value));
             return Result.Success;
         }
 
@@ -525,9 +564,6 @@ namespace Welririx.UI.Web
         protected int m_AssetKey;
         protected string m_Asset;
 
-        /// <summary>The view of this info viewer.</summary>
-        protected virtual string PageUrl { get { return null; } }
-
         protected void InitInfoViewer(object objKey, string asset)
         {
             m_AssetKey = Converter.CastToInt(objKey);
@@ -562,9 +598,6 @@ namespace Welririx.UI.Web
     /// <summary>An applet shown inside a container of another applet's view (ChangeContainerChild).</summary>
     public abstract class ContainedVisualApplet : VisualApplet
     {
-        /// <summary>The .ascx view this applet shows in its container.</summary>
-        protected virtual string PageUrl { get { return null; } }
-
         public AppletDelegate ParentDelegate { get { return Parent == null ? null : new AppletDelegate(Parent); } }
 
         public Result InitViewEx(object key, UserControlContainer ucc) { return InitViewEx(key, ucc.ID); }

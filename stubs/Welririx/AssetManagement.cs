@@ -22,11 +22,20 @@ namespace Welririx.AssetManagement
         IAssetType AssetType { get; }
         Result AddAsset();
         IAddress Address { get; }
+        /// <summary>The key of the asset (AssetKey).</summary>
+        int PrimaryKey { get; set; }
+        /// <summary>When the asset expires (DateTime.MinValue: never), and who expired it.</summary>
+        DateTime ExpireDate { get; set; }
+        Employee ExpiredBy { get; }
+        bool IsLoaded { get; }
+        /// <summary>Loads the asset of the ID and asset type (AssetType.AssetType) set.</summary>
+        Result LoadAssetByIDandType();
         Result Clear();
         /// <summary>The asset's own record (ASSETMANAGEMENT.Asset), with what every asset type has.</summary>
         IAsset Asset { get; }
         object PerformanceIndicators { get; }
-        int Position { get; }
+        /// <summary>The asset's position at its address's asset location (0: none).</summary>
+        int Position { get; set; }
         CodeRef Area { get; }
         CodeRef SubArea { get; }
         CodeRef District { get; }
@@ -146,6 +155,19 @@ namespace Welririx.AssetManagement
         public int AssetKey { get { return Key; } set { Key = value; } }
         public string ID { get { return GetString("ID"); } set { this["ID"] = value; } }
 
+        public int PrimaryKey { get { return Key; } set { Key = value; } }
+        public DateTime ExpireDate { get { return GetDate("ExpireDate"); } set { this["ExpireDate"] = value == DateTime.MinValue ? null : (object)value; } }
+        public Employee ExpiredBy { get { return Ref<Employee>("Welririx.Core.Business.Employee", "ExpiredBy", "EmployeeID"); } }
+
+        public Result LoadAssetByIDandType()
+        {
+            DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.ID = @id AND t.AssetType = @type",
+                new Dictionary<string, object> { { "id", ID }, { "type", GetInt("AssetType") } });
+            if (t.Rows.Count == 0) return Result.NoDataFound;
+            AssetKey = Converter.CastToInt(t.Rows[0][0]);
+            return LoadByKey();
+        }
+
         /// <summary>The address, by its key, as the module's queries name it (Component.Address).</summary>
         public IAddress Address { get { return Child<IAddress>("Welririx.Property.Address", "Address"); } }
 
@@ -172,7 +194,7 @@ namespace Welririx.AssetManagement
                 return c;
             }
         }
-        public int Position { get { return GetInt("Position"); } set { this["Position"] = value; } }
+        public int Position { get { return GetInt("Position"); } set { this["Position"] = value == 0 ? null : (object)value; } }
         public CodeRef Area { get { return new CodeRef(this, "Area"); } }
         public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
         public CodeRef District { get { return new CodeRef(this, "District"); } }
@@ -182,7 +204,7 @@ namespace Welririx.AssetManagement
         public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
         public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
         public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value; } }
+        public DateTime InstalledDate { get { return GetDate("InstalledDate"); } set { this["InstalledDate"] = value == DateTime.MinValue ? null : (object)value; } }
 
         /// <summary>A position is required where the address has a location for this asset type that counts positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
@@ -207,14 +229,15 @@ namespace Welririx.AssetManagement
             }
         }
 
-        /// <summary>The asset type of this asset's moniker.</summary>
+        /// <summary>The asset type set on this asset (its value AssetType), else the asset type of its moniker.</summary>
         public IAssetType AssetType
         {
             get
             {
-                AssetTypeComponent type = new AssetTypeComponent();
+                IAssetType type = Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType");
+                if (type.AssetType != 0) return type;
                 DataTable t = Database.Query("SELECT AssetType FROM ASSETMANAGEMENT.AssetType WHERE Moniker = @m", new Dictionary<string, object> { { "m", Moniker } });
-                type.AssetType = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
+                type["AssetType"] = t.Rows.Count == 0 ? 0 : Converter.CastToInt(t.Rows[0][0]);
                 type.LoadByKey();
                 return type;
             }
@@ -415,6 +438,13 @@ namespace Welririx.AssetManagement
 
         public virtual Result InitView(object objKey) { InitInfoViewer(objKey, null); return SetViewPage(m_PAGE_INFOVIEWER); }
 
+        /// <summary>Opens the create-inspection applet of this asset type for the asset shown.</summary>
+        public Result CreateServiceInspRule() { return CallChildApplet(m_APP_CREATESERVINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-condition-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateConditionInspRule() { return m_APP_CREATECONDINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECONDINSP, null, m_AssetKey); }
+        /// <summary>Opens the create-component-inspection applet, where the asset type has one, for the asset shown.</summary>
+        public Result CreateComponentInspRule() { return m_APP_CREATECOMPINSP == null ? Result.Success : CallChildApplet(m_APP_CREATECOMPINSP, null, m_AssetKey); }
+
         protected virtual Result InitialLoad(int assetKey, string id)
         {
             m_AssetKey = assetKey;
@@ -549,23 +579,38 @@ namespace Welririx.Property
         public Result Clear() { m_Owner["Parcel"] = null; m_Owner["ParcelKey"] = null; return Result.Success; }
     }
 
-    /// <summary>The address of an asset, by its key: a key typed stays as it is; an address line typed gives the key of
-    /// that address, added where it is new.</summary>
+    /// <summary>The address of an asset. An address line typed gives the key of that address (KeyOf), a key typed
+    /// stays as it is; bound to a component value, a new line is added as an address. On an applet's view it carries the
+    /// applet's address entry (AddressFullApplet), which finds the key the same way and keeps the line typed from one
+    /// showing of the view to the next.</summary>
     public class AddressControl : EditBox, IBoundControl
     {
         string IBoundControl.BoundText
         {
-            get
-            {
-                int key;
-                string text = Text.Trim();
-                if (text.Length == 0 || int.TryParse(text, out key)) return text;
-                Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
-                a["Address"] = text;
-                if (a.LoadByID().IsNoDataFound) a.Add();
-                return Convert.ToString(a.Key);
-            }
+            get { return Text.Trim().Length == 0 ? "" : Convert.ToString(KeyOf(Text, !string.IsNullOrEmpty(Bind))); }
             set { Text = value; }
+        }
+
+        /// <summary>The key of the address <paramref name="text"/> names: a key as it is; an address line, the key of the
+        /// stored address of that line, added where it is new if <paramref name="add"/>; else 1, no address.</summary>
+        public static int KeyOf(string text, bool add)
+        {
+            int key;
+            text = text.Trim();
+            if (int.TryParse(text, out key)) return key;
+            Component a = (Component)ComponentFactory.Create("Welririx.Property.Address");
+            a["Address"] = text;
+            if (a.LoadByID().IsNoDataFound) { if (!add || text.Length == 0) return 1; a.Add(); }
+            return a.Key;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Welririx.UI.Web.Controls.Page p = Page as Welririx.UI.Web.Controls.Page;
+            if (p == null || p.Applet == null || string.IsNullOrEmpty(ID)) return;
+            AddressFullApplet entry = AddressFullApplet.For(p.Applet, this);
+            if (!p.IsPostBack && Text.Length == 0 && string.IsNullOrEmpty(Bind)) Text = entry.Text;
         }
     }
 }

@@ -61,6 +61,7 @@ namespace Welririx.Core.Business
         public int GetInt(string name) { return Converter.CastToInt(this[name]); }
         public double GetDouble(string name) { double d; object v = this[name]; return v is double ? (double)v : double.TryParse(Converter.CastToString(v), out d) ? d : 0; }
         public bool GetBool(string name) { object v = this[name]; return v is bool ? (bool)v : Converter.CastToInt(v) != 0 || string.Equals(Converter.CastToString(v), "true", StringComparison.OrdinalIgnoreCase); }
+        /// <summary>The value as a date; DateTime.MinValue where it has none.</summary>
         public DateTime GetDate(string name) { DateTime d; object v = this[name]; return v is DateTime ? (DateTime)v : DateTime.TryParse(Converter.CastToString(v), out d) ? d : NullDefault.DateTimeDefault; }
 
         /// <summary>True once a Load found this component's row.</summary>
@@ -138,9 +139,9 @@ namespace Welririx.Core.Business
 
         internal void Fill(DataRow row)
         {
-            IsLoaded = true;
             foreach (DataColumn c in row.Table.Columns)
                 this[c.ColumnName] = row[c] is DBNull ? null : row[c];
+            IsLoaded = true;
         }
 
         /// <summary>Deletes the rows where each named value equals its current value.</summary>
@@ -237,7 +238,8 @@ namespace Welririx.Core.Business
     {
         public static readonly string StringDefault = "";
         public const int IntDefault = 0;
-        public const bool BoolDefault = false;
+        public static readonly double DoubleDefault = 0;
+        public static readonly bool BoolDefault = false;
         public static readonly DateTime DateTimeDefault = DateTime.MinValue;
     }
 
@@ -333,11 +335,14 @@ namespace Welririx.Core.Business
         string Name { get; }
     }
 
+    /// <summary>An employee; where it is a value of a component (who read a meter, who expired an asset: Ref), the id is kept there.</summary>
     public class Employee : Component, IEmployee
     {
-        public string EmployeeID { get { return GetString("EmployeeID") ?? ""; } }
+        public string EmployeeID { get { return GetString("EmployeeID") ?? ""; } set { this["EmployeeID"] = value; } }
         /// <summary>The employee's name, where the employee is on file; else the employee id.</summary>
         public string Name { get { return GetString("Name") ?? EmployeeID; } }
+
+        public Result CopyFrom(Employee other) { EmployeeID = other.EmployeeID; return Result.Success; }
     }
 
     /// <summary>The components an applet works on, each under a name that views bind to.</summary>
@@ -349,6 +354,7 @@ namespace Welririx.Core.Business
         internal IEnumerable<KeyValuePair<string, IComponent>> Items { get { return m_Items; } }
         public void Add(string moniker, string id) { Add(ComponentFactory.Create(moniker), id); }
         public IComponent GetByID(string id) { IComponent c; return id != null && m_Items.TryGetValue(id, out c) ? c : null; }
+        public T GetById<T>(string id) where T : class, IComponent { return GetByID(id) as T; }
     }
 
     /// <summary>Creates the class a moniker names, else a generic component (or collection) of that moniker.</summary>

@@ -35,6 +35,9 @@ namespace Welririx.UI.Web.Controls
 
         public Result AddCommand(ICommand command) { m_Commands.Add(command); return Result.Success; }
 
+        /// <summary>The title of the view's page.</summary>
+        public string HeaderTitle { get; set; }
+
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
@@ -104,6 +107,7 @@ namespace Welririx.UI.Web.Controls
                 foreach (ICommand c in m_Commands) c.Execute(this);
                 Applet.RunSaveStateSettings();
                 if (Applet.ViewTitle != null && Header != null) Title = Applet.ViewTitle;
+                else if (HeaderTitle != null && Header != null) Title = HeaderTitle;
             }
             ShowMessages();
             base.OnPreRender(e);
@@ -170,12 +174,28 @@ namespace Welririx.UI.Web.Controls
     public class EditBox : TextBox, IBoundControl
     {
         public string Bind { get; set; }
-        /// <summary>The moniker of the component a lookup box looks up; its position on the view.</summary>
+        /// <summary>The moniker of the component that Bind names; its position on the view.</summary>
         public string Moniker { get; set; }
         public string Left { get { return Style["left"]; } set { Style["left"] = value; } }
-        public bool Required { get; set; }
+        /// <summary>Whether the box needs a value; set by a command, it lasts for the view's later requests.</summary>
+        public bool Required { get { return (bool?)ViewState["Required"] ?? false; } set { ViewState["Required"] = value; } }
         public string BoundText { get { return Text; } set { Text = value; } }
         public bool IsInput { get { return Enabled && !ReadOnly; } }
+        /// <summary>The applet rule that runs when the box's text is changed (the form posts back as it changes).</summary>
+        public string ChangeRule { get; set; }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (!string.IsNullOrEmpty(ChangeRule)) AutoPostBack = true;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Page p = Page as Page;
+            if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
+        }
 
         /// <summary>A multi-line box renders unindented: indent tabs inside a textarea would become its text.</summary>
         protected override void Render(HtmlTextWriter writer)
@@ -186,6 +206,9 @@ namespace Welririx.UI.Web.Controls
             writer.Indent = indent;
         }
     }
+
+    /// <summary>A command row of a grid (named by the module's using directives only).</summary>
+    public class GridCommandItem { }
 
     /// <summary>An item of a drop-down box: its text and value.</summary>
     public class DropDownItem
@@ -229,21 +252,27 @@ namespace Welririx.UI.Web.Controls
     public class CheckBox : System.Web.UI.WebControls.CheckBox, IBoundControl
     {
         public string Bind { get; set; }
+        public string Moniker { get; set; }
         public bool IsInput { get { return Enabled; } }
         public string BoundText
         {
             get { return Checked.ToString(); }
             set { bool b; Checked = bool.TryParse(value, out b) && b; }
         }
+        /// <summary>The applet rule that runs when the box is ticked or cleared (the form posts back).</summary>
+        public string ChangeRule { get; set; }
 
-        /// <summary>The rule that runs, after the posted values are in the components, when the box is ticked or cleared.</summary>
-        public string Rule { get; set; }
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            if (!string.IsNullOrEmpty(ChangeRule)) AutoPostBack = true;
+        }
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(Rule)) p.RunRule(Rule, ID);
+            if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
         }
     }
 
@@ -261,6 +290,9 @@ namespace Welririx.UI.Web.Controls
 
     /// <summary>A colour, as its HTML name or #RRGGBB.</summary>
     public class ColorSelector : EditBox { }
+
+    /// <summary>A text of the view that runs the rule it names when clicked.</summary>
+    public class TextTemplate : Button { }
 
     /// <summary>A bar of the view's buttons.</summary>
     public class NavigationBar : Panel
@@ -332,21 +364,20 @@ namespace Welririx.UI.Web.Controls
             public object Value { get; internal set; }
         }
 
+        /// <summary>A row's cells; by name, the cell of the column with that id or field, or showing that value ("Component.Value").</summary>
+        public class GridCells : List<GridCell>
+        {
+            public GridCells(IEnumerable<GridCell> cells) : base(cells) { }
+            public GridCell this[string name]
+            {
+                get { return Find(c => c.Column.ID == name || c.Column.Property == name || c.Column.Property == name.Substring(name.LastIndexOf('.') + 1)) ?? new GridCell(); }
+            }
+        }
+
         public class GridRow
         {
             public object Key { get; internal set; }
             public GridCells Cells { get; internal set; }
-        }
-
-        /// <summary>A row's cells; by name, the cell of the column with that id or showing that value ("Component.Value").</summary>
-        public class GridCells : List<GridCell>
-        {
-            internal GridCells Fill(IEnumerable<GridCell> cells) { AddRange(cells); return this; }
-
-            public GridCell this[string name]
-            {
-                get { return this.FirstOrDefault(c => c.Column.ID == name || c.Column.Property == name.Substring(name.LastIndexOf('.') + 1)); }
-            }
         }
 
         /// <summary>The rows ticked in the grid's first column.</summary>
@@ -357,7 +388,7 @@ namespace Welririx.UI.Web.Controls
                 return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
                 {
                     Key = m_Keys[i],
-                    Cells = new GridCells().Fill((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
+                    Cells = new GridCells((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
                 }).ToList();
             }
         }
@@ -538,6 +569,13 @@ namespace Welririx.UI.Web.Controls
             if (!string.IsNullOrEmpty(RowRule)) p.RunRule(RowRule, key);
         }
 
+        /// <summary>A cell's text: a date as a short date, none where it has no value.</summary>
+        private static string CellText(object value)
+        {
+            if (!(value is DateTime)) return Convert.ToString(value);
+            return (DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToShortDateString();
+        }
+
         protected override void RenderContents(HtmlTextWriter w)
         {
             List<GridColumn> cols = Columns.Where(c => !c.HideAlways).ToList();
@@ -552,7 +590,7 @@ namespace Welririx.UI.Web.Controls
             {
                 w.Write("<tr>");
                 if (Selectable) w.Write(string.Format("<td><input type=\"checkbox\" name=\"{0}$row\" value=\"{1}\" /></td>", UniqueID, i));
-                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(s.CellAt(i, c.ID))) + "</td>");
+                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(CellText(s.CellAt(i, c.ID))) + "</td>");
                 if (!string.IsNullOrEmpty(RowRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
@@ -791,7 +829,7 @@ namespace Welririx.UI.Web.Controls
 
     public class CmdShowMessageBox
     {
-        public enum MessageBoxType { Information, Warning, Error, Question }
+        public enum MessageBoxType { Information, Warning, Error, Question, OK, Ok = OK, OkOnly = OK, ERROR = Error }
     }
 
     /// <summary>Shows a validation message at a control of the view.</summary>

@@ -15,6 +15,7 @@ namespace Welririx.Core.Data
     public class IDOperativeByCommonID
     {
         public IDOperativeByCommonID(string ns, string field) : this(ns, field, ComparisonOperator.Equal, null) { }
+        public IDOperativeByCommonID(string ns, string field, object value) : this(ns, field, ComparisonOperator.Equal, value) { }
 
         public IDOperativeByCommonID(string ns, string field, ComparisonOperator op, object value)
         {

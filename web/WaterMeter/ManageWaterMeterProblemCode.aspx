@@ -8,7 +8,7 @@
   <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="MeterProblemCode.Description" Required="true" /></label>
   <label>Effective date <wx:EditBox ID="ebEffectiveDate" runat="server" Bind="MeterProblemCode.EffectiveDate" /></label>
   <label>Expire date <wx:EditBox ID="ebExpireDate" runat="server" Bind="MeterProblemCode.ExpireDate" /></label>
-  <label>Exception <wx:CheckBox ID="chkException" runat="server" Bind="MeterProblemCode.IsException" Rule="OnCheckException" AutoPostBack="true" /></label>
+  <label>Exception <wx:CheckBox ID="chkException" runat="server" Bind="MeterProblemCode.IsException" ChangeRule="OnCheckException" /></label>
   <wx:Label ID="lblServiceRequest" runat="server" Text="An exception raises the service request or work order below (with the licence for them)." />
   <label>Request type <wx:EditBox ID="ebRequestType" runat="server" Bind="MeterProblemCode.RequestType" Enabled="false" /></label>
   <wx:Button ID="btnRequestType" runat="server" Text="..." Rule="OnRequestTypeClick" Enabled="false" />

@@ -11,9 +11,9 @@
   <label><wx:Label ID="lblText" runat="server" Text="Text colour" /> <wx:ColorSelector ID="clsTextColor" runat="server" Bind="MeterReaderCode.TextColor" /></label>
   <label><wx:Label ID="lblBackGroundColor" runat="server" Text="Background colour" /> <wx:ColorSelector ID="clsBackGroundColor" runat="server" Bind="MeterReaderCode.BackgroundColor" /></label>
   <label>Reading is an estimate <wx:CheckBox ID="chkAssetEstimated" runat="server" Bind="MeterReaderCode.IsEstimated" /></label>
-  <label>Ready to bill <wx:CheckBox ID="chkAssetReadyToBill" runat="server" Bind="MeterReaderCode.IsReadyToBill" Rule="OnCheckReadyToBill" AutoPostBack="true" /></label>
+  <label>Ready to bill <wx:CheckBox ID="chkAssetReadyToBill" runat="server" Bind="MeterReaderCode.IsReadyToBill" ChangeRule="OnCheckReadyToBill" /></label>
   <label>After hours <wx:EditBox ID="ebAfterHours" runat="server" Bind="MeterReaderCode.ReadyToBillAfterHours" Enabled="false" /></label>
-  <label>Exception <wx:CheckBox ID="chkException" runat="server" Bind="MeterReaderCode.IsException" Rule="OnCheckException" AutoPostBack="true" /></label>
+  <label>Exception <wx:CheckBox ID="chkException" runat="server" Bind="MeterReaderCode.IsException" ChangeRule="OnCheckException" /></label>
   <wx:Label ID="lblServiceRequest" runat="server" Text="An exception raises the service request or work order below (with the licence for them)." />
   <label>Request type <wx:EditBox ID="ebRequestType" runat="server" Bind="MeterReaderCode.RequestType" Enabled="false" /></label>
   <label>Work order activity <wx:EditBox ID="ebWorkOrder" runat="server" Bind="MeterReaderCode.WOActivity" Enabled="false" /></label>

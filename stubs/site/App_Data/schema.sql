@@ -28,13 +28,13 @@ INSERT INTO ASSETMANAGEMENT.UOM VALUES
  ('GAL', 'Gallons', 'VOLUME'), ('L', 'Liters', 'VOLUME'), ('M3', 'Cubic meters', 'VOLUME'),
  ('ACRE', 'Acres', 'AREA'), ('HA', 'Hectares', 'AREA'), ('SQFT', 'Square feet', 'AREA'),
  ('HR', 'Hours', 'TIME'), ('DAY', 'Days', 'TIME'), ('YR', 'Years', 'TIME');
--- Addresses (key 1 stands for none), and a billing route that reads meters at 100 Main St, position 0.
+-- Addresses (the Property module's), each as one line (key 1 stands for none), and a billing route that reads meters at 100 Main St, position 0.
 CREATE TABLE PROPERTY.Address (AddressKey INTEGER PRIMARY KEY, Address);
-INSERT INTO PROPERTY.Address VALUES (1, ''), (2, '100 Main St');
+INSERT INTO PROPERTY.Address VALUES (1, ''), (2, '12 Elm Street'), (3, '40 Oak Avenue'), (4, '7 Mill Road'), (5, '100 Main St');
 CREATE TABLE METERMANAGEMENT_WATER.Route (RouteKey INTEGER PRIMARY KEY, RouteID);
 INSERT INTO METERMANAGEMENT_WATER.Route VALUES (1, ''), (2, 'RT-100');
 CREATE TABLE METERMANAGEMENT_WATER.RouteAddress ([Key] INTEGER PRIMARY KEY, RouteKey, AddressKey, Position, SequenceNumber);
-INSERT INTO METERMANAGEMENT_WATER.RouteAddress (RouteKey, AddressKey, Position, SequenceNumber) VALUES (2, 2, 0, 10);
+INSERT INTO METERMANAGEMENT_WATER.RouteAddress (RouteKey, AddressKey, Position, SequenceNumber) VALUES (2, 5, 0, 10);
 CREATE VIEW METERMANAGEMENT_WATER.rtaddr AS
  SELECT RouteKey AS routekey, AddressKey AS addrkey, Position AS position, SequenceNumber AS SEQNO FROM RouteAddress;
 -- Meter readings (ManageWMTRReadingApplet adds the rest of its values as columns): CompKey is the meter, Readdttm the time.
@@ -67,3 +67,7 @@ CREATE VIEW ASSETMANAGEMENT_WATER.SOVALVES AS SELECT WaterMain AS WMKEY, Valve A
 CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS CODE, Phone AS PHONE, Description AS DESCRIPT FROM CriticalServiceType;
 -- The access rights of the code definitions' add, edit and delete (none configured: the grids offer each action).
 CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
+-- A second pump location: three positions at address 4 ("7 Mill Road").
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (3, 4, 44, 'Mill', 'West', 'D2', 'Mill pump house', 'M-9', NULL, '30', '40', '0', 3);
+-- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
+CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);
