@@ -46,6 +46,19 @@ namespace Welririx.AssetManagement.Water
         public MeterReading() { Moniker = "Welririx.AssetManagement.Water.MeterReading"; }
 
         public override string KeyName { get { return "ReadingKey"; } }
+
+        /// <summary>Stores a new reading of <paramref name="meter"/> taken on <paramref name="taken"/> with the values of
+        /// <paramref name="reading"/>; <paramref name="kind"/> (IsInitial, IsFinal) marks it as the meter's first or last.</summary>
+        internal static Result Store(IMeterReading reading, IAsset meter, DateTime taken, string kind)
+        {
+            MeterReading stored = new MeterReading();
+            foreach (var v in ((Component)reading).Values)
+                if (!string.Equals(v.Key, "ReadingKey", StringComparison.OrdinalIgnoreCase)) stored[v.Key] = v.Value;
+            stored["CompKey"] = meter.AssetKey;
+            stored["Readdttm"] = taken.ToString("yyyy-MM-dd HH:mm:ss");
+            stored[kind] = true;
+            return stored.Add();
+        }
         public int ReadingKey { get { return Key; } set { Key = value; } }
         public DateTime ReadingDateTime { get { return GetDate("Readdttm"); } }
         public IEmployee ReadBy { get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); } }

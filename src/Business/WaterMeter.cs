@@ -16,6 +16,11 @@ namespace Welririx.AssetManagement.Water
         string AddressQualifier { get; set; }
         string UnitDesc { get; set; }
         Result LoadByID();
+        CodeRef ServiceStatus { get; }
+        /// <summary>When the meter was stored last.</summary>
+        DateTime LastModifiedDateTime { get; }
+        /// <summary>Installs the meter at the address and position set on it, with <paramref name="reading"/> as its first reading.</summary>
+        Result InstallAsset(IMeterReading reading);
     }
 
     public class WaterMeter : Asset, IWaterMeter
@@ -28,6 +33,20 @@ namespace Welririx.AssetManagement.Water
         public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
         public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
         public string UnitDesc { get { return GetString("UnitDesc") ?? ""; } set { this["UnitDesc"] = value; } }
+        public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
+        public DateTime LastModifiedDateTime { get { return GetDate("LastModifiedDateTime"); } }
+
+        public override Result Update()
+        {
+            this["LastModifiedDateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            return base.Update();
+        }
+
+        public Result InstallAsset(IMeterReading reading)
+        {
+            Result r = AssetInstallation.Install(this);
+            return r.IsSuccess ? r + MeterReading.Store(reading, this, InstalledDate, "IsInitial") : r;
+        }
     }
 
     /// <summary>Water meters; setting ServiceLine, HighRegister or LowRegister makes Load find the meters with that one.</summary>

@@ -35,7 +35,7 @@ namespace Welririx.UI.Web
     }
 
     /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
-    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, OnlyPage }
+    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, PostbackOnly = OnPostBack, OnlyPage }
 
     /// <summary>A contained applet, as its parent reaches it: its properties and rules by name.</summary>
     public class VisualDelegate
@@ -389,6 +389,8 @@ namespace Welririx.UI.Web
             return Result.Success;
         }
 
+        public Result SetControlAttributeContaining(string name, string attribute, object value) { return SetControlAttribute(name, attribute, value); }
+
         public T GetControlValContaining<T>(string name)
         {
             object v = ValueOf(FindContaining(name));
@@ -406,7 +408,7 @@ namespace Welririx.UI.Web
         /// <summary>Shows a value in the control whose name contains <paramref name="name"/>.</summary>
         public Result SetControlValueContaining(string name, object value)
         {
-            return SetControlValue(AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)), value);
+            return SetControlValue(name == null ? null : AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)), value);
         }
 
         /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name).</summary>
@@ -466,6 +468,16 @@ namespace Welririx.UI.Web
         }
 
         /// <summary>Checks the inputs of the applets contained in this one's view.</summary>
+        /// <summary>Shows the components of the applets contained in this one's view in their controls.</summary>
+        public Result ToChildApplets()
+        {
+            foreach (VisualApplet child in Contained) child.BindToControls();
+            return Result.Success;
+        }
+
+        /// <summary>Set where the components changed for the view: the view shows the components as it renders, every time.</summary>
+        public bool PerformToWindow { get; set; }
+
         public Result ValidateChildApplets()
         {
             Result r = Result.Success;

@@ -159,9 +159,10 @@ namespace Welririx.AssetManagement
         public DateTime ExpireDate { get { return GetDate("ExpireDate"); } set { this["ExpireDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public Employee ExpiredBy { get { return Ref<Employee>("Welririx.Core.Business.Employee", "ExpiredBy", "EmployeeID"); } }
 
+        /// <summary>Unit IDs compare as the product's database compares them, without regard to case.</summary>
         public Result LoadAssetByIDandType()
         {
-            DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.ID = @id AND t.AssetType = @type",
+            DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.ID = @id COLLATE NOCASE AND t.AssetType = @type",
                 new Dictionary<string, object> { { "id", ID }, { "type", GetInt("AssetType") } });
             if (t.Rows.Count == 0) return Result.NoDataFound;
             AssetKey = Converter.CastToInt(t.Rows[0][0]);

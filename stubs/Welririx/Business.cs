@@ -331,7 +331,7 @@ namespace Welririx.Core.Business
     /// <summary>An employee, by employee id.</summary>
     public interface IEmployee : IComponent
     {
-        string EmployeeID { get; }
+        string EmployeeID { get; set; }
         string Name { get; }
     }
 

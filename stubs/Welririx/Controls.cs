@@ -368,6 +368,7 @@ namespace Welririx.UI.Web.Controls
         public class GridCells : List<GridCell>
         {
             public GridCells(IEnumerable<GridCell> cells) : base(cells) { }
+            public GridCell GetByInternalColumnID(string name) { return this[name]; }
             public GridCell this[string name]
             {
                 get { return Find(c => c.Column.ID == name || c.Column.Property == name || c.Column.Property == name.Substring(name.LastIndexOf('.') + 1)) ?? new GridCell(); }
@@ -682,7 +683,7 @@ namespace Welririx.UI.Web.Controls
     // Types that the module's views declare as fields; their markup may leave them out.
     public class SearchRange : Panel { }
     /// <summary>Holds the .ascx that SwapView loads into it (kept for later requests).</summary>
-    public class UserControlContainer : PlaceHolder
+    public class UserControlContainer : PlaceHolder, INamingContainer
     {
         public Result LoadContent(string path)
         {

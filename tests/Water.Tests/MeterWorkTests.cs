@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace Water.Tests
+{
+    /// <summary>JOBS.md D1 to D3: install, remove and exchange a water meter, through the started site.</summary>
+    [Collection("Site")]
+    public class MeterWorkTests
+    {
+        private readonly Site m_Site;
+
+        public MeterWorkTests(Site site) { m_Site = site; }
+
+        /// <summary>A meter of the type <paramref name="type"/> with its register(s), at no address: one to install.</summary>
+        private string NewMeter(string type = "SGL")
+        {
+            string id = WaterMeterTests.NewId("WMTR"), low = WaterMeterTests.NewId("WMR");
+            WaterMeterTests.CreateRegister(m_Site, low);
+            var inputs = new Dictionary<string, string> { { "ACLowReg", low } };
+            if (type == "HL")
+            {
+                string high = WaterMeterTests.NewId("WMR");
+                WaterMeterTests.CreateRegister(m_Site, high);
+                inputs["ACHighReg"] = high;
+            }
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WaterMeterApplet");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "meter " + id } });
+            b.Press("btnMeterType", new Dictionary<string, string> { { "EBUnitType", type } });
+            b.Press("btnFinish", inputs);
+            Assert.Contains("The asset was added.", b.Text);
+            return id;
+        }
+
+        private Browser Install(string id, string address, Dictionary<string, string> more = null)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            Assert.EndsWith("/Water/WaterMeter/InstallWaterMeter.aspx", b.Url.AbsolutePath);
+            var inputs = new Dictionary<string, string> { { "ebAssetId", id }, { "AddressControl", address } };
+            if (more != null) foreach (var m in more) inputs[m.Key] = m.Value;
+            b.Press("btnSave", inputs);
+            return b;
+        }
+
+        /// <summary>The address key the meter's viewer shows, and the readings its summary lists.</summary>
+        private string Where(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id).Value("uccAddress"); }
+
+        private string Readings(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id).Text; }
+
+        [Fact]
+        public void AMeterIsInstalledAtAnAddressWithItsReading()
+        {
+            string id = NewMeter();
+            Browser b = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+            Assert.Contains("The asset was installed.", b.Text);
+            Assert.Equal("", b.Value("ebAssetId"));
+            Assert.Equal("3", Where(id));
+            Assert.Contains("120", Readings(id));
+            Assert.Contains("first read", Readings(id));
+        }
+
+        [Fact]
+        public void AHighLowMeterTakesBothReadingsAndAZeroReadingIsRecordedOnPurpose()
+        {
+            string id = NewMeter("HL");
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            AssetWorkSteps.Change(b, "ebAssetId", id);
+            Assert.Contains("ebHighReading", b.Html);
+            b.Press("btnSave", new Dictionary<string, string> { { "AddressControl", "7 Mill Road" }, { "ebReading", "15" } });
+            Assert.Contains("ebHighReading: Enter the high register's reading, or record a zero reading.", b.Text);
+            b.Press("lblRecordZeroHighReading", new Dictionary<string, string> { { "ebReading", "15" } });
+            Assert.Equal("0", b.Value("ebHighReading"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ebReading", "15" }, { "chkZeroHighReading", "on" } });
+            Assert.Contains("The asset was installed.", b.Text);
+            Assert.Equal("4", Where(id));
+        }
+
+        [Fact]
+        public void InstallRefusesAnUnknownOrInstalledMeterAMissingOrUnknownAddressAndAZeroReading()
+        {
+            Assert.Contains("ebAssetId: No asset of this type has this ID.", Install("WMTR-none", "12 Elm Street", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+
+            string id = NewMeter();
+            Assert.Contains("ebAddressKey: Enter the address.", Install(id, "", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+            Assert.Contains("ebAddressKey: No such address.", Install(id, "1 Nowhere Lane", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+            Assert.Contains("Enter the reading, or record a zero reading.", Install(id, "12 Elm Street").Text);
+            Assert.Equal("", Where(id));
+
+            Assert.Contains("The asset was installed.", Install(id, "12 Elm Street", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+            Browser again = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "6" } });
+            Assert.Contains("ebAssetId: The asset is already installed.", again.Text);
+            Assert.Equal("2", Where(id));
+        }
+    }
+}
