@@ -20,6 +20,7 @@
   <wx:Button ID="button2" runat="server" Text="Next" Rule="InfoNextButtonClicked" />
   <wx:Button ID="button3" runat="server" Text="Update" Rule="DefaultUpdateRule" />
   <wx:Button ID="button4" runat="server" Text="Close" Rule="DefaultCancelRule" />
+  <wx:Button ID="btnCreateInsp" runat="server" Text="New inspection" Rule="CreateServiceInspRule" />
 </wx:NavigationBar>
 </form>
 </body>
