@@ -48,6 +48,7 @@ namespace Welririx.Common.Utility { }
 namespace Welririx.Controller.Security { }
 namespace Welririx.Controller.Terrain { }
 namespace Welririx.Controller.Trace.LinearEvent { }
+namespace Welririx.Core.AccessControl { }
 namespace Welririx.Core.Booklet { }
 namespace Welririx.Core.BusinessComponents { }
 namespace Welririx.Core.Collections { }
@@ -137,6 +138,7 @@ namespace Welririx.Security.SecurityServices { }
 namespace Welririx.Services { }
 namespace Welririx.Text { }
 namespace Welririx.Tracer { }
+namespace Welririx.UI.AmSecurityArea { }
 namespace Welririx.UI.AppletServices { }
 namespace Welririx.UI.Base.Resource { }
 namespace Welririx.UI.Boundary { }

@@ -1,3 +1,4 @@
+using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
@@ -10,20 +11,18 @@ namespace Welririx.AssetManagement.Water
     public interface IWaterValve : IAsset
     {
         IAssetType AssetType { get; }
-        CodeRef Area { get; }
-        CodeRef SubArea { get; }
-        CodeRef District { get; }
-        CodeRef Location { get; }
-        string MapNumber { get; set; }
-        IParcel Parcel { get; }
-        double XCoordinate { get; set; }
-        double YCoordinate { get; set; }
-        double ZCoordinate { get; set; }
-        int Position { get; }
         string UnitDesc { get; }
-        string ExpireDate { get; }
         IAddress Address { get; }
+        CodeRef ServiceStatus { get; }
+        double TotalUsage { get; set; }
+        /// <summary>The valve as an asset.</summary>
+        IAsset Asset { get; }
         bool ProcessCollectionsRecursively { get; set; }
+        /// <summary>Stores the valve where its address and position say, on its installed date.</summary>
+        Result InstallAsset();
+        Result RemoveAsset(DateTime removalDate);
+        /// <summary>Removes this installed valve and installs <paramref name="installable"/> in its place.</summary>
+        Result ExchangeAsset(IWaterValve installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         Result IsPositionRequired(IAddress address, ref bool required);
         IAsset ServiceLine { get; }
@@ -35,21 +34,17 @@ namespace Welririx.AssetManagement.Water
         public WaterValve() { Moniker = "Welririx.AssetManagement.Water.WaterValve"; }
 
         public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
-        public CodeRef Area { get { return new CodeRef(this, "Area"); } }
-        public CodeRef SubArea { get { return new CodeRef(this, "SubArea"); } }
-        public CodeRef District { get { return new CodeRef(this, "District"); } }
-        public CodeRef Location { get { return new CodeRef(this, "Location"); } }
-        public string MapNumber { get { return GetString("MapNumber") ?? ""; } set { this["MapNumber"] = value; } }
-        public IParcel Parcel { get { return new Parcel(this); } }
-        public double XCoordinate { get { return GetDouble("XCoordinate"); } set { this["XCoordinate"] = value; } }
-        public double YCoordinate { get { return GetDouble("YCoordinate"); } set { this["YCoordinate"] = value; } }
-        public double ZCoordinate { get { return GetDouble("ZCoordinate"); } set { this["ZCoordinate"] = value; } }
-        public int Position { get { return GetInt("Position"); } }
         /// <summary>The service line the valve is on, where it is one of a line's valves.</summary>
         public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
         public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
         public string UnitDesc { get { return GetString("UnitDesc"); } }
-        public string ExpireDate { get { return GetString("ExpireDate"); } }
+        public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
+        public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
+        public IAsset Asset { get { return this; } }
+
+        public Result InstallAsset() { return AssetInstallation.Install(this); }
+        public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
+        public Result ExchangeAsset(IWaterValve installable) { return AssetInstallation.Exchange(this, (WaterValve)installable); }
 
         /// <summary>A valve at that address takes a position where the address has an asset location of valves with positions.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)

@@ -76,6 +76,12 @@ namespace Welririx.Core
             if (value is string) return int.TryParse(((string)value).Trim(), out i) ? i : 0;
             return Convert.ToInt32(value);
         }
+
+        public static double CastToDouble(object value)
+        {
+            double d;
+            return value == null || value is DBNull ? 0 : value is double ? (double)value : double.TryParse(Convert.ToString(value).Trim(), out d) ? d : 0;
+        }
     }
 
     public static class ConverterExtensions
@@ -96,6 +102,11 @@ namespace Welririx.Core
         public string GetProvider() { return Welririx.Core.Data.Database.Provider; }
 
         public bool HasPurchasedServerLicense(string name) { return false; }
+
+        private readonly Welririx.Core.Business.Employee m_Employee = new Welririx.Core.Business.Employee { EmployeeID = Environment.UserName };
+
+        /// <summary>The employee record of the user: its id is the account's name.</summary>
+        public Welririx.Core.Business.Employee Employee { get { return m_Employee; } }
 
         public global::Welririx.Core.UserInfo.UserInformation UserInfo { get { return new global::Welririx.Core.UserInfo.UserInformation(); } }
     }
@@ -129,6 +140,8 @@ namespace Welririx.Core
         /// <summary>A new component of that moniker, for that user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, User user) { return Welririx.Core.Business.ComponentFactory.Create(moniker); }
 
+        /// <summary>The system's date and time formats.</summary>
+        public static SystemConfiguration SysConfig { get { return new SystemConfiguration(); } }
         /// <summary>The component of interface T: its moniker is T's namespace and T's name without the leading I.</summary>
         public static T NewComponent<T>() where T : class, Welririx.Core.Business.IComponent
         {
@@ -156,6 +169,12 @@ namespace Welririx.Core
             Welririx.UI.Web.VisualApplet applet = owner as Welririx.UI.Web.VisualApplet;
             return applet == null ? Result.Error("No applet to load the string " + key + " for") : applet.LoadLocalString(ref text, key);
         }
+    }
+
+    public class SystemConfiguration
+    {
+        public string FormatToShortDateString(DateTime value) { return value.ToShortDateString(); }
+        public string FormatToShortTimeString(DateTime value) { return value.ToShortTimeString(); }
     }
 
     public class UnitsOfMeasureConfig
