@@ -172,3 +172,4 @@ namespace Welririx.ViewerStatus { }
 namespace Welririx.W2K.Document { }
 namespace Welririx.Web { }
 namespace Welririx.WfWorkflow { }
+namespace ServerControls { }

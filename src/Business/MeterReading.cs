@@ -11,7 +11,13 @@ namespace Welririx.AssetManagement.Water
     public interface IMeterReading : IComponent
     {
         int ReadingKey { get; set; }
-        DateTime ReadingDateTime { get; }
+        DateTime ReadingDateTime { get; set; }
+        /// <summary>The meter read (CompKey).</summary>
+        IWaterMeter WaterMeter { get; }
+        /// <summary>Takes the values of <paramref name="other"/>.</summary>
+        Result CopyFrom(IMeterReading other);
+        /// <summary>Loads, in place of this one, the meter's reading taken before this one's time; with <paramref name="actualOnly"/>, the one before that was not an estimate.</summary>
+        Result GetPreviousReading(bool actualOnly);
         IEmployee ReadBy { get; }
         CodeRef Source { get; }
         CodeRef Reason { get; }
@@ -48,7 +54,8 @@ namespace Welririx.AssetManagement.Water
         public override string KeyName { get { return "ReadingKey"; } }
 
         /// <summary>Stores a new reading of <paramref name="meter"/> taken on <paramref name="taken"/> with the values of
-        /// <paramref name="reading"/>; <paramref name="kind"/> (IsInitial, IsFinal) marks it as the meter's first or last.</summary>
+        /// <paramref name="reading"/>; <paramref name="kind"/> (IsInitial, IsFinal) marks it as the meter's first or last.
+        /// Its usage is the change since the meter's reading before.</summary>
         internal static Result Store(IMeterReading reading, IAsset meter, DateTime taken, string kind)
         {
             MeterReading stored = new MeterReading();
@@ -57,10 +64,52 @@ namespace Welririx.AssetManagement.Water
             stored["CompKey"] = meter.AssetKey;
             stored["Readdttm"] = taken.ToString("yyyy-MM-dd HH:mm:ss");
             stored[kind] = true;
+            MeterReading before = new MeterReading();
+            before["CompKey"] = meter.AssetKey;
+            before["Readdttm"] = stored["Readdttm"];
+            bool first = before.GetPreviousReading(false).IsNoDataFound;
+            foreach (string register in new[] { "", "High" })
+            {
+                double usage = first ? 0 : stored.GetDouble(register + "Reading") - before.GetDouble(register + "Reading");
+                stored[register + "Usage"] = usage;
+                stored[register + "BillableUsage"] = usage;
+            }
             return stored.Add();
         }
         public int ReadingKey { get { return Key; } set { Key = value; } }
-        public DateTime ReadingDateTime { get { return GetDate("Readdttm"); } }
+        public DateTime ReadingDateTime
+        {
+            get { return GetDate("Readdttm"); }
+            set { this["Readdttm"] = value.ToString("yyyy-MM-dd HH:mm:ss"); }
+        }
+        public IWaterMeter WaterMeter { get { return Ref<IWaterMeter>("Welririx.AssetManagement.Water.WaterMeter", "CompKey"); } }
+
+        public Result CopyFrom(IMeterReading other)
+        {
+            foreach (var v in ((Component)other).Values) this[v.Key] = v.Value;
+            return Result.Success;
+        }
+
+        public Result GetPreviousReading(bool actualOnly)
+        {
+            DataSet ds = null;
+            Welririx.Core.Data.DBParameterCollection parms = new Welririx.Core.Data.DBParameterCollection
+            {
+                new Welririx.Core.Data.DBParameter("@CompKey", this["CompKey"], DbType.Int32),
+                new Welririx.Core.Data.DBParameter("@Taken", this["Readdttm"], DbType.String),
+            };
+            Result res = DataServices.ExecSQL(new User().UserInfo.UsersDefaultProvider, "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey and Readdttm < @Taken order by Readdttm desc", parms, ref ds);
+            if (!res.IsSuccess) return res;
+            DataTable t = ds.Tables[0];
+            foreach (DataRow r in t.Rows)
+            {
+                if (actualOnly && t.Columns.Contains("IsEstimate") && Converter.StringToBoolean(Converter.CastToString(r["IsEstimate"]))) continue;
+                Values.Clear();
+                foreach (DataColumn c in t.Columns) this[c.ColumnName] = r[c] is DBNull ? null : r[c];
+                return Result.Success;
+            }
+            return Result.NoDataFound;
+        }
         public IEmployee ReadBy { get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); } }
         public CodeRef Source { get { return new CodeRef(this, "Source"); } }
         public CodeRef Reason { get { return new CodeRef(this, "Reason"); } }

@@ -21,6 +21,10 @@ namespace Welririx.AssetManagement.Water
         DateTime LastModifiedDateTime { get; }
         /// <summary>Installs the meter at the address and position set on it, with <paramref name="reading"/> as its first reading.</summary>
         Result InstallAsset(IMeterReading reading);
+        /// <summary>Takes the meter from where it stands on <paramref name="removalDate"/>, with <paramref name="reading"/> as its last reading.</summary>
+        Result RemoveAsset(IMeterReading reading, DateTime removalDate);
+        /// <summary>True while the meter is out for a field activity.</summary>
+        bool IsOutForActivity { get; }
     }
 
     public class WaterMeter : Asset, IWaterMeter
@@ -47,6 +51,14 @@ namespace Welririx.AssetManagement.Water
             Result r = AssetInstallation.Install(this);
             return r.IsSuccess ? r + MeterReading.Store(reading, this, InstalledDate, "IsInitial") : r;
         }
+
+        public Result RemoveAsset(IMeterReading reading, DateTime removalDate)
+        {
+            Result r = MeterReading.Store(reading, this, removalDate, "IsFinal");
+            return r.IsSuccess ? r + AssetInstallation.Remove(this, removalDate) : r;
+        }
+
+        public bool IsOutForActivity { get { return GetBool("IsOutForActivity"); } }
     }
 
     /// <summary>Water meters; setting ServiceLine, HighRegister or LowRegister makes Load find the meters with that one.</summary>

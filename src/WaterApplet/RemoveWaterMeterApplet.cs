@@ -6,7 +6,7 @@ using Welririx.UI.Web;
 using Welririx.UI.Web.Controls;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.ServerApplication;
+using static Welririx.Core.ServerApplication;
 using Welririx.UI.Web.Events;
 using Welririx.AssetManagement;
 using Welririx.MeterManagement.Water;

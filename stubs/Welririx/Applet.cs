@@ -35,7 +35,7 @@ namespace Welririx.UI.Web
     }
 
     /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
-    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, PostbackOnly = OnPostBack, OnlyPage }
+    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, PostbackOnly = OnPostBack, OnlyPage, NoValidation }
 
     /// <summary>A contained applet, as its parent reaches it: its properties and rules by name.</summary>
     public class VisualDelegate

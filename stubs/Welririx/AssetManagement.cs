@@ -125,7 +125,7 @@ namespace Welririx.AssetManagement
         LowSingle, High = LowSingle,
         LowHigh, HighRead = LowHigh, Dual = LowHigh,
         Secondary, Single = LowSingle,
-        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, FREESTYLE = 3
+        ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, DualMeterRegister = LowHigh, FREESTYLE = 3
     }
 
     /// <summary>An asset type (ASSETMANAGEMENT.AssetType, keyed by AssetType).</summary>

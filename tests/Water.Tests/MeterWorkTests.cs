@@ -94,5 +94,48 @@ namespace Water.Tests
             Assert.Contains("ebAssetId: The asset is already installed.", again.Text);
             Assert.Equal("2", Where(id));
         }
+    
+        /// <summary>The remove view with the meter's unit ID entered (its box posts as it changes), then Save with the inputs.</summary>
+        private Browser Remove(string id, Dictionary<string, string> inputs)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.RemoveWaterMeterApplet");
+            Assert.EndsWith("/Water/WaterMeter/RemoveWaterMeter.aspx", b.Url.AbsolutePath);
+            AssetWorkSteps.Change(b, "ebAssetID", id);
+            b.Press("btnSave", inputs);
+            return b;
+        }
+
+        [Fact]
+        public void AnInstalledMeterIsRemovedWithItsFinalReading()
+        {
+            string id = NewMeter();
+            Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.RemoveWaterMeterApplet");
+            Assert.DoesNotContain("ttUsageReading", b.Html);
+            AssetWorkSteps.Change(b, "ebAssetID", id);
+            Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
+            Assert.Contains("The asset was removed.", b.Text);
+            Assert.Equal("", Where(id));
+            string readings = Readings(id);
+            Assert.Contains("06/01/2026 root 150 30 30 False last read", readings);
+            Assert.Contains("03/01/2026 root 120 0 0 False", readings);
+        }
+
+        [Fact]
+        public void RemoveRefusesAnUnknownOrUninstalledMeterAnEarlierDateAndAZeroReading()
+        {
+            Assert.Contains("ebAssetID: No asset of this type has this ID.", Remove("WMTR-none", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+            string id = NewMeter();
+            Assert.Contains("ebAssetID: The asset is not installed.", Remove(id, new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+
+            Install(id, "12 Elm Street", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "5" } });
+            Assert.Contains("ebRemovalDate: The removal date must be after the installed date.", Remove(id, new Dictionary<string, string> { { "ebRemovalDate", "2026-02-01" }, { "ebReading", "9" } }).Text);
+            Assert.Contains("Enter the reading, or record a zero reading.", Remove(id, new Dictionary<string, string> { { "ebRemovalDate", "2026-04-01" } }).Text);
+            Assert.Equal("2", Where(id));
+        }
     }
 }
