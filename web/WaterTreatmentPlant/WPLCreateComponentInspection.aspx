@@ -4,15 +4,15 @@
 <body>
 <form id="form1" runat="server">
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Treatment Plant Component Inspection">
-  <label>Water Treatment Plant <wx:AssetControl ID="ACAsset" runat="server" Bind="ComponentInsp.AssetKey" Required="true" /></label>
-  <label>Component <wx:EditBox ID="ebComponent" runat="server" Bind="ComponentInsp.Component" Required="true" /></label>
-  <label>Inspected <wx:EditBox ID="ebInspectionDate" runat="server" Bind="ComponentInsp.InspectionDate" Required="true" /></label>
-  <label>Condition <wx:EditBox ID="ebCondition" runat="server" Bind="ComponentInsp.Condition" Required="true" /></label>
-  <label>Inspected by <wx:EditBox ID="ebInspectedBy" runat="server" Bind="ComponentInsp.InspectedBy" /></label>
-  <label>Comments <wx:HTMLComments ID="HTMLComments1" runat="server" Rows="4" Columns="60" Bind="ComponentInsp.Comments" /></label>
+  <label>Water Treatment Plant <wx:AssetControl ID="ACAsset" runat="server" Bind="Inspection.AssetKey" Required="true" /></label>
+  <label>Component <wx:EditBox ID="ebComponent" runat="server" Bind="Inspection.Component" Required="true" /></label>
+  <label>Inspected <wx:EditBox ID="ebInspectionDate" runat="server" Bind="Inspection.InspectionDate" Required="true" /></label>
+  <label>Condition <wx:EditBox ID="ebCondition" runat="server" Bind="Inspection.Condition" Required="true" /></label>
+  <label>Inspected by <wx:EditBox ID="ebInspectedBy" runat="server" Bind="Inspection.InspectedBy" /></label>
+  <label>Comments <wx:HTMLComments ID="HTMLComments1" runat="server" Rows="4" Columns="60" Bind="Inspection.Comments" /></label>
 </wx:GroupBox>
 <wx:NavigationBar ID="NavigationBar1" runat="server">
-  <wx:Button ID="saveButton" runat="server" Text="Save" Rule="SaveComponentInspectionRule" />
+  <wx:Button ID="saveButton" runat="server" Text="Save" Rule="SaveInspectionRule" />
   <wx:Button ID="closeButton" runat="server" Text="Close" Rule="DefaultCancelRule" />
 </wx:NavigationBar>
 </form>
