@@ -1252,7 +1252,7 @@ namespace Welririx.AssetManagement.Water
 
             if (rtResult.IsSuccess)
             {
-                rtResult += objWaterPump.IsPositionRequired(Address, out bIsPositionRequired);
+                rtResult += objWaterPump.IsPositionRequired(Address, ref bIsPositionRequired);
                 if (rtResult.IsSuccess)
                     Page.AddCommand(new CmdSetControlAttribute(m_Position, "Required", bIsPositionRequired));
             }

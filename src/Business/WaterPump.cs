@@ -24,7 +24,7 @@ namespace Welririx.AssetManagement.Water
         Result ExchangeAsset(IWaterPump installable);
         Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
         /// <summary>A pump at <paramref name="address"/> needs a position where its asset type's location there has positions.</summary>
-        Result IsPositionRequired(IAddress address, out bool required);
+        Result IsPositionRequired(IAddress address, ref bool required);
     }
 
     public class WaterPump : Asset, IWaterPump
@@ -41,7 +41,7 @@ namespace Welririx.AssetManagement.Water
         public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
         public Result ExchangeAsset(IWaterPump installable) { return AssetInstallation.Exchange(this, (WaterPump)installable); }
 
-        public Result IsPositionRequired(IAddress address, out bool required)
+        public Result IsPositionRequired(IAddress address, ref bool required)
         {
             AssetLocation location = new AssetLocation();
             location.Address.AddressKey = address.AddressKey;

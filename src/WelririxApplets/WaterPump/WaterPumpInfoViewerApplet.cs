@@ -273,7 +273,7 @@ namespace Welririx.AssetManagement.Water
 			result += theAddress.LoadByKey();
 			if (result.IsSuccess)
 			{
-				result += theBE.IsPositionRequired(theAddress, out required);
+				result += theBE.IsPositionRequired(theAddress, ref required);
 				if (result.IsSuccess)
 				{
 					Page.AddCommand(new CmdSetControlAttribute(GetDecoratedName("EBPosition"), "Required", required));

@@ -534,7 +534,7 @@ namespace Welririx.AssetManagement.Water
 
 			if (result.IsSuccess)
 			{
-				result += WaterPump.IsPositionRequired(Address, out postionRequired);
+				result += WaterPump.IsPositionRequired(Address, ref postionRequired);
 
 				if (result.IsSuccess)
 				{
