@@ -18,7 +18,8 @@ namespace Welririx.AssetManagement.Water
         Result CopyFrom(IMeterReading other);
         /// <summary>Loads, in place of this one, the meter's reading taken before this one's time; with <paramref name="actualOnly"/>, the one before that was not an estimate.</summary>
         Result GetPreviousReading(bool actualOnly);
-        IEmployee ReadBy { get; }
+        IEmployee ReadBy { get; set; }
+        Result Clear();
         CodeRef Source { get; }
         CodeRef Reason { get; }
         double Reading { get; }
@@ -110,7 +111,11 @@ namespace Welririx.AssetManagement.Water
             }
             return Result.NoDataFound;
         }
-        public IEmployee ReadBy { get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); } }
+        public IEmployee ReadBy
+        {
+            get { return Ref<IEmployee>("Welririx.Core.Business.Employee", "ReadBy", "EmployeeID"); }
+            set { this["ReadBy"] = value == null ? null : value.EmployeeID; }
+        }
         public CodeRef Source { get { return new CodeRef(this, "Source"); } }
         public CodeRef Reason { get { return new CodeRef(this, "Reason"); } }
         public double Reading { get { return GetDouble("Reading"); } }

@@ -25,6 +25,19 @@ namespace Welririx.AssetManagement.Water
         Result RemoveAsset(IMeterReading reading, DateTime removalDate);
         /// <summary>True while the meter is out for a field activity.</summary>
         bool IsOutForActivity { get; }
+        /// <summary>The meter's component (asset type 119).</summary>
+        IWaterMeterComponent MeterComponent { get; }
+        /// <summary>Whether a meter installed in this one's place takes its area, district, location and map number.</summary>
+        bool LocationBasedInformationForNewMeter { get; set; }
+        /// <summary>Removes this installed meter, with <paramref name="removedReading"/> as its last reading, and installs
+        /// <paramref name="installable"/> at its address and position on its installed date, with <paramref name="installedReading"/>.</summary>
+        Result ExchangeAsset(IMeterReading removedReading, IMeterReading installedReading, IWaterMeter installable);
+        /// <summary>Puts the registers <paramref name="highRegister"/> and <paramref name="lowRegister"/> (1: kept) on this meter, with the readings of the registers taken off and put on.</summary>
+        Result ExchangeRegister(IMeterReading removedReading, IMeterReading installedReading, int highRegister, int lowRegister, bool copyLocation);
+        /// <summary>Puts the component <paramref name="componentKey"/> on this meter.</summary>
+        Result ExchangeComponent(int componentKey, bool copyLocation);
+        /// <summary>Puts on this meter the child components of the rows' installed ids in place of their removed ones.</summary>
+        Result ExchangeChildComponents(System.Data.DataTable components, bool copyLocation);
     }
 
     public class WaterMeter : Asset, IWaterMeter
@@ -59,6 +72,55 @@ namespace Welririx.AssetManagement.Water
         }
 
         public bool IsOutForActivity { get { return GetBool("IsOutForActivity"); } }
+        public IWaterMeterComponent MeterComponent { get { return Ref<IWaterMeterComponent>("Welririx.AssetManagement.Water.WaterMeterComponent", "MeterComponent"); } }
+        public bool LocationBasedInformationForNewMeter { get { return GetBool("LocationBasedInformationForNewMeter"); } set { this["LocationBasedInformationForNewMeter"] = value; } }
+
+        public Result ExchangeAsset(IMeterReading removedReading, IMeterReading installedReading, IWaterMeter installable)
+        {
+            WaterMeter installed = (WaterMeter)installable;
+            if (installed.LocationBasedInformationForNewMeter)
+                foreach (string name in new[] { "Area", "SubArea", "District", "Location", "MapNumber" }) installed[name] = this[name];
+            DateTime taken = installed.InstalledDate;
+            Result r = MeterReading.Store(removedReading, this, taken, "IsFinal");
+            if (r.IsSuccess) r += AssetInstallation.Exchange(this, installed);
+            return r.IsSuccess ? r + MeterReading.Store(installedReading, installed, taken, "IsInitial") : r;
+        }
+
+        public Result ExchangeRegister(IMeterReading removedReading, IMeterReading installedReading, int highRegister, int lowRegister, bool copyLocation)
+        {
+            DateTime taken = installedReading.ReadingDateTime;
+            Result r = MeterReading.Store(removedReading, this, taken, "IsFinal");
+            if (highRegister > 1) this["HighRegister"] = highRegister;
+            if (lowRegister > 1) this["LowRegister"] = lowRegister;
+            if (r.IsSuccess) r += Update();
+            return r.IsSuccess ? r + MeterReading.Store(installedReading, this, taken, "IsInitial") : r;
+        }
+
+        public Result ExchangeComponent(int componentKey, bool copyLocation)
+        {
+            this["MeterComponent"] = componentKey;
+            return Update();
+        }
+
+        public Result ExchangeChildComponents(System.Data.DataTable components, bool copyLocation)
+        {
+            Result r = Result.Success;
+            foreach (System.Data.DataRow row in components.Rows)
+            {
+                string installedId = components.Columns.Contains("gcINSTALLEDID") ? Converter.CastToString(row["gcINSTALLEDID"]) : "";
+                if (installedId.Length == 0) continue;
+                WaterMeterComponent put = new WaterMeterComponent { ID = installedId };
+                if (put.LoadByID().IsNoDataFound) continue;
+                put["MasterComponent"] = AssetKey;
+                r += put.Update();
+                if (components.Columns.Contains("gcAssetKey") && Converter.CastToInt(row["gcAssetKey"]) > 1)
+                {
+                    WaterMeterComponent off = new WaterMeterComponent { AssetKey = Converter.CastToInt(row["gcAssetKey"]) };
+                    if (!off.LoadByKey().IsNoDataFound) { off["MasterComponent"] = null; r += off.Update(); }
+                }
+            }
+            return r;
+        }
     }
 
     /// <summary>Water meters; setting ServiceLine, HighRegister or LowRegister makes Load find the meters with that one.</summary>

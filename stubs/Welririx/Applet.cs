@@ -35,7 +35,7 @@ namespace Welririx.UI.Web
     }
 
     /// <summary>When the view's inputs are checked as a rule is asked for.</summary>
-    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, PostbackOnly = OnPostBack, OnlyPage, NoValidation }
+    public enum PageValidationMode { Submit, FormWithoutEvents, SkipValidationIfPageInvalid, Field, OnPostBack, PostbackOnly = OnPostBack, OnlyPage, NoValidation, Replace }
 
     /// <summary>A contained applet, as its parent reaches it: its properties and rules by name.</summary>
     public class VisualDelegate
@@ -528,7 +528,7 @@ namespace Welririx.UI.Web
         public Result OpenMessageBox(string message, CmdShowMessageBox.MessageBoxType type) { return OpenMessageBox(message); }
         public static Result OpenMessageBox(string title, string message, Welririx.UI.Web.Controls.Page page) { return page.Applet.OpenMessageBox(message); }
         public void OpenErrorBox(Exception e) { OpenMessageBox("Error: " + e.Message); }
-        public void SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); }
+        public Result SetValidationMessage(string controlId, string message) { AppletManager.Messages.Add(new KeyValuePair<string, string>(controlId, message)); return Result.Success; }
 
         /// <summary>The string of that key, with {0}, {1}... filled from <paramref name="args"/>.</summary>
         public Result LoadLocalString(ref string text, string key, string[] args)
@@ -546,6 +546,7 @@ namespace Welririx.UI.Web
         }
 
         public string GetLocalString(string key) { return LocalString(key) ?? key; }
+        public string LoadLocalString(string key) { return GetLocalString(key); }
 
         private string LocalString(string key)
         {

@@ -119,11 +119,12 @@ namespace Welririx.AssetManagement
         }
     }
 
-    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one.</summary>
+    /// <summary>How a water meter's registers are read: one register (one dial, or free style), or a high and a low one
+    /// (High: the meter exchange reads every meter of this configuration as one with a high register).</summary>
     public enum MeterRegisterConfig
     {
-        LowSingle, High = LowSingle,
-        LowHigh, HighRead = LowHigh, Dual = LowHigh,
+        LowSingle,
+        LowHigh, High = LowHigh, HighRead = LowHigh, Dual = LowHigh,
         Secondary, Single = LowSingle,
         ONEDIAL = LowSingle, HIGHLOW = LowHigh, Item2 = LowHigh, DualMeterRegister = LowHigh, FREESTYLE = 3
     }

@@ -426,6 +426,26 @@ namespace Welririx.UI.Web.Controls
         /// <summary>The collection the grid shows ("Component.Property").</summary>
         public string Bind { get; set; }
         public int RowCount { get { return m_Rows.Count; } }
+        public int TotalRecordCount { get { return RowCount; } }
+        /// <summary>The rows ticked for a change.</summary>
+        public List<GridRow> UpdatedRows { get { return SelectedRows; } }
+        /// <summary>The rows as a table, a column per grid column id.</summary>
+        public object DataSource
+        {
+            get
+            {
+                System.Data.DataTable t = new System.Data.DataTable();
+                foreach (Dictionary<string, object> row in m_Rows)
+                    foreach (string column in row.Keys) if (!t.Columns.Contains(column)) t.Columns.Add(column, typeof(object));
+                foreach (Dictionary<string, object> row in m_Rows)
+                {
+                    System.Data.DataRow r = t.NewRow();
+                    foreach (var cell in row) r[cell.Key] = cell.Value ?? DBNull.Value;
+                    t.Rows.Add(r);
+                }
+                return new System.Data.DataView(t);
+            }
+        }
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace Welririx.Core
 {
     // Information and Invalid are other names of Success: the module takes any of them for a check that passed.
-    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Debug = Success, Warning, Error, Major = Error, Critical }
+    public enum ResultSeverity { Success, Information = Success, Invalid = Success, Debug = Success, Warning, Error, Major = Error, Severe = Error, Critical }
 
     /// <summary>Outcome of a call; adding two results keeps the worse severity and both messages.</summary>
     public class Result
@@ -131,6 +131,9 @@ namespace Welririx.Core
 
     public static class ServerApplication
     {
+        /// <summary>The server's time now.</summary>
+        public static DateTime GetDateNow() { return DateTime.Now; }
+
         /// <summary>Creates a component of that moniker for the user.</summary>
         public static Welririx.Core.Business.IComponent NewComponent(string moniker, object parent, User user)
         {

@@ -137,5 +137,54 @@ namespace Water.Tests
             Assert.Contains("Enter the reading, or record a zero reading.", Remove(id, new Dictionary<string, string> { { "ebRemovalDate", "2026-04-01" } }).Text);
             Assert.Equal("2", Where(id));
         }
+    
+        /// <summary>The exchange view with the removed and installed meters' unit IDs entered (each box posts as it changes), then Exchange with the inputs.</summary>
+        private Browser Exchange(string removed, string installed, Dictionary<string, string> inputs)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.ExchangeWaterMeterApplet");
+            Assert.EndsWith("/Water/WaterMeter/ExchangeWaterMeter.aspx", b.Url.AbsolutePath);
+            Assert.DoesNotContain("ttEstimateReading", b.Html);
+            AssetWorkSteps.Change(b, "ebRemovableAssetId", removed);
+            AssetWorkSteps.Change(b, "ebInstallableAssetId", installed);
+            b.Press("btnSave", inputs);
+            return b;
+        }
+
+        [Fact]
+        public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
+        {
+            string removed = NewMeter(), installed = NewMeter();
+            Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
+            Browser b = Exchange(removed, installed, new Dictionary<string, string>
+                { { "ebExchangeDate", "2026-07-01" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
+            Assert.Contains("The assets were exchanged.", b.Text);
+            Assert.Equal("", Where(removed));
+            Assert.Equal("3", Where(installed));
+            Assert.Contains("07/01/2026 180 60 60 False", Readings(removed));
+            Assert.Contains("07/01/2026 root 3 0 0 False new meter", Readings(installed));
+        }
+
+        [Fact]
+        public void ExchangeRefusesAnUninstalledOrUnknownMeterAnInstalledOneToPutInAndAnEarlierDate()
+        {
+            string removed = NewMeter(), installed = NewMeter(), other = NewMeter();
+            var readings = new Dictionary<string, string> { { "ebExchangeDate", "2026-07-01" }, { "ebRemovableAssetReading", "9" }, { "ebInstallableAssetReading", "1" } };
+            foreach (var check in new Dictionary<string, string> { { removed, "ebRemovableAssetId: The asset is not installed." }, { "WMTR-none", "ebRemovableAssetId: No asset of this type has this ID." } })
+            {
+                var b = new Browser(m_Site.Address);
+                b.OpenApplet("Welririx.AssetManagement.Water.ExchangeWaterMeterApplet");
+                AssetWorkSteps.Change(b, "ebRemovableAssetId", check.Key);
+                Assert.Contains(check.Value, b.Text);
+            }
+
+            Install(removed, "12 Elm Street", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "5" } });
+            Install(other, "7 Mill Road", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "5" } });
+            Assert.Contains("ebInstallableAssetId: The asset is already installed.", Exchange(removed, other, readings).Text);
+            readings["ebExchangeDate"] = "2026-02-01";
+            Assert.Contains("The exchange date must be after the removed asset's installed date.", Exchange(removed, installed, readings).Text);
+            Assert.Equal("2", Where(removed));
+            Assert.Equal("", Where(installed));
+        }
     }
 }
