@@ -58,7 +58,12 @@ namespace Welririx.AssetManagement
         public Result Pick(string code)
         {
             Grid grid = FindControl("gdCodes") as Grid;
-            if (grid != null) grid.State.SelectedKey = code;
+            if (grid != null)
+            {
+                grid.State.SelectedKey = code;
+                for (int i = 0; i < grid.State.RowCount; i++)
+                    if (Convert.ToString(grid.State.KeyAt(i)) == code) grid.State.Mark(grid.Columns, new[] { i.ToString() });
+            }
             return Picked(code);
         }
 
@@ -66,7 +71,7 @@ namespace Welririx.AssetManagement
         protected virtual Result Picked(string code) { return CloseModalView(true, code); }
     }
 
-    /// <summary>Lists the meter reader codes of a utility (kept through WaterMeterReaderCodeApplet); the grid, with the row picked, goes back to the caller.</summary>
+    /// <summary>Lists the meter reader codes of a utility (kept through WaterMeterReaderCodeApplet); the grid, with the row picked (its cells by column: Code), goes back to the caller.</summary>
     public class MeterReaderCodePopUpApplet : CodePickerApplet
     {
         public Result InitView(string utility) { return Open(utility + " Meter Reader Codes", "Welririx.AssetManagement." + utility + ".MeterReaderCode", "Code", ""); }
