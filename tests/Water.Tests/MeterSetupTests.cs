@@ -63,6 +63,19 @@ namespace Water.Tests
         }
 
         [Fact]
+        public void TheMeterLookupPicksAMeterTypeFromThePicker()
+        {
+            string code = NewCode("L");
+            DefineMeterType(m_Site, code, false);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMeter");
+            b.Press("btnMeterType");
+            Assert.Contains(code + " type " + code, b.Text);
+            b.Press("sGrid", value: code);
+            Assert.Equal(code, b.Value("EBMeterType"));
+        }
+
+        [Fact]
         public void AMeterTypeCodeThatExistsIsRefused()
         {
             string code = NewCode("D");

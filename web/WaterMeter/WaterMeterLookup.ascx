@@ -6,6 +6,7 @@
       <label>Meter ID <wx:EditBox ID="EBMeterID" runat="server" Bind="WaterMeter.ID" /></label>
       <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterMeter.UnitDesc" /></label>
       <label>Meter type <wx:EditBox ID="EBMeterType" runat="server" Bind="WaterMeter.UnitType" /></label>
+      <wx:Button ID="btnMeterType" runat="server" Text="..." Rule="OnMeterTypePopup" />
       <label>Service status <wx:EditBox ID="EBServiceStatus" runat="server" Bind="WaterMeter.ServiceStatus" /></label>
       <label>Area <wx:EditBox ID="EBArea" runat="server" Bind="WaterMeter.Area" /></label>
       <label>Sub-area <wx:EditBox ID="EBSubArea" runat="server" Bind="WaterMeter.SubArea" /></label>
