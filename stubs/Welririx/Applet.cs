@@ -175,6 +175,16 @@ namespace Welririx.UI.Web
 
         public Result SetViewTabTitle(string title) { ViewTitle = title; return Result.Success; }
 
+        /// <summary>Makes the tab <paramref name="tabId"/> current and loads the view at <paramref name="path"/> into it.</summary>
+        internal Result LoadTab(string tabId, string path)
+        {
+            TabPage tab = FindControl(tabId) as TabPage;
+            if (tab == null) return Result.Error("No tab " + tabId);
+            TabPane pane = tab.Parent as TabPane;
+            if (pane != null) pane.CurrentTab = tab.ID;
+            return tab.LoadContent(path);
+        }
+
         /// <summary>Shows the applet <paramref name="appletName"/> in the container <paramref name="containerId"/> of this applet's view,
         /// in place of the one shown there; InitViewEx gets the key, the container's id and <paramref name="args"/>.</summary>
         public Result ChangeContainerChild(string containerId, object key, string appletName, EventDelegate onClose, bool newWindow, object[] args)

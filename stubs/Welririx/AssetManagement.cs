@@ -468,11 +468,7 @@ namespace Welririx.AssetManagement
 
         public Result FillTab(string sourceId, string tabId, string path)
         {
-            TabPage tab = FindControl(tabId) as TabPage;
-            if (tab == null) return Result.Error("No tab " + tabId);
-            TabPane pane = tab.Parent as TabPane;
-            if (pane != null) pane.CurrentTab = tab.ID;
-            Result r = tab.LoadContent(path);
+            Result r = LoadTab(tabId, path);
             return r.IsSuccess ? r + InitialLoad(tabId) : r;
         }
 
