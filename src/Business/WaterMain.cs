@@ -2,7 +2,6 @@ using System.Collections;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Property;
 
 namespace Welririx.AssetManagement.Water
 {
@@ -19,8 +18,6 @@ namespace Welririx.AssetManagement.Water
         string UnitDesc { get; set; }
         string AddressQualifier { get; set; }
         string ExpireDate { get; }
-        IAddress Address { get; }
-        Result Clear();
     }
 
     /// <summary>A water main; it is known by its end points and parallel line number, and it affects itself.</summary>

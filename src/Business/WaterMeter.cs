@@ -15,7 +15,6 @@ namespace Welririx.AssetManagement.Water
         IAsset ServiceLine { get; }
         string AddressQualifier { get; set; }
         string UnitDesc { get; set; }
-        Result LoadByID();
         CodeRef ServiceStatus { get; }
         /// <summary>When the meter was stored last.</summary>
         DateTime LastModifiedDateTime { get; }
@@ -153,10 +152,7 @@ namespace Welririx.AssetManagement.Water
     }
 
     /// <summary>A register of a water meter (asset type 118).</summary>
-    public interface IWaterMeterRegister : IAsset
-    {
-        Result LoadByID();
-    }
+    public interface IWaterMeterRegister : IAsset { }
 
     public class WaterMeterRegister : Asset, IWaterMeterRegister
     {

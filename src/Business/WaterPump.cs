@@ -2,53 +2,33 @@ using System;
 using Welririx.AssetManagement;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Data;
-using Welririx.Property;
 
 namespace Welririx.AssetManagement.Water
 {
     /// <summary>A water pump asset (moniker Welririx.AssetManagement.Water.WaterPump): where it stands, and its position at its address.</summary>
     public interface IWaterPump : IAsset
     {
-        IAssetType AssetType { get; }
         /// <summary>The date of the pump's usage reading (TotalUsage).</summary>
         DateTime UsageDate { get; set; }
         CodeRef ServiceStatus { get; }
         double TotalUsage { get; set; }
-        /// <summary>The pump as an asset.</summary>
-        IAsset Asset { get; }
         /// <summary>Stores the pump where its address and position say, on its installed date.</summary>
         Result InstallAsset();
         Result RemoveAsset(DateTime removalDate);
         /// <summary>Removes this installed pump and installs <paramref name="installable"/> in its place.</summary>
         Result ExchangeAsset(IWaterPump installable);
-        Result Load(DBOperativeCollection selects, DBOperativeCollection criteria);
-        /// <summary>A pump at <paramref name="address"/> needs a position where its asset type's location there has positions.</summary>
-        Result IsPositionRequired(IAddress address, ref bool required);
     }
 
     public class WaterPump : Asset, IWaterPump
     {
         public WaterPump() { Moniker = "Welririx.AssetManagement.Water.WaterPump"; }
 
-        public IAssetType AssetType { get { return Child<IAssetType>("Welririx.AssetManagement.AssetType", "AssetType"); } }
         public DateTime UsageDate { get { return GetDate("UsageDate"); } set { this["UsageDate"] = value == DateTime.MinValue ? null : (object)value; } }
         public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
         public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
-        public IAsset Asset { get { return this; } }
 
         public Result InstallAsset() { return AssetInstallation.Install(this); }
         public Result RemoveAsset(DateTime removalDate) { return AssetInstallation.Remove(this, removalDate); }
         public Result ExchangeAsset(IWaterPump installable) { return AssetInstallation.Exchange(this, (WaterPump)installable); }
-
-        public Result IsPositionRequired(IAddress address, ref bool required)
-        {
-            AssetLocation location = new AssetLocation();
-            location.Address.AddressKey = address.AddressKey;
-            location.AssetType.AssetType = AssetType.AssetType;
-            Result r = location.Load();
-            required = r.IsSuccess && !r.IsNoDataFound && location.Position > 0;
-            return r.IsNoDataFound ? Result.Success : r;
-        }
     }
 }

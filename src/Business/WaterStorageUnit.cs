@@ -1,6 +1,5 @@
 using Welririx.AssetManagement;
 using Welririx.Core.Business;
-using Welririx.Property;
 
 namespace Welririx.AssetManagement.Water
 {
@@ -11,7 +10,6 @@ namespace Welririx.AssetManagement.Water
         IWaterStorageUnit Detail { get; }
         string UnitDesc { get; }
         string ExpireDate { get; }
-        IAddress Address { get; }
     }
 
     public class WaterStorageUnit : Asset, IWaterStorageUnit
