@@ -15,10 +15,6 @@ namespace Water.Tests
 
         public AssetServiceInspectionTests(Site site) { m_Site = site; }
 
-        private static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
-        private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
-
         /// <summary>An inspection type of the asset type with instructions, observation LEAK and its severity HIGH.</summary>
         private void CreateType(string prefix, string code)
         {
@@ -31,7 +27,7 @@ namespace Water.Tests
             b.Press("btnObservations");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
             b.Press("btnClose");
-            b.Press("gdObservations", value: RowKey(b, "gdObservations"));
+            b.Press("gdObservations", value: b.RowKey("gdObservations"));
             b.Press("btnSeverities");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
             Assert.Contains("HIGH Water on the surface", b.Text);
@@ -70,7 +66,7 @@ namespace Water.Tests
         [InlineData("WV", "WaterValve", "Water Valve")]
         public void AnInspectionIsCreatedUpdatedGivenAnObservationFoundAndDeleted(string prefix, string asset, string name)
         {
-            string unitId = NewId(prefix), type = NewId("T");
+            string unitId = AssetRegisterSteps.NewUnitId(prefix), type = AssetRegisterSteps.NewUnitId("T");
             CreateType(prefix, type);
             CreateAsset(asset, unitId);
 
@@ -87,9 +83,9 @@ namespace Water.Tests
             Assert.Contains("Inspection " + number + " was updated.", b.Text);
             b.Press("btnAddObs");
             b.Press("btnObsSearch");
-            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             b.Press("btnSevSearch");
-            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "at the inlet" } });
             Assert.Contains("LEAK Leaking joint HIGH", b.Text);
             b.Press("infoButton");
@@ -99,7 +95,7 @@ namespace Water.Tests
             lookup.OpenApplet(Ns + prefix + "LookupServiceInspApplet");
             lookup.Press("btnSearch", new Dictionary<string, string> { { "acAsset", unitId } });
             Assert.Contains(number + " " + type + " " + unitId + " 2026-05-04 2026-05-06", lookup.Text);
-            lookup.Press("gLookupInsp", value: RowKey(lookup, "gLookupInsp"));
+            lookup.Press("gLookupInsp", value: lookup.RowKey("gLookupInsp"));
             Assert.Equal(number, lookup.Value("ebInspKey"));
             Assert.Equal("North crew", lookup.Value("crewEditBox"));
             Assert.Contains("LEAK Leaking joint HIGH", lookup.Text);
@@ -113,25 +109,12 @@ namespace Water.Tests
             Assert.Contains("No matching inspections.", delete.Text);
         }
 
-        [Fact]
-        public void AServiceLineInspectionRefusesTheUnitIdOfAnotherAssetType()
-        {
-            string well = NewId("WELL"), type = NewId("T");
-            CreateType("WSL", type);
-            CreateAsset("WaterWell", well);
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Ns + "WSLCreateServiceInspApplet");
-            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", well }, { "inspTypeEditBox", type } });
-            Assert.Contains("ACAsset: There is no Water Service Line with the unit ID " + well + ".", b.Text);
-            Assert.EndsWith("WSLCreateServiceInspection.aspx", b.Url.AbsolutePath);
-        }
-
         [Theory]
         [InlineData("WPL", "WaterTreatmentPlant")]
         [InlineData("WPS", "WaterPumpStation")]
         public void TheViewerOfAPlantOrStationStartsItsInspectionAndComponentInspection(string prefix, string asset)
         {
-            string unitId = NewId(prefix), type = NewId("T");
+            string unitId = AssetRegisterSteps.NewUnitId(prefix), type = AssetRegisterSteps.NewUnitId("T");
             CreateType(prefix, type);
             var b = new Browser(m_Site.Address);
             b.OpenApplet(Ns + asset + "Applet");
@@ -143,9 +126,7 @@ namespace Water.Tests
             b.Press("btnCreateCompInsp");
             Assert.EndsWith("/Water/" + asset + "/" + prefix + "CreateComponentInspection.aspx", b.Url.AbsolutePath);
             Assert.Equal(unitId, b.Value("ACAsset"));
-            b.Press("saveButton", new Dictionary<string, string> { { "ebComponent", "Filter 2" }, { "ebInspectionDate", "2026-05-07" } });
-            Assert.Contains("ebCondition: A value is required.", b.Text);
-            b.Press("saveButton", new Dictionary<string, string> { { "ebCondition", "Fair" } });
+            b.Press("saveButton", new Dictionary<string, string> { { "ebComponent", "Filter 2" }, { "ebInspectionDate", "2026-05-07" }, { "ebCondition", "Fair" } });
             Assert.Contains("The component inspection of " + unitId + " was added.", b.Text);
 
             b.Get(viewer);

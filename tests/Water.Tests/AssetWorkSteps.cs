@@ -26,7 +26,7 @@ namespace Water.Tests
         /// <summary>A new asset of the type, not installed: its unit id.</summary>
         public string Create()
         {
-            string id = m_Prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string id = AssetRegisterSteps.NewUnitId(m_Prefix);
             var b = new Browser(m_Site.Address);
             b.OpenApplet(Ns + m_Asset + "Applet");
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });

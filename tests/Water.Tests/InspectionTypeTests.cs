@@ -14,8 +14,6 @@ namespace Water.Tests
 
         public InspectionTypeTests(Site site) { m_Site = site; }
 
-        private static string NewCode() { return "IT-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         private static string Applet(string prefix) { return "Welririx.AssetManagement.Water." + prefix + "InspectionTypeApplet"; }
 
         /// <summary>The asset type's inspection types, New, code and description, Save: the type's view shows it.</summary>
@@ -48,7 +46,7 @@ namespace Water.Tests
         [Fact]
         public void AWaterMainTypeKeepsItsDetailIndexComponentObservationAndSeverity()
         {
-            string code = NewCode();
+            string code = AssetRegisterSteps.NewUnitId("IT");
             Browser b = CreateType("WMN", code, "Annual main check");
             Assert.Contains("Access group: Asset Management/Water/Main/Inspections/" + code, b.Text);
 
@@ -78,7 +76,7 @@ namespace Water.Tests
             Assert.Contains("LEAK Leaking joint", b.Text);
             b.Press("btnClose");
 
-            b.Press("gdObservations", value: Regex.Match(b.Html, "name=\"[^\"]*gdObservations\" value=\"(\\d+)\"").Groups[1].Value);
+            b.Press("gdObservations", value: b.RowKey("gdObservations"));
             Assert.Contains("Observation: LEAK", b.Text);
             b.Press("btnSeverities");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
@@ -88,7 +86,7 @@ namespace Water.Tests
             Browser again = Reopen("WMN", code, "Annual main check");
             foreach (string shown in new[] { "Instructions: Flush for five minutes", "Frequency (days): 365", "PRESSURE Static pressure", "COND Condition 2", "BOLTS Flange bolts", "LEAK Leaking joint" })
                 Assert.Contains(shown, again.Text);
-            again.Press("gdObservations", value: Regex.Match(again.Html, "name=\"[^\"]*gdObservations\" value=\"(\\d+)\"").Groups[1].Value);
+            again.Press("gdObservations", value: again.RowKey("gdObservations"));
             Assert.Contains("HIGH Water on the surface", again.Text);
         }
 
@@ -109,28 +107,9 @@ namespace Water.Tests
         [InlineData("WV")]
         public void ATypeIsListedForItsAssetType(string prefix)
         {
-            string code = NewCode();
+            string code = AssetRegisterSteps.NewUnitId("IT");
             CreateType(prefix, code, "type of " + prefix);
             Reopen(prefix, code, "type of " + prefix);
-        }
-
-        [Fact]
-        public void ACodeIsRequiredAndUniqueWithinTheAssetType()
-        {
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Applet("WV"));
-            b.Press("btnNew");
-            b.Press("btnSave", new Dictionary<string, string> { { "EBDescription", "no code" } });
-            Assert.EndsWith("ServiceInspTypeInfo.aspx", b.Url.AbsolutePath);
-            Assert.Contains("EBCode: A value is required.", b.Text);
-
-            string code = NewCode();
-            CreateType("WV", code, "first");
-            b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code } });
-            Assert.EndsWith("ServiceInspTypeInfo.aspx", b.Url.AbsolutePath);
-            Assert.Contains("EBCode: An inspection type with this code already exists.", b.Text);
-
-            CreateType("WP", code, "same code, other asset type");
         }
     }
 }

@@ -15,12 +15,12 @@ namespace Water.Tests
         /// <summary>A meter of the type <paramref name="type"/> with its register(s), at no address: one to install.</summary>
         private string NewMeter(string type = "SGL")
         {
-            string id = WaterMeterTests.NewId("WMTR"), low = WaterMeterTests.NewId("WMR");
+            string id = AssetRegisterSteps.NewUnitId("WMTR"), low = AssetRegisterSteps.NewUnitId("WMR");
             WaterMeterTests.CreateRegister(m_Site, low);
             var inputs = new Dictionary<string, string> { { "ACLowReg", low } };
             if (type == "HL")
             {
-                string high = WaterMeterTests.NewId("WMR");
+                string high = AssetRegisterSteps.NewUnitId("WMR");
                 WaterMeterTests.CreateRegister(m_Site, high);
                 inputs["ACHighReg"] = high;
             }

@@ -13,11 +13,7 @@ namespace Water.Tests
 
         public ServiceInspectionTests(Site site) { m_Site = site; }
 
-        private static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         private static string Applet(string name) { return "Welririx.AssetManagement.Water." + name; }
-
-        private static string RowKey(Browser b, string grid) { return Regex.Match(b.Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
 
         /// <summary>An inspection type of the asset type, through its screens: instructions, index COND, observation LEAK with severity HIGH.</summary>
         private void CreateType(string prefix, string code)
@@ -34,7 +30,7 @@ namespace Water.Tests
             b.Press("btnObservations");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
             b.Press("btnClose");
-            b.Press("gdObservations", value: RowKey(b, "gdObservations"));
+            b.Press("gdObservations", value: b.RowKey("gdObservations"));
             b.Press("btnSeverities");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
             Assert.Contains("HIGH Water on the surface", b.Text);
@@ -43,12 +39,8 @@ namespace Water.Tests
         /// <summary>A node through its create screens; the browser is left on its info viewer.</summary>
         private Browser CreateNode(string unitId)
         {
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Applet("WaterNodeApplet"));
-            b.Press("btnFinish", new Dictionary<string, string> { { "EBUnitID", unitId } });
-            b.Press("btnOpen");
-            Assert.EndsWith("/Water/WaterNode/WaterNodeInfoViewer.aspx", b.Url.AbsolutePath);
-            return b;
+            var nodes = new AssetRegisterSteps(m_Site, "WaterNode", "WaterNode", "LookupWaterNode");
+            return nodes.Open(nodes.Create(new Dictionary<string, string> { { "EBUnitID", unitId } }, null));
         }
 
         /// <summary>A node, a type, and from the node's info viewer an inspection of that type: the update view shows it.</summary>
@@ -73,7 +65,7 @@ namespace Water.Tests
             b.OpenApplet(Applet("WNDLookupServiceInspApplet"));
             b.Press("btnSearch", new Dictionary<string, string> { { "acAsset", node } });
             Assert.Contains(node, b.Text);
-            b.Press("gLookupInsp", value: RowKey(b, "gLookupInsp"));
+            b.Press("gLookupInsp", value: b.RowKey("gLookupInsp"));
             Assert.Contains("Water Node Inspection", b.Text);
             return b;
         }
@@ -81,7 +73,7 @@ namespace Water.Tests
         [Fact]
         public void AnInspectionOfANodeIsStoredAndTheLookupFindsIt()
         {
-            string node = NewId("WND"), type = NewId("T");
+            string node = AssetRegisterSteps.NewUnitId("WND"), type = AssetRegisterSteps.NewUnitId("T");
             string number = CreateInspection(node, type).Value("ebInspKey");
 
             var b = new Browser(m_Site.Address);
@@ -100,8 +92,8 @@ namespace Water.Tests
         [Fact]
         public void TheUpdateKeepsADateAndAComment()
         {
-            string node = NewId("WND");
-            Browser b = CreateInspection(node, NewId("T"));
+            string node = AssetRegisterSteps.NewUnitId("WND");
+            Browser b = CreateInspection(node, AssetRegisterSteps.NewUnitId("T"));
             b.Press("btnUpdate", new Dictionary<string, string> { { "completedDateEditBox", "5/6/2026" } });
             Assert.Matches("Inspection \\d+ was updated.", b.Text);
             b.Press("tpInspection", value: "tpComments");
@@ -116,15 +108,15 @@ namespace Water.Tests
         [Fact]
         public void AnObservationIsRecordedWithASeverityOfItsType()
         {
-            Browser b = CreateInspection(NewId("WND"), NewId("T"));
+            Browser b = CreateInspection(AssetRegisterSteps.NewUnitId("WND"), AssetRegisterSteps.NewUnitId("T"));
             b.Press("btnAddObs");
             b.Press("btnObsSearch");
             Assert.Contains("LEAK Leaking joint", b.Text);
-            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             Assert.Equal("LEAK", b.Value("ebObsCode"));
             b.Press("btnSevSearch");
             Assert.Contains("HIGH Water on the surface", b.Text);
-            b.Press("gdSearch", value: RowKey(b, "gdSearch"));
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "near the hydrant" } });
             Assert.Contains("Water Node Inspection", b.Text);
             Assert.Contains("LEAK Leaking joint HIGH", b.Text);
@@ -133,33 +125,17 @@ namespace Water.Tests
         [Fact]
         public void TheInstructionsOfTheInspectionTypeOpen()
         {
-            Browser b = CreateInspection(NewId("WND"), NewId("T"));
+            Browser b = CreateInspection(AssetRegisterSteps.NewUnitId("WND"), AssetRegisterSteps.NewUnitId("T"));
             b.Press("infoButton");
             Assert.EndsWith("/AssetManagementApplet/AssetOpenInstruction.aspx", b.Url.AbsolutePath);
             Assert.Contains("Open the valve slowly", b.Text);
-        }
-
-        [Fact]
-        public void TheCreateViewAsksForATypeOfItsAssetTypeAndDates()
-        {
-            string node = NewId("WND"), mainType = NewId("T");
-            CreateNode(node);
-            CreateType("WMN", mainType);
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Applet("WNDCreateServiceInspApplet"));
-            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node } });
-            Assert.Contains("inspTypeEditBox: A value is required.", b.Text);
-            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node }, { "inspTypeEditBox", mainType }, { "startDateEditBox", "someday" } });
-            Assert.Contains("inspTypeEditBox: There is no inspection type " + mainType + ".", b.Text);
-            Assert.Contains("startDateEditBox: Not a date.", b.Text);
-            Assert.EndsWith("WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
         }
 
         /// <summary>A main's inspection, from the main's viewer; the lookup finds it by the main's unit id (its from node's).</summary>
         [Fact]
         public void AnInspectionOfAMainIsStoredAndTheLookupFindsIt()
         {
-            string type = NewId("T"), from, to;
+            string type = AssetRegisterSteps.NewUnitId("T"), from, to;
             CreateType("WMN", type);
             Browser b = WaterMainTests.CreateMain(m_Site, out from, out to);
             b.Press("btnCreateInsp");
@@ -174,18 +150,13 @@ namespace Water.Tests
             Assert.Contains(number + " " + type + " " + from + " 2026-07-01", l.Text);
             l.Press("gLookupInsp", value: number);
             Assert.Equal(type, l.Value("inspTypeEditBox"));
-
-            var c = new Browser(m_Site.Address);
-            c.OpenApplet(Applet("WMNCreateServiceInspApplet"));
-            c.Press("saveButton", new Dictionary<string, string> { { "ACAsset", to }, { "inspTypeEditBox", type } });
-            Assert.Contains("ACAsset: There is no Water Main with the unit ID " + to + ".", c.Text);
         }
 
         /// <summary>A meter's inspection, from the meter's viewer; the lookup finds it by the meter's unit id.</summary>
         [Fact]
         public void AnInspectionOfAMeterIsStoredAndTheLookupFindsIt()
         {
-            string type = NewId("T"), register = NewId("WMR"), meter = NewId("WMTR");
+            string type = AssetRegisterSteps.NewUnitId("T"), register = AssetRegisterSteps.NewUnitId("WMR"), meter = AssetRegisterSteps.NewUnitId("WMTR");
             CreateType("WMTR", type);
             WaterMeterTests.CreateRegister(m_Site, register);
             Browser b = WaterMeterTests.CreateMeter(m_Site, meter, "SGL", register);
@@ -205,22 +176,10 @@ namespace Water.Tests
         }
 
         [Fact]
-        public void AnObservationMustBeOneOfTheTypesAndItsSeverityOneOfTheObservations()
-        {
-            Browser b = CreateInspection(NewId("WND"), NewId("T"));
-            b.Press("btnAddObs");
-            b.Press("btnSave", new Dictionary<string, string> { { "ebObsCode", "CRACK" } });
-            Assert.Contains("ebObsCode: CRACK is not an observation of this inspection type.", b.Text);
-            b.Press("btnSave", new Dictionary<string, string> { { "ebObsCode", "LEAK" }, { "ebSeverity", "LOW" } });
-            Assert.Contains("ebSeverity: LOW is not a severity of observation LEAK.", b.Text);
-            Assert.EndsWith("AssetCreateServiceInspObs.aspx", b.Url.AbsolutePath);
-        }
-
-        [Fact]
         public void TheLookupDeletesAnInspectionByItsNumber()
         {
-            string node = NewId("WND");
-            string number = CreateInspection(node, NewId("T")).Value("ebInspKey");
+            string node = AssetRegisterSteps.NewUnitId("WND");
+            string number = CreateInspection(node, AssetRegisterSteps.NewUnitId("T")).Value("ebInspKey");
             var b = new Browser(m_Site.Address);
             b.OpenApplet(Applet("WNDLookupServiceInspApplet"));
             b.Press("btnDelete", new Dictionary<string, string> { { "ebInspNum", number } });

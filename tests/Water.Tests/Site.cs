@@ -115,6 +115,9 @@ namespace Water.Tests
 
         public string Value(string id) { return Fields()[NameOf(id)]; }
 
+        /// <summary>The key of the grid's first row, as its row buttons post it.</summary>
+        public string RowKey(string grid) { return Regex.Match(Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
+
         public Dictionary<string, string> Fields()
         {
             var f = new Dictionary<string, string>();

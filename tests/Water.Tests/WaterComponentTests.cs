@@ -15,7 +15,7 @@ namespace Water.Tests
         [Fact]
         public void AComponentOfAMeterIsFoundAndBothViewersShowTheLink()
         {
-            string reg = WaterMeterTests.NewId("WMR"), meter = WaterMeterTests.NewId("WMTR"), comp = WaterMeterTests.NewId("WMC");
+            string reg = AssetRegisterSteps.NewUnitId("WMR"), meter = AssetRegisterSteps.NewUnitId("WMTR"), comp = AssetRegisterSteps.NewUnitId("WMC");
             WaterMeterTests.CreateRegister(m_Site, reg);
             WaterMeterTests.CreateMeter(m_Site, meter, "SGL", reg);
 
@@ -30,7 +30,7 @@ namespace Water.Tests
             l.OpenApplet("Welririx.AssetManagement.Water.LookupWaterComponent");
             l.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", comp } });
             Assert.Contains("strainer Strainer", l.Text);
-            l.Press("gdSearch", value: Regex.Match(l.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            l.Press("gdSearch", value: l.RowKey("gdSearch"));
             Assert.EndsWith("/Water/WaterComponent/WaterComponentInfoViewer.aspx", l.Url.AbsolutePath);
             Assert.Equal(comp, l.Value("EBUnitID"));
             l.Press("TPViewer", value: "tabAssociated");
@@ -46,7 +46,7 @@ namespace Water.Tests
         [Fact]
         public void ThePickerFindsAnActiveComponentAndSelectingItClosesThePicker()
         {
-            string comp = WaterMeterTests.NewId("WMC");
+            string comp = AssetRegisterSteps.NewUnitId("WMC");
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", comp }, { "EBAssetDescription", "gasket" } });

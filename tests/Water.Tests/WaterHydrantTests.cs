@@ -31,7 +31,7 @@ namespace Water.Tests
         {
             string from, to;
             Browser main = WaterMainTests.CreateMain(m_Site, out from, out to);
-            string id = WaterMainTests.NewId("WHY");
+            string id = AssetRegisterSteps.NewUnitId("WHY");
             Browser b = CreateHydrant(m_Site, id, from);
             Assert.Contains("The asset was added.", b.Text);
             Assert.Contains(id, b.Text);
@@ -54,7 +54,7 @@ namespace Water.Tests
         {
             string from, to;
             WaterMainTests.CreateMain(m_Site, out from, out to);
-            string id = WaterMainTests.NewId("WHY");
+            string id = AssetRegisterSteps.NewUnitId("WHY");
             CreateHydrant(m_Site, id, from);
 
             var b = new Browser(m_Site.Address);
@@ -72,13 +72,13 @@ namespace Water.Tests
         {
             string from, to;
             WaterMainTests.CreateMain(m_Site, out from, out to);
-            string id = WaterMainTests.NewId("WHY");
+            string id = AssetRegisterSteps.NewUnitId("WHY");
             CreateHydrant(m_Site, id, from);
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterHydrant");
             b.Press("btnSearch", new Dictionary<string, string> { { "EBHydrantID", id } });
             Assert.Contains("by the school", WaterMainTests.Grid(b, "gdSearch"));
-            string key = Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
+            string key = b.RowKey("gdSearch");
             b.Press("gdSearch", value: key);
             Assert.EndsWith("/Water/WaterHydrant/WaterHydrantInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Equal(id, b.Value("EBUnitID"));

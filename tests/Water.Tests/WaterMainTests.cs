@@ -14,16 +14,10 @@ namespace Water.Tests
 
         public WaterMainTests(Site site) { m_Site = site; }
 
-        internal static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         internal static string CreateNode(Site site)
         {
-            string id = NewId("WND");
-            var b = new Browser(site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.WaterNodeApplet");
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });
-            b.Press("btnFinish");
-            Assert.Contains("The asset was added.", b.Text);
+            string id = AssetRegisterSteps.NewUnitId("WND");
+            new AssetRegisterSteps(site, "WaterNode", "WaterNode", "LookupWaterNode").Create(new Dictionary<string, string> { { "EBUnitID", id } }, null);
             return id;
         }
 
@@ -108,7 +102,7 @@ namespace Water.Tests
             b.Press("btnSearch", new Dictionary<string, string> { { "EBInletID", from } });
             Assert.Contains("value=\"List\" class=\"current\"", b.Html);
             Assert.Contains("look me up", Grid(b, "gdSearch"));
-            string key = Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value;
+            string key = b.RowKey("gdSearch");
             b.Press("gdSearch", value: key);
             Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Equal(to, b.Value("ACMainTo"));
@@ -141,7 +135,7 @@ namespace Water.Tests
         [Fact]
         public void AShutOffValvePickedInTheViewerShowsInItsTabAndInTheHydrantsValves()
         {
-            string valve = NewId("WV");
+            string valve = AssetRegisterSteps.NewUnitId("WV");
             new AssetRegisterSteps(m_Site, "WaterValve", "WaterValve", "LookupWaterValve").Create(
                 new Dictionary<string, string> { { "EBUnitID", valve } }, new Dictionary<string, string> { { "EBUnitType", "Gate" } });
             string from, to;
@@ -156,7 +150,7 @@ namespace Water.Tests
             Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Contains(valve, Grid(b, "gdShutOffValve"));
 
-            string hydrant = NewId("WHY");
+            string hydrant = AssetRegisterSteps.NewUnitId("WHY");
             Browser h = WaterHydrantTests.CreateHydrant(m_Site, hydrant, from);
             h.Press("btnOpen");
             h.Press("TPViewer", value: "tabValves");

@@ -14,8 +14,6 @@ namespace Water.Tests
 
         public WaterMeterTests(Site site) { m_Site = site; }
 
-        internal static string NewId(string prefix) { return prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8); }
-
         /// <summary>Creates a register (WaterRegisterApplet: create page, Next, Finish).</summary>
         internal static void CreateRegister(Site site, string unitId)
         {
@@ -58,10 +56,10 @@ namespace Water.Tests
         [Fact]
         public void SingleAndHighLowMetersAreStoredWithTheirRegisters()
         {
-            string low = NewId("WMR"), high = NewId("WMR"), single = NewId("WMR");
+            string low = AssetRegisterSteps.NewUnitId("WMR"), high = AssetRegisterSteps.NewUnitId("WMR"), single = AssetRegisterSteps.NewUnitId("WMR");
             foreach (string r in new[] { low, high, single }) CreateRegister(m_Site, r);
 
-            string one = NewId("WMTR");
+            string one = AssetRegisterSteps.NewUnitId("WMTR");
             Browser b = CreateMeter(m_Site, one, "SGL", single);
             b.Press("btnOpen");
             Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
@@ -69,7 +67,7 @@ namespace Water.Tests
             Assert.Equal(single, b.Value("ACLowReg"));
             Assert.DoesNotContain("ACHighReg", b.Html);
 
-            string two = NewId("WMTR");
+            string two = AssetRegisterSteps.NewUnitId("WMTR");
             b = CreateMeter(m_Site, two, "HL", low, high);
             b.Press("btnOpen");
             b.Press("TPViewer", value: "tabAssociated");
@@ -80,7 +78,7 @@ namespace Water.Tests
         [Fact]
         public void LookupFindsTheMeterAndItsViewerKeepsAnUpdate()
         {
-            string reg = NewId("WMR"), id = NewId("WMTR");
+            string reg = AssetRegisterSteps.NewUnitId("WMR"), id = AssetRegisterSteps.NewUnitId("WMTR");
             CreateRegister(m_Site, reg);
             CreateMeter(m_Site, id, "SGL", reg);
 
@@ -88,7 +86,7 @@ namespace Water.Tests
             b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMeter");
             b.Press("btnSearch", new Dictionary<string, string> { { "EBMeterID", id } });
             Assert.Contains("meter " + id, b.Text);
-            b.Press("gdSearch", value: Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Equal(id, b.Value("EBUnitID"));
             b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabComments");
@@ -104,7 +102,7 @@ namespace Water.Tests
         [Fact]
         public void AReadingEnteredFromTheViewerShowsInTheMeterSummary()
         {
-            string low = NewId("WMR"), high = NewId("WMR"), id = NewId("WMTR");
+            string low = AssetRegisterSteps.NewUnitId("WMR"), high = AssetRegisterSteps.NewUnitId("WMR"), id = AssetRegisterSteps.NewUnitId("WMTR");
             CreateRegister(m_Site, low);
             CreateRegister(m_Site, high);
             Browser b = CreateMeter(m_Site, id, "HL", low, high);

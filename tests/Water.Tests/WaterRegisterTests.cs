@@ -15,7 +15,7 @@ namespace Water.Tests
         [Fact]
         public void LookupFindsTheRegisterAndItsViewerListsTheMetersThatUseIt()
         {
-            string reg = WaterMeterTests.NewId("WMR"), meter = WaterMeterTests.NewId("WMTR");
+            string reg = AssetRegisterSteps.NewUnitId("WMR"), meter = AssetRegisterSteps.NewUnitId("WMTR");
             WaterMeterTests.CreateRegister(m_Site, reg);
             WaterMeterTests.CreateMeter(m_Site, meter, "SGL", reg);
 
@@ -23,7 +23,7 @@ namespace Water.Tests
             b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterRegister");
             b.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", reg } });
             Assert.Contains("register " + reg, b.Text);
-            b.Press("gdSearch", value: Regex.Match(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"").Groups[1].Value);
+            b.Press("gdSearch", value: b.RowKey("gdSearch"));
             Assert.EndsWith("/Water/WaterRegister/WaterRegisterInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Equal(reg, b.Value("EBUnitID"));
             b.Press("TPViewer", value: "tabMeterAssets");
