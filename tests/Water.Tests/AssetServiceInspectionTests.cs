@@ -15,24 +15,6 @@ namespace Water.Tests
 
         public AssetServiceInspectionTests(Site site) { m_Site = site; }
 
-        /// <summary>An inspection type of the asset type with instructions, observation LEAK and its severity HIGH.</summary>
-        private void CreateType(string prefix, string code)
-        {
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Ns + prefix + "InspectionTypeApplet");
-            b.Press("btnNew");
-            b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Yearly" } });
-            b.Press("btnTypeDetail");
-            b.Press("btnSave", new Dictionary<string, string> { { "EBInstructions", "Check the seals" } });
-            b.Press("btnObservations");
-            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "LEAK" }, { "EBDescription", "Leaking joint" } });
-            b.Press("btnClose");
-            b.Press("gdObservations", value: b.RowKey("gdObservations"));
-            b.Press("btnSeverities");
-            b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
-            Assert.Contains("HIGH Water on the surface", b.Text);
-        }
-
         /// <summary>An asset through its register's create screens (unit id, Next, Finish); a service line, which has no
         /// register in the module, through the stand-in's plain asset entry.</summary>
         private void CreateAsset(string asset, string unitId)
@@ -67,7 +49,7 @@ namespace Water.Tests
         public void AnInspectionIsCreatedUpdatedGivenAnObservationFoundAndDeleted(string prefix, string asset, string name)
         {
             string unitId = AssetRegisterSteps.NewUnitId(prefix), type = AssetRegisterSteps.NewUnitId("T");
-            CreateType(prefix, type);
+            ServiceInspectionTests.CreateType(m_Site, prefix, type);
             CreateAsset(asset, unitId);
 
             var b = new Browser(m_Site.Address);
@@ -89,7 +71,7 @@ namespace Water.Tests
             b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "at the inlet" } });
             Assert.Contains("LEAK Leaking joint HIGH", b.Text);
             b.Press("infoButton");
-            Assert.Contains("Check the seals", b.Text);
+            Assert.Contains("Open the valve slowly", b.Text);
 
             var lookup = new Browser(m_Site.Address);
             lookup.OpenApplet(Ns + prefix + "LookupServiceInspApplet");
@@ -115,12 +97,9 @@ namespace Water.Tests
         public void TheViewerOfAPlantOrStationStartsItsInspectionAndComponentInspection(string prefix, string asset)
         {
             string unitId = AssetRegisterSteps.NewUnitId(prefix), type = AssetRegisterSteps.NewUnitId("T");
-            CreateType(prefix, type);
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Ns + asset + "Applet");
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId } });
-            b.Press("btnFinish");
-            b.Press("btnOpen");
+            ServiceInspectionTests.CreateType(m_Site, prefix, type);
+            var steps = new AssetRegisterSteps(m_Site, asset, asset, "Lookup" + asset);
+            Browser b = steps.Open(steps.Create(new Dictionary<string, string> { { "EBUnitID", unitId } }, null));
             string viewer = b.Url.PathAndQuery;
 
             b.Press("btnCreateCompInsp");

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Water.Tests
@@ -11,6 +9,7 @@ namespace Water.Tests
     {
         private const string Ns = "Welririx.AssetManagement.Water.";
         private readonly Site m_Site;
+        private readonly AssetRegisterSteps m_Register;
         private readonly string m_Asset, m_Prefix, m_LookupField;
 
         /// <param name="asset">WaterValve or WaterPump: the name in its applets.</param>
@@ -18,6 +17,7 @@ namespace Water.Tests
         public AssetWorkSteps(Site site, string asset, string prefix, string lookupField)
         {
             m_Site = site;
+            m_Register = new AssetRegisterSteps(site, asset, asset, "Lookup" + asset);
             m_Asset = asset;
             m_Prefix = prefix;
             m_LookupField = lookupField;
@@ -27,11 +27,7 @@ namespace Water.Tests
         public string Create()
         {
             string id = AssetRegisterSteps.NewUnitId(m_Prefix);
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Ns + m_Asset + "Applet");
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });
-            b.Press("btnFinish");
-            Assert.Contains("The asset was added.", b.Text);
+            m_Register.Create(new Dictionary<string, string> { { "EBUnitID", id } }, null);
             return id;
         }
 
@@ -78,12 +74,7 @@ namespace Water.Tests
         /// <summary>Where the asset stands, as its info viewer shows it: the address key and position ("" for none).</summary>
         public string Where(string id)
         {
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet(Ns + "Lookup" + m_Asset);
-            b.Press("btnSearch", new Dictionary<string, string> { { m_LookupField, id } });
-            MatchCollection rows = Regex.Matches(b.Html, "name=\"[^\"]*gdSearch\" value=\"(\\d+)\"");
-            Assert.Single(rows);
-            b.Press("gdSearch", value: rows[0].Groups[1].Value);
+            Browser b = m_Register.FindAndOpen(new Dictionary<string, string> { { m_LookupField, id } }, id);
             b.Press("TPViewer", value: "tabLocation");
             Assert.Equal(id, b.Value("EBUnitID"));
             string position = b.Value("EBPosition");

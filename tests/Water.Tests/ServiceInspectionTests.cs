@@ -16,9 +16,9 @@ namespace Water.Tests
         private static string Applet(string name) { return "Welririx.AssetManagement.Water." + name; }
 
         /// <summary>An inspection type of the asset type, through its screens: instructions, index COND, observation LEAK with severity HIGH.</summary>
-        private void CreateType(string prefix, string code)
+        internal static void CreateType(Site site, string prefix, string code)
         {
-            var b = new Browser(m_Site.Address);
+            var b = new Browser(site.Address);
             b.OpenApplet(Applet(prefix + "InspectionTypeApplet"));
             b.Press("btnNew");
             b.Press("btnSave", new Dictionary<string, string> { { "EBCode", code }, { "EBDescription", "Flushing" } });
@@ -46,7 +46,7 @@ namespace Water.Tests
         /// <summary>A node, a type, and from the node's info viewer an inspection of that type: the update view shows it.</summary>
         private Browser CreateInspection(string node, string type)
         {
-            CreateType("WND", type);
+            CreateType(m_Site, "WND", type);
             Browser b = CreateNode(node);
             b.Press("btnCreateInsp");
             Assert.EndsWith("/Water/WaterNode/WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
@@ -136,7 +136,7 @@ namespace Water.Tests
         public void AnInspectionOfAMainIsStoredAndTheLookupFindsIt()
         {
             string type = AssetRegisterSteps.NewUnitId("T"), from, to;
-            CreateType("WMN", type);
+            CreateType(m_Site, "WMN", type);
             Browser b = WaterMainTests.CreateMain(m_Site, out from, out to);
             b.Press("btnCreateInsp");
             Assert.EndsWith("/Water/WaterMain/WMNCreateServiceInspection.aspx", b.Url.AbsolutePath);
@@ -157,7 +157,7 @@ namespace Water.Tests
         public void AnInspectionOfAMeterIsStoredAndTheLookupFindsIt()
         {
             string type = AssetRegisterSteps.NewUnitId("T"), register = AssetRegisterSteps.NewUnitId("WMR"), meter = AssetRegisterSteps.NewUnitId("WMTR");
-            CreateType("WMTR", type);
+            CreateType(m_Site, "WMTR", type);
             WaterMeterTests.CreateRegister(m_Site, register);
             Browser b = WaterMeterTests.CreateMeter(m_Site, meter, "SGL", register);
             b.Press("btnOpen");

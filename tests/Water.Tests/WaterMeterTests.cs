@@ -17,12 +17,8 @@ namespace Water.Tests
         /// <summary>Creates a register (WaterRegisterApplet: create page, Next, Finish).</summary>
         internal static void CreateRegister(Site site, string unitId)
         {
-            var b = new Browser(site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.WaterRegisterApplet");
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", unitId }, { "EBAssetDescription", "register " + unitId } });
-            Assert.EndsWith("/Water/WaterRegister/WaterRegisterAdd.aspx", b.Url.AbsolutePath);
-            b.Press("btnFinish", new Dictionary<string, string> { { "ebNumberOfDials", "6" } });
-            Assert.Contains("The asset was added.", b.Text);
+            new AssetRegisterSteps(site, "WaterRegister", "WaterRegister", "LookupWaterRegister").Create(
+                new Dictionary<string, string> { { "EBUnitID", unitId }, { "EBAssetDescription", "register " + unitId } }, new Dictionary<string, string> { { "ebNumberOfDials", "6" } });
         }
 
         /// <summary>Creates a meter of the meter type <paramref name="type"/> at 100 Main St with its registers; the status view is shown.</summary>
