@@ -34,13 +34,25 @@ namespace Welririx.AssetManagement.Water
         Result UpdateMeterReaderCode();
     }
 
-    /// <summary>A code of meter readings, loaded by its code; it keeps its request type, activity and standard work order by their names.</summary>
-    public abstract class MeterCode : Component
+    /// <summary>A component known by its code (a meter type, a meter code).</summary>
+    public abstract class CodedComponent : Component
     {
-        /// <summary>The code was changed or deleted since it was loaded.</summary>
+        /// <summary>The component was changed or deleted since it was loaded.</summary>
         public const long RecordChanged = 2018;
 
         public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
+
+        /// <summary>Stores the changes of the loaded component; one changed or deleted since fails with RecordChanged.</summary>
+        protected Result UpdateCode(string what)
+        {
+            Result r = Update();
+            return r.IsNoDataFound ? new Result(this, RecordChanged, ResultSeverity.Error, "The " + what + " " + Code + " was changed or deleted.") : r;
+        }
+    }
+
+    /// <summary>A code of meter readings, loaded by its code; it keeps its request type, activity and standard work order by their names.</summary>
+    public abstract class MeterCode : CodedComponent
+    {
         public bool IsException { get { return Converter.StringToBoolean(GetString("IsException")); } }
 
         public Color BackgroundColorSelected
@@ -54,22 +66,14 @@ namespace Welririx.AssetManagement.Water
         public IStandardWorkOrder StandardWorkOrder { get { return Ref<IStandardWorkOrder>("Welririx.WorkManagement.StandardWorkOrder", "StandardWorkOrder", "Name"); } }
 
         public override Result LoadByKey() { return LoadBy("Code"); }
-
-        protected Result AddCode() { return Add(); }
-
-        protected Result UpdateCode()
-        {
-            Result r = Update();
-            return r.IsNoDataFound ? new Result(this, RecordChanged, ResultSeverity.Error, "The code " + Code + " was changed or deleted.") : r;
-        }
     }
 
     public class MeterProblemCode : MeterCode, IMeterProblemCode
     {
         public MeterProblemCode() { Moniker = "Welririx.AssetManagement.Water.MeterProblemCode"; }
 
-        public Result AddMeterProblemCode() { return AddCode(); }
-        public Result UpdateMeterProblemCode() { return UpdateCode(); }
+        public Result AddMeterProblemCode() { return Add(); }
+        public Result UpdateMeterProblemCode() { return UpdateCode("code"); }
     }
 
     public class MeterReaderCode : MeterCode, IMeterReaderCode
@@ -79,7 +83,7 @@ namespace Welririx.AssetManagement.Water
         public bool IsReadyToBill { get { return Converter.StringToBoolean(GetString("IsReadyToBill")); } }
         public int ReadyToBillAfterHours { get { return GetInt("ReadyToBillAfterHours"); } set { this["ReadyToBillAfterHours"] = value; } }
 
-        public Result AddMeterReaderCode() { return AddCode(); }
-        public Result UpdateMeterReaderCode() { return UpdateCode(); }
+        public Result AddMeterReaderCode() { return Add(); }
+        public Result UpdateMeterReaderCode() { return UpdateCode("code"); }
     }
 }

@@ -17,16 +17,12 @@ namespace Welririx.AssetManagement.Water
         Result ModifyMeterType();
     }
 
-    public class WaterMeterType : Component, IWaterMeterType
+    public class WaterMeterType : CodedComponent, IWaterMeterType
     {
         /// <summary>The code of a meter type that exists already.</summary>
         public const long PrimaryKeyViolation = 6011;
-        /// <summary>The meter type was changed or deleted since it was loaded.</summary>
-        public const long RecordChanged = 2018;
 
         public WaterMeterType() { Moniker = "Welririx.AssetManagement.Water.WaterMeterType"; }
-
-        public string Code { get { return GetString("Code") ?? ""; } set { this["Code"] = value; } }
 
         /// <summary>Kept as the number of its configuration.</summary>
         public MeterRegisterConfig Configuration
@@ -56,10 +52,6 @@ namespace Welririx.AssetManagement.Water
         }
 
         /// <summary>Stores the changes of a loaded meter type.</summary>
-        public Result ModifyMeterType()
-        {
-            Result r = Update();
-            return r.IsNoDataFound ? new Result(this, RecordChanged, ResultSeverity.Error, "The meter type " + Code + " was changed or deleted.") : r;
-        }
+        public Result ModifyMeterType() { return UpdateCode("meter type"); }
     }
 }
