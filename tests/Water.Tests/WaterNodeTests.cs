@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Xunit;
 
@@ -8,10 +7,9 @@ namespace Water.Tests
     [Collection("Site")]
     public class WaterNodeTests
     {
-        private readonly Site m_Site;
         private readonly AssetRegisterSteps m_Steps;
 
-        public WaterNodeTests(Site site) { m_Site = site; m_Steps = new AssetRegisterSteps(site, "WaterNode", "WaterNode", "LookupWaterNode"); }
+        public WaterNodeTests(Site site) { m_Steps = new AssetRegisterSteps(site, "WaterNode", "WaterNode", "LookupWaterNode"); }
 
         /// <summary>Create page, Next to the add page, Finish: the status view names the node.</summary>
         private Browser CreateNode(string unitId, string description)
@@ -40,25 +38,10 @@ namespace Water.Tests
         [Fact]
         public void ARequiredUnitIdIsAskedFor()
         {
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.WaterNodeApplet");
+            Browser b = m_Steps.OpenCreate();
             b.Press("btnFinish", new Dictionary<string, string> { { "EBAssetDescription", "no id" } });
             Assert.EndsWith("CreateWaterNodeAsset.aspx", b.Url.AbsolutePath);
             Assert.Contains("EBUnitID: A value is required.", b.Text);
-        }
-
-        /// <summary>Looks the node up by its unit id; the list tab shows it with <paramref name="description"/>; its row opens it.</summary>
-        private Browser FindAndOpen(string id, string description)
-        {
-            return m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBNodeID", id } }, description);
-        }
-
-        [Fact]
-        public void LookupFindsTheNodeAndOpensIt()
-        {
-            string id = AssetRegisterSteps.NewUnitId("WND");
-            CreateNode(id, "lookup me");
-            Assert.Equal(id, FindAndOpen(id, "lookup me").Value("EBUnitID"));
         }
 
         [Fact]
@@ -70,7 +53,7 @@ namespace Water.Tests
             b.Press("button3", new Dictionary<string, string> { { "EBComments", "checked in spring" } });
             Assert.Contains("The asset was updated.", b.Text);
 
-            Browser again = FindAndOpen(id, "after");
+            Browser again = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBNodeID", id } }, "after");
             Assert.Equal("after", again.Value("EBAssetDescription"));
             again.Press("TPViewer", value: "tabComments");
             Assert.Equal("checked in spring", again.Value("EBComments"));
