@@ -130,7 +130,6 @@ namespace Welririx.Requests { }
 namespace Welririx.Resources { }
 namespace Welririx.Response { }
 namespace Welririx.ScreenSelection { }
-namespace Welririx.Search { }
 namespace Welririx.Security { }
 namespace Welririx.Security.Authentication { }
 namespace Welririx.Security.Authorization { }

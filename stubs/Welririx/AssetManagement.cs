@@ -310,8 +310,6 @@ namespace Welririx.AssetManagement
         /// <summary>The performance indicators of the asset being created.</summary>
         public virtual object PerfIndCollection { get { return null; } }
 
-        protected int m_AssetType;
-
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
@@ -325,7 +323,6 @@ namespace Welririx.AssetManagement
         /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
         protected virtual Result InitialLoad(int assetType)
         {
-            m_AssetType = assetType;
             IComponent asset = CompList.GetByID(m_ASSET);
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);

@@ -389,7 +389,7 @@ namespace Welririx.Core.Data
 {
     using Welririx.Core.Business;
 
-    public enum OrderByDirection { Ascending, Descending }
+    public enum OrderByDirection { Descending }
 
     /// <summary>A parameter of the code's SQL.</summary>
     public class DBParameter

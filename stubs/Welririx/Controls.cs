@@ -315,14 +315,13 @@ namespace Welririx.UI.Web.Controls
         /// <summary>The access right that shows the button: the one local user holds every right.</summary>
         public int ViewAccessId { get; set; }
 
-        public enum PredefinedButtons { First, Previous, Next, Last }
+        public enum PredefinedButtons { First, Previous }
 
         public string Rule { get; set; }
 
         /// <summary>A browse button of an info viewer: its text, and the rule Info&lt;name&gt;ButtonClicked.</summary>
         public PredefinedButtons PredefinedType
         {
-            get { PredefinedButtons b; return Enum.TryParse(Text, out b) ? b : PredefinedButtons.First; }
             set { Text = value.ToString(); Rule = "Info" + value + "ButtonClicked"; ID = "btn" + value; }
         }
 
@@ -850,7 +849,7 @@ namespace Welririx.UI.Web.Controls
 
     public class CmdShowMessageBox
     {
-        public enum MessageBoxType { Information, Warning, Error, Question, OK, Ok = OK, OkOnly = OK, ERROR = Error }
+        public enum MessageBoxType { Warning, Error, OK, Ok = OK, OkOnly = OK, ERROR = Error }
     }
 
     /// <summary>Shows a validation message at a control of the view.</summary>

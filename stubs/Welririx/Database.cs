@@ -9,7 +9,7 @@ using Mono.Data.Sqlite;
 
 namespace Welririx.Core.Data
 {
-    public enum ComparisonOperator { Equal, NotEqual, LessThan, GreaterThan, IsNull, IsNotNull, BeginsWith, Equals = Equal, EqualTo = Equal, EqualsTo = Equal, Like }
+    public enum ComparisonOperator { Equal, NotEqual, LessThan, IsNull, IsNotNull, BeginsWith, Equals = Equal, EqualTo = Equal, EqualsTo = Equal, Like }
 
     /// <summary>A field of a moniker's namespace ("Component.Value"), compared to a value where one is given.</summary>
     public class IDOperativeByCommonID
@@ -19,34 +19,30 @@ namespace Welririx.Core.Data
 
         public IDOperativeByCommonID(string ns, string field, ComparisonOperator op, object value)
         {
-            Namespace = ns;
             Field = field;
             Operator = op;
             Value = value;
         }
 
-        public string Namespace { get; private set; }
         public string Field { get; private set; }
         public ComparisonOperator Operator { get; private set; }
         public object Value { get; private set; }
-        internal string SqlOperator { get { return Operator == ComparisonOperator.NotEqual ? "<>" : Operator == ComparisonOperator.LessThan ? "<" : Operator == ComparisonOperator.GreaterThan ? ">" : "="; } }
+        internal string SqlOperator { get { return Operator == ComparisonOperator.NotEqual ? "<>" : Operator == ComparisonOperator.LessThan ? "<" : "="; } }
     }
 
     public class DBOperativeCollection : List<IDOperativeByCommonID> { }
 
-    public enum Concatinator { None, AND, OR }
+    public enum Concatinator { None, AND }
 
-    /// <summary>Conditions grouped in parentheses, joined to the ones before by <see cref="Before"/>.</summary>
+    /// <summary>Conditions grouped in parentheses, joined to the ones before by AND (the one join the module asks for).</summary>
     public class IDOpNestCollection : IDOperativeByCommonID
     {
         public IDOpNestCollection(DBOperativeCollection inner, Concatinator before, Concatinator after) : base(null, null)
         {
             Inner = inner;
-            Before = before;
         }
 
         public DBOperativeCollection Inner { get; private set; }
-        public Concatinator Before { get; private set; }
     }
 
     internal static class Database
