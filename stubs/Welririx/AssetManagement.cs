@@ -494,17 +494,7 @@ namespace Welririx.AssetManagement
         /// <summary>Fills the grid gdSafetyMessage with the safety messages stored for this asset.</summary>
         public Result LoadSafetyMessageCollection()
         {
-            Grid grid = FindControl("gdSafetyMessage") as Grid;
-            if (grid == null) return Result.Success;
-            ComponentCollection messages = (ComponentCollection)NewComponent("Welririx.AssetManagement.SafetyMessageCollection");
-            messages["AssetKey"] = m_AssetKey;
-            messages.Load();
-            grid.State.ClearData();
-            foreach (Component m in messages)
-            {
-                string row = grid.AddRow(m.Key);
-                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, m[c.Field ?? c.ID]);
-            }
+            Inspections.Fill(FindControl("gdSafetyMessage") as Grid, Inspections.Load(this, "Welririx.AssetManagement.SafetyMessage", "AssetKey", m_AssetKey), null);
             return Result.Success;
         }
     }

@@ -54,14 +54,7 @@ namespace Welririx.AssetManagement
         /// <summary>Shows the components in the view's grid, a row each, a cell for each column's Field.</summary>
         public static void Fill(VisualApplet applet, string gridId, ComponentCollection items)
         {
-            Grid grid = applet.FindControl(gridId) as Grid;
-            if (grid == null) return;
-            grid.State.ClearData();
-            foreach (Component item in items)
-            {
-                string row = grid.AddRow(item.Key);
-                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, item[c.Field ?? c.ID]);
-            }
+            Inspections.Fill(applet.FindControl(gridId) as Grid, System.Linq.Enumerable.Cast<Component>(items), null);
         }
 
         /// <summary>Loads the component of that key, or leaves it new (its values cleared) where the key is 0.</summary>
