@@ -44,6 +44,6 @@ namespace Welririx.CRM
     /// <summary>Lists the request types; the one picked goes back to the caller as its name.</summary>
     public class RequestTypeLookupApplet : Welririx.AssetManagement.CodePickerApplet
     {
-        public Result InitView(string requestType) { return Open("Request Types", "Welririx.CRM.ServiceRequestType", "RequestType", requestType); }
+        public new Result InitView(string requestType) { return Open("Request Types", "Welririx.CRM.ServiceRequestType", "RequestType", requestType); }
     }
 }

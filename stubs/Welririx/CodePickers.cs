@@ -74,7 +74,7 @@ namespace Welririx.AssetManagement
     /// <summary>Lists the meter reader codes of a utility (kept through WaterMeterReaderCodeApplet); the grid, with the row picked (its cells by column: Code), goes back to the caller.</summary>
     public class MeterReaderCodePopUpApplet : CodePickerApplet
     {
-        public Result InitView(string utility) { return Open(utility + " Meter Reader Codes", "Welririx.AssetManagement." + utility + ".MeterReaderCode", "Code", ""); }
+        public new Result InitView(string utility) { return Open(utility + " Meter Reader Codes", "Welririx.AssetManagement." + utility + ".MeterReaderCode", "Code", ""); }
 
         public override Result InitView() { return InitView("Water"); }
 

@@ -249,7 +249,7 @@ namespace Welririx.AssetManagement
     /// <summary>Searches the inspections of the subclass's asset type by number, type, asset and date ranges; a row opens one.</summary>
     public abstract class LookupServiceInspApplet : VisualApplet
     {
-        protected abstract string PageUrl { get; }
+        protected abstract override string PageUrl { get; }
         protected abstract int m_AssetType { get; }
         protected abstract Result DeleteInspection(int InspKey);
 
@@ -318,7 +318,7 @@ namespace Welririx.AssetManagement
     /// <summary>Shows one inspection with its tabs; update saves it; observations, instructions and resource usage hang off it.</summary>
     public abstract class AssetUpdateServiceInspApplet : VisualApplet
     {
-        protected abstract string PageUrl { get; }
+        protected abstract override string PageUrl { get; }
         protected abstract string m_PAGE_UPDATESERVINSPNAME { get; }
         protected abstract string m_InspTypeAccessGroupPath { get; }
         protected abstract string m_MON_INDXHIST { get; }

@@ -74,7 +74,7 @@ namespace Welririx.WorkManagement
     /// <summary>Lists the activity definitions; the one picked goes back to the caller as its code.</summary>
     public class ActivityDefnPopupApplet : Welririx.AssetManagement.CodePickerApplet
     {
-        public Result InitView(string activityCode) { return Open("Activity Definitions", "Welririx.WorkManagement.ActivityDefinition", "ActivityCode", activityCode); }
+        public new Result InitView(string activityCode) { return Open("Activity Definitions", "Welririx.WorkManagement.ActivityDefinition", "ActivityCode", activityCode); }
     }
 
     /// <summary>Lists the standard work orders of an activity; the one picked goes back as the number of work orders picked and its name.</summary>
