@@ -318,12 +318,7 @@ namespace Welririx.Core.Business
             string order = m_OrderBy != null && columns.Contains(m_OrderBy) ? m_OrderBy : probe.KeyName;
             DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}", probe.Schema, probe.Table,
                 where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : ""), parms);
-            foreach (DataRow row in t.Rows)
-            {
-                Component item = (Component)ComponentFactory.Create(ItemMoniker);
-                item.Fill(row);
-                m_Items.Add(item);
-            }
+            FillFrom(t);
             return m_Items.Count == 0 ? Result.NoDataFound : Result.Success;
         }
     }
