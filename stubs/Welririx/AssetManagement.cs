@@ -310,8 +310,6 @@ namespace Welririx.AssetManagement
         /// <summary>The performance indicators of the asset being created.</summary>
         public virtual object PerfIndCollection { get { return null; } }
 
-        protected int m_AssetType;
-
         public override Result InitView() { return SetViewPage(CreatePageURL); }
 
         protected override Result InitialLoad() { return InitialLoad(APPLET); }
@@ -325,7 +323,6 @@ namespace Welririx.AssetManagement
         /// <summary>The new asset is of that asset type (ASSETMANAGEMENT.AssetType).</summary>
         protected virtual Result InitialLoad(int assetType)
         {
-            m_AssetType = assetType;
             IComponent asset = CompList.GetByID(m_ASSET);
             if (asset != null) asset["AssetType"] = assetType;
             return InitialLoad(APPLET);
@@ -497,17 +494,7 @@ namespace Welririx.AssetManagement
         /// <summary>Fills the grid gdSafetyMessage with the safety messages stored for this asset.</summary>
         public Result LoadSafetyMessageCollection()
         {
-            Grid grid = FindControl("gdSafetyMessage") as Grid;
-            if (grid == null) return Result.Success;
-            ComponentCollection messages = (ComponentCollection)NewComponent("Welririx.AssetManagement.SafetyMessageCollection");
-            messages["AssetKey"] = m_AssetKey;
-            messages.Load();
-            grid.State.ClearData();
-            foreach (Component m in messages)
-            {
-                string row = grid.AddRow(m.Key);
-                foreach (GridColumn c in grid.Columns) grid.SetCellData(row, c.ID, m[c.Field ?? c.ID]);
-            }
+            Inspections.Fill(FindControl("gdSafetyMessage") as Grid, Inspections.Load(this, "Welririx.AssetManagement.SafetyMessage", "AssetKey", m_AssetKey), null);
             return Result.Success;
         }
     }
