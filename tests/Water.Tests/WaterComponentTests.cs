@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Water.Tests
@@ -26,12 +25,8 @@ namespace Water.Tests
             b.Press("btnFinish", new Dictionary<string, string> { { "ACMaster", meter }, { "EBUnitType", "Strainer" } });
             Assert.Contains("The asset was added.", b.Text);
 
-            var l = new Browser(m_Site.Address);
-            l.OpenApplet("Welririx.AssetManagement.Water.LookupWaterComponent");
-            l.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", comp } });
-            Assert.Contains("strainer Strainer", l.Text);
-            l.Press("gdSearch", value: l.RowKey("gdSearch"));
-            Assert.EndsWith("/Water/WaterComponent/WaterComponentInfoViewer.aspx", l.Url.AbsolutePath);
+            Browser l = new AssetRegisterSteps(m_Site, "WaterComponent", "WaterComponent", "LookupWaterComponent").FindAndOpen(
+                new Dictionary<string, string> { { "EBComponentID", comp } }, "strainer Strainer");
             Assert.Equal(comp, l.Value("EBUnitID"));
             l.Press("TPViewer", value: "tabAssociated");
             Assert.Equal(meter, l.Value("ACMaster"));

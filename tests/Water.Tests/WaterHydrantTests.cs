@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Water.Tests
@@ -74,13 +73,8 @@ namespace Water.Tests
             WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = AssetRegisterSteps.NewUnitId("WHY");
             CreateHydrant(m_Site, id, from);
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterHydrant");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBHydrantID", id } });
-            Assert.Contains("by the school", WaterMainTests.Grid(b, "gdSearch"));
-            string key = b.RowKey("gdSearch");
-            b.Press("gdSearch", value: key);
-            Assert.EndsWith("/Water/WaterHydrant/WaterHydrantInfoViewer.aspx", b.Url.AbsolutePath);
+            Browser b = new AssetRegisterSteps(m_Site, "WaterHydrant", "WaterHydrant", "LookupWaterHydrant").FindAndOpen(
+                new Dictionary<string, string> { { "EBHydrantID", id } }, "by the school");
             Assert.Equal(id, b.Value("EBUnitID"));
         }
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -97,14 +96,8 @@ namespace Water.Tests
         {
             string from, to;
             CreateMain(m_Site, out from, out to, "look me up");
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMain");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBInletID", from } });
-            Assert.Contains("value=\"List\" class=\"current\"", b.Html);
-            Assert.Contains("look me up", Grid(b, "gdSearch"));
-            string key = b.RowKey("gdSearch");
-            b.Press("gdSearch", value: key);
-            Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
+            Browser b = new AssetRegisterSteps(m_Site, "WaterMain", "WaterMain", "LookupWaterMain").FindAndOpen(
+                new Dictionary<string, string> { { "EBInletID", from } }, "look me up");
             Assert.Equal(to, b.Value("ACMainTo"));
         }
 

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
 
@@ -78,12 +76,8 @@ namespace Water.Tests
             CreateRegister(m_Site, reg);
             CreateMeter(m_Site, id, "SGL", reg);
 
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMeter");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBMeterID", id } });
-            Assert.Contains("meter " + id, b.Text);
-            b.Press("gdSearch", value: b.RowKey("gdSearch"));
-            Assert.EndsWith("/Water/WaterMeter/WaterMeterInfoViewer.aspx", b.Url.AbsolutePath);
+            Browser b = new AssetRegisterSteps(m_Site, "WaterMeter", "WaterMeter", "LookupWaterMeter").FindAndOpen(
+                new Dictionary<string, string> { { "EBMeterID", id } }, "meter " + id);
             Assert.Equal(id, b.Value("EBUnitID"));
             b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabComments");
             b.Press("button3", new Dictionary<string, string> { { "EBComments", "reads hard" } });

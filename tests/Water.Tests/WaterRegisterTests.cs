@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Water.Tests
@@ -19,12 +18,8 @@ namespace Water.Tests
             WaterMeterTests.CreateRegister(m_Site, reg);
             WaterMeterTests.CreateMeter(m_Site, meter, "SGL", reg);
 
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterRegister");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBComponentID", reg } });
-            Assert.Contains("register " + reg, b.Text);
-            b.Press("gdSearch", value: b.RowKey("gdSearch"));
-            Assert.EndsWith("/Water/WaterRegister/WaterRegisterInfoViewer.aspx", b.Url.AbsolutePath);
+            Browser b = new AssetRegisterSteps(m_Site, "WaterRegister", "WaterRegister", "LookupWaterRegister").FindAndOpen(
+                new Dictionary<string, string> { { "EBComponentID", reg } }, "register " + reg);
             Assert.Equal(reg, b.Value("EBUnitID"));
             b.Press("TPViewer", value: "tabMeterAssets");
             Assert.Contains(meter + " Single meter " + meter, b.Text);
