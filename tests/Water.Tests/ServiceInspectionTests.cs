@@ -69,6 +69,18 @@ namespace Water.Tests
         }
 
         [Fact]
+        public void AnInspectionWithoutATypeIsNotStored()
+        {
+            string node = AssetRegisterSteps.NewUnitId("WND");
+            CreateNode(node);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet(Applet("WNDCreateServiceInspApplet"));
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", node }, { "scheduledDateEditBox", "2026-05-04" } });
+            Assert.Contains("inspTypeEditBox: A value is required.", b.Text);
+            Assert.EndsWith("WNDCreateServiceInspection.aspx", b.Url.AbsolutePath);
+        }
+
+        [Fact]
         public void AnInspectionOfANodeIsStoredAndTheLookupFindsIt()
         {
             string node = AssetRegisterSteps.NewUnitId("WND"), type = AssetRegisterSteps.NewUnitId("T");
