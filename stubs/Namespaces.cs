@@ -27,7 +27,6 @@ namespace Welririx.AssetManagement.EntityObject.Interface { }
 namespace Welririx.AssetManagement.ManagedInterface { }
 namespace Welririx.AssetManagement.Operations { }
 namespace Welririx.AssetManagement.Service { }
-namespace Welririx.AssetManagement.UI.Web { }
 namespace Welririx.AssetManagement.Work { }
 namespace Welririx.Break { }
 namespace Welririx.Btl { }

@@ -1,5 +1,4 @@
 using Welririx.AssetManagement;
-using Welririx.AssetManagement.UI.Web;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;

@@ -13,7 +13,7 @@ namespace Welririx.AssetManagement.Water
 	using System.Data;
 	using System.Web.UI.WebControls;
 
-	public class InstallWaterMeterApplet : Welririx.UI.Web.VisualApplet
+	public class InstallWaterMeterApplet : UI.Web.VisualApplet
 	{
 		#region "Component List"
 		private const string m_WATERMETER = "WaterMeter";
@@ -646,7 +646,7 @@ namespace Welririx.AssetManagement.Water
 			if( result.IsSuccess ) {
 
 				if( p_strControlID.Equals(NullDefault.StringDefault) ) {
-					result += OpenMessageBox(strMessage, Welririx.UI.Web.Controls.CmdShowMessageBox.MessageBoxType.OK);
+					result += OpenMessageBox(strMessage, UI.Web.Controls.CmdShowMessageBox.MessageBoxType.OK);
 				} else {
 					result += Page.AddCommand(new CmdSetValidationMsg(GetDecoratedName(p_strControlID), strMessage));
 				}
