@@ -46,6 +46,7 @@ namespace Welririx.AssetManagement.Water
                 return Result.Success;
             }
             insp["AssetID"] = asset.ID;
+            ((Component)insp).Key = 0;
             r += insp.Add();
             if (r.IsSuccess) OpenMessageBox("The " + m_KIND + " inspection of " + asset.ID + " was added.");
             return r;

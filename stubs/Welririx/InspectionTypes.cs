@@ -191,14 +191,14 @@ namespace Welririx.AssetManagement
         public Result SaveInspectionType()
         {
             Component type = (Component)CompList.GetByID("InspType");
+            if (m_AssetType == 0) { OpenMessageBox("Open an inspection type first."); return Result.Success; }
             if (!InspectionTypeParts.Has(this, type, "Code", "EBCode")) return Result.Success;
             string code = type.GetString("Code").Trim();
             ComponentCollection same = (ComponentCollection)CompList.GetByID("InspTypes");
             same.Values.Clear();
-            same["Code"] = code;
             InspectionTypeParts.Load(same, "AssetType", m_AssetType);
             foreach (Component other in same)
-                if (other.Key != type.Key)
+                if (other.Key != type.Key && code.Equals(other.GetString("Code"), StringComparison.OrdinalIgnoreCase))
                 {
                     SetValidationMessage("EBCode", "An inspection type with this code already exists.");
                     return Result.Success;
@@ -454,7 +454,7 @@ namespace Welririx.AssetManagement
         {
             Result r = StoreDetail();
             if (!r.IsSuccess || r.Severity == ResultSeverity.Warning) return r;
-            return CallChildApplet(m_APP_SERVDETAILPOP, null, ((Component)CompList.GetByID("ServiceInspDetail")).Key);
+            return CallChildApplet(m_APP_SERVDETAILPOP, args => ((Component)CompList.GetByID("ServiceInspDetail")).LoadByKey(), ((Component)CompList.GetByID("ServiceInspDetail")).Key);
         }
 
         /// <summary>Adds the detail where new, else updates it; a warning where the type or the code is missing.</summary>

@@ -40,6 +40,10 @@ namespace Welririx.AssetManagement
             if (r.IsSuccess && !r.IsNoDataFound)
                 Database.Execute("DELETE FROM ASSETMANAGEMENT.ServiceInspectionRegister WHERE InspectionNumber = @n",
                     new Dictionary<string, object> { { "n", InspectionNumber } });
+            // Its observations (<P>ServiceInspectionObservation), index rows (<P>IndexHistory) and resource usage go with it.
+            if (r.IsSuccess && !r.IsNoDataFound)
+                foreach (string m in new[] { Moniker + "Observation", Moniker.Replace("ServiceInspection", "IndexHistory"), "Welririx.AssetManagement.ResourceUsage" })
+                    foreach (Component c in InspectionTypeParts.Load((ComponentCollection)ComponentFactory.Create(m + "Collection"), "InspectionNumber", InspectionNumber)) c.Delete();
             return r;
         }
     }
@@ -343,6 +347,8 @@ namespace Welririx.AssetManagement
         /// <summary>The view opens on its first tab.</summary>
         protected override Result InitialLoad()
         {
+            LoadUOMDropDownBox("ddbLengthUOM", "LENGTH");
+            LoadUOMDropDownBox("ddbWidthUOM", "LENGTH");
             TabPage first = AllControls().OfType<TabPage>().FirstOrDefault();
             return first != null && first.Method != null ? Invoke(first.Method, new object[] { first.ID }) : RefreshGrids();
         }
@@ -455,6 +461,7 @@ namespace Welririx.AssetManagement
             Obs["ObservationKey"] = def.Key;
             Obs["Description"] = Obs["Description"] ?? def["Description"];
             Obs["SeverityKey"] = sev == null ? (object)null : sev.Key;
+            if (sev != null) Obs["SeverityCode"] = sev["SeverityCode"];
             Result r = Obs.Add();
             return r.IsSuccess ? CloseModalView(true, Obs.Key) : r;
         }

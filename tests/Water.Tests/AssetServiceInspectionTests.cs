@@ -47,7 +47,7 @@ namespace Water.Tests
         public void AnInspectionIsCreatedUpdatedGivenAnObservationFoundAndDeleted(string prefix, string asset, string name)
         {
             string unitId = AssetRegisterSteps.NewUnitId(prefix), type = AssetRegisterSteps.NewUnitId("T");
-            ServiceInspectionTests.CreateType(m_Site, prefix, type);
+            Browser typeView = ServiceInspectionTests.CreateType(m_Site, prefix, type);
             CreateAsset(asset, unitId);
 
             var b = new Browser(m_Site.Address);
@@ -87,6 +87,12 @@ namespace Water.Tests
             Assert.Contains("Inspection " + number + " was deleted.", delete.Text);
             delete.Press("btnSearch", new Dictionary<string, string> { { "ebInspNum", "" }, { "acAsset", unitId } });
             Assert.Contains("No matching inspections.", delete.Text);
+            // Its observation goes with it: the type's LEAK row no longer lists it.
+            typeView.Press("btnClose");
+            typeView.Press("btnObservations");
+            typeView.Press("gdParts", value: typeView.RowKey("gdParts"));
+            Assert.EndsWith("/AssetServiceObsDetailPop.aspx", typeView.Url.AbsolutePath);
+            Assert.DoesNotContain("LEAK HIGH", typeView.Text);
         }
 
         [Theory]
@@ -104,6 +110,8 @@ namespace Water.Tests
             Assert.EndsWith("/Water/" + asset + "/" + prefix + "CreateComponentInspection.aspx", b.Url.AbsolutePath);
             Assert.Equal(unitId, b.Value("ACAsset"));
             b.Press("saveButton", new Dictionary<string, string> { { "ebComponent", "Filter 2" }, { "ebInspectionDate", "2026-05-07" }, { "ebCondition", "Fair" } });
+            Assert.Contains("The component inspection of " + unitId + " was added.", b.Text);
+            b.Press("saveButton", new Dictionary<string, string> { { "ebComponent", "Filter 3" } });
             Assert.Contains("The component inspection of " + unitId + " was added.", b.Text);
 
             b.Get(viewer);

@@ -55,7 +55,9 @@ namespace Water.Tests
 
             b.Press("btnDetails");
             b.Press("btnNew");
-            b.Press("btnSave", new Dictionary<string, string> { { "EBCode", "PRESSURE" }, { "EBDescription", "Static pressure" }, { "EBPage", "Pressure" } });
+            b.Press("btnPreview", new Dictionary<string, string> { { "EBCode", "PRESSURE" }, { "EBDescription", "Pressure" }, { "EBPage", "Pressure" } });
+            b.Press("btnSave", new Dictionary<string, string> { { "EBDescription", "Static pressure" } });
+            b.Press("btnSave");
             Assert.EndsWith("/AssetManagementApplet/ServiceTypeDetailPage.aspx", b.Url.AbsolutePath);
             Assert.Contains("PRESSURE Static pressure", b.Text);
             b.Press("btnClose");

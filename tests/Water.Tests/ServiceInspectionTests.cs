@@ -14,7 +14,7 @@ namespace Water.Tests
         private static string Applet(string name) { return "Welririx.AssetManagement.Water." + name; }
 
         /// <summary>An inspection type of the asset type, through its screens: instructions, index COND, observation LEAK with severity HIGH.</summary>
-        internal static void CreateType(Site site, string prefix, string code)
+        internal static Browser CreateType(Site site, string prefix, string code)
         {
             var b = new Browser(site.Address);
             b.OpenApplet(Applet(prefix + "InspectionTypeApplet"));
@@ -32,6 +32,7 @@ namespace Water.Tests
             b.Press("btnSeverities");
             b.Press("btnAdd", new Dictionary<string, string> { { "EBCode", "HIGH" }, { "EBDescription", "Water on the surface" } });
             Assert.Contains("HIGH Water on the surface", b.Text);
+            return b;
         }
 
         /// <summary>A node through its create screens; the browser is left on its info viewer.</summary>
@@ -100,17 +101,18 @@ namespace Water.Tests
         }
 
         [Fact]
-        public void TheUpdateKeepsADateAndAComment()
+        public void TheUpdateKeepsADateAUnitAndAComment()
         {
             string node = AssetRegisterSteps.NewUnitId("WND");
             Browser b = CreateInspection(node, AssetRegisterSteps.NewUnitId("T"));
-            b.Press("btnUpdate", new Dictionary<string, string> { { "completedDateEditBox", "5/6/2026" } });
+            b.Press("btnUpdate", new Dictionary<string, string> { { "completedDateEditBox", "5/6/2026" }, { "ddbLengthUOM", "FT" } });
             Assert.Matches("Inspection \\d+ was updated.", b.Text);
             b.Press("tpInspection", value: "tpComments");
             b.Press("btnUpdate", new Dictionary<string, string> { { "HTMLComments1", "joint weeps at the flange" } });
 
             Browser again = Find(node);
             Assert.Equal("2026-05-06", again.Value("completedDateEditBox"));
+            Assert.Equal("FT", again.Value("ddbLengthUOM"));
             again.Press("tpInspection", value: "tpComments");
             Assert.Equal("joint weeps at the flange", again.Value("HTMLComments1"));
         }
@@ -127,7 +129,7 @@ namespace Water.Tests
             b.Press("btnSevSearch");
             Assert.Contains("HIGH Water on the surface", b.Text);
             b.Press("gdSearch", value: b.RowKey("gdSearch"));
-            b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "near the hydrant" } });
+            b.Press("btnSave", new Dictionary<string, string> { { "ebComments", "near the hydrant" }, { "ebSeverity", "high" } });
             Assert.Contains("Water Node Inspection", b.Text);
             Assert.Contains("LEAK Leaking joint HIGH", b.Text);
         }
