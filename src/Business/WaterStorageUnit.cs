@@ -27,7 +27,7 @@ namespace Welririx.AssetManagement.Water
             }
         }
 
-        public string UnitDesc { get { return GetString("UnitDesc"); } }
+        public string UnitDesc { get { return GetString("Description"); } }
         public string ExpireDate { get { return GetString("ExpireDate"); } }
     }
 }

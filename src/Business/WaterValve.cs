@@ -27,7 +27,7 @@ namespace Welririx.AssetManagement.Water
         /// <summary>The service line the valve is on, where it is one of a line's valves.</summary>
         public IAsset ServiceLine { get { return Ref<IAsset>("Welririx.AssetManagement.Asset", "ServiceLine"); } }
         public string AddressQualifier { get { return GetString("AddressQualifier"); } set { this["AddressQualifier"] = value; } }
-        public string UnitDesc { get { return GetString("UnitDesc"); } }
+        public string UnitDesc { get { return GetString("Description"); } }
         public CodeRef ServiceStatus { get { return new CodeRef(this, "ServiceStatus"); } }
         public double TotalUsage { get { return GetDouble("TotalUsage"); } set { this["TotalUsage"] = value; } }
 

@@ -481,6 +481,7 @@ namespace Welririx.AssetManagement
 
         public virtual Result DefaultUpdateRule()
         {
+            if (!ValidatePageControls()) return Result.Success;
             Result r = Asset.Update();
             if (r.IsSuccess)
             {

@@ -127,7 +127,7 @@ namespace Welririx.Core.Business
             for (int i = 0; i < names.Length; i++)
             {
                 if (!columns.Contains(names[i])) return Result.NoDataFound;
-                where.Add(string.Format("CAST([{0}] AS TEXT) IS CAST(@p{1} AS TEXT)", names[i], i));
+                where.Add(string.Format("CAST([{0}] AS TEXT) IS CAST(@p{1} AS TEXT) COLLATE NOCASE", names[i], i));
                 parms["p" + i] = this[names[i]];
             }
             if (ExcludeKey != 0) { where.Add(string.Format("[{0}] IS NOT @x", KeyName)); parms["x"] = ExcludeKey; }

@@ -148,10 +148,11 @@ namespace Welririx.UI.Web.Controls
             if (name != null)
             {
                 VisualApplet applet = AppletManager.Create(name);
-                // An info viewer opens the asset of the unit ID given.
+                // An info viewer opens the asset of the unit ID given, of the asset type the home page lists it under (the longest view folder its name carries).
                 string id = Request.QueryString["ID"];
-                System.Data.DataTable t = id == null ? null : Welririx.Core.Data.Database.Query("SELECT AssetKey FROM ASSETMANAGEMENT.Asset WHERE ID = @id ORDER BY AssetKey LIMIT 1",
-                    new Dictionary<string, object> { { "id", id.Trim() } });
+                System.Data.DataTable t = id == null ? null : Welririx.Core.Data.Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.ID = @id COLLATE NOCASE " +
+                    "AND t.Folder = (SELECT Folder FROM ASSETMANAGEMENT.AssetType WHERE instr(@applet, Folder) > 0 ORDER BY length(Folder) DESC LIMIT 1) ORDER BY a.AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", id.Trim() }, { "applet", applet.GetType().Name } });
                 AppletManager.Start(applet, t != null && t.Rows.Count > 0 ? new object[] { Convert.ToInt32(t.Rows[0][0]) } : new object[0]);
 
                 Response.Redirect(AppletManager.UrlOf(applet), false);
@@ -582,7 +583,7 @@ namespace Welririx.UI.Web.Controls
         {
             Page p = Page as Page;
             if (p == null || key == null) return;
-            if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID); return; }
+            if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) { p.RunRule(DeleteRule, ID); State.AcceptEdits(); } return; }
             if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
             if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
             State.SelectedKey = key;
@@ -729,6 +730,8 @@ namespace Welririx.UI.Web.Controls
         private readonly DropDownBox m_Type = new DropDownBox();
 
         public string TypeBind { get; set; }
+        /// <summary>The asset type (its key) that the type list shows until another is chosen.</summary>
+        public string AssetType { get; set; }
 
         /// <summary>Shows the asset without letting it be changed.</summary>
         public bool DisabledCanEdit { get { return ReadOnly; } set { ReadOnly = value; } }
@@ -744,18 +747,20 @@ namespace Welririx.UI.Web.Controls
             m_Type.Items.Add("");
             foreach (System.Data.DataRow r in Database.Query("SELECT AssetType, Description FROM ASSETMANAGEMENT.AssetType ORDER BY Description", null).Rows)
                 m_Type.Items.Add(new ListItem(Convert.ToString(r["Description"]), Convert.ToString(r["AssetType"])));
+            if (AssetType != null) m_Type.SelectedValue = AssetType;
             Controls.Add(m_Type);
         }
 
-        /// <summary>The key of the asset of the chosen type (any, where none is chosen) with the unit id typed; null where there is none.</summary>
+        /// <summary>The key of the asset of the chosen type (any, where none is chosen) with the unit id typed, the one the box holds
+        /// where it is one of them; null where there is none.</summary>
         public string AssetKey
         {
             get
             {
                 if (Text.Trim().Length == 0) return null;
                 System.Data.DataTable t = Database.Query("SELECT a.AssetKey FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker " +
-                    "WHERE a.ID = @id AND (@type = '' OR t.AssetType = @type) ORDER BY a.AssetKey LIMIT 1",
-                    new Dictionary<string, object> { { "id", Text.Trim() }, { "type", m_Type.SelectedValue } });
+                    "WHERE a.ID = @id COLLATE NOCASE AND (@type = '' OR t.AssetType = @type) ORDER BY a.AssetKey = @held DESC, a.AssetKey LIMIT 1",
+                    new Dictionary<string, object> { { "id", Text.Trim() }, { "type", m_Type.SelectedValue }, { "held", ViewState["held"] } });
                 return t.Rows.Count == 0 ? null : Convert.ToString(t.Rows[0][0]);
             }
         }
@@ -765,6 +770,7 @@ namespace Welririx.UI.Web.Controls
             get { return AssetKey ?? ""; }
             set
             {
+                ViewState["held"] = Converter.CastToInt(value);
                 System.Data.DataTable t = Database.Query("SELECT a.ID, t.AssetType FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.AssetKey = @k",
                     new Dictionary<string, object> { { "k", Converter.CastToInt(value) } });
                 Text = t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);

@@ -91,6 +91,14 @@ namespace Water.Tests
             viewer.Press("button3", existing);
             Assert.Contains("EBUnitID: The unit ID already exists.", viewer.Text);
             Assert.DoesNotContain("The asset was updated.", viewer.Text);
+            AnEmptyUnitIdIsRefusedByUpdate(viewer);
+        }
+
+        public static void AnEmptyUnitIdIsRefusedByUpdate(Browser viewer)
+        {
+            viewer.Press("button3", new Dictionary<string, string> { { "EBUnitID", "" } });
+            Assert.Contains("EBUnitID: A value is required.", viewer.Text);
+            Assert.DoesNotContain("The asset was updated.", viewer.Text);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Water.Tests
             string id = AssetRegisterSteps.NewUnitId("WBF");
             Create(id, "first");
             Browser b = m_Steps.OpenCreate();
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id } });
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id.ToLowerInvariant() } });
             Assert.EndsWith("CreateWaterBackflowAsset.aspx", b.Url.AbsolutePath);
             Assert.Contains("EBUnitID: The unit ID already exists.", b.Text);
             b.Press("btnFinish");
@@ -59,6 +59,7 @@ namespace Water.Tests
             viewer.Press("button3", new Dictionary<string, string> { { "EBUnitID", id } });
             Assert.Contains("EBUnitID: The unit ID already exists.", viewer.Text);
             Assert.DoesNotContain("The asset was updated.", viewer.Text);
+            AssetRegisterSteps.AnEmptyUnitIdIsRefusedByUpdate(viewer);
         }
     }
 }

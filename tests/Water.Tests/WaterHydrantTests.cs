@@ -7,7 +7,6 @@ namespace Water.Tests
     [Collection("Site")]
     public class WaterHydrantTests
     {
-        private const string WaterMainType = "41";
         private readonly Site m_Site;
 
         public WaterHydrantTests(Site site) { m_Site = site; }
@@ -21,7 +20,7 @@ namespace Water.Tests
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the school" } });
             Assert.EndsWith("/Water/WaterHydrant/WaterHydrantAdd.aspx", b.Url.AbsolutePath);
             Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
-            b.Press("btnFinish", new Dictionary<string, string> { { "ACWaterMain_ddl", WaterMainType }, { "ACWaterMain", mainFrom }, { "EBUnitType", "Dry barrel" } });
+            b.Press("btnFinish", new Dictionary<string, string> { { "ACWaterMain", mainFrom }, { "EBUnitType", "Dry barrel" } });
             return b;
         }
 
@@ -54,7 +53,9 @@ namespace Water.Tests
             string from, to;
             WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = AssetRegisterSteps.NewUnitId("WHY");
-            CreateHydrant(m_Site, id, from);
+            Browser viewer = CreateHydrant(m_Site, id, from);
+            viewer.Press("btnOpen");
+            AssetRegisterSteps.AnEmptyUnitIdIsRefusedByUpdate(viewer);
 
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");

@@ -66,6 +66,7 @@ namespace Water.Tests
             b.Press("TPViewer", value: "tabStructural");
             Assert.Equal("Distribution", b.Value("EBUnitType"));
             Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
+            Assert.Equal(to, WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMainInfoViewerApplet", from).Value("ACMainTo"));
         }
 
         [Fact]
@@ -94,10 +95,12 @@ namespace Water.Tests
         [Fact]
         public void LookupFindsTheMainAndOpensIt()
         {
-            string from, to;
-            CreateMain(m_Site, out from, out to, "look me up");
+            string from, to, moved = CreateNode(m_Site);
+            Browser v = CreateMain(m_Site, out from, out to, "look me up");
+            v.Press("button3", new Dictionary<string, string> { { "ACMainFrom", moved } });
+            Assert.Contains("The asset was updated.", v.Text);
             Browser b = new AssetRegisterSteps(m_Site, "WaterMain", "WaterMain", "LookupWaterMain").FindAndOpen(
-                new Dictionary<string, string> { { "EBInletID", from } }, "look me up");
+                new Dictionary<string, string> { { "ACMainFrom_ddl", WaterNodeType }, { "ACMainFrom", moved } }, "look me up");
             Assert.Equal(to, b.Value("ACMainTo"));
         }
 
@@ -125,29 +128,36 @@ namespace Water.Tests
             Assert.Contains(from, Grid(b, "gdAffectedWaterMains"));
         }
 
-        [Fact]
-        public void AShutOffValvePickedInTheViewerShowsInItsTabAndInTheHydrantsValves()
+        /// <summary>A valve (a storage unit) picked by its description shows with it in the tab; Remove takes it off at once.</summary>
+        [Theory]
+        [InlineData("WaterValve", "WV", "tabShutOffValves", "btnAddShutOffValve", "gdShutOffValve")]
+        [InlineData("WaterStorageUnit", "WSU", "tabStorageUnits", "btnAddStorageUnit", "gdStorageUnit")]
+        public void AValveOrStorageUnitPickedByItsDescriptionShowsInItsTabUntilRemoved(string asset, string prefix, string tab, string add, string grid)
         {
-            string valve = AssetRegisterSteps.NewUnitId("WV");
-            new AssetRegisterSteps(m_Site, "WaterValve", "WaterValve", "LookupWaterValve").Create(
-                new Dictionary<string, string> { { "EBUnitID", valve } }, new Dictionary<string, string> { { "EBUnitType", "Gate" } });
+            string unit = AssetRegisterSteps.NewUnitId(prefix), description = "by " + unit;
+            new AssetRegisterSteps(m_Site, asset, asset, "Lookup" + asset).Create(
+                new Dictionary<string, string> { { "EBUnitID", unit }, { "EBAssetDescription", description } }, new Dictionary<string, string> { { "EBUnitType", "Gate" } });
             string from, to;
             Browser b = CreateMain(m_Site, out from, out to);
-            b.Press("TPViewer", value: "tabShutOffValves");
-            Assert.DoesNotContain(valve, Grid(b, "gdShutOffValve"));
+            b.Press("TPViewer", value: tab);
+            Assert.DoesNotContain(unit, Grid(b, grid));
 
-            b.Press("btnAddShutOffValve");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBValveID", valve }, { "ddbStatus", "Active" } });
-            Assert.Contains(valve, Grid(b, "gdSearch"));
+            b.Press(add);
+            b.Press("btnSearch", new Dictionary<string, string> { { "ebDescription", description } });
+            Assert.Contains(unit + " " + description, Grid(b, "gdSearch"));
             b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
             Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
-            Assert.Contains(valve, Grid(b, "gdShutOffValve"));
+            Assert.Contains(unit + " " + description, Grid(b, grid));
 
-            string hydrant = AssetRegisterSteps.NewUnitId("WHY");
-            Browser h = WaterHydrantTests.CreateHydrant(m_Site, hydrant, from);
-            h.Press("btnOpen");
-            h.Press("TPViewer", value: "tabValves");
-            Assert.Contains(valve, Grid(h, "gdValves"));
+            if (prefix == "WV")
+            {
+                Browser h = WaterHydrantTests.CreateHydrant(m_Site, AssetRegisterSteps.NewUnitId("WHY"), from);
+                h.Press("btnOpen");
+                h.Press("TPViewer", value: "tabValves");
+                Assert.Contains(unit, Grid(h, "gdValves"));
+            }
+            b.Press(grid, new Dictionary<string, string> { { grid + "$row", "0" } }, "$remove");
+            Assert.DoesNotContain(unit, Grid(b, grid));
         }
     }
 }

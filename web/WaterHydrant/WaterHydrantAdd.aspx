@@ -30,7 +30,7 @@
   <wx:DropDownBox ID="ddbFeederDiameterUOM" runat="server" Bind="WaterHydrant.FeederDiameterUOM" />
 </wx:GroupBox>
 <wx:GroupBox ID="GroupBox2" runat="server" GroupingText="Associated">
-  <label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterHydrant.MainLine" /></label>
+  <label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterHydrant.MainLine" AssetType="41" /></label>
   <label>Installed <wx:EditBox ID="EBInstalledDate" runat="server" Bind="WaterHydrant.InstalledDate" /></label>
   <label>Expires <wx:EditBox ID="EBExpireDate" runat="server" Bind="WaterHydrant.ExpireDate" /></label>
   <label>Expired by <wx:EditBox ID="EBExpiredBy" runat="server" Bind="WaterHydrant.ExpiredBy" /></label>

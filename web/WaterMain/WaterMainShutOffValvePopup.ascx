@@ -2,7 +2,7 @@
 <h1>Shut-off Valves</h1>
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Valve">
   <label>Valve ID <wx:EditBox ID="EBValveID" runat="server" Bind="WaterValve.ID" /></label>
-  <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterValve.UnitDesc" /></label>
+  <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterValve.Description" /></label>
   <label>Valve type <wx:EditBox ID="EBUnitType" runat="server" Bind="WaterValve.UnitType" /></label>
   <label>Service status <wx:EditBox ID="EBServiceStatus" runat="server" Bind="WaterValve.ServiceStatus" /></label>
   <label>Area <wx:EditBox ID="EBArea" runat="server" Bind="WaterValve.Area" /></label>
@@ -20,6 +20,6 @@
 <wx:Grid ID="gdSearch" runat="server" Selectable="true">
   <wx:GridColumn ID="gridColumn1" runat="server" HeaderText="Key" Bind="WaterValve.AssetKey" />
   <wx:GridColumn ID="gridColumn2" runat="server" HeaderText="Valve ID" Bind="WaterValve.ID" />
-  <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Bind="WaterValve.UnitDesc" />
+  <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Bind="WaterValve.Description" />
   <wx:GridColumn ID="gcExpireDate" runat="server" HeaderText="Expires" Bind="WaterValve.ExpireDate" />
 </wx:Grid>

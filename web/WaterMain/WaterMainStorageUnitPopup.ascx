@@ -2,7 +2,7 @@
 <h1>Storage Units</h1>
 <wx:GroupBox ID="GBWaterStorageUnitLookup" runat="server" GroupingText="Water Storage Unit">
   <label>Storage unit ID <wx:EditBox ID="EBStorageUnitID" runat="server" Bind="WaterStorageUnit.ID" /></label>
-  <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterStorageUnit.UnitDesc" /></label>
+  <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterStorageUnit.Description" /></label>
   <label>Storage type <wx:EditBox ID="EBStorageType" runat="server" Bind="WaterStorageUnit.UnitType" /></label>
   <label>Service status <wx:EditBox ID="EBServiceStatus" runat="server" Bind="WaterStorageUnit.ServiceStatus" /></label>
   <label>Area <wx:EditBox ID="EBArea" runat="server" Bind="WaterStorageUnit.Area" /></label>
@@ -19,5 +19,5 @@
 <wx:Grid ID="gdSearch" runat="server" Selectable="true">
   <wx:GridColumn ID="gcAssetKey" runat="server" HeaderText="Key" Bind="WaterStorageUnit.AssetKey" />
   <wx:GridColumn ID="gcID" runat="server" HeaderText="Storage unit ID" Bind="WaterStorageUnit.ID" />
-  <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Bind="WaterStorageUnit.UnitDesc" />
+  <wx:GridColumn ID="gcDescription" runat="server" HeaderText="Description" Bind="WaterStorageUnit.Description" />
 </wx:Grid>
