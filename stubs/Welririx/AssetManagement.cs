@@ -565,7 +565,7 @@ namespace Welririx.Property
     }
 
     /// <summary>The address of an asset. An address line typed gives the key of that address (KeyOf), a key typed
-    /// stays as it is; bound to a component value, a new line is added as an address. On an applet's view it carries the
+    /// stays as it is; bound to a component value, a new line is added as an address, and the value's key shows as its line. On an applet's view it carries the
     /// applet's address entry (AddressFullApplet), which finds the key the same way and keeps the line typed from one
     /// showing of the view to the next.</summary>
     public class AddressControl : EditBox, IBoundControl
@@ -573,7 +573,7 @@ namespace Welririx.Property
         string IBoundControl.BoundText
         {
             get { return Text.Trim().Length == 0 ? "" : Convert.ToString(KeyOf(Text, !string.IsNullOrEmpty(Bind))); }
-            set { Text = value; }
+            set { Component a = (Component)ComponentFactory.Create("Welririx.Property.Address"); a.Key = Converter.CastToInt(value); Text = a.LoadByKey().IsNoDataFound ? value : a.GetString("Address"); }
         }
 
         /// <summary>The key of the address <paramref name="text"/> names: a key as it is; an address line, the key of the

@@ -71,7 +71,7 @@ namespace Water.Tests
             return b;
         }
 
-        /// <summary>Where the asset stands, as its info viewer shows it: the address key and position ("" for none).</summary>
+        /// <summary>Where the asset stands, as its info viewer shows it: the address and position ("" for none).</summary>
         public string Where(string id)
         {
             Browser b = m_Register.FindAndOpen(new Dictionary<string, string> { { m_LookupField, id } }, id);

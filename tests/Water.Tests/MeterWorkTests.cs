@@ -43,7 +43,7 @@ namespace Water.Tests
             return b;
         }
 
-        /// <summary>The address key the meter's viewer shows, and the readings its summary lists.</summary>
+        /// <summary>The address the meter's viewer shows, and the readings its summary lists.</summary>
         private string Where(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id).Value("uccAddress"); }
 
         private string Readings(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id).Text; }
@@ -55,7 +55,7 @@ namespace Water.Tests
             Browser b = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
             Assert.Contains("The asset was installed.", b.Text);
             Assert.Equal("", b.Value("ebAssetId"));
-            Assert.Equal("3", Where(id));
+            Assert.Equal("40 Oak Avenue", Where(id));
             Assert.Contains("120", Readings(id));
             Assert.Contains("first read", Readings(id));
         }
@@ -74,7 +74,7 @@ namespace Water.Tests
             Assert.Equal("0", b.Value("ebHighReading"));
             b.Press("btnSave", new Dictionary<string, string> { { "ebReading", "15" }, { "chkZeroHighReading", "on" } });
             Assert.Contains("The asset was installed.", b.Text);
-            Assert.Equal("4", Where(id));
+            Assert.Equal("7 Mill Road", Where(id));
         }
 
         [Fact]
@@ -91,7 +91,7 @@ namespace Water.Tests
             Assert.Contains("The asset was installed.", Install(id, "12 Elm Street", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
             Browser again = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "6" } });
             Assert.Contains("ebAssetId: The asset is already installed.", again.Text);
-            Assert.Equal("2", Where(id));
+            Assert.Equal("12 Elm Street", Where(id));
         }
     
         /// <summary>The remove view with the meter's unit ID entered (its box posts as it changes), then Save with the inputs.</summary>
@@ -134,7 +134,7 @@ namespace Water.Tests
             Install(id, "12 Elm Street", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "5" } });
             Assert.Contains("ebRemovalDate: The removal date must be after the installed date.", Remove(id, new Dictionary<string, string> { { "ebRemovalDate", "2026-02-01" }, { "ebReading", "9" } }).Text);
             Assert.Contains("Enter the reading, or record a zero reading.", Remove(id, new Dictionary<string, string> { { "ebRemovalDate", "2026-04-01" } }).Text);
-            Assert.Equal("2", Where(id));
+            Assert.Equal("12 Elm Street", Where(id));
         }
     
         /// <summary>The exchange view with the removed and installed meters' unit IDs entered (each box posts as it changes), then Exchange with the inputs.</summary>
@@ -159,7 +159,7 @@ namespace Water.Tests
                 { { "ebExchangeDate", "2026-07-01" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
             Assert.Contains("The assets were exchanged.", b.Text);
             Assert.Equal("", Where(removed));
-            Assert.Equal("3", Where(installed));
+            Assert.Equal("40 Oak Avenue", Where(installed));
             Assert.Contains("07/01/2026 180 60 60 False", Readings(removed));
             Assert.Contains("07/01/2026 root 3 0 0 False new meter", Readings(installed));
         }
@@ -182,7 +182,7 @@ namespace Water.Tests
             Assert.Contains("ebInstallableAssetId: The asset is already installed.", Exchange(removed, other, readings).Text);
             readings["ebExchangeDate"] = "2026-02-01";
             Assert.Contains("The exchange date must be after the removed asset's installed date.", Exchange(removed, installed, readings).Text);
-            Assert.Equal("2", Where(removed));
+            Assert.Equal("12 Elm Street", Where(removed));
             Assert.Equal("", Where(installed));
         }
     }

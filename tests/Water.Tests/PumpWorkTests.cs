@@ -18,7 +18,7 @@ namespace Water.Tests
         {
             string id = m_Steps.Create();
             Assert.Contains("The asset was installed.", m_Steps.Install(id, Mill, position: "1").Text);
-            Assert.Equal("4/1", m_Steps.Where(id));
+            Assert.Equal(Mill + "/1", m_Steps.Where(id));
             Assert.Contains("The asset was removed.", m_Steps.Remove(id).Text);
             Assert.Equal("", m_Steps.Where(id));
         }
@@ -30,7 +30,7 @@ namespace Water.Tests
             m_Steps.Install(removed, Mill, position: "2");
             Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed).Text);
             Assert.Equal("", m_Steps.Where(removed));
-            Assert.Equal("4/2", m_Steps.Where(installed));
+            Assert.Equal(Mill + "/2", m_Steps.Where(installed));
             m_Steps.Remove(installed, "2026-08-01");
         }
 
@@ -76,7 +76,7 @@ namespace Water.Tests
             Assert.Contains("ebAssetID: The asset is not installed.", m_Steps.Remove(id).Text);
             m_Steps.Install(id, Mill, position: "1");
             Assert.Contains("ebAssetId: The asset is already installed.", m_Steps.Install(id, Mill, position: "2").Text);
-            Assert.Equal("4/1", m_Steps.Where(id));
+            Assert.Equal(Mill + "/1", m_Steps.Where(id));
             m_Steps.Remove(id);
         }
     }

@@ -18,7 +18,7 @@ namespace Water.Tests
             Assert.Equal("", m_Steps.Where(id));
             Browser b = m_Steps.Install(id, "12 Elm Street");
             Assert.Contains("The asset was installed.", b.Text);
-            Assert.Equal("2", m_Steps.Where(id));
+            Assert.Equal("12 Elm Street", m_Steps.Where(id));
         }
 
         [Fact]
@@ -41,7 +41,7 @@ namespace Water.Tests
             m_Steps.Install(removed, "40 Oak Avenue");
             Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed).Text);
             Assert.Equal("", m_Steps.Where(removed));
-            Assert.Equal("3", m_Steps.Where(installed));
+            Assert.Equal("40 Oak Avenue", m_Steps.Where(installed));
         }
 
         /// <summary>Only a valve of the register that is not installed is installed.</summary>
@@ -53,7 +53,7 @@ namespace Water.Tests
             m_Steps.Install(id, "12 Elm Street");
             Browser b = m_Steps.Install(id, "40 Oak Avenue");
             Assert.Contains("ebAssetId: The asset is already installed.", b.Text);
-            Assert.Equal("2", m_Steps.Where(id));
+            Assert.Equal("12 Elm Street", m_Steps.Where(id));
         }
 
         /// <summary>The installed date, an address that exists, and a reading (or a zero reading recorded) are needed.</summary>
@@ -74,7 +74,7 @@ namespace Water.Tests
             b.Press("ttRecordZeroReading");
             b.Press("btnSave", inputs);
             Assert.Contains("The asset was installed.", b.Text);
-            Assert.Equal("2", m_Steps.Where(id));
+            Assert.Equal("12 Elm Street", m_Steps.Where(id));
         }
 
         /// <summary>Only an installed valve of the register is removed, after its installed date.</summary>
@@ -87,7 +87,7 @@ namespace Water.Tests
             m_Steps.Install(id, "12 Elm Street", date: "2026-03-01");
             Assert.Contains("ebRemovalDate: The removal date must be after the installed date.", m_Steps.Remove(id, "2026-02-01").Text);
             Assert.Contains("ebRemovalDate: A value is required.", m_Steps.Remove(id, "").Text);
-            Assert.Equal("2", m_Steps.Where(id));
+            Assert.Equal("12 Elm Street", m_Steps.Where(id));
         }
 
         /// <summary>An expire date set as the valve is removed may not come before the removal.</summary>
@@ -121,7 +121,7 @@ namespace Water.Tests
             string c = m_Steps.Create();
             Assert.Contains("ebInstallableAssetId: No asset of this type has this ID.", m_Steps.Exchange(a, "WV-none").Text);
             Assert.Contains("ebExchangeDate: The exchange date must be after the removed asset's installed date.", m_Steps.Exchange(a, c, "2026-01-01").Text);
-            Assert.Equal("2", m_Steps.Where(a));
+            Assert.Equal("12 Elm Street", m_Steps.Where(a));
             Assert.Equal("", m_Steps.Where(c));
         }
     }

@@ -12,13 +12,13 @@ namespace Water.Tests
 
         public WaterHydrantTests(Site site) { m_Site = site; }
 
-        /// <summary>Create page, Next to the add page (the main fed from <paramref name="mainFrom"/>), Finish.</summary>
+        /// <summary>Create page (at 7 Mill Road), Next to the add page (the main fed from <paramref name="mainFrom"/>), Finish.</summary>
         internal static Browser CreateHydrant(Site site, string id, string mainFrom)
         {
             var b = new Browser(site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.WaterHydrantApplet");
             Assert.EndsWith("/Water/WaterHydrant/CreateWaterHydrantAsset.aspx", b.Url.AbsolutePath);
-            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the school" } });
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "by the school" }, { "uccAddress", "7 Mill Road" } });
             Assert.EndsWith("/Water/WaterHydrant/WaterHydrantAdd.aspx", b.Url.AbsolutePath);
             Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
             b.Press("btnFinish", new Dictionary<string, string> { { "ACWaterMain_ddl", WaterMainType }, { "ACWaterMain", mainFrom }, { "EBUnitType", "Dry barrel" } });
@@ -38,6 +38,7 @@ namespace Water.Tests
             b.Press("btnOpen");
             Assert.EndsWith("/Water/WaterHydrant/WaterHydrantInfoViewer.aspx", b.Url.AbsolutePath);
             Assert.Equal("by the school", b.Value("EBAssetDescription"));
+            Assert.Equal("7 Mill Road", b.Value("uccAddress"));
             b.Press("TPViewer", value: "tabStructural");
             Assert.Equal("Dry barrel", b.Value("EBUnitType"));
             Assert.Contains("<option value=\"FT\">Feet</option>", b.Html);
@@ -45,7 +46,7 @@ namespace Water.Tests
             Assert.Contains("Water Node " + from + " Water Node " + to, WaterMainTests.Grid(b, "gdAffectedWaterMains"));
 
             main.Press("TPViewer", value: "tabAffectedHydrants");
-            Assert.Contains(id, WaterMainTests.Grid(main, "gdAffectedHydrants"));
+            Assert.Contains(id + " 7 Mill Road", WaterMainTests.Grid(main, "gdAffectedHydrants"));
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace Water.Tests
             Assert.Equal("Plant", b.Value("EBArea"));
 
             b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBPumpID", id } }, "spare pump");
-            Assert.Equal("2", b.Value("uccAddress"));
+            Assert.Equal("12 Elm Street", b.Value("uccAddress"));
             Assert.Equal("Pump house", b.Value("EBLocation"));
         }
     }

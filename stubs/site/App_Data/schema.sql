@@ -49,17 +49,17 @@ CREATE TABLE ASSETMANAGEMENT.AssetLocation (AssetLocationKey INTEGER PRIMARY KEY
 INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (2, 2, 44, 'Plant', 'East', 'D1', 'Pump house', 'M-7', NULL, '10', '20', '0', 2);
 -- The product's tables that the Water module's SQL reads, as views over the components' tables (a table per
 -- moniker, created here with the columns the views read; components add further columns on first use).
-CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
-CREATE TABLE ASSETMANAGEMENT_WATER.WaterHydrant (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine);
-CREATE TABLE ASSETMANAGEMENT_WATER.WaterValve (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterMain (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, Address);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterHydrant (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine, Address);
+CREATE TABLE ASSETMANAGEMENT_WATER.WaterValve (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, Address);
 CREATE TABLE ASSETMANAGEMENT_WATER.WaterServiceLine (AssetKey INTEGER PRIMARY KEY, ID, AddressQualifier, MainLine, CriticalService);
 CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainAffected ([Key] INTEGER PRIMARY KEY, AffectingWaterMain, AffectedWaterMain);
 CREATE TABLE ASSETMANAGEMENT_WATER.WaterMainShutOffValve ([Key] INTEGER PRIMARY KEY, WaterMain, Valve);
 CREATE TABLE ASSETMANAGEMENT_WATER.CriticalServiceType ([Key] INTEGER PRIMARY KEY, Code, Phone, Description);
--- Addresses are kept with each asset as one line, so no address keys.
-CREATE VIEW ASSETMANAGEMENT_WATER.COMPWMN AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterMain;
-CREATE VIEW ASSETMANAGEMENT_WATER.COMPHY AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, MainLine AS MAINKEY FROM WaterHydrant;
-CREATE VIEW ASSETMANAGEMENT_WATER.COMPWV AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY FROM WaterValve;
+-- An asset keeps its address's key (PROPERTY.Address) as its value Address.
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWMN AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, Address AS ADDRKEY FROM WaterMain;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPHY AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, Address AS ADDRKEY, MainLine AS MAINKEY FROM WaterHydrant;
+CREATE VIEW ASSETMANAGEMENT_WATER.COMPWV AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, Address AS ADDRKEY FROM WaterValve;
 CREATE VIEW ASSETMANAGEMENT_WATER.COMPWSL AS SELECT AssetKey AS COMPKEY, ID AS UNITID, AddressQualifier AS ADDRQUAL, NULL AS ADDRKEY, NULL AS TAPADDRKEY,
  MainLine AS MAINKEY, CriticalService AS CRITSRV FROM WaterServiceLine;
 CREATE VIEW ASSETMANAGEMENT_WATER.WMAFFC AS SELECT AffectingWaterMain AS WMKEY, AffectedWaterMain AS WMAFFC FROM WaterMainAffected;
