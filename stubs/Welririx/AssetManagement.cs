@@ -261,11 +261,14 @@ namespace Welririx.AssetManagement
             }
         }
 
-        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
+        /// <summary>Updates the asset, and stores the component types newly linked to it; one with a position must still fit the positions at its address.</summary>
         public override Result Update()
         {
             Result check = CheckPosition();
-            return check.HasFailed ? check : base.Update();
+            if (check.HasFailed) return check;
+            foreach (ComponentCollection links in new[] { m_WPLLinks, m_WPSLinks })
+                if (links != null) foreach (Component link in links) if (link.Key == 0) link.Add();
+            return base.Update();
         }
 
         /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,

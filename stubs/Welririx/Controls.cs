@@ -585,8 +585,22 @@ namespace Welririx.UI.Web.Controls
             if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) p.RunRule(DeleteRule, ID); return; }
             if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
             if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
+            if (key == "$add") { if (InlineEdit) AddItem(p.Applet); return; }
             State.SelectedKey = key;
             if (!string.IsNullOrEmpty(RowRule)) p.RunRule(RowRule, key);
+        }
+
+        /// <summary>An inline grid's Add: a new item of the collection it is bound to, with the values that the collection's items
+        /// share (its own) and those typed in the grid's last row; the applet's Update stores it.</summary>
+        private void AddItem(VisualApplet applet)
+        {
+            Welririx.Core.Business.ComponentCollection items = applet.GetComponentProperty(Bind) as Welririx.Core.Business.ComponentCollection;
+            if (items == null) return;
+            applet.UnbindFromControls();
+            Welririx.Core.Business.Component item = (Welririx.Core.Business.Component)Welririx.Core.Business.ComponentFactory.Create(items.ItemMoniker);
+            foreach (var v in items.Values) item[v.Key] = v.Value;
+            foreach (GridColumn c in Columns) item[c.Property] = Page.Request.Form[UniqueID + "$" + c.ID];
+            items.Add(item);
         }
 
         /// <summary>A cell's text: a date as a short date, none where it has no value.</summary>
@@ -620,6 +634,9 @@ namespace Welririx.UI.Web.Controls
                 w.Write("</tr>");
             }
             if (Adds) w.Write(string.Format("<tr><td><button type=\"submit\" name=\"{0}\" value=\"add:\">New</button></td></tr>", UniqueID));
+            if (InlineEdit && !string.IsNullOrEmpty(Bind))
+                w.Write("<tr>" + (Selectable ? "<td></td>" : "") + string.Concat(cols.Select(c => string.Format("<td><input type=\"text\" name=\"{0}${1}\" /></td>", UniqueID, c.ID)))
+                    + string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"$add\">Add</button></td></tr>", UniqueID));
             if (!string.IsNullOrEmpty(DeleteRule))
                 w.Write(string.Format("<tr><td colspan=\"{0}\"><button type=\"submit\" name=\"{1}\" value=\"{2}\">Remove</button></td></tr>", cols.Count + 2, UniqueID, Remove));
         }

@@ -73,6 +73,24 @@ namespace Water.Tests
             return b;
         }
 
+        /// <summary>The viewer's Components tab: component types added to its grid are kept by Update; one removed is gone for good.</summary>
+        public void ComponentTypesAreAddedAndRemoved(Browser b, Dictionary<string, string> search, string expected)
+        {
+            b.Press("TPViewer", value: "tabComponents");
+            foreach (string type in new[] { "FILTER", "PUMP" })
+                b.Press("gdComponents", new Dictionary<string, string> { { "gdComponents$gcComponentType", type } }, "$add");
+            b.Press("button3");
+            Assert.Contains("The asset was updated.", b.Text);
+            b = FindAndOpen(search, expected);
+            b.Press("TPViewer", value: "tabComponents");
+            Assert.Contains("FILTER PUMP", WaterMainTests.Grid(b, "gdComponents"));
+            b.Press("gdComponents", new Dictionary<string, string> { { "gdComponents$row", "0" } }, "$remove");
+            b = FindAndOpen(search, expected);
+            b.Press("TPViewer", value: "tabComponents");
+            Assert.Contains("PUMP", WaterMainTests.Grid(b, "gdComponents"));
+            Assert.DoesNotContain("FILTER", WaterMainTests.Grid(b, "gdComponents"));
+        }
+
         /// <summary>A unit id that another asset of the type has is refused on Next and Finish, and by the viewer's Update.</summary>
         public void AnExistingUnitIdIsRefused(string id, string other, Dictionary<string, string> add)
         {

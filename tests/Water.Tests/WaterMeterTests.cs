@@ -8,6 +8,7 @@ namespace Water.Tests
     [Collection("Site")]
     public class WaterMeterTests
     {
+        private const string Ns = "Welririx.AssetManagement.Water.";
         private readonly Site m_Site;
 
         public WaterMeterTests(Site site) { m_Site = site; }
@@ -79,7 +80,12 @@ namespace Water.Tests
             Browser b = new AssetRegisterSteps(m_Site, "WaterMeter", "WaterMeter", "LookupWaterMeter").FindAndOpen(
                 new Dictionary<string, string> { { "EBMeterID", id } }, "meter " + id);
             Assert.Equal(id, b.Value("EBUnitID"));
-            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabComments");
+            string line = AssetRegisterSteps.NewUnitId("WSL");
+            var entry = new Browser(m_Site.Address);
+            entry.Get("/AppletHost.aspx?Applet=Welririx.AssetManagement.AssetEntryApplet");
+            entry.Press("btnSave", new Dictionary<string, string> { { "ddbAssetType", Ns + "WaterServiceLine" }, { "EBUnitID", line } });
+            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabAssociated");
+            b.Press("TPViewer", new Dictionary<string, string> { { "ACServiceLine_ddl", "45" }, { "ACServiceLine", line } }, "tabComments");
             b.Press("button3", new Dictionary<string, string> { { "EBComments", "reads hard" } });
             Assert.Contains("The asset was updated.", b.Text);
 
@@ -87,6 +93,22 @@ namespace Water.Tests
             Assert.Equal("moved to the yard", again.Value("EBAssetDescription"));
             again.Press("TPViewer", value: "tabComments");
             Assert.Equal("reads hard", again.Value("EBComments"));
+
+            // A valve and a backflow preventer put on the meter's service line in their viewers show in the meter's tabs.
+            foreach (string[] a in new[] { new[] { "WaterValve", "WV", "tabValves", "gdAssociatedValves" }, new[] { "WaterBackflow", "WBF", "tabBackflows", "gdAssociatedBackflows" } })
+            {
+                string on = AssetRegisterSteps.NewUnitId(a[1]);
+                var c = new Browser(m_Site.Address);
+                c.OpenApplet(Ns + a[0] + "Applet");
+                c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", on } });
+                c.Press("btnFinish");
+                c = OpenViewer(m_Site, Ns + a[0] + "InfoViewerApplet", on);
+                c.Press("TPViewer", value: "tabAssociated");
+                c.Press("button3", new Dictionary<string, string> { { "ACServiceLine_ddl", "45" }, { "ACServiceLine", line } });
+                Assert.Contains("The asset was updated.", c.Text);
+                again.Press("TPViewer", value: a[2]);
+                Assert.Contains(on, WaterMainTests.Grid(again, a[3]));
+            }
         }
 
         [Fact]

@@ -20,6 +20,7 @@ namespace Water.Tests
                 new Dictionary<string, string> { { "EBUnitType", "Type A" } }));
             Assert.Equal(id, b.Value("EBUnitID"));
             Assert.Equal("North", b.Value("EBArea"));
+            m_Steps.ComponentTypesAreAddedAndRemoved(b, new Dictionary<string, string> { { "EBPumpStationID", id } }, "by the river");
 
             b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBPumpStationID", id } }, "by the river");
             b.Press("TPViewer", value: "tabStructural");

@@ -23,8 +23,7 @@ namespace Water.Tests
             b.Press("TPViewer", value: "tabAssociated");
             Assert.Equal("3", b.Value("EBAreaSize"));
             Assert.Equal("ACRE", b.Value("ddbAreaSizeUOM"));
-            b.Press("TPViewer", value: "tabComponents");
-            Assert.Contains("Component type", b.Text);
+            m_Steps.ComponentTypesAreAddedAndRemoved(b, new Dictionary<string, string> { { "EBPlantID", id } }, "River plant");
 
             b = m_Steps.FindAndOpen(new Dictionary<string, string> { { "EBPlantID", id }, { "EBPlantType", "Filtration" } }, "River plant");
             b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "River plant north" } }, "tabAssociated");
