@@ -73,6 +73,24 @@ namespace Water.Tests
             return b;
         }
 
+        /// <summary>App_Data/schema.sql gives meters, components, valves and registers a location of two positions at 2 Reservoir Road.
+        /// At position 1, no location values typed, Finish offers it and Yes takes it; at position 2, an area typed, the second
+        /// pop-up's first button keeps the area and fills the blanks from the location.</summary>
+        public void TakesTheLocationAtTheReservoir(string prefix, string location)
+        {
+            foreach (string position in new[] { "1", "2" })
+            {
+                Browser b = OpenCreate();
+                b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", NewUnitId(prefix) }, { "uccAddress", "2 Reservoir Road" }, { "EBPosition", position }, { "EBArea", position == "1" ? "" : "Lower" } });
+                b.Press("btnFinish");
+                Assert.EndsWith(position == "1" ? "/AssetLocationPopup.aspx" : "/AssetLocationPopup2.aspx", b.Url.AbsolutePath);
+                b.Press(position == "1" ? "btnYes" : "btnButton1");
+                Open(b);
+                Assert.Equal(position == "1" ? "Reservoir" : "Lower", b.Value("EBArea"));
+                Assert.Equal(location, b.Value("EBLocation"));
+            }
+        }
+
         /// <summary>The viewer's Components tab: component types added to its grid are kept by Update; one removed is gone for good.</summary>
         public void ComponentTypesAreAddedAndRemoved(Browser b, Dictionary<string, string> search, string expected)
         {

@@ -36,6 +36,7 @@ namespace Water.Tests
             Browser m = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", meter);
             m.Press("TPViewer", value: "tabMeterAssets");
             Assert.Contains(comp + " strainer", m.Text);
+            new AssetRegisterSteps(m_Site, "WaterComponent", "WaterComponent", "LookupWaterComponent").TakesTheLocationAtTheReservoir("WMC", "Meter pit");
         }
 
         [Fact]

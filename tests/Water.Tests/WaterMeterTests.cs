@@ -68,6 +68,7 @@ namespace Water.Tests
             b.Press("TPViewer", value: "tabAssociated");
             Assert.Equal(low, b.Value("ACLowReg"));
             Assert.Equal(high, b.Value("ACHighReg"));
+            new AssetRegisterSteps(m_Site, "WaterMeter", "WaterMeter", "LookupWaterMeter").TakesTheLocationAtTheReservoir("WMTR", "Meter pit");
         }
 
         [Fact]

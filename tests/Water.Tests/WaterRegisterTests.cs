@@ -28,6 +28,7 @@ namespace Water.Tests
             b.Press("TPViewer", value: "tabMeterAssets");
             Assert.Contains(meter + " Single meter " + meter, b.Text);
             Assert.Contains(comp + " dial", WaterMainTests.Grid(b, "gComponents"));
+            new AssetRegisterSteps(m_Site, "WaterRegister", "WaterRegister", "LookupWaterRegister").TakesTheLocationAtTheReservoir("WMR", "Meter pit");
         }
     }
 }

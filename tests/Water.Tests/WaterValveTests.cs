@@ -42,7 +42,7 @@ namespace Water.Tests
         }
 
         /// <summary>An address without an asset location of valves has no positions: a position given there is refused
-        /// by the applet on Next, and by the valve itself when Finish stores it or the info viewer updates it.</summary>
+        /// by the applet on Next, and by the valve itself when Finish stores it or the info viewer updates it. One with a location offers it.</summary>
         [Fact]
         public void APositionWhereTheAddressHasNoneIsRefused()
         {
@@ -64,6 +64,7 @@ namespace Water.Tests
             viewer.Press("button3", new Dictionary<string, string> { { "EBPosition", "3" } });
             Assert.Contains("The address has no position for this asset.", viewer.Text);
             Assert.DoesNotContain("The asset was updated.", viewer.Text);
+            m_Steps.TakesTheLocationAtTheReservoir("WV", "Valve vault");
         }
     }
 }

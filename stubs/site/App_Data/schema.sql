@@ -69,5 +69,11 @@ CREATE VIEW ASSETMANAGEMENT_WATER.WATERCRITICALSERVICETYPE AS SELECT Code AS COD
 CREATE TABLE ASSETMANAGEMENT.CodeDefAccess (Application, CodeDef, AddAccess, EditAccess, DeleteAccess);
 -- A second pump location: three positions at address 4 ("7 Mill Road").
 INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (3, 4, 44, 'Mill', 'West', 'D2', 'Mill pump house', 'M-9', NULL, '30', '40', '0', 3);
+-- Where meters, meter components, valves and registers stand: two positions each at address 6 ("2 Reservoir Road").
+INSERT INTO PROPERTY.Address VALUES (6, '2 Reservoir Road');
+INSERT INTO ASSETMANAGEMENT.AssetLocation VALUES (4, 6, 42, 'Reservoir', 'North', 'D3', 'Meter pit', 'M-11', NULL, '50', '60', '0', 2),
+ (5, 6, 119, 'Reservoir', 'North', 'D3', 'Meter pit', 'M-11', NULL, '50', '60', '0', 2),
+ (6, 6, 46, 'Reservoir', 'North', 'D3', 'Valve vault', 'M-11', NULL, '50', '60', '0', 2),
+ (7, 6, 118, 'Reservoir', 'North', 'D3', 'Meter pit', 'M-11', NULL, '50', '60', '0', 2);
 -- Every asset type's service inspections: the number, and the moniker and update applet that hold and show it.
 CREATE TABLE ASSETMANAGEMENT.ServiceInspectionRegister (InspectionNumber INTEGER PRIMARY KEY, AssetType, Moniker, UpdateApplet);
