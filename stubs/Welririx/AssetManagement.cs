@@ -261,11 +261,14 @@ namespace Welririx.AssetManagement
             }
         }
 
-        /// <summary>Updates the asset; one with a position must still fit the positions at its address.</summary>
+        /// <summary>Updates the asset, and stores the component types newly linked to it; one with a position must still fit the positions at its address.</summary>
         public override Result Update()
         {
             Result check = CheckPosition();
-            return check.HasFailed ? check : base.Update();
+            if (check.HasFailed) return check;
+            foreach (ComponentCollection links in new[] { m_WPLLinks, m_WPSLinks })
+                if (links != null) foreach (Component link in links) if (link.Key == 0) link.Add();
+            return base.Update();
         }
 
         /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,
@@ -566,7 +569,7 @@ namespace Welririx.Property
     }
 
     /// <summary>The address of an asset. An address line typed gives the key of that address (KeyOf), a key typed
-    /// stays as it is; bound to a component value, a new line is added as an address. On an applet's view it carries the
+    /// stays as it is; bound to a component value, a new line is added as an address, and the value's key shows as its line. On an applet's view it carries the
     /// applet's address entry (AddressFullApplet), which finds the key the same way and keeps the line typed from one
     /// showing of the view to the next.</summary>
     public class AddressControl : EditBox, IBoundControl
@@ -574,7 +577,7 @@ namespace Welririx.Property
         string IBoundControl.BoundText
         {
             get { return Text.Trim().Length == 0 ? "" : Convert.ToString(KeyOf(Text, !string.IsNullOrEmpty(Bind))); }
-            set { Text = value; }
+            set { Component a = (Component)ComponentFactory.Create("Welririx.Property.Address"); a.Key = Converter.CastToInt(value); Text = a.LoadByKey().IsNoDataFound ? value : a.GetString("Address"); }
         }
 
         /// <summary>The key of the address <paramref name="text"/> names: a key as it is; an address line, the key of the

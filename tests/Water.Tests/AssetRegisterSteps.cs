@@ -73,6 +73,42 @@ namespace Water.Tests
             return b;
         }
 
+        /// <summary>App_Data/schema.sql gives meters, components, valves and registers a location of two positions at 2 Reservoir Road.
+        /// At position 1, no location values typed, Finish offers it and Yes takes it; at position 2, an area typed, the second
+        /// pop-up's first button keeps the area and fills the blanks from the location.</summary>
+        public void TakesTheLocationAtTheReservoir(string prefix, string location)
+        {
+            foreach (string position in new[] { "1", "2" })
+            {
+                Browser b = OpenCreate();
+                b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", NewUnitId(prefix) }, { "uccAddress", "2 Reservoir Road" }, { "EBPosition", position }, { "EBArea", position == "1" ? "" : "Lower" } });
+                b.Press("btnFinish");
+                Assert.EndsWith(position == "1" ? "/AssetLocationPopup.aspx" : "/AssetLocationPopup2.aspx", b.Url.AbsolutePath);
+                b.Press(position == "1" ? "btnYes" : "btnButton1");
+                Open(b);
+                Assert.Equal(position == "1" ? "Reservoir" : "Lower", b.Value("EBArea"));
+                Assert.Equal(location, b.Value("EBLocation"));
+            }
+        }
+
+        /// <summary>The viewer's Components tab: component types added to its grid are kept by Update; one removed is gone for good.</summary>
+        public void ComponentTypesAreAddedAndRemoved(Browser b, Dictionary<string, string> search, string expected)
+        {
+            b.Press("TPViewer", value: "tabComponents");
+            foreach (string type in new[] { "FILTER", "PUMP" })
+                b.Press("gdComponents", new Dictionary<string, string> { { "gdComponents$gcComponentType", type } }, "$add");
+            b.Press("button3");
+            Assert.Contains("The asset was updated.", b.Text);
+            b = FindAndOpen(search, expected);
+            b.Press("TPViewer", value: "tabComponents");
+            Assert.Contains("FILTER PUMP", WaterMainTests.Grid(b, "gdComponents"));
+            b.Press("gdComponents", new Dictionary<string, string> { { "gdComponents$row", "0" } }, "$remove");
+            b = FindAndOpen(search, expected);
+            b.Press("TPViewer", value: "tabComponents");
+            Assert.Contains("PUMP", WaterMainTests.Grid(b, "gdComponents"));
+            Assert.DoesNotContain("FILTER", WaterMainTests.Grid(b, "gdComponents"));
+        }
+
         /// <summary>A unit id that another asset of the type has is refused on Next and Finish, and by the viewer's Update.</summary>
         public void AnExistingUnitIdIsRefused(string id, string other, Dictionary<string, string> add)
         {
