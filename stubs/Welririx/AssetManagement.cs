@@ -268,7 +268,10 @@ namespace Welririx.AssetManagement
             if (check.HasFailed) return check;
             foreach (ComponentCollection links in new[] { m_WPLLinks, m_WPSLinks })
                 if (links != null) foreach (Component link in links) if (link.Key == 0) link.Add();
-            return base.Update();
+            Result r = base.Update();
+            // The register of all assets keeps the unit ID as it now stands.
+            if (r.IsSuccess) Database.Execute("UPDATE ASSETMANAGEMENT.Asset SET ID = @id WHERE AssetKey = @k", new Dictionary<string, object> { { "id", ID }, { "k", AssetKey } });
+            return r;
         }
 
         /// <summary>The codes the applets read: 4610003 no position at the address, 4610004 past its last position,

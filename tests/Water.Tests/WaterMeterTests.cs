@@ -85,12 +85,12 @@ namespace Water.Tests
             var entry = new Browser(m_Site.Address);
             entry.Get("/AppletHost.aspx?Applet=Welririx.AssetManagement.AssetEntryApplet");
             entry.Press("btnSave", new Dictionary<string, string> { { "ddbAssetType", Ns + "WaterServiceLine" }, { "EBUnitID", line } });
-            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" } }, "tabAssociated");
+            b.Press("TPViewer", new Dictionary<string, string> { { "EBAssetDescription", "moved to the yard" }, { "EBUnitID", id + "B" } }, "tabAssociated");
             b.Press("TPViewer", new Dictionary<string, string> { { "ACServiceLine_ddl", "45" }, { "ACServiceLine", line } }, "tabComments");
             b.Press("button3", new Dictionary<string, string> { { "EBComments", "reads hard" } });
             Assert.Contains("The asset was updated.", b.Text);
 
-            Browser again = OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id);
+            Browser again = OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id + "B");
             Assert.Equal("moved to the yard", again.Value("EBAssetDescription"));
             again.Press("TPViewer", value: "tabComments");
             Assert.Equal("reads hard", again.Value("EBComments"));
