@@ -63,6 +63,10 @@ namespace Welririx.UI.Web
         internal string ViewTitle;
         /// <summary>Commands of a rule whose view changed: they act on the next view shown.</summary>
         internal readonly List<ICommand> PendingCommands = new List<ICommand>();
+        /// <summary>Set as the applet's view comes back from a child applet.</summary>
+        internal bool Returning;
+        /// <summary>The form that the applet's view posted as the applet left it for another view (a child applet's).</summary>
+        internal System.Collections.Specialized.NameValueCollection Left;
 
         protected VisualApplet()
         {
@@ -152,7 +156,7 @@ namespace Welririx.UI.Web
             CleanUpStateSettings();
             EventDelegate handler = OnClose;
             if (Parent != null && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
-            if (Parent != null) AppletManager.Navigate(Parent);
+            if (Parent != null) AppletManager.Return(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
@@ -274,7 +278,7 @@ namespace Welririx.UI.Web
 
         public virtual Result DefaultCancelRule()
         {
-            if (Parent != null) AppletManager.Navigate(Parent);
+            if (Parent != null) AppletManager.Return(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
@@ -320,14 +324,14 @@ namespace Welririx.UI.Web
             }
         }
 
-        /// <summary>Copies the posted values of the bound controls into their components.</summary>
-        internal void UnbindFromControls()
+        /// <summary>Copies the posted values of the bound controls (those of <paramref name="form"/> where it is given) into their components.</summary>
+        internal void UnbindFromControls(System.Collections.Specialized.NameValueCollection form = null)
         {
             if (Page == null) return;
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && ((form ?? Page.Request.Form)[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
                     // An asset control and its type list hold keys: numbers.
@@ -716,6 +720,9 @@ namespace Welririx.UI.Web
         {
             HttpContext.Current.Items[NavKey] = applet;
         }
+
+        /// <summary>Back to the view that <paramref name="applet"/> showed before its child applet.</summary>
+        internal static void Return(VisualApplet applet) { applet.Returning = true; Navigate(applet); }
 
         internal static void NavigateTo(string url) { HttpContext.Current.Items[NavKey] = url; }
 

@@ -65,7 +65,18 @@ namespace Welririx.UI.Web.Controls
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Applet != null && !IsPostBack) { Applet.BindToControls(); Report(Applet.RunInitialLoad()); }
+            if (Applet != null && !IsPostBack)
+            {
+                Applet.BindToControls(); Report(Applet.RunInitialLoad());
+                // Back from a child applet, the inputs hold again what the view posted as it was left, and go into the components.
+                if (Applet.Returning && Applet.Left != null)
+                {
+                    foreach (Control c in Applet.AllControls().Where(c => c is IBoundControl && ((IBoundControl)c).IsInput && (Applet.Left[c.UniqueID] != null || c is CheckBox)).ToList())
+                        ((IPostBackDataHandler)c).LoadPostData(c.UniqueID, Applet.Left);
+                    Applet.UnbindFromControls(Applet.Left);
+                }
+                Applet.Returning = false;
+            }
             if (Applet != null && IsPostBack) Report(Applet.RunRetrieveStateSettings());
             if (Applet != null) Report(Applet.RunPendingClose());
         }
@@ -94,6 +105,7 @@ namespace Welririx.UI.Web.Controls
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
+                    if (IsPostBack && !Applet.Returning) Applet.Left = new System.Collections.Specialized.NameValueCollection(Request.Form);
                     Applet.PendingCommands.AddRange(m_Commands);
                     Response.Redirect(url, false);
                     Context.ApplicationInstance.CompleteRequest();

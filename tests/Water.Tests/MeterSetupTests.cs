@@ -90,7 +90,7 @@ namespace Water.Tests
         }
     
         /// <summary>Opens a code's applet from the home page and saves a new code: the applet closes to the home page.</summary>
-        private static Browser DefineCode(Site site, string applet, string code, Dictionary<string, string> more = null)
+        internal static Browser DefineCode(Site site, string applet, string code, Dictionary<string, string> more = null)
         {
             var b = new Browser(site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water." + applet);

@@ -48,16 +48,41 @@ namespace Water.Tests
 
         private string Readings(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id).Text; }
 
+        /// <summary>A new reader code, picked with the reader code button <paramref name="button"/> of the view, the inputs typed first.</summary>
+        private string PickReaderCode(Browser b, string button, Dictionary<string, string> inputs = null)
+        {
+            string code = MeterSetupTests.NewCode("R");
+            MeterSetupTests.DefineCode(m_Site, "WaterMeterReaderCodeApplet", code);
+            b.Press(button, inputs);
+            b.Press("btnFind", new Dictionary<string, string> { { "ebFind", code } });
+            b.Press("gdCodes", value: code);
+            return code;
+        }
+
+        /// <summary>The reader code of the meter's latest reading, as the meter viewer's Readings tab opens it.</summary>
+        private string ReaderCode(string id)
+        {
+            Browser b = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id);
+            b.Press("TPViewer", value: "tabReadings");
+            b.Press("gridReading", value: b.RowKey("gridReading"));
+            return b.Value("EBReaderCode");
+        }
+
         [Fact]
         public void AMeterIsInstalledAtAnAddressWithItsReading()
         {
             string id = NewMeter();
-            Browser b = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            string code = PickReaderCode(b, "btnReaderCode", new Dictionary<string, string>
+                { { "ebAssetId", id }, { "ebInstalledDate", "2026-04-01" }, { "AddressControl", "40 Oak Avenue" }, { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+            Assert.Equal(code, b.Value("ebReaderCode"));
+            b.Press("btnSave");
             Assert.Contains("The asset was installed.", b.Text);
             Assert.Equal("", b.Value("ebAssetId"));
             Assert.Equal("3", Where(id));
-            Assert.Contains("120", Readings(id));
-            Assert.Contains("first read", Readings(id));
+            Assert.Contains("04/01/2026 root 120 0 0 False first read", Readings(id));
+            Assert.Equal(code, ReaderCode(id));
         }
 
         [Fact]
@@ -116,7 +141,8 @@ namespace Water.Tests
             Assert.DoesNotContain("ttUsageReading", b.Html);
             AssetWorkSteps.Change(b, "ebAssetID", id);
             Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
-            b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
+            PickReaderCode(b, "btnReaderCode", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
+            b.Press("btnSave");
             Assert.Contains("The asset was removed.", b.Text);
             Assert.Equal("", Where(id));
             string readings = Readings(id);
