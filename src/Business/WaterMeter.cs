@@ -80,6 +80,8 @@ namespace Welririx.AssetManagement.Water
             if (installed.LocationBasedInformationForNewMeter)
                 foreach (string name in new[] { "Area", "SubArea", "District", "Location", "MapNumber" }) installed[name] = this[name];
             DateTime taken = installed.InstalledDate;
+            removedReading.ReadBy = installedReading.ReadBy;
+            removedReading.Source.Code = installedReading.Source.Code;
             Result r = MeterReading.Store(removedReading, this, taken, "IsFinal");
             if (r.IsSuccess) r += AssetInstallation.Exchange(this, installed);
             return r.IsSuccess ? r + MeterReading.Store(installedReading, installed, taken, "IsInitial") : r;

@@ -341,7 +341,8 @@ namespace Welririx.UI.Web
             }
         }
 
-        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component.</summary>
+        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component,
+        /// or "Comp.Field.Code" where Field gives a code field (CodeRef): the value that keeps the code.</summary>
         internal bool Resolve(string bind, out Component comp, out string prop)
         {
             comp = null; prop = null;
@@ -351,7 +352,10 @@ namespace Welririx.UI.Web
             for (int i = 1; comp != null && i < parts.Length - 1; i++)
             {
                 PropertyInfo p = comp.GetType().GetProperty(parts[i]);
-                comp = p == null ? null : p.GetValue(comp, null) as Component;
+                object v = p == null ? null : p.GetValue(comp, null);
+                CodeRef code = v as CodeRef;
+                if (code != null && i == parts.Length - 2) { comp = code.m_Owner; prop = code.m_Name; return true; }
+                comp = v as Component;
             }
             prop = parts[parts.Length - 1];
             return comp != null;

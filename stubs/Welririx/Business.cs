@@ -246,8 +246,8 @@ namespace Welririx.Core.Business
     /// <summary>A coded value of a component (an area, a component type...): Code is the component's value of that name.</summary>
     public class CodeRef
     {
-        private readonly Component m_Owner;
-        private readonly string m_Name;
+        internal readonly Component m_Owner;
+        internal readonly string m_Name;
 
         public CodeRef(Component owner, string name) { m_Owner = owner; m_Name = name; }
 

@@ -172,22 +172,37 @@ namespace Water.Tests
             Assert.DoesNotContain("ttEstimateReading", b.Html);
             AssetWorkSteps.Change(b, "ebRemovableAssetId", removed);
             AssetWorkSteps.Change(b, "ebInstallableAssetId", installed);
-            b.Press("btnSave", inputs);
+            if (inputs != null) b.Press("btnSave", inputs);
             return b;
         }
 
         [Fact]
         public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
         {
-            string removed = NewMeter(), installed = NewMeter();
+            string removed = NewMeter(), installed = NewMeter(), component = AssetRegisterSteps.NewUnitId("WMC");
+            var c = new Browser(m_Site.Address);
+            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", component }, { "EBAssetDescription", "strainer" } });
+            c.Press("btnFinish");
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
-            Browser b = Exchange(removed, installed, new Dictionary<string, string>
-                { { "ebExchangeDate", "2026-07-01" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
+            Browser b = Exchange(removed, installed, null);
+            string removedCode = PickReaderCode(b, "btnRemovableReaderCode", new Dictionary<string, string>
+                { { "ebExchangeDate", "2026-07-01" }, { "ebReadingSource", "FIELD" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
+            string installedCode = PickReaderCode(b, "btn_ebInstallableAssetReaderCode");
+            Assert.Equal(removedCode, b.Value("ebRemovableAssetReaderCode"));
+            Assert.Equal(installedCode, b.Value("ebInstallableAssetReaderCode"));
+            b.Press("ebChildComponent", new Dictionary<string, string> { { "ebChildComponentID", component } });
+            b.Press("btnSearch");
+            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.Equal(component, b.Value("ebChildComponentID"));
+            b.Press("btnSave");
             Assert.Contains("The assets were exchanged.", b.Text);
             Assert.Equal("", Where(removed));
             Assert.Equal("3", Where(installed));
-            Assert.Contains("07/01/2026 180 60 60 False", Readings(removed));
-            Assert.Contains("07/01/2026 root 3 0 0 False new meter", Readings(installed));
+            Assert.Contains("07/01/2026 root FIELD 180 60 60 False", Readings(removed));
+            Assert.Contains("07/01/2026 root FIELD 3 0 0 False new meter", Readings(installed));
+            Assert.Equal(removedCode, ReaderCode(removed));
+            Assert.Equal(installedCode, ReaderCode(installed));
         }
 
         [Fact]

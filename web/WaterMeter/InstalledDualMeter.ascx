@@ -4,6 +4,6 @@
 <label>High reading <wx:EditBox ID="ebInstallableAssetHighReading" runat="server" Bind="InstallableMeterReading.HighReading" /></label>
 <label><wx:CheckBox ID="chkInstallableAssetZeroHighReading" runat="server" /> <wx:TextTemplate ID="lblRecordInstallableZeroHighReading" runat="server" Text="Record zero high reading" Rule="OnClickSetZeroReadingForInstallableAsset" /></label>
 <label>Reader code <wx:EditBox ID="ebInstallableAssetReaderCode" runat="server" Bind="InstallableMeterReading.ReaderCode" /></label>
-<wx:Button ID="btnInstallableReaderCode" runat="server" Text="..." Rule="OnOpenMeterReaderCode" />
+<wx:Button ID="btn_ebInstallableAssetReaderCode" runat="server" Text="..." Rule="OnOpenMeterReaderCode" />
 <label>Reason <wx:EditBox ID="ebInstallableAssetReason" runat="server" Bind="InstallableMeterReading.Reason" /></label>
 <label>Field notes <wx:EditBox ID="ebInstallableAssetFieldNotes" runat="server" Bind="InstallableMeterReading.FieldNotes" /></label>
