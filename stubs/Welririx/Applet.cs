@@ -318,7 +318,8 @@ namespace Welririx.UI.Web
                 Component comp; string prop;
                 if (Resolve(c.Bind, out comp, out prop))
                 {
-                    object v = comp[prop];
+                    PropertyInfo e = EnumProperty(comp, prop);
+                    object v = e != null ? e.GetValue(comp, null) : comp[prop];
                     c.BoundText = v == null ? "" : v is DateTime ? ((DateTime)v).ToShortDateString() : Convert.ToString(v);
                 }
             }
@@ -336,9 +337,17 @@ namespace Welririx.UI.Web
                     string text = c.BoundText;
                     // An asset control and its type list hold keys: numbers.
                     bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
+                    PropertyInfo e = EnumProperty(comp, prop);
+                    if (e != null && !string.IsNullOrEmpty(text)) e.SetValue(comp, Enum.Parse(e.PropertyType, text), null);
+                    else comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
+        }
+
+        /// <summary>The component's property <paramref name="prop"/> where it gives an enumeration: its controls show the value's name (as Converter.CastToString gives it).</summary>
+        private static PropertyInfo EnumProperty(Component comp, string prop)
+        {
+            return comp.GetType().GetProperties().FirstOrDefault(p => string.Equals(p.Name, prop, StringComparison.OrdinalIgnoreCase) && p.PropertyType.IsEnum);
         }
 
         /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component,

@@ -56,11 +56,11 @@ namespace Welririx.Core
 
     public static class Converter
     {
-        /// <summary>The text of a value; an enumeration's value is kept as its number.</summary>
+        /// <summary>The text of a value; an enumeration's value gives its name.</summary>
         public static string CastToString(object value)
         {
             if (value == null || value is DBNull) return "";
-            return value is Enum ? Convert.ToInt64(value).ToString() : Convert.ToString(value);
+            return Convert.ToString(value);
         }
 
         public static bool StringToBoolean(string value)

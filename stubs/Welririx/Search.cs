@@ -40,8 +40,12 @@ namespace Welririx.Search
             return InitView(modal, newWindow, PagePath + file.Substring(root.TrimEnd('/').Length).Replace('\\', '/'));
         }
 
-        /// <summary>A picker of sGrid lists every component as its view first shows.</summary>
-        protected override Result InitialLoad() { return FindControl("sGrid") is Grid ? PerformSearch() : Result.Success; }
+        /// <summary>A picker of sGrid lists every component as its view first shows, once the applet's InitialLoad has set the grid up (its KeyColumn).</summary>
+        protected override Result InitialLoad()
+        {
+            if (FindControl("sGrid") is Grid) Page.LoadComplete += (s, e) => PerformSearch();
+            return Result.Success;
+        }
 
         /// <summary>The conditions that every search of this picker meets.</summary>
         private DBOperativeCollection m_Filter = new DBOperativeCollection();

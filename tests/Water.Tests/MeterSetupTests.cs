@@ -25,14 +25,14 @@ namespace Water.Tests
             var inputs = new Dictionary<string, string> { { "ebCode", code }, { "ebDescription", "type " + code }, { "ddUnitOfMeasure", "GAL" } };
             if (highLow)
             {
-                b.Press("btnConfiguration", new Dictionary<string, string> { { "ddConfiguration", "1" } });
+                b.Press("btnConfiguration", new Dictionary<string, string> { { "ddConfiguration", "HighRead" } });
                 Assert.Equal("1", b.Value("ebHighMultiplier"));
                 inputs["ebHighNumberOfDigits"] = "6";
                 inputs["ebLowNumberOfDigits"] = "5";
             }
             else
             {
-                inputs["ddConfiguration"] = "0";
+                inputs["ddConfiguration"] = "ONEDIAL";
                 inputs["ebNumberOfDials"] = "6";
             }
             b.Press("btnSave", inputs);
@@ -46,9 +46,11 @@ namespace Water.Tests
         {
             string single = NewCode("S"), highLow = NewCode("H");
             DefineMeterType(m_Site, single, false);
-            Browser b = DefineMeterType(m_Site, highLow, true);
+            DefineMeterType(m_Site, highLow, true);
 
-            b.Press("sGrid", value: "edit:" + highLow);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.MeterTypePopupApplet");
+            b.Press("sGrid", value: b.RowButton("sGrid", highLow, "edit:"));
             Assert.EndsWith("/Water/WaterMeter/ManageWaterMeterType.aspx", b.Url.AbsolutePath);
             Assert.Equal(highLow, b.Value("ebCode"));
             Assert.Contains("disabled", System.Text.RegularExpressions.Regex.Match(b.Html, "<input[^>]*name=\"ebCode\"[^>]*>").Value);
@@ -71,7 +73,7 @@ namespace Water.Tests
             b.OpenApplet("Welririx.AssetManagement.Water.LookupWaterMeter");
             b.Press("btnMeterType");
             Assert.Contains(code + " type " + code, b.Text);
-            b.Press("sGrid", value: code);
+            b.Press("sGrid", value: b.RowButton("sGrid", code));
             Assert.Equal(code, b.Value("EBMeterType"));
         }
 
@@ -81,7 +83,7 @@ namespace Water.Tests
             string code = NewCode("D");
             Browser b = DefineMeterType(m_Site, code, false);
             b.Press("sGrid", value: "add:");
-            b.Press("btnSave", new Dictionary<string, string> { { "ebCode", code }, { "ebDescription", "again" }, { "ddConfiguration", "0" } });
+            b.Press("btnSave", new Dictionary<string, string> { { "ebCode", code }, { "ebDescription", "again" }, { "ddConfiguration", "ONEDIAL" } });
             Assert.EndsWith("/Water/WaterMeter/ManageWaterMeterType.aspx", b.Url.AbsolutePath);
             Assert.Contains("A record with this code exists already.", b.Text);
 

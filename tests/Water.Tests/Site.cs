@@ -118,6 +118,12 @@ namespace Water.Tests
         /// <summary>The key of the grid's first row, as its row buttons post it.</summary>
         public string RowKey(string grid) { return Regex.Match(Html, "name=\"[^\"]*" + grid + "\" value=\"(\\d+)\"").Groups[1].Value; }
 
+        /// <summary>What the button (its value beginning with <paramref name="prefix"/>) of the grid's row showing <paramref name="text"/> posts.</summary>
+        public string RowButton(string grid, string text, string prefix = "")
+        {
+            return Regex.Match(Html, "<tr>(?:(?!</tr>).)*<td>" + Regex.Escape(text) + "</td>(?:(?!</tr>).)*?name=\"[^\"]*" + grid + "\" value=\"(" + prefix + "[^\"]*)\"", RegexOptions.Singleline).Groups[1].Value;
+        }
+
         public Dictionary<string, string> Fields()
         {
             var f = new Dictionary<string, string>();

@@ -29,6 +29,7 @@ namespace Water.Tests
             Assert.EndsWith("/Water/WaterMeter/WaterMeterAdd.aspx", b.Url.AbsolutePath);
             Assert.DoesNotContain("ACHighReg", b.Html);
             b.Press("btnMeterType", new Dictionary<string, string> { { "EBUnitType", type } });
+            Assert.Equal(type == "HL" ? "High Read" : "ONEDIAL", b.Value("ebMeterConfiguration"));
             var inputs = new Dictionary<string, string> { { "ACLowReg", registers[0] } };
             if (registers.Length > 1) inputs["ACHighReg"] = registers[1];
             b.Press("btnFinish", inputs);
@@ -67,6 +68,7 @@ namespace Water.Tests
             b.Press("TPViewer", value: "tabAssociated");
             Assert.Equal(low, b.Value("ACLowReg"));
             Assert.Equal(high, b.Value("ACHighReg"));
+            Assert.Equal("High Read", b.Value("ebMeterConfiguration"));
         }
 
         [Fact]
@@ -109,6 +111,7 @@ namespace Water.Tests
             Browser s = OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id);
             Assert.EndsWith("/Water/WaterMeter/WaterMeterSummaryInfoViewer.aspx", s.Url.AbsolutePath);
             Assert.Equal(id, s.Value("EBUnitID"));
+            Assert.Equal("High Read", s.Value("ebConfiguration"));
             Assert.Contains("High Reading Low Reading", s.Text);
             // Latest first; a high/low meter's usage is both registers': 150 low and 40 high.
             Assert.Matches("JSMITH 340 1350 190 190 False dial fogged .*JSMITH 300 1200 0 0", s.Text);

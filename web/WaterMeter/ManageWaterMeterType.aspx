@@ -13,9 +13,9 @@
 <wx:GroupArea ID="gaGeneralRegister" runat="server" GroupingText="Registers">
   <label>Configuration
     <wx:DropDownBox ID="ddConfiguration" runat="server" Bind="WaterMeterType.Configuration">
-      <asp:ListItem Value="0" Text="One dial" />
-      <asp:ListItem Value="3" Text="Free style" />
-      <asp:ListItem Value="1" Text="High/low" />
+      <asp:ListItem Value="ONEDIAL" Text="One dial" />
+      <asp:ListItem Value="FREESTYLE" Text="Free style" />
+      <asp:ListItem Value="HighRead" Text="High/low" />
     </wx:DropDownBox>
   </label>
   <wx:Button ID="btnConfiguration" runat="server" Text="Show registers" Rule="OnConfigurationSelectionChange" />
