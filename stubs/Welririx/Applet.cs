@@ -63,6 +63,10 @@ namespace Welririx.UI.Web
         internal string ViewTitle;
         /// <summary>Commands of a rule whose view changed: they act on the next view shown.</summary>
         internal readonly List<ICommand> PendingCommands = new List<ICommand>();
+        /// <summary>Set as the applet's view comes back from a child applet.</summary>
+        internal bool Returning;
+        /// <summary>The form that the applet's view posted as the applet left it for another view (a child applet's).</summary>
+        internal System.Collections.Specialized.NameValueCollection Left;
 
         protected VisualApplet()
         {
@@ -152,7 +156,7 @@ namespace Welririx.UI.Web
             CleanUpStateSettings();
             EventDelegate handler = OnClose;
             if (Parent != null && handler != null) Parent.PendingClose = () => handler(args ?? new object[0]);
-            if (Parent != null) AppletManager.Navigate(Parent);
+            if (Parent != null) AppletManager.Return(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
@@ -274,7 +278,7 @@ namespace Welririx.UI.Web
 
         public virtual Result DefaultCancelRule()
         {
-            if (Parent != null) AppletManager.Navigate(Parent);
+            if (Parent != null) AppletManager.Return(Parent);
             else ReturnToHomePage();
             return Result.Success;
         }
@@ -314,30 +318,40 @@ namespace Welririx.UI.Web
                 Component comp; string prop;
                 if (Resolve(c.Bind, out comp, out prop))
                 {
-                    object v = comp[prop];
+                    PropertyInfo e = EnumProperty(comp, prop);
+                    object v = e != null ? e.GetValue(comp, null) : comp[prop];
                     c.BoundText = v == null ? "" : v is DateTime ? ((DateTime)v).ToShortDateString() : Convert.ToString(v);
                 }
             }
         }
 
-        /// <summary>Copies the posted values of the bound controls into their components.</summary>
-        internal void UnbindFromControls()
+        /// <summary>Copies the posted values of the bound controls (those of <paramref name="form"/> where it is given) into their components.</summary>
+        internal void UnbindFromControls(System.Collections.Specialized.NameValueCollection form = null)
         {
             if (Page == null) return;
             foreach (IBoundControl c in AllControls().OfType<IBoundControl>())
             {
                 Component comp; string prop;
-                if (c.IsInput && (Page.Request.Form[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
+                if (c.IsInput && ((form ?? Page.Request.Form)[((Control)c).UniqueID] != null || c is CheckBox) && Resolve(c.Bind, out comp, out prop))
                 {
                     string text = c.BoundText;
                     // An asset control and its type list hold keys: numbers.
                     bool key = c is AssetControl || ((Control)c).Parent is AssetControl;
-                    comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
+                    PropertyInfo e = EnumProperty(comp, prop);
+                    if (e != null && !string.IsNullOrEmpty(text)) e.SetValue(comp, Enum.Parse(e.PropertyType, text), null);
+                    else comp[prop] = string.IsNullOrEmpty(text) ? null : key ? (object)Converter.CastToInt(text) : text;
                 }
             }
         }
 
-        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component.</summary>
+        /// <summary>The component's property <paramref name="prop"/> where it gives an enumeration: its controls show the value's name (as Converter.CastToString gives it).</summary>
+        private static PropertyInfo EnumProperty(Component comp, string prop)
+        {
+            return comp.GetType().GetProperties().FirstOrDefault(p => string.Equals(p.Name, prop, StringComparison.OrdinalIgnoreCase) && p.PropertyType.IsEnum);
+        }
+
+        /// <summary>"Comp.Value", or "Comp.Child.Value" where Child is a property of the component that gives a component,
+        /// or "Comp.Field.Code" where Field gives a code field (CodeRef): the value that keeps the code.</summary>
         internal bool Resolve(string bind, out Component comp, out string prop)
         {
             comp = null; prop = null;
@@ -347,7 +361,10 @@ namespace Welririx.UI.Web
             for (int i = 1; comp != null && i < parts.Length - 1; i++)
             {
                 PropertyInfo p = comp.GetType().GetProperty(parts[i]);
-                comp = p == null ? null : p.GetValue(comp, null) as Component;
+                object v = p == null ? null : p.GetValue(comp, null);
+                CodeRef code = v as CodeRef;
+                if (code != null && i == parts.Length - 2) { comp = code.m_Owner; prop = code.m_Name; return true; }
+                comp = v as Component;
             }
             prop = parts[parts.Length - 1];
             return comp != null;
@@ -716,6 +733,9 @@ namespace Welririx.UI.Web
         {
             HttpContext.Current.Items[NavKey] = applet;
         }
+
+        /// <summary>Back to the view that <paramref name="applet"/> showed before its child applet.</summary>
+        internal static void Return(VisualApplet applet) { applet.Returning = true; Navigate(applet); }
 
         internal static void NavigateTo(string url) { HttpContext.Current.Items[NavKey] = url; }
 

@@ -48,16 +48,41 @@ namespace Water.Tests
 
         private string Readings(string id) { return WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterSummaryInfoViewerApplet", id).Text; }
 
+        /// <summary>A new reader code, picked with the reader code button <paramref name="button"/> of the view, the inputs typed first.</summary>
+        private string PickReaderCode(Browser b, string button, Dictionary<string, string> inputs = null)
+        {
+            string code = MeterSetupTests.NewCode("R");
+            MeterSetupTests.DefineCode(m_Site, "WaterMeterReaderCodeApplet", code);
+            b.Press(button, inputs);
+            b.Press("btnFind", new Dictionary<string, string> { { "ebFind", code } });
+            b.Press("gdCodes", value: code);
+            return code;
+        }
+
+        /// <summary>The reader code of the meter's latest reading, as the meter viewer's Readings tab opens it.</summary>
+        private string ReaderCode(string id)
+        {
+            Browser b = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id);
+            b.Press("TPViewer", value: "tabReadings");
+            b.Press("gridReading", value: b.RowKey("gridReading"));
+            return b.Value("EBReaderCode");
+        }
+
         [Fact]
         public void AMeterIsInstalledAtAnAddressWithItsReading()
         {
             string id = NewMeter();
-            Browser b = Install(id, "40 Oak Avenue", new Dictionary<string, string> { { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            string code = PickReaderCode(b, "btnReaderCode", new Dictionary<string, string>
+                { { "ebAssetId", id }, { "ebInstalledDate", "2026-04-01" }, { "AddressControl", "40 Oak Avenue" }, { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+            Assert.Equal(code, b.Value("ebReaderCode"));
+            b.Press("btnSave");
             Assert.Contains("The asset was installed.", b.Text);
             Assert.Equal("", b.Value("ebAssetId"));
             Assert.Equal("40 Oak Avenue", Where(id));
-            Assert.Contains("120", Readings(id));
-            Assert.Contains("first read", Readings(id));
+            Assert.Contains("04/01/2026 root 120 0 0 False first read", Readings(id));
+            Assert.Equal(code, ReaderCode(id));
         }
 
         [Fact]
@@ -116,7 +141,8 @@ namespace Water.Tests
             Assert.DoesNotContain("ttUsageReading", b.Html);
             AssetWorkSteps.Change(b, "ebAssetID", id);
             Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
-            b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
+            PickReaderCode(b, "btnReaderCode", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
+            b.Press("btnSave");
             Assert.Contains("The asset was removed.", b.Text);
             Assert.Equal("", Where(id));
             string readings = Readings(id);
@@ -146,22 +172,37 @@ namespace Water.Tests
             Assert.DoesNotContain("ttEstimateReading", b.Html);
             AssetWorkSteps.Change(b, "ebRemovableAssetId", removed);
             AssetWorkSteps.Change(b, "ebInstallableAssetId", installed);
-            b.Press("btnSave", inputs);
+            if (inputs != null) b.Press("btnSave", inputs);
             return b;
         }
 
         [Fact]
         public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
         {
-            string removed = NewMeter(), installed = NewMeter();
+            string removed = NewMeter(), installed = NewMeter(), component = AssetRegisterSteps.NewUnitId("WMC");
+            var c = new Browser(m_Site.Address);
+            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", component }, { "EBAssetDescription", "strainer" } });
+            c.Press("btnFinish");
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
-            Browser b = Exchange(removed, installed, new Dictionary<string, string>
-                { { "ebExchangeDate", "2026-07-01" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
+            Browser b = Exchange(removed, installed, null);
+            string removedCode = PickReaderCode(b, "btnRemovableReaderCode", new Dictionary<string, string>
+                { { "ebExchangeDate", "2026-07-01" }, { "ebReadingSource", "FIELD" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
+            string installedCode = PickReaderCode(b, "btn_ebInstallableAssetReaderCode");
+            Assert.Equal(removedCode, b.Value("ebRemovableAssetReaderCode"));
+            Assert.Equal(installedCode, b.Value("ebInstallableAssetReaderCode"));
+            b.Press("ebChildComponent", new Dictionary<string, string> { { "ebChildComponentID", component } });
+            b.Press("btnSearch");
+            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.Equal(component, b.Value("ebChildComponentID"));
+            b.Press("btnSave");
             Assert.Contains("The assets were exchanged.", b.Text);
             Assert.Equal("", Where(removed));
             Assert.Equal("40 Oak Avenue", Where(installed));
-            Assert.Contains("07/01/2026 180 60 60 False", Readings(removed));
-            Assert.Contains("07/01/2026 root 3 0 0 False new meter", Readings(installed));
+            Assert.Contains("07/01/2026 root FIELD 180 60 60 False", Readings(removed));
+            Assert.Contains("07/01/2026 root FIELD 3 0 0 False new meter", Readings(installed));
+            Assert.Equal(removedCode, ReaderCode(removed));
+            Assert.Equal(installedCode, ReaderCode(installed));
         }
 
         [Fact]
