@@ -38,6 +38,16 @@ namespace Welririx.Property
             return Result.Success;
         }
 
+        /// <summary>Empties the address control (the view's Clear).</summary>
+        public Result ClearAddress()
+        {
+            AddressControl c = Parent.FindControl(ControlId) as AddressControl;
+            if (c != null) c.Text = "";
+            Text = "";
+            PrimaryKey = 1;
+            return Result.Success;
+        }
+
         private void EditBoxText()
         {
             AddressControl c = Parent.FindControl(ControlId) as AddressControl;

@@ -109,7 +109,11 @@ namespace Water.Tests
 
             string id = NewMeter();
             Assert.Contains("ebAddressKey: Enter the address.", Install(id, "", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
-            Assert.Contains("ebAddressKey: No such address.", Install(id, "1 Nowhere Lane", new Dictionary<string, string> { { "ebReading", "5" } }).Text);
+            Browser nowhere = Install(id, "1 Nowhere Lane", new Dictionary<string, string> { { "ebReading", "5" } });
+            Assert.Contains("ebAddressKey: No such address.", nowhere.Text);
+            nowhere.Press("btnClear");
+            Assert.DoesNotContain("No rule", nowhere.Text);
+            Assert.Equal("", nowhere.Value("AddressControl"));
             Assert.Contains("Enter the reading, or record a zero reading.", Install(id, "12 Elm Street").Text);
             Assert.Equal("", Where(id));
 
