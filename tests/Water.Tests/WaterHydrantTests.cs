@@ -72,12 +72,18 @@ namespace Water.Tests
         public void LookupFindsTheHydrantAndOpensIt()
         {
             string from, to;
-            WaterMainTests.CreateMain(m_Site, out from, out to);
+            Browser main = WaterMainTests.CreateMain(m_Site, out from, out to);
             string id = AssetRegisterSteps.NewUnitId("WHY");
-            CreateHydrant(m_Site, id, from);
+            CreateHydrant(m_Site, id, "");
             Browser b = new AssetRegisterSteps(m_Site, "WaterHydrant", "WaterHydrant", "LookupWaterHydrant").FindAndOpen(
                 new Dictionary<string, string> { { "EBHydrantID", id } }, "by the school");
             Assert.Equal(id, b.Value("EBUnitID"));
+            // The viewer's Water main box takes the main by its from ID.
+            b.Press("TPViewer", value: "tabAssociated");
+            b.Press("button3", new Dictionary<string, string> { { "ACWaterMain", from } });
+            Assert.Contains("The asset was updated.", b.Text);
+            main.Press("TPViewer", value: "tabAffectedHydrants");
+            Assert.Contains(id, WaterMainTests.Grid(main, "gdAffectedHydrants"));
         }
     }
 }

@@ -1,5 +1,5 @@
 <%@ Control Language="C#" Inherits="Welririx.AssetManagement.Water.HYViewer_Associated" %>
-  <label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterHydrant.MainLine" /></label>
+  <label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterHydrant.MainLine" AssetType="41" /></label>
   <label>Installed <wx:EditBox ID="EBInstalledDate" runat="server" Bind="WaterHydrant.InstalledDate" /></label>
   <label>Expires <wx:EditBox ID="EBExpireDate" runat="server" Bind="WaterHydrant.ExpireDate" /></label>
   <label>Expired by <wx:EditBox ID="EBExpiredBy" runat="server" Bind="WaterHydrant.ExpiredBy" /></label>
