@@ -92,6 +92,18 @@ namespace Water.Tests
             Assert.Contains("WND " + from + " To WND " + to + " #2", parallel.Text);
         }
 
+        /// <summary>The condition inspection opened from the home page takes the main by its from ID, which its from node has too.</summary>
+        [Fact]
+        public void AConditionInspectionIsAddedForTheMainOfItsFromId()
+        {
+            string from, to;
+            CreateMain(m_Site, out from, out to);
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.WMNCreateConditionInspectionApplet");
+            b.Press("saveButton", new Dictionary<string, string> { { "ACAsset", from }, { "ebInspectionDate", "2026-05-07" }, { "ebCondition", "Fair" } });
+            Assert.Contains("The condition inspection of " + from + " was added.", b.Text);
+        }
+
         [Fact]
         public void LookupFindsTheMainAndOpensIt()
         {

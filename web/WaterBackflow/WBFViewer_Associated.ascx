@@ -6,7 +6,7 @@
 <label>Ownership <wx:EditBox ID="EBOwnership" runat="server" Bind="WaterBackflowPreventer.Ownership" /></label>
 <label>As built <wx:EditBox ID="EBAsBuilt" runat="server" Bind="WaterBackflowPreventer.AsBuilt" /></label>
 <label>Responsibility <wx:EditBox ID="EBResponsibility" runat="server" Bind="WaterBackflowPreventer.Responsibility" /></label>
-<label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterBackflowPreventer.MainLine" /></label>
+<label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterBackflowPreventer.MainLine" AssetType="41" /></label>
 <label>Service line <wx:AssetControl ID="ACServiceLine" runat="server" Bind="WaterBackflowPreventer.ServiceLine.AssetKey" /></label>
 <label>Site <wx:AssetControl ID="ACSite" runat="server" Bind="WaterBackflowPreventer.Site" /></label>
 <label>Complex <wx:AssetControl ID="ACComplex" runat="server" Bind="WaterBackflowPreventer.Complex" /></label>

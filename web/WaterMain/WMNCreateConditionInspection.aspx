@@ -4,7 +4,7 @@
 <body>
 <form id="form1" runat="server">
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Main Condition Inspection">
-  <label>Water Main <wx:AssetControl ID="ACAsset" runat="server" Bind="Inspection.AssetKey" Required="true" /></label>
+  <label>Water Main <wx:AssetControl ID="ACAsset" runat="server" Bind="Inspection.AssetKey" Required="true" AssetType="41" /></label>
   <label>Inspected <wx:EditBox ID="ebInspectionDate" runat="server" Bind="Inspection.InspectionDate" Required="true" /></label>
   <label>Condition <wx:EditBox ID="ebCondition" runat="server" Bind="Inspection.Condition" Required="true" /></label>
   <label>Inspected by <wx:EditBox ID="ebInspectedBy" runat="server" Bind="Inspection.InspectedBy" /></label>

@@ -8,7 +8,7 @@
 <label>Ownership <wx:EditBox ID="EBOwnership" runat="server" Bind="WaterValve.Ownership" /></label>
 <label>As built <wx:EditBox ID="EBAsBuilt" runat="server" Bind="WaterValve.AsBuilt" /></label>
 <label>Obstruction <wx:EditBox ID="EBObstruction" runat="server" Bind="WaterValve.Obstruction" /></label>
-<label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterValve.MainLine" /></label>
+<label>Water main <wx:AssetControl ID="ACWaterMain" runat="server" Bind="WaterValve.MainLine" AssetType="41" /></label>
 <label>Service line <wx:AssetControl ID="ACServiceLine" runat="server" Bind="WaterValve.ServiceLine.AssetKey" /></label>
 <label>Site <wx:AssetControl ID="ACSite" runat="server" Bind="WaterValve.Site" /></label>
 <label>Complex <wx:AssetControl ID="ACComplex" runat="server" Bind="WaterValve.Complex" /></label>
