@@ -388,9 +388,14 @@ namespace Welririx.UI.Web
             }
         }
 
+        /// <summary>The control of that id or decorated name. "X_SearchEdit_ebID" names the text box of the platform's search edit
+        /// inside the asset box X (here the box itself), and "SearchEdit_Y" the box Y of a search view.</summary>
         public Control FindControl(string id)
         {
-            return AllControls().FirstOrDefault(c => c.ID == id) ?? AllControls().FirstOrDefault(c => c.UniqueID == id);
+            Control found = AllControls().FirstOrDefault(c => c.ID == id) ?? AllControls().FirstOrDefault(c => c.UniqueID == id);
+            int edit = found == null && id != null ? id.IndexOf("SearchEdit_") : -1;
+            if (edit < 0) return found;
+            return FindControl(edit > 0 ? id.Substring(0, edit).TrimEnd('_') : id.Substring("SearchEdit_".Length));
         }
 
         public T FindControl<T>(string id) where T : Control { return FindControl(id) as T; }

@@ -274,18 +274,21 @@ namespace Welririx.UI.Web.Controls
         }
         /// <summary>The applet rule that runs when the box is ticked or cleared (the form posts back).</summary>
         public string ChangeRule { get; set; }
+        /// <summary>The rule that runs in ChangeRule's place when the box is cleared, where the applet pairs one with ticking.</summary>
+        public string ClearRule { get; set; }
 
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            if (!string.IsNullOrEmpty(ChangeRule)) AutoPostBack = true;
+            if (!string.IsNullOrEmpty(ChangeRule) || !string.IsNullOrEmpty(ClearRule)) AutoPostBack = true;
         }
 
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
             Page p = Page as Page;
-            if (p != null && !string.IsNullOrEmpty(ChangeRule)) p.RunRule(ChangeRule, ID);
+            string rule = !Checked && !string.IsNullOrEmpty(ClearRule) ? ClearRule : ChangeRule;
+            if (p != null && !string.IsNullOrEmpty(rule)) p.RunRule(rule, ID);
         }
     }
 
