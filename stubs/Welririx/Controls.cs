@@ -426,14 +426,16 @@ namespace Welririx.UI.Web.Controls
         public List<GridColumn> Columns { get { return m_Columns ?? (m_Columns = new List<GridColumn>()); } }
 
         /// <summary>Shows the rows of the table (after the rows shown, with <paramref name="append"/>): the first column
-        /// is a row's key, each column fills the grid column of its name.</summary>
+        /// is a row's key, each column fills the grid column of its name and those whose Field it is.</summary>
         public Result AddData(System.Data.DataTable table, bool append)
         {
             if (!append) ClearData();
             foreach (System.Data.DataRow r in table.Rows)
             {
                 string row = AddRow(r[0]);
-                foreach (System.Data.DataColumn c in table.Columns) SetCellData(row, c.ColumnName, r[c] is DBNull ? null : r[c]);
+                foreach (System.Data.DataColumn c in table.Columns)
+                    foreach (string id in Columns.Where(g => g.Field == c.ColumnName).Select(g => g.ID).Concat(new[] { c.ColumnName }))
+                        SetCellData(row, id, r[c] is DBNull ? null : r[c]);
             }
             return Result.Success;
         }

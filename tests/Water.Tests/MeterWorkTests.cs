@@ -11,8 +11,9 @@ namespace Water.Tests
 
         public MeterWorkTests(Site site) { m_Site = site; }
 
-        /// <summary>A meter of the type <paramref name="type"/> with its register(s), at no address: one to install.</summary>
-        private string NewMeter(string type = "SGL")
+        /// <summary>A meter of the type <paramref name="type"/> with its register(s), at no address: one to install; made through
+        /// the Create meter link of the view <paramref name="from"/> where one is given.</summary>
+        private string NewMeter(string type = "SGL", Browser from = null)
         {
             string id = AssetRegisterSteps.NewUnitId("WMTR"), low = AssetRegisterSteps.NewUnitId("WMR");
             WaterMeterTests.CreateRegister(m_Site, low);
@@ -23,13 +24,32 @@ namespace Water.Tests
                 WaterMeterTests.CreateRegister(m_Site, high);
                 inputs["ACHighReg"] = high;
             }
-            var b = new Browser(m_Site.Address);
-            b.OpenApplet("Welririx.AssetManagement.Water.WaterMeterApplet");
+            var b = from ?? new Browser(m_Site.Address);
+            if (from == null) b.OpenApplet("Welririx.AssetManagement.Water.WaterMeterApplet"); else b.Press("lblCreateMeter");
             b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "meter " + id } });
             b.Press("btnMeterType", new Dictionary<string, string> { { "EBUnitType", type } });
             b.Press("btnFinish", inputs);
-            Assert.Contains("The asset was added.", b.Text);
+            Assert.Contains(from == null ? "The asset was added." : "value=\"" + id + "\"", b.Html);
             return id;
+        }
+
+        /// <summary>A component (its unit ID) of the meter <paramref name="master"/>.</summary>
+        private string NewComponent(string master)
+        {
+            string id = AssetRegisterSteps.NewUnitId("WMC");
+            var c = new Browser(m_Site.Address);
+            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "strainer" } });
+            c.Press("btnFinish", new Dictionary<string, string> { { "ACMaster", master } });
+            return id;
+        }
+
+        /// <summary>A component made on the meter after the view loaded it shows in the view's grid once its Refresh is pressed.</summary>
+        private void Refreshes(Browser b, string meter, string button, string grid)
+        {
+            string component = NewComponent(meter);
+            b.Press(button);
+            Assert.Contains(component + " strainer", WaterMainTests.Grid(b, grid));
         }
 
         private Browser Install(string id, string address, Dictionary<string, string> more = null)
@@ -77,6 +97,7 @@ namespace Water.Tests
             string code = PickReaderCode(b, "btnReaderCode", new Dictionary<string, string>
                 { { "ebAssetId", id }, { "ebInstalledDate", "2026-04-01" }, { "AddressControl", "40 Oak Avenue" }, { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
             Assert.Equal(code, b.Value("ebReaderCode"));
+            Refreshes(b, id, "btnRefreshComponents", "gComponents");
             b.Press("btnSave");
             Assert.Contains("The asset was installed.", b.Text);
             Assert.Equal("", b.Value("ebAssetId"));
@@ -88,10 +109,9 @@ namespace Water.Tests
         [Fact]
         public void AHighLowMeterTakesBothReadingsAndAZeroReadingIsRecordedOnPurpose()
         {
-            string id = NewMeter("HL");
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
-            AssetWorkSteps.Change(b, "ebAssetId", id);
+            string id = NewMeter("HL", b);
             Assert.Contains("ebHighReading", b.Html);
             b.Press("btnSave", new Dictionary<string, string> { { "AddressControl", "7 Mill Road" }, { "ebReading", "15" } });
             Assert.Contains("ebHighReading: Enter the high register's reading, or record a zero reading.", b.Text);
@@ -145,6 +165,7 @@ namespace Water.Tests
             Assert.DoesNotContain("ttUsageReading", b.Html);
             AssetWorkSteps.Change(b, "ebAssetID", id);
             Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
+            Refreshes(b, id, "btnRefreshComponents", "gComponents");
             PickReaderCode(b, "btnReaderCode", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });
             b.Press("btnSave");
             Assert.Contains("The asset was removed.", b.Text);
@@ -175,7 +196,7 @@ namespace Water.Tests
             Assert.EndsWith("/Water/WaterMeter/ExchangeWaterMeter.aspx", b.Url.AbsolutePath);
             Assert.DoesNotContain("ttEstimateReading", b.Html);
             AssetWorkSteps.Change(b, "ebRemovableAssetId", removed);
-            AssetWorkSteps.Change(b, "ebInstallableAssetId", installed);
+            if (installed != null) AssetWorkSteps.Change(b, "ebInstallableAssetId", installed);
             if (inputs != null) b.Press("btnSave", inputs);
             return b;
         }
@@ -183,16 +204,21 @@ namespace Water.Tests
         [Fact]
         public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
         {
-            string removed = NewMeter(), installed = NewMeter(), component = AssetRegisterSteps.NewUnitId("WMC");
-            var c = new Browser(m_Site.Address);
-            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
-            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", component }, { "EBAssetDescription", "strainer" } });
-            c.Press("btnFinish");
+            string removed = NewMeter(), component = NewComponent("");
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
-            Browser b = Exchange(removed, installed, null);
+            Browser b = Exchange(removed, null, null);
+            string installed = NewMeter("SGL", b);
             string removedCode = PickReaderCode(b, "btnRemovableReaderCode", new Dictionary<string, string>
                 { { "ebExchangeDate", "2026-07-01" }, { "ebReadingSource", "FIELD" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
             string installedCode = PickReaderCode(b, "btn_ebInstallableAssetReaderCode");
+            foreach (var meter in new Dictionary<string, string> { { "btnRemovableMeterInfo", removed }, { "btnInstallableMeterInfo", installed } })
+            {
+                b.Press(meter.Key);
+                Assert.Equal(meter.Value, b.Value("EBUnitID"));
+                b.Press("button4");
+            }
+            Refreshes(b, removed, "btnRefreshRemovedComponents", "gRemovedComponents");
+            Refreshes(b, installed, "btnRefreshInstalledComponents", "gInstalledComponents");
             Assert.Equal(removedCode, b.Value("ebRemovableAssetReaderCode"));
             Assert.Equal(installedCode, b.Value("ebInstallableAssetReaderCode"));
             b.Press("ebChildComponent", new Dictionary<string, string> { { "ebChildComponentID", component } });

@@ -5,6 +5,7 @@
 <form id="form1" runat="server">
 <wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Meter">
   <label>Meter ID <wx:EditBox ID="ebAssetId" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:TextTemplate ID="lblCreateMeter" runat="server" Text="Create meter" Rule="OnOpenCreateMeter" />
   <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="WaterMeter.InstalledDate" Required="true" /></label>
   <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterMeter.ServiceStatus" /></label>
 </wx:GroupArea>
@@ -24,6 +25,7 @@
     <wx:GridColumn ID="gcID" runat="server" HeaderText="Component ID" />
     <wx:GridColumn ID="gcDesc" runat="server" HeaderText="Description" />
   </wx:Grid>
+  <wx:Button ID="btnRefreshComponents" runat="server" Text="Refresh" Rule="RefreshChildComponents" />
 </wx:GroupArea>
 <wx:NavigationBar ID="nbInstallMeter" runat="server">
   <wx:Button ID="btnAddressInfo" runat="server" Text="Address" Rule="OnClickAddressInfoviewer" />

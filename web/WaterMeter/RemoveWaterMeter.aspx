@@ -24,6 +24,7 @@
     <wx:GridColumn ID="gcID" runat="server" HeaderText="Component ID" />
     <wx:GridColumn ID="gcDesc" runat="server" HeaderText="Description" />
   </wx:Grid>
+  <wx:Button ID="btnRefreshComponents" runat="server" Text="Refresh" Rule="RefreshChildComponents" />
 </wx:GroupArea>
 <wx:GroupArea ID="gaAssetInventory" runat="server" GroupingText="Expire">
   <label><wx:CheckBox ID="chkExpireAsset" runat="server" ChangeRule="OnCheckChangeExpireAsset" /> Expire the meter</label>
