@@ -761,7 +761,13 @@ namespace Welririx.UI.Web.Controls
     /// Bind takes the asset's key.</summary>
     public class AssetControl : EditBox, IBoundControl
     {
-        private readonly DropDownBox m_Type = new DropDownBox();
+        private readonly DropDownBox m_Type = new TypeList();
+
+        /// <summary>The type list: the platform's "no type" value, AssetControl_NULLApplet, picks its blank entry.</summary>
+        private class TypeList : DropDownBox, IBoundControl
+        {
+            string IBoundControl.BoundText { get { return BoundText; } set { BoundText = value == "Welririx.AssetManagement.AssetControl_NULLApplet" ? "" : value; } }
+        }
 
         public string TypeBind { get; set; }
         /// <summary>The asset type (its key) that the type list shows until another is chosen.</summary>

@@ -119,24 +119,28 @@ namespace Water.Tests
         [Fact]
         public void AnAffectedMainPickedInTheViewerShowsInItsTabAndCanBeRemoved()
         {
-            string from, to, otherFrom, otherTo;
-            CreateMain(m_Site, out otherFrom, out otherTo, "the other main");
+            string from, to, otherFrom, otherTo, moved = CreateNode(m_Site);
+            CreateMain(m_Site, out otherFrom, out otherTo, "the other main").Press("button3", new Dictionary<string, string> { { "ACMainFrom", moved } });
             Browser b = CreateMain(m_Site, out from, out to);
             b.Press("TPViewer", value: "tabAffectedWaterMains");
             Assert.Contains(from, Grid(b, "gdAffectedWaterMains"));
             Assert.DoesNotContain(otherFrom, Grid(b, "gdAffectedWaterMains"));
 
             b.Press("btnAddAffectedWaterMain");
-            b.Press("btnSearch", new Dictionary<string, string> { { "EBInletID", otherFrom } });
+            b.Press("btnSearch", new Dictionary<string, string> { { "ACMainFrom_ddl", WaterNodeType }, { "ACMainFrom", otherFrom }, { "ACMainTo_ddl", WaterNodeType }, { "ACMainTo", otherTo } });
+            Assert.DoesNotContain("the other main", Grid(b, "gdSearch"));
+            b.Press("btnClear");
+            Assert.Equal("", b.Value("ACMainFrom") + b.Value("ACMainFrom_ddl") + b.Value("ACMainTo") + b.Value("ACMainTo_ddl"));
+            b.Press("btnSearch", new Dictionary<string, string> { { "ACMainFrom_ddl", WaterNodeType }, { "ACMainFrom", moved } });
             Assert.Contains("the other main", Grid(b, "gdSearch"));
             b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
             Assert.EndsWith("/Water/WaterMain/WaterMainInfoViewer.aspx", b.Url.AbsolutePath);
-            Assert.Contains(otherFrom + " Water Node " + otherTo, Grid(b, "gdAffectedWaterMains"));
+            Assert.Contains(moved + " Water Node " + otherTo, Grid(b, "gdAffectedWaterMains"));
 
             b.Press("gdAffectedWaterMains", new Dictionary<string, string> { { "gdAffectedWaterMains$row", "0" } }, "$remove");
             Assert.Contains("A main cannot be removed from the mains it affects.", b.Text);
             b.Press("gdAffectedWaterMains", new Dictionary<string, string> { { "gdAffectedWaterMains$row", "1" } }, "$remove");
-            Assert.DoesNotContain(otherFrom, Grid(b, "gdAffectedWaterMains"));
+            Assert.DoesNotContain(moved, Grid(b, "gdAffectedWaterMains"));
             Assert.Contains(from, Grid(b, "gdAffectedWaterMains"));
         }
 

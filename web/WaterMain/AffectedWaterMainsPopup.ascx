@@ -1,8 +1,8 @@
 <%@ Control Language="C#" Inherits="Welririx.AssetManagement.Water.AffectedWaterMainsPopup" %>
 <h1>Affected Water Mains</h1>
 <wx:GroupBox ID="GroupBox1" runat="server" GroupingText="Water Main">
-      <label>From ID <wx:EditBox ID="EBInletID" runat="server" Bind="WaterMain.ID" /></label>
-      <label>To ID <wx:EditBox ID="EBOutletID" runat="server" Bind="WaterMain.ID2" /></label>
+      <label>From <wx:AssetControl ID="ACMainFrom" runat="server" Bind="WaterMain.UnitIDAsset" TypeBind="WaterMain.UnitIDType" /></label>
+      <label>To <wx:AssetControl ID="ACMainTo" runat="server" Bind="WaterMain.UnitID2Asset" TypeBind="WaterMain.UnitID2Type" /></label>
       <label>Parallel line number <wx:EditBox ID="EBParLineNo" runat="server" Bind="WaterMain.ParallelLineNumber" /></label>
       <label>Description <wx:EditBox ID="ebDescription" runat="server" Bind="WaterMain.UnitDesc" /></label>
       <label>Main type <wx:EditBox ID="EBMainType" runat="server" Bind="WaterMain.UnitType" /></label>
