@@ -268,12 +268,17 @@ namespace Welririx.UI.Web
 
         public void ReturnToHomePage() { AppletManager.NavigateTo("~/Default.aspx"); }
 
+        /// <summary>Set while the close handler of a child applet runs: the view was not submitted.</summary>
+        private bool m_ChildClosing;
+
         /// <summary>Runs the close handler of the child applet that closed, now that this applet's view is live.</summary>
         internal Result RunPendingClose()
         {
             Func<Result> close = PendingClose;
             PendingClose = null;
-            return close == null ? Result.Success : close();
+            if (close == null) return Result.Success;
+            m_ChildClosing = true;
+            try { return close(); } finally { m_ChildClosing = false; }
         }
 
         public virtual Result DefaultCancelRule()
@@ -519,12 +524,12 @@ namespace Welririx.UI.Web
             return r;
         }
 
-        /// <summary>Checks that every required input of the view has a value.</summary>
+        /// <summary>Checks that every required input of the view has a value (but back from a child applet, as nothing was submitted).</summary>
         public bool ValidatePageControls()
         {
             bool ok = true;
             foreach (EditBox e in AllControls().OfType<EditBox>())
-                if (e.Required && e.Visible && e.Text.Trim().Length == 0)
+                if (e.Required && !m_ChildClosing && e.Visible && e.Text.Trim().Length == 0)
                 {
                     string msg = "Required";
                     LoadLocalString(ref msg, "Required");

@@ -62,13 +62,23 @@ namespace Water.Tests
             return b;
         }
 
-        public Browser Exchange(string removed, string installed, string date = "2026-07-01")
+        /// <param name="pick">Picks both with the "..." of their ID boxes (each picker lists installed assets or uninstalled ones, not the other), in place of typing.</param>
+        public Browser Exchange(string removed, string installed, string date = "2026-07-01", bool pick = false)
         {
             Browser b = Open("Exchange");
-            Change(b, "ebRemovableAssetId", removed);
-            Change(b, "ebInstallableAssetId", installed);
+            if (pick) Pick(b, "btnRemovableAssetPopup", removed, installed); else Change(b, "ebRemovableAssetId", removed);
+            if (pick) Pick(b, "btnInstallableAssetPopup", installed, removed); else Change(b, "ebInstallableAssetId", installed);
             b.Press("btnSave", new Dictionary<string, string> { { "ebExchangeDate", date }, { "ebRemovableAssetReading", "11" }, { "ebInstallableAssetReading", "1" } });
             return b;
+        }
+
+        /// <summary>Presses the "..." <paramref name="button"/> of an ID box and picks <paramref name="id"/>, which the picker lists, and <paramref name="other"/> not.</summary>
+        public static void Pick(Browser b, string button, string id, string other)
+        {
+            b.Press(button);
+            Assert.Equal(id, b.RowButton("gdCodes", id));
+            Assert.Equal("", b.RowButton("gdCodes", other));
+            b.Press("gdCodes", value: id);
         }
 
         /// <summary>Where the asset stands, as its info viewer shows it: the address and position ("" for none).</summary>

@@ -189,7 +189,9 @@ namespace Water.Tests
             c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", component }, { "EBAssetDescription", "strainer" } });
             c.Press("btnFinish");
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
-            Browser b = Exchange(removed, installed, null);
+            Browser b = Exchange("", "", null);
+            AssetWorkSteps.Pick(b, "btnRemovableAssetPopup", removed, installed);
+            AssetWorkSteps.Pick(b, "btnInstallableAssetPopup", installed, removed);
             string removedCode = PickReaderCode(b, "btnRemovableReaderCode", new Dictionary<string, string>
                 { { "ebExchangeDate", "2026-07-01" }, { "ebReadingSource", "FIELD" }, { "ebRemovableAssetReading", "180" }, { "ebInstallableAssetReading", "3" }, { "ebInstallableAssetFieldNotes", "new meter" } });
             string installedCode = PickReaderCode(b, "btn_ebInstallableAssetReaderCode");

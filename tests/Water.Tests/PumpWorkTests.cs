@@ -28,7 +28,7 @@ namespace Water.Tests
         {
             string removed = m_Steps.Create(), installed = m_Steps.Create();
             m_Steps.Install(removed, Mill, position: "2");
-            Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed).Text);
+            Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed, pick: true).Text);
             Assert.Equal("", m_Steps.Where(removed));
             Assert.Equal(Mill + "/2", m_Steps.Where(installed));
             m_Steps.Remove(installed, "2026-08-01");

@@ -39,7 +39,7 @@ namespace Water.Tests
         {
             string removed = m_Steps.Create(), installed = m_Steps.Create();
             m_Steps.Install(removed, "40 Oak Avenue");
-            Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed).Text);
+            Assert.Contains("The assets were exchanged.", m_Steps.Exchange(removed, installed, pick: true).Text);
             Assert.Equal("", m_Steps.Where(removed));
             Assert.Equal("40 Oak Avenue", m_Steps.Where(installed));
         }

@@ -12,6 +12,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeRemovedAssetGroupArea" runat="server" GroupingText="Meter removed">
   <label>Meter ID <wx:EditBox ID="ebRemovableAssetId" runat="server" Bind="RemovableAsset.ID" Required="true" ChangeRule="OnTextChangeRemovableAssetId" /></label>
+  <wx:Button ID="btnRemovableAssetPopup" runat="server" Text="..." Rule="OnClickRemovableAssetPopup" />
   <label>Service status <wx:EditBox ID="ebRemovableAssetServiceStatus" runat="server" Bind="BindedRemovableWaterMeter.ServiceStatus" /></label>
   <label>Address <wx:EditBox ID="ebRemovableAssetAddress" runat="server" ReadOnly="true" /></label>
   <label>Position <wx:EditBox ID="ebRemovableAssetPosition" runat="server" Bind="BindedRemovableWaterMeter.Position" ReadOnly="true" /></label>
@@ -25,6 +26,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeInstalledAssetGroupArea" runat="server" GroupingText="Meter installed">
   <label>Meter ID <wx:EditBox ID="ebInstallableAssetId" runat="server" Bind="InstallableAsset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:Button ID="btnInstallableAssetPopup" runat="server" Text="..." Rule="OnClickInstallableAssetPopup" />
   <label>Service status <wx:EditBox ID="ebInstallableAssetServiceStatus" runat="server" Bind="BindedInstallableWaterMeter.ServiceStatus" /></label>
   <label><wx:CheckBox ID="chkLocationBasedInformation" runat="server" Bind="BindedInstallableWaterMeter.LocationBasedInformationForNewMeter" /> Take the removed meter's area, district, location and map number</label>
   <wx:UserControlContainer ID="uccInstalledMeter" runat="server" />

@@ -5,6 +5,7 @@
 <form id="form1" runat="server">
 <wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Meter">
   <label>Meter ID <wx:EditBox ID="ebAssetId" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:Button ID="btnInstallableAssetPopup" runat="server" Text="..." Rule="OnClickInstallableAssetPopUp" />
   <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="WaterMeter.InstalledDate" Required="true" /></label>
   <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterMeter.ServiceStatus" /></label>
 </wx:GroupArea>

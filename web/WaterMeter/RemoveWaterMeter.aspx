@@ -5,6 +5,7 @@
 <form id="form1" runat="server">
 <wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Meter">
   <label>Meter ID <wx:EditBox ID="ebAssetID" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeAssetID" /></label>
+  <wx:Button ID="btnRemovableAssetPopup" runat="server" Text="..." Rule="OnClickRemovableAssetPopup" />
   <label>Removed <wx:EditBox ID="ebRemovalDate" runat="server" Required="true" /></label>
   <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterMeter.ServiceStatus" /></label>
 </wx:GroupArea>

@@ -5,6 +5,7 @@
 <form id="form1" runat="server">
 <wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Pump">
   <label>Pump ID <wx:EditBox ID="ebAssetID" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeAssetID" /></label>
+  <wx:Button ID="btnRemovableAssetPopup" runat="server" Text="..." Rule="OnClickRemovableAssetPopup" />
   <label>Removed <wx:EditBox ID="ebRemovalDate" runat="server" Required="true" /></label>
   <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterPump.ServiceStatus" /></label>
 </wx:GroupArea>

@@ -9,6 +9,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeRemovedAssetGroupArea" runat="server" GroupingText="Valve removed">
   <label>Valve ID <wx:EditBox ID="ebRemovableAssetId" runat="server" Bind="RemovableAsset.ID" Required="true" ChangeRule="OnTextChangeRemovableAssetId" /></label>
+  <wx:Button ID="btnRemovableAssetPopup" runat="server" Text="..." Rule="OnClickRemovableAssetPopup" />
   <label>Address <wx:EditBox ID="ebRemovableAssetAddress" runat="server" ReadOnly="true" /></label>
   <label>Position <wx:EditBox ID="ebRemovableAssetPosition" runat="server" Bind="BindedRemovableWaterValve.Position" ReadOnly="true" /></label>
   <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="BindedRemovableWaterValve.InstalledDate" ReadOnly="true" /></label>
@@ -22,6 +23,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeInstalledAssetGroupArea" runat="server" GroupingText="Valve installed">
   <label>Valve ID <wx:EditBox ID="ebInstallableAssetId" runat="server" Bind="InstallableAsset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:Button ID="btnInstallableAssetPopup" runat="server" Text="..." Rule="OnClickInstallableAssetPopup" />
   <label>Service status <wx:EditBox ID="ebInstallableServiceStatus" runat="server" Bind="BindedInstallableWaterValve.ServiceStatus" /></label>
   <label>Reading <wx:EditBox ID="ebInstallableAssetReading" runat="server" Bind="BindedInstallableWaterValve.TotalUsage" /></label>
   <label><wx:CheckBox ID="chkInstallableAssetZeroReading" runat="server" /> <wx:TextTemplate ID="ttRecordZeroReading" runat="server" Text="Record zero reading" Rule="OnClickSetZeroReadingForInstallableAsset" /></label>

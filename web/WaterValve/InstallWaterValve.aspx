@@ -6,6 +6,7 @@
 <wx:GroupArea ID="gaContainer" runat="server">
 <wx:GroupArea ID="gaAssetInformation" runat="server" GroupingText="Valve">
   <label>Valve ID <wx:EditBox ID="ebAssetId" runat="server" Bind="Asset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:Button ID="btnInstallableAssetPopup" runat="server" Text="..." Rule="OnClickInstallableAssetPopUp" />
   <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="WaterValve.InstalledDate" Required="true" /></label>
   <label>Service status <wx:EditBox ID="ebServiceStatus" runat="server" Bind="WaterValve.ServiceStatus" /></label>
 </wx:GroupArea>
