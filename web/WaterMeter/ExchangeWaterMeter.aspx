@@ -12,6 +12,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeRemovedAssetGroupArea" runat="server" GroupingText="Meter removed">
   <label>Meter ID <wx:EditBox ID="ebRemovableAssetId" runat="server" Bind="RemovableAsset.ID" Required="true" ChangeRule="OnTextChangeRemovableAssetId" /></label>
+  <wx:Button ID="btnRemovableAssetPopup" runat="server" Text="..." Rule="OnClickRemovableAssetPopup" />
   <wx:Button ID="btnRemovableMeterInfo" runat="server" Text="Meter" Rule="OnOpenRemovableMeterInfoViewer" />
   <label>Service status <wx:EditBox ID="ebRemovableAssetServiceStatus" runat="server" Bind="BindedRemovableWaterMeter.ServiceStatus" /></label>
   <label>Address <wx:EditBox ID="ebRemovableAssetAddress" runat="server" ReadOnly="true" /></label>
@@ -26,6 +27,7 @@
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeInstalledAssetGroupArea" runat="server" GroupingText="Meter installed">
   <label>Meter ID <wx:EditBox ID="ebInstallableAssetId" runat="server" Bind="InstallableAsset.ID" Required="true" ChangeRule="OnTextChangeInstallableAssetId" /></label>
+  <wx:Button ID="btnInstallableAssetPopup" runat="server" Text="..." Rule="OnClickInstallableAssetPopup" />
   <wx:Button ID="btnInstallableMeterInfo" runat="server" Text="Meter" Rule="OnOpenInstallableMeterInfoViewer" />
   <wx:TextTemplate ID="lblCreateMeter" runat="server" Text="Create meter" Rule="OnCreateMeter" />
   <label>Service status <wx:EditBox ID="ebInstallableAssetServiceStatus" runat="server" Bind="BindedInstallableWaterMeter.ServiceStatus" /></label>
