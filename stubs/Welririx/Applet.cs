@@ -52,6 +52,8 @@ namespace Welririx.UI.Web
         internal readonly Dictionary<string, string> TabContent = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> TabState = new Dictionary<string, string>();
         internal readonly Dictionary<string, string> ContainerContent = new Dictionary<string, string>();
+        /// <summary>The attributes that the rules set on the view's controls (by decorated name and attribute), which its view state keeps.</summary>
+        internal readonly Dictionary<string, ICommand> Attributes = new Dictionary<string, ICommand>();
         internal VisualApplet Parent;
         /// <summary>The applets shown inside this one's view.</summary>
         internal readonly List<VisualApplet> Contained = new List<VisualApplet>();
@@ -229,11 +231,14 @@ namespace Welririx.UI.Web
 
 
 
+        /// <summary>Starts the applet as this one's child, InitView getting <paramref name="args"/>; a lone flag, as the module opens a
+        /// create applet (CallChildApplet(name, handler, true)), opens it in a new window (IsNewWindow) from its first view.</summary>
         public Result CallChildApplet(string appletName, EventDelegate onClose, params object[] args)
         {
             VisualApplet child = AppletManager.Create(appletName);
             child.Parent = this;
             child.OnClose = onClose;
+            if (args.Length == 1 && args[0] is bool) { child.IsNewWindow = (bool)args[0]; args = new object[0]; }
             return AppletManager.Start(child, args);
         }
 
@@ -408,7 +413,9 @@ namespace Welririx.UI.Web
         internal static Result SetValue(Control c, object value)
         {
             IBoundControl b = c as IBoundControl;
-            if (b != null) b.BoundText = Convert.ToString(value);
+            // A rule shows an asset box its unit id (the text of the platform's ID box, X_SearchEdit_ebID).
+            if (c is AssetControl) ((AssetControl)c).Text = Convert.ToString(value);
+            else if (b != null) b.BoundText = Convert.ToString(value);
             else if (c is System.Web.UI.ITextControl) ((System.Web.UI.ITextControl)c).Text = Convert.ToString(value);
             return Result.Success;
         }
@@ -417,7 +424,9 @@ namespace Welririx.UI.Web
         public Result SetControlAttribute(string name, string attribute, object value)
         {
             Control c = FindContaining(name);
-            if (c != null) new CmdSetControlAttribute(c.UniqueID, attribute, value).Execute(Page);
+            if (c == null) return Result.Success;
+            ICommand set = Attributes[c.UniqueID + "." + attribute.ToLowerInvariant()] = new CmdSetControlAttribute(c.UniqueID, attribute, value);
+            set.Execute(Page);
             return Result.Success;
         }
 

@@ -67,12 +67,18 @@ namespace Welririx.UI.Web.Controls
             base.OnLoad(e);
             if (Applet != null && !IsPostBack)
             {
+                var left = new Dictionary<string, ICommand>(Applet.Attributes);
                 Applet.BindToControls(); Report(Applet.RunInitialLoad());
-                // Back from a child applet, the inputs hold again what the view posted as it was left, and go into the components.
+                // Back from a child applet, the inputs hold again what the view posted as it was left, and go into the components;
+                // the controls have again the attributes that the rules set, and the inputs these enable their posted values too.
                 if (Applet.Returning && Applet.Left != null)
                 {
-                    foreach (Control c in Applet.AllControls().Where(c => c is IBoundControl && ((IBoundControl)c).IsInput && (Applet.Left[c.UniqueID] != null || c is CheckBox)).ToList())
-                        ((IPostBackDataHandler)c).LoadPostData(c.UniqueID, Applet.Left);
+                    for (int pass = 0; pass < 2; pass++)
+                    {
+                        if (pass == 1) foreach (var a in left) (Applet.Attributes[a.Key] = a.Value).Execute(this);
+                        foreach (Control c in Applet.AllControls().Where(c => c is IBoundControl && ((IBoundControl)c).IsInput && (Applet.Left[c.UniqueID] != null || c is CheckBox)).ToList())
+                            ((IPostBackDataHandler)c).LoadPostData(c.UniqueID, Applet.Left);
+                    }
                     Applet.UnbindFromControls(Applet.Left);
                 }
                 Applet.Returning = false;
@@ -744,6 +750,7 @@ namespace Welririx.UI.Web.Controls
             string loaded;
             if (p.Applet.ContainerContent.TryGetValue(UniqueID, out loaded) && loaded == path && Controls.Count > 0) return Result.Success;
             Controls.Clear();
+            if (loaded != path) foreach (string a in p.Applet.Attributes.Keys.Where(k => k.StartsWith(UniqueID + "$")).ToList()) p.Applet.Attributes.Remove(a);
             Control content = p.LoadControl(path);
             content.ID = "content";
             Controls.Add(content);

@@ -207,6 +207,55 @@ namespace Water.Tests
             Assert.Contains("07/01/2026 root FIELD 3 0 0 False new meter", Readings(installed));
             Assert.Equal(removedCode, ReaderCode(removed));
             Assert.Equal(installedCode, ReaderCode(installed));
+            ExchangeOnlyTheRegisters(installed);
+        }
+
+        /// <summary>The exchange view with the removed meter's unit ID entered, "Exchange the meter" cleared and the box
+        /// <paramref name="tick"/> ticked (each posts as it changes), then Exchange with the inputs.</summary>
+        private Browser ExchangeOnly(string removed, string tick, Dictionary<string, string> inputs)
+        {
+            Browser b = Exchange(removed, "", null);
+            AssetWorkSteps.Change(b, "chkInstallMeter", "");
+            if (tick != null) AssetWorkSteps.Change(b, tick, "on");
+            if (inputs != null) b.Press("btnSave", inputs);
+            return b;
+        }
+
+        /// <summary>The register in the box (ACLowReg, ACHighReg) of the meter viewer's Associated tab.</summary>
+        private string Register(string id, string box)
+        {
+            Browser b = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterMeterInfoViewerApplet", id);
+            b.Press("TPViewer", value: "tabAssociated");
+            return b.Value(box);
+        }
+
+        /// <summary>Only the registers: nothing ticked; a single register, typed in the box that opens; a high/low meter's
+        /// low register typed, then its high one made with the box's Create link.</summary>
+        private void ExchangeOnlyTheRegisters(string single)
+        {
+            Assert.Contains("Choose what to exchange.", ExchangeOnly(single, null, new Dictionary<string, string>()).Text);
+            string reg = AssetRegisterSteps.NewUnitId("WMR"), low = AssetRegisterSteps.NewUnitId("WMR"), high = AssetRegisterSteps.NewUnitId("WMR"), hl = NewMeter("HL");
+            WaterMeterTests.CreateRegister(m_Site, reg);
+            WaterMeterTests.CreateRegister(m_Site, low);
+            var readings = new Dictionary<string, string> { { "ebExchangeDate", "2026-08-01" }, { "ebRemovableAssetReading", "40" }, { "ebInstallableAssetReading", "0" }, { "chkInstallableAssetZeroReading", "on" } };
+            Assert.Contains("The registers and components were exchanged.", ExchangeOnly(single, "chkInstallRegister", new Dictionary<string, string>(readings) { { "ACInstalledLowReg", reg } }).Text);
+            Assert.Equal(reg, Register(single, "ACLowReg"));
+            Assert.Contains("08/01/2026 root 40 37 37 False", Readings(single));
+
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            AssetWorkSteps.Change(b, "ebAssetId", hl);
+            b.Press("btnSave", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "AddressControl", "7 Mill Road" }, { "ebReading", "5" }, { "ebHighReading", "5" } });
+            readings["ebRemovableAssetHighReading"] = readings["ebInstallableAssetHighReading"] = "40";
+            Assert.Contains("The registers and components were exchanged.", ExchangeOnly(hl, "chkInstallLowRegister", new Dictionary<string, string>(readings) { { "ACInstalledLowReg", low } }).Text);
+            b = ExchangeOnly(hl, "chkInstallHighRegister", null);
+            b.Press("lblCreateHighRegister");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", high } });
+            b.Press("btnFinish");
+            Assert.Equal(high, b.Value("ACInstalledHighReg"));
+            b.Press("btnSave", readings);
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(low + " " + high, Register(hl, "ACLowReg") + " " + Register(hl, "ACHighReg"));
         }
 
         [Fact]

@@ -7,7 +7,7 @@
   <label>Exchanged <wx:EditBox ID="ebExchangeDate" runat="server" Bind="BindedInstallableWaterMeter.InstalledDate" Required="true" /></label>
   <label>Exchanged by <wx:EditBox ID="ebExchangedBy" runat="server" Bind="InstallableMeterReading.ReadBy.EmployeeID" /></label>
   <label>Source <wx:EditBox ID="ebReadingSource" runat="server" Bind="InstallableMeterReading.Source" /></label>
-  <label><wx:CheckBox ID="chkInstallMeter" runat="server" Checked="true" /> Exchange the meter</label>
+  <label><wx:CheckBox ID="chkInstallMeter" runat="server" Checked="true" ChangeRule="OnMeterSelected" ClearRule="OnMeterDeselected" /> Exchange the meter</label>
   <label><wx:CheckBox ID="chkInstallComponent" runat="server" Enabled="false" /> Exchange the meter component</label>
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeRemovedAssetGroupArea" runat="server" GroupingText="Meter removed">

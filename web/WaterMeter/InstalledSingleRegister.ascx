@@ -1,2 +1,3 @@
 <%@ Control Language="C#" %>
-<label>Register <wx:AssetControl ID="ACInstalledReg" runat="server" Bind="BindedInstallableWaterMeter.LowRegister.AssetKey" Enabled="false" /></label>
+<label>Register <wx:AssetControl ID="ACInstalledLowReg" runat="server" Bind="BindedInstallableWaterMeter.LowRegister.AssetKey" Enabled="false" /></label>
+<wx:TextTemplate ID="lblCreateRegister" runat="server" Text="Create register" Rule="OnCreateLowRegister" Visible="false" />
