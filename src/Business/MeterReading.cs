@@ -56,7 +56,7 @@ namespace Welririx.AssetManagement.Water
 
         /// <summary>Stores a new reading of <paramref name="meter"/> taken on <paramref name="taken"/> with the values of
         /// <paramref name="reading"/>; <paramref name="kind"/> (IsInitial, IsFinal) marks it as the meter's first or last.
-        /// Its usage is the change since the meter's reading before.</summary>
+        /// Its usage is the change since the meter's reading before; a first reading (of a meter or of its new register) has none.</summary>
         internal static Result Store(IMeterReading reading, IAsset meter, DateTime taken, string kind)
         {
             MeterReading stored = new MeterReading();
@@ -68,7 +68,7 @@ namespace Welririx.AssetManagement.Water
             MeterReading before = new MeterReading();
             before["CompKey"] = meter.AssetKey;
             before["Readdttm"] = stored["Readdttm"];
-            bool first = before.GetPreviousReading(false).IsNoDataFound;
+            bool first = kind == "IsInitial" || before.GetPreviousReading(false).IsNoDataFound;
             foreach (string register in new[] { "", "High" })
             {
                 double usage = first ? 0 : stored.GetDouble(register + "Reading") - before.GetDouble(register + "Reading");

@@ -240,7 +240,9 @@ namespace Water.Tests
             var readings = new Dictionary<string, string> { { "ebExchangeDate", "2026-08-01" }, { "ebRemovableAssetReading", "40" }, { "ebInstallableAssetReading", "0" }, { "chkInstallableAssetZeroReading", "on" } };
             Assert.Contains("The registers and components were exchanged.", ExchangeOnly(single, "chkInstallRegister", new Dictionary<string, string>(readings) { { "ACInstalledLowReg", reg } }).Text);
             Assert.Equal(reg, Register(single, "ACLowReg"));
-            Assert.Contains("08/01/2026 root 40 37 37 False", Readings(single));
+            string summary = Readings(single);
+            Assert.Contains("08/01/2026 root 40 37 37 False", summary);
+            Assert.Contains("08/01/2026 root 0 0 0 False", summary);
 
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
