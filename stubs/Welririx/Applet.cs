@@ -67,6 +67,50 @@ namespace Welririx.UI.Web
         internal bool Returning;
         /// <summary>The form that the applet's view posted as the applet left it for another view (a child applet's).</summary>
         internal System.Collections.Specialized.NameValueCollection Left;
+        /// <summary>The view as the applet left it: the views its containers held, its grids' rows, its controls' states.</summary>
+        private Dictionary<string, string> m_LeftContainers;
+        private Dictionary<string, object> m_LeftControls;
+
+        /// <summary>Keeps the view as it is left for another view.</summary>
+        internal void KeepView()
+        {
+            m_LeftContainers = new Dictionary<string, string>(ContainerContent);
+            m_LeftControls = new Dictionary<string, object>();
+            foreach (Control c in AllControls().Where(c => c.ID != null))
+                if (c is Grid) m_LeftControls[c.UniqueID] = ((Grid)c).State;
+                else if (c is System.Web.UI.WebControls.WebControl) m_LeftControls[c.UniqueID] = new[] { ((System.Web.UI.WebControls.WebControl)c).Enabled, c.Visible, c is EditBox && ((EditBox)c).Required, c is CheckBox && ((CheckBox)c).Checked };
+        }
+
+        /// <summary>Back from another view, the containers hold again the views they held as the view was left, their grids the rows they showed.</summary>
+        internal void ShowContainersAsLeft()
+        {
+            object left;
+            if (m_LeftContainers == null) return;
+            foreach (var held in m_LeftContainers.OrderBy(h => h.Key.Length))
+            {
+                UserControlContainer ucc = AllControls().OfType<UserControlContainer>().FirstOrDefault(u => u.UniqueID == held.Key);
+                string shown;
+                if (ucc == null || (ContainerContent.TryGetValue(held.Key, out shown) && shown == held.Value)) continue;
+                ucc.LoadContent(held.Value);
+                foreach (Grid g in AllControls().OfType<Grid>().Where(g => g.UniqueID.StartsWith(ucc.UniqueID + "$")))
+                    if (m_LeftControls.TryGetValue(g.UniqueID, out left)) g.State = (GridState)left;
+            }
+        }
+
+        /// <summary>Back from another view, the controls are shown, enabled, required and ticked as they were.</summary>
+        internal void ShowControlsAsLeft()
+        {
+            object left;
+            foreach (System.Web.UI.WebControls.WebControl c in AllControls().OfType<System.Web.UI.WebControls.WebControl>().Where(c => c.ID != null).ToList())
+            {
+                bool[] state = m_LeftControls != null && m_LeftControls.TryGetValue(c.UniqueID, out left) ? left as bool[] : null;
+                if (state == null) continue;
+                c.Enabled = state[0];
+                c.Visible = state[1];
+                if (c is EditBox) ((EditBox)c).Required = state[2];
+                if (c is CheckBox) ((CheckBox)c).Checked = state[3];
+            }
+        }
 
         protected VisualApplet()
         {
@@ -440,7 +484,17 @@ namespace Welririx.UI.Web
         /// <summary>Shows a value in the control whose name contains <paramref name="name"/>.</summary>
         public Result SetControlValueContaining(string name, object value)
         {
-            return SetControlValue(name == null ? null : AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name)), value);
+            Control c = name == null ? null : AllControls().FirstOrDefault(x => x.ID != null && x.UniqueID.Contains(name));
+            int row = -1; string column = null; Grid g = c == null ? GridOfCell(name, out row, out column) : null;
+            return g != null ? g.State.SetCellData(row.ToString(), column, value) : SetControlValue(c, value);
+        }
+
+        /// <summary>The grid with the editable cell that <paramref name="name"/> names (Grid$Column$row), and the cell's row and column.</summary>
+        private Grid GridOfCell(string name, out int row, out string column)
+        {
+            row = -1; column = null;
+            foreach (Grid g in AllControls().OfType<Grid>()) if ((row = g.CellOf(name, out column)) >= 0) return g;
+            return null;
         }
 
         /// <summary>Shows a value in the control <paramref name="name"/> (its id or decorated name).</summary>
@@ -480,10 +534,12 @@ namespace Welririx.UI.Web
             return values;
         }
 
-        /// <summary>The value of the first control with a value whose decorated name contains <paramref name="name"/>.</summary>
+        /// <summary>The value of the first control with a value whose decorated name contains <paramref name="name"/>, else of the grid cell it names.</summary>
         public object GetControlValueContaining(string name)
         {
-            return AllControls().Where(c => c.ID != null && c.UniqueID.Contains(name)).Select(ValueOf).FirstOrDefault(v => v != null);
+            object value = AllControls().Where(c => c.ID != null && c.UniqueID.Contains(name)).Select(ValueOf).FirstOrDefault(v => v != null);
+            int row = -1; string column = null; Grid g = value == null ? GridOfCell(name, out row, out column) : null;
+            return g == null ? value : g.State.CellAt(row, column);
         }
 
         public T GetControlValueContaining<T>(string name)

@@ -71,9 +71,11 @@ namespace Welririx.UI.Web.Controls
                 // Back from a child applet, the inputs hold again what the view posted as it was left, and go into the components.
                 if (Applet.Returning && Applet.Left != null)
                 {
+                    Applet.ShowContainersAsLeft();
                     foreach (Control c in Applet.AllControls().Where(c => c is IBoundControl && ((IBoundControl)c).IsInput && (Applet.Left[c.UniqueID] != null || c is CheckBox)).ToList())
                         ((IPostBackDataHandler)c).LoadPostData(c.UniqueID, Applet.Left);
                     Applet.UnbindFromControls(Applet.Left);
+                    Applet.ShowControlsAsLeft();
                 }
                 Applet.Returning = false;
             }
@@ -105,7 +107,7 @@ namespace Welririx.UI.Web.Controls
                 string url = AppletManager.PendingUrl(this);
                 if (url != null)
                 {
-                    if (IsPostBack && !Applet.Returning) Applet.Left = new System.Collections.Specialized.NameValueCollection(Request.Form);
+                    if (IsPostBack && !Applet.Returning) { Applet.Left = new System.Collections.Specialized.NameValueCollection(Request.Form); Applet.KeepView(); }
                     Applet.PendingCommands.AddRange(m_Commands);
                     Response.Redirect(url, false);
                     Context.ApplicationInstance.CompleteRequest();
@@ -362,6 +364,11 @@ namespace Welririx.UI.Web.Controls
         /// <summary>"Component.Property": the value this column shows.</summary>
         public string Bind { get; set; }
         internal string Property { get { return Field ?? (Bind != null ? Bind.Substring(Bind.IndexOf('.') + 1) : ID); } }
+        /// <summary>Cells a person types into (posted as Grid$Column$row); ChangeRule runs as one changes, its row the updated row.</summary>
+        public bool Editable { get; set; }
+        public string ChangeRule { get; set; }
+        /// <summary>The rule of a button beside each editable cell: it runs with the row selected and the cell's name as its source.</summary>
+        public string ButtonRule { get; set; }
     }
 
     /// <summary>A grid's rows: a key and cell texts by column id.</summary>
@@ -371,6 +378,7 @@ namespace Welririx.UI.Web.Controls
         private readonly List<object> m_Keys = new List<object>();
         private readonly List<Dictionary<string, object>> m_Rows = new List<Dictionary<string, object>>();
         private readonly List<int> m_Marked = new List<int>();
+        private readonly List<int> m_Updated = new List<int>();
         [NonSerialized] private List<GridColumn> m_Columns = new List<GridColumn>();
 
         public class GridCell
@@ -397,16 +405,30 @@ namespace Welririx.UI.Web.Controls
         }
 
         /// <summary>The rows ticked in the grid's first column.</summary>
-        public List<GridRow> SelectedRows
+        public List<GridRow> SelectedRows { get { return Rows(m_Marked); } }
+
+        private List<GridRow> Rows(List<int> rows)
         {
-            get
+            return rows.Where(i => i < m_Rows.Count).Select(i => new GridRow
             {
-                return m_Marked.Where(i => i < m_Rows.Count).Select(i => new GridRow
+                Key = m_Keys[i],
+                Cells = new GridCells((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
+            }).ToList();
+        }
+
+        /// <summary>Takes the cells typed in the editable columns; the rows whose cells changed become the updated rows.</summary>
+        internal bool Type(IEnumerable<GridColumn> columns, string grid, System.Collections.Specialized.NameValueCollection form)
+        {
+            m_Updated.Clear();
+            foreach (GridColumn c in columns.Where(c => c.Editable))
+                for (int i = 0; i < m_Rows.Count; i++)
                 {
-                    Key = m_Keys[i],
-                    Cells = new GridCells((m_Columns ?? new List<GridColumn>()).Select(c => new GridCell { Column = c, Value = CellAt(i, c.ID) }))
-                }).ToList();
-            }
+                    string typed = form[grid + "$" + c.ID + "$" + i];
+                    if (typed == null || typed == Convert.ToString(CellAt(i, c.ID))) continue;
+                    m_Rows[i][c.ID] = typed;
+                    if (!m_Updated.Contains(i)) m_Updated.Add(i);
+                }
+            return m_Updated.Count > 0;
         }
 
         /// <summary>The keys of the rows ticked to be removed (deleted in the grid, not yet accepted).</summary>
@@ -442,8 +464,8 @@ namespace Welririx.UI.Web.Controls
         public string Bind { get; set; }
         public int RowCount { get { return m_Rows.Count; } }
         public int TotalRecordCount { get { return RowCount; } }
-        /// <summary>The rows ticked for a change.</summary>
-        public List<GridRow> UpdatedRows { get { return SelectedRows; } }
+        /// <summary>The rows whose editable cells were changed in this request.</summary>
+        public List<GridRow> UpdatedRows { get { return Rows(m_Updated); } }
         /// <summary>The rows as a table, a column per grid column id.</summary>
         public object DataSource
         {
@@ -464,7 +486,7 @@ namespace Welririx.UI.Web.Controls
         public object KeyAt(int row) { return m_Keys[row]; }
         public object CellAt(int row, string column) { object v; return m_Rows[row].TryGetValue(column, out v) ? v : null; }
 
-        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); m_Marked.Clear(); }
+        public void ClearData() { m_Keys.Clear(); m_Rows.Clear(); m_Marked.Clear(); m_Updated.Clear(); }
 
         /// <summary>Drops the deleted rows for good.</summary>
         public Result AcceptEdits()
@@ -478,10 +500,11 @@ namespace Welririx.UI.Web.Controls
             return Result.Success;
         }
 
-        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection.</summary>
+        /// <summary>Empties the rows (with <paramref name="clear"/>) so that the view fills them again from the bound collection;
+        /// the rows of a grid bound to none are its data, and stay.</summary>
         public Result Refresh(bool clear)
         {
-            if (clear) ClearData();
+            if (clear && Bind != null) ClearData();
             return Result.Success;
         }
 
@@ -573,6 +596,7 @@ namespace Welririx.UI.Web.Controls
                 s.Columns.AddRange(Columns);
                 return s;
             }
+            internal set { ViewState["state"] = value; }
         }
         public GridColumnCollection Columns { get { return new GridColumnCollection(Controls.OfType<GridColumn>()); } }
         public Result AddData(System.Data.DataTable table, bool append) { return State.AddData(table, append); }
@@ -591,13 +615,33 @@ namespace Welririx.UI.Web.Controls
         public override bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection postCollection)
         {
             if (Selectable) State.Mark(Columns, postCollection.GetValues(postDataKey + "$row"));
-            return base.LoadPostData(postDataKey, postCollection);
+            m_Typed = State.Type(Columns, postDataKey, postCollection);
+            return base.LoadPostData(postDataKey, postCollection) || m_Typed;
+        }
+
+        private bool m_Typed;
+
+        /// <summary>The row and column of the editable cell that <paramref name="name"/> (Grid$Column$row) names; row -1 where none.</summary>
+        internal int CellOf(string name, out string column)
+        {
+            string[] parts = name != null && name.StartsWith(UniqueID + "$") ? name.Substring(UniqueID.Length + 1).Split('$') : new string[0];
+            int row;
+            column = parts.Length == 2 ? parts[0] : null;
+            return parts.Length == 2 && int.TryParse(parts[1], out row) && row < State.RowCount ? row : -1;
         }
 
         protected override void Pressed(string key)
         {
             Page p = Page as Page;
+            if (p != null && m_Typed) foreach (GridColumn c in Columns.Where(c => c.Editable && !string.IsNullOrEmpty(c.ChangeRule))) p.RunRule(c.ChangeRule, ID);
             if (p == null || key == null) return;
+            if (key.StartsWith("button:"))
+            {
+                string column, cell = UniqueID + "$" + key.Substring("button:".Length);
+                int row = CellOf(cell, out column);
+                if (row >= 0 && Columns[column] != null) { State.SelectedKey = State.KeyAt(row); p.RunRule(Columns[column].ButtonRule, cell); }
+                return;
+            }
             if (key == Remove) { if (!string.IsNullOrEmpty(DeleteRule)) { p.RunRule(DeleteRule, ID); State.AcceptEdits(); } return; }
             if (key == "add:") { if (Adds) p.RunRule(OnRowAddRuleId); return; }
             if (key.StartsWith("edit:")) { if (Edits) p.RunRule(OnRowChangeRuleId, key.Substring("edit:".Length)); return; }
@@ -626,6 +670,15 @@ namespace Welririx.UI.Web.Controls
             return (DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToShortDateString();
         }
 
+        /// <summary>A text box posted as Grid$Column$row (the form posts as it changes, where a rule waits for it), and the column's row button.</summary>
+        private string EditableCell(GridColumn c, int row)
+        {
+            string cell = c.ID + "$" + row;
+            return string.Format("<input type=\"text\" name=\"{0}${1}\" value=\"{2}\"{3} />", UniqueID, cell, HttpUtility.HtmlAttributeEncode(Convert.ToString(State.CellAt(row, c.ID))),
+                string.IsNullOrEmpty(c.ChangeRule) ? "" : " onchange=\"this.form.submit()\"")
+                + (string.IsNullOrEmpty(c.ButtonRule) ? "" : string.Format("<button type=\"submit\" name=\"{0}\" value=\"button:{1}\">...</button>", UniqueID, cell));
+        }
+
         protected override void RenderContents(HtmlTextWriter w)
         {
             List<GridColumn> cols = Columns.Where(c => !c.HideAlways).ToList();
@@ -640,7 +693,7 @@ namespace Welririx.UI.Web.Controls
             {
                 w.Write("<tr>");
                 if (Selectable) w.Write(string.Format("<td><input type=\"checkbox\" name=\"{0}$row\" value=\"{1}\" /></td>", UniqueID, i));
-                foreach (GridColumn c in cols) w.Write("<td>" + HttpUtility.HtmlEncode(CellText(s.CellAt(i, c.ID))) + "</td>");
+                foreach (GridColumn c in cols) w.Write("<td>" + (c.Editable ? EditableCell(c, i) : HttpUtility.HtmlEncode(CellText(s.CellAt(i, c.ID)))) + "</td>");
                 if (!string.IsNullOrEmpty(RowRule))
                     w.Write(string.Format("<td><button type=\"submit\" name=\"{0}\" value=\"{1}\">Open</button></td>",
                         UniqueID, HttpUtility.HtmlAttributeEncode(Convert.ToString(s.KeyAt(i)))));
@@ -802,6 +855,9 @@ namespace Welririx.UI.Web.Controls
             get { return AssetKey ?? ""; }
             set
             {
+                int key;
+                // A text that is no key is a unit ID, as the platform's ID box (X_SearchEdit_ebID) takes one.
+                if (!string.IsNullOrEmpty(value) && !int.TryParse(value, out key)) { Text = value; return; }
                 ViewState["held"] = Converter.CastToInt(value);
                 System.Data.DataTable t = Database.Query("SELECT a.ID, t.AssetType FROM ASSETMANAGEMENT.Asset a LEFT JOIN ASSETMANAGEMENT.AssetType t ON t.Moniker = a.Moniker WHERE a.AssetKey = @k",
                     new Dictionary<string, object> { { "k", Converter.CastToInt(value) } });

@@ -40,10 +40,17 @@ namespace Welririx.Search
             return InitView(modal, newWindow, PagePath + file.Substring(root.TrimEnd('/').Length).Replace('\\', '/'));
         }
 
-        /// <summary>A picker of sGrid lists every component as its view first shows, once the applet's InitialLoad has set the grid up (its KeyColumn).</summary>
+        /// <summary>A picker of sGrid lists every component as its view first shows, once the applet's InitialLoad has set the grid up (its KeyColumn);
+        /// one opened with conditions searches by them then, and by what its InitialLoad put in its boxes.</summary>
         protected override Result InitialLoad()
         {
             if (FindControl("sGrid") is Grid) Page.LoadComplete += (s, e) => PerformSearch();
+            else if (m_Filter.Count > 0) Page.LoadComplete += (s, e) =>
+            {
+                Component comp; string prop;
+                foreach (EditBox box in AllControls().OfType<EditBox>()) if (box.Text.Length > 0 && Resolve(box.Bind, out comp, out prop)) comp[prop] = box.Text;
+                PerformSearch();
+            };
             return Result.Success;
         }
 
