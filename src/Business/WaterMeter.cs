@@ -18,7 +18,8 @@ namespace Welririx.AssetManagement.Water
         CodeRef ServiceStatus { get; }
         /// <summary>When the meter was stored last.</summary>
         DateTime LastModifiedDateTime { get; }
-        /// <summary>Installs the meter at the address and position set on it, with <paramref name="reading"/> as its first reading.</summary>
+        /// <summary>Installs the meter at the address and position set on it, with <paramref name="reading"/> as its first reading
+        /// and the component set on the reading's meter (the install view's, as the applet installs a meter it loads afresh).</summary>
         Result InstallAsset(IMeterReading reading);
         /// <summary>Takes the meter from where it stands on <paramref name="removalDate"/>, with <paramref name="reading"/> as its last reading.</summary>
         Result RemoveAsset(IMeterReading reading, DateTime removalDate);
@@ -60,6 +61,8 @@ namespace Welririx.AssetManagement.Water
 
         public Result InstallAsset(IMeterReading reading)
         {
+            int component = reading.WaterMeter.MeterComponent.AssetKey;
+            if (component > 1) this["MeterComponent"] = component;
             Result r = AssetInstallation.Install(this);
             return r.IsSuccess ? r + MeterReading.Store(reading, this, InstalledDate, "IsInitial") : r;
         }

@@ -183,11 +183,7 @@ namespace Water.Tests
         [Fact]
         public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
         {
-            string removed = NewMeter(), installed = NewMeter(), component = AssetRegisterSteps.NewUnitId("WMC");
-            var c = new Browser(m_Site.Address);
-            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
-            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", component }, { "EBAssetDescription", "strainer" } });
-            c.Press("btnFinish");
+            string removed = NewMeter(), installed = NewMeter();
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
             Browser b = Exchange(removed, installed, null);
             string removedCode = PickReaderCode(b, "btnRemovableReaderCode", new Dictionary<string, string>
@@ -195,10 +191,6 @@ namespace Water.Tests
             string installedCode = PickReaderCode(b, "btn_ebInstallableAssetReaderCode");
             Assert.Equal(removedCode, b.Value("ebRemovableAssetReaderCode"));
             Assert.Equal(installedCode, b.Value("ebInstallableAssetReaderCode"));
-            b.Press("ebChildComponent", new Dictionary<string, string> { { "ebChildComponentID", component } });
-            b.Press("btnSearch");
-            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
-            Assert.Equal(component, b.Value("ebChildComponentID"));
             b.Press("btnSave");
             Assert.Contains("The assets were exchanged.", b.Text);
             Assert.Equal("", Where(removed));
@@ -207,6 +199,97 @@ namespace Water.Tests
             Assert.Contains("07/01/2026 root FIELD 3 0 0 False new meter", Readings(installed));
             Assert.Equal(removedCode, ReaderCode(removed));
             Assert.Equal(installedCode, ReaderCode(installed));
+            ExchangeTheMeterComponentAlone();
+            ExchangeAChildComponentTypedOrPicked();
+        }
+
+        /// <summary>A new meter component, of the meter <paramref name="meter"/> where one is named.</summary>
+        private string NewComponent(string meter = "")
+        {
+            string id = AssetRegisterSteps.NewUnitId("WMC");
+            var c = new Browser(m_Site.Address);
+            c.OpenApplet("Welririx.AssetManagement.Water.WaterComponentApplet");
+            c.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", id }, { "EBAssetDescription", "strainer" } });
+            c.Press("btnFinish", new Dictionary<string, string> { { "ACMaster", meter } });
+            return id;
+        }
+
+        /// <summary>The exchange view of the removed meter with "Exchange the meter" cleared and the box <paramref name="option"/> ticked.</summary>
+        private Browser ExchangeOnly(string removed, string option)
+        {
+            var b = new Browser(m_Site.Address);
+            b.OpenApplet("Welririx.AssetManagement.Water.ExchangeWaterMeterApplet");
+            AssetWorkSteps.Change(b, "ebRemovableAssetId", removed);
+            b.Press("__EVENTTARGET", new Dictionary<string, string> { { "chkInstallMeter", "" } }, b.NameOf("chkInstallMeter"));
+            AssetWorkSteps.Change(b, option, "on");
+            return b;
+        }
+
+        /// <summary>The meter's component, as the remove view shows it.</summary>
+        private string ComponentOf(string meter)
+        {
+            var r = new Browser(m_Site.Address);
+            r.OpenApplet("Welririx.AssetManagement.Water.RemoveWaterMeterApplet");
+            AssetWorkSteps.Change(r, "ebAssetID", meter);
+            return r.Value("ACMeterComp");
+        }
+
+        /// <summary>The meter that the component is a component of, as its viewer shows it.</summary>
+        private string MeterOf(string component)
+        {
+            Browser v = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterComponentInfoViewerApplet", component);
+            v.Press("TPViewer", value: "tabAssociated");
+            return v.Value("ACMaster");
+        }
+
+        /// <summary>"Exchange the meter" cleared, the meter component installed with the meter is exchanged for one in no meter
+        /// (the create link first puts a new one's ID in the box).</summary>
+        private void ExchangeTheMeterComponentAlone()
+        {
+            string meter = NewMeter(), b1 = NewComponent(), b2 = NewComponent();
+            Install(meter, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" }, { "ACMeterComp", b1 } });
+            Assert.Equal(b1, ComponentOf(meter));
+            Browser b = ExchangeOnly(meter, "chkInstallComponent");
+            Assert.Equal(b1, b.Value("ACRemovedMeterComp"));
+            string made = AssetRegisterSteps.NewUnitId("WMC");
+            b.Press("lblCreateMeterComponent");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", made }, { "EBAssetDescription", "strainer" } });
+            b.Press("btnFinish");
+            Assert.Equal(made, b.Value("ACInstalledMeterComp"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ACInstalledMeterComp", b2 } });
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(b2, ComponentOf(meter));
+        }
+
+        /// <summary>"Exchange the meter" cleared, a child component's row takes another's ID, typed (the removed one's own ID and an unknown
+        /// one refused) and then picked with the row's button.</summary>
+        private void ExchangeAChildComponentTypedOrPicked()
+        {
+            string meter = NewMeter();
+            Install(meter, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
+            string c1 = NewComponent(meter), c2 = NewComponent(meter), c3 = NewComponent();
+            Browser b = ExchangeOnly(meter, "chkInstallChildComp");
+            string cell = b.RowButton("gExchangeComponents", c1, "button:").Substring("button:".Length);
+            AssetWorkSteps.Change(b, cell, c1);
+            Assert.Contains("The installed component is the removed one.", b.Text);
+            AssetWorkSteps.Change(b, cell, "WMC-none");
+            Assert.Contains("No component has this ID.", b.Text);
+            AssetWorkSteps.Change(b, cell, c3);
+            b.Press("btnSave");
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(meter, MeterOf(c3));
+            Assert.Equal("", MeterOf(c1));
+
+            b = ExchangeOnly(meter, "chkInstallChildComp");
+            string button = b.RowButton("gExchangeComponents", c3, "button:");
+            cell = button.Substring("button:".Length);
+            b.Press("gExchangeComponents", new Dictionary<string, string> { { cell, c1.Substring(0, c1.Length - 1) } }, button);
+            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.Equal(c1, b.Value(cell));
+            b.Press("btnSave");
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(meter, MeterOf(c1));
+            Assert.Equal("", MeterOf(c3));
         }
 
         [Fact]

@@ -7,8 +7,8 @@
   <label>Exchanged <wx:EditBox ID="ebExchangeDate" runat="server" Bind="BindedInstallableWaterMeter.InstalledDate" Required="true" /></label>
   <label>Exchanged by <wx:EditBox ID="ebExchangedBy" runat="server" Bind="InstallableMeterReading.ReadBy.EmployeeID" /></label>
   <label>Source <wx:EditBox ID="ebReadingSource" runat="server" Bind="InstallableMeterReading.Source" /></label>
-  <label><wx:CheckBox ID="chkInstallMeter" runat="server" Checked="true" /> Exchange the meter</label>
-  <label><wx:CheckBox ID="chkInstallComponent" runat="server" Enabled="false" /> Exchange the meter component</label>
+  <label><wx:CheckBox ID="chkInstallMeter" runat="server" Checked="true" ClearRule="OnMeterDeselected" /> Exchange the meter</label>
+  <label><wx:CheckBox ID="chkInstallComponent" runat="server" Enabled="false" ChangeRule="OnMeterComponentSelected" ClearRule="OnMeterComponentDeselected" /> Exchange the meter component</label>
 </wx:GroupArea>
 <wx:GroupArea ID="ExchangeRemovedAssetGroupArea" runat="server" GroupingText="Meter removed">
   <label>Meter ID <wx:EditBox ID="ebRemovableAssetId" runat="server" Bind="RemovableAsset.ID" Required="true" ChangeRule="OnTextChangeRemovableAssetId" /></label>
@@ -18,6 +18,7 @@
   <label>Installed <wx:EditBox ID="ebInstalledDate" runat="server" Bind="BindedRemovableWaterMeter.InstalledDate" ReadOnly="true" /></label>
   <wx:UserControlContainer ID="uccRemovedMeter" runat="server" />
   <wx:UserControlContainer ID="uccRemovedRegisters" runat="server" />
+  <label>Meter component <wx:AssetControl ID="ACRemovedMeterComp" runat="server" Bind="BindedRemovableWaterMeter.MeterComponent.AssetKey" AssetType="119" Enabled="false" /></label>
   <label><wx:CheckBox ID="chkExpireAsset" runat="server" ChangeRule="OnCheckChangeExpireAsset" /> Expire the meter</label>
   <label>Expired by <wx:EditBox ID="ebExpiredBy" runat="server" Enabled="false" /></label>
   <wx:Button ID="btnExpiredBy" runat="server" Text="Choose" Rule="OnClickExpiredBy" />
@@ -29,6 +30,8 @@
   <label><wx:CheckBox ID="chkLocationBasedInformation" runat="server" Bind="BindedInstallableWaterMeter.LocationBasedInformationForNewMeter" /> Take the removed meter's area, district, location and map number</label>
   <wx:UserControlContainer ID="uccInstalledMeter" runat="server" />
   <wx:UserControlContainer ID="uccInstalledRegisters" runat="server" />
+  <label>Meter component <wx:AssetControl ID="ACInstalledMeterComp" runat="server" Bind="BindedInstallableWaterMeter.MeterComponent.AssetKey" AssetType="119" Enabled="false" /></label>
+  <wx:TextTemplate ID="lblCreateMeterComponent" runat="server" Text="Create a meter component" Rule="OnCreateMeterComponent" Visible="false" />
 </wx:GroupArea>
 <wx:UserControlContainer ID="uccExchangeComponents" runat="server" />
 <wx:NavigationBar ID="nbExchangeWaterMeter" runat="server">

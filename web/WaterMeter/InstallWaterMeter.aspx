@@ -20,6 +20,7 @@
   <wx:UserControlContainer ID="uccRegisters" runat="server" />
 </wx:GroupArea>
 <wx:GroupArea ID="gaComponents" runat="server" GroupingText="Components">
+  <label>Meter component <wx:AssetControl ID="ACMeterComp" runat="server" Bind="MeterReading.WaterMeter.MeterComponent.AssetKey" AssetType="119" /></label>
   <wx:Grid ID="gComponents" runat="server">
     <wx:GridColumn ID="gcID" runat="server" HeaderText="Component ID" />
     <wx:GridColumn ID="gcDesc" runat="server" HeaderText="Description" />

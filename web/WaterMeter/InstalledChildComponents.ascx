@@ -1,7 +1,5 @@
 <%@ Control Language="C#" %>
-<label><wx:CheckBox ID="chkInstallChildComp" runat="server" /> Exchange the components</label>
-<label>Component ID <wx:EditBox ID="ebChildComponentID" runat="server" /></label>
-<wx:Button ID="ebChildComponent" runat="server" Text="..." Rule="OnOpenAssetLookup" />
+<label><wx:CheckBox ID="chkInstallChildComp" runat="server" ChangeRule="OnChildComponentsSelected" /> Exchange the components</label>
 <wx:Grid ID="gRemovedComponents" runat="server">
   <wx:GridColumn ID="gcID" runat="server" HeaderText="Removed meter's component" />
   <wx:GridColumn ID="gcDesc" runat="server" HeaderText="Description" />
