@@ -204,7 +204,7 @@ namespace Water.Tests
         [Fact]
         public void AnInstalledMeterIsExchangedForAnotherWithBothReadings()
         {
-            string removed = NewMeter(), component = NewComponent("");
+            string removed = NewMeter();
             Install(removed, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
             Browser b = Exchange("", null, null);
             string installed = NewMeter("SGL", b);
@@ -223,10 +223,6 @@ namespace Water.Tests
             Refreshes(b, installed, "btnRefreshInstalledComponents", "gInstalledComponents");
             Assert.Equal(removedCode, b.Value("ebRemovableAssetReaderCode"));
             Assert.Equal(installedCode, b.Value("ebInstallableAssetReaderCode"));
-            b.Press("ebChildComponent", new Dictionary<string, string> { { "ebChildComponentID", component } });
-            b.Press("btnSearch");
-            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
-            Assert.Equal(component, b.Value("ebChildComponentID"));
             b.Press("btnSave");
             Assert.Contains("The assets were exchanged.", b.Text);
             Assert.Equal("", Where(removed));
@@ -236,6 +232,8 @@ namespace Water.Tests
             Assert.Equal(removedCode, ReaderCode(removed));
             Assert.Equal(installedCode, ReaderCode(installed));
             ExchangeOnlyTheRegisters(installed);
+            ExchangeTheMeterComponentAlone();
+            ExchangeAChildComponentTypedOrPicked();
         }
 
         /// <summary>The exchange view with the removed meter's unit ID entered, "Exchange the meter" cleared and the box
@@ -286,6 +284,73 @@ namespace Water.Tests
             b.Press("btnSave", readings);
             Assert.Contains("The registers and components were exchanged.", b.Text);
             Assert.Equal(low + " " + high, Register(hl, "ACLowReg") + " " + Register(hl, "ACHighReg"));
+        }
+
+        /// <summary>The meter's component, as the remove view shows it.</summary>
+        private string ComponentOf(string meter)
+        {
+            var r = new Browser(m_Site.Address);
+            r.OpenApplet("Welririx.AssetManagement.Water.RemoveWaterMeterApplet");
+            AssetWorkSteps.Change(r, "ebAssetID", meter);
+            return r.Value("ACMeterComp");
+        }
+
+        /// <summary>The meter that the component is a component of, as its viewer shows it.</summary>
+        private string MeterOf(string component)
+        {
+            Browser v = WaterMeterTests.OpenViewer(m_Site, "Welririx.AssetManagement.Water.WaterComponentInfoViewerApplet", component);
+            v.Press("TPViewer", value: "tabAssociated");
+            return v.Value("ACMaster");
+        }
+
+        /// <summary>"Exchange the meter" cleared, the meter component installed with the meter is exchanged for one in no meter
+        /// (the create link first puts a new one's ID in the box).</summary>
+        private void ExchangeTheMeterComponentAlone()
+        {
+            string meter = NewMeter(), b1 = NewComponent(""), b2 = NewComponent("");
+            Install(meter, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" }, { "ACMeterComp", b1 } });
+            Assert.Equal(b1, ComponentOf(meter));
+            Browser b = ExchangeOnly(meter, "chkInstallComponent", null);
+            Assert.Equal(b1, b.Value("ACRemovedMeterComp"));
+            string made = AssetRegisterSteps.NewUnitId("WMC");
+            b.Press("lblCreateMeterComponent");
+            b.Press("btnNext", new Dictionary<string, string> { { "EBUnitID", made }, { "EBAssetDescription", "strainer" } });
+            b.Press("btnFinish");
+            Assert.Equal(made, b.Value("ACInstalledMeterComp"));
+            b.Press("btnSave", new Dictionary<string, string> { { "ACInstalledMeterComp", b2 } });
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(b2, ComponentOf(meter));
+        }
+
+        /// <summary>"Exchange the meter" cleared, a child component's row takes another's ID, typed (the removed one's own ID and an unknown
+        /// one refused) and then picked with the row's button.</summary>
+        private void ExchangeAChildComponentTypedOrPicked()
+        {
+            string meter = NewMeter();
+            Install(meter, "40 Oak Avenue", new Dictionary<string, string> { { "ebInstalledDate", "2026-03-01" }, { "ebReading", "120" } });
+            string c1 = NewComponent(meter), c2 = NewComponent(meter), c3 = NewComponent("");
+            Browser b = ExchangeOnly(meter, "chkInstallChildComp", null);
+            string cell = b.RowButton("gExchangeComponents", c1, "button:").Substring("button:".Length);
+            AssetWorkSteps.Change(b, cell, c1);
+            Assert.Contains("The installed component is the removed one.", b.Text);
+            AssetWorkSteps.Change(b, cell, "WMC-none");
+            Assert.Contains("No component has this ID.", b.Text);
+            AssetWorkSteps.Change(b, cell, c3);
+            b.Press("btnSave");
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(meter, MeterOf(c3));
+            Assert.Equal("", MeterOf(c1));
+
+            b = ExchangeOnly(meter, "chkInstallChildComp", null);
+            string button = b.RowButton("gExchangeComponents", c3, "button:");
+            cell = button.Substring("button:".Length);
+            b.Press("gExchangeComponents", new Dictionary<string, string> { { cell, c1.Substring(0, c1.Length - 1) } }, button);
+            b.Press("btnSelect", new Dictionary<string, string> { { "gdSearch$row", "0" } });
+            Assert.Equal(c1, b.Value(cell));
+            b.Press("btnSave");
+            Assert.Contains("The registers and components were exchanged.", b.Text);
+            Assert.Equal(meter, MeterOf(c1));
+            Assert.Equal("", MeterOf(c3));
         }
 
         [Fact]
