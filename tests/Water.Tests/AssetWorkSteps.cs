@@ -46,18 +46,19 @@ namespace Water.Tests
             b.Press("__EVENTTARGET", new Dictionary<string, string> { { box, value } }, b.NameOf(box));
         }
 
-        public Browser Install(string id, string address, string date = "2026-03-01", string position = "")
+        /// <param name="pick">Picks the asset with the "..." of the ID box, in place of typing its ID (so does Remove).</param>
+        public Browser Install(string id, string address, string date = "2026-03-01", string position = "", bool pick = false)
         {
             Browser b = Open("Install");
-            Change(b, "ebAssetId", id);
+            if (pick) Pick(b, "btnInstallableAssetPopup", id, null); else Change(b, "ebAssetId", id);
             b.Press("btnSave", new Dictionary<string, string> { { "ebInstalledDate", date }, { "AddressControl", address }, { "ebPosition", position }, { "ebReading", "5" } });
             return b;
         }
 
-        public Browser Remove(string id, string date = "2026-06-01")
+        public Browser Remove(string id, string date = "2026-06-01", bool pick = false)
         {
             Browser b = Open("Remove");
-            Change(b, "ebAssetID", id);
+            if (pick) Pick(b, "btnRemovableAssetPopup", id, null); else Change(b, "ebAssetID", id);
             b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", date }, { "ebReading", "9" } });
             return b;
         }
@@ -72,12 +73,12 @@ namespace Water.Tests
             return b;
         }
 
-        /// <summary>Presses the "..." <paramref name="button"/> of an ID box and picks <paramref name="id"/>, which the picker lists, and <paramref name="other"/> not.</summary>
+        /// <summary>Presses the "..." <paramref name="button"/> of an ID box and picks <paramref name="id"/>, which the picker lists, and <paramref name="other"/> (where one is given) not.</summary>
         public static void Pick(Browser b, string button, string id, string other)
         {
             b.Press(button);
             Assert.Equal(id, b.RowButton("gdCodes", id));
-            Assert.Equal("", b.RowButton("gdCodes", other));
+            if (other != null) Assert.Equal("", b.RowButton("gdCodes", other));
             b.Press("gdCodes", value: id);
         }
 

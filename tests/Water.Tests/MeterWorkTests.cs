@@ -94,8 +94,9 @@ namespace Water.Tests
             string id = NewMeter();
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
+            AssetWorkSteps.Pick(b, "btnInstallableAssetPopup", id, null);
             string code = PickReaderCode(b, "btnReaderCode", new Dictionary<string, string>
-                { { "ebAssetId", id }, { "ebInstalledDate", "2026-04-01" }, { "AddressControl", "40 Oak Avenue" }, { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
+                { { "ebInstalledDate", "2026-04-01" }, { "AddressControl", "40 Oak Avenue" }, { "ebReading", "120" }, { "ebFieldNotes", "first read" } });
             Assert.Equal(code, b.Value("ebReaderCode"));
             Refreshes(b, id, "btnRefreshComponents", "gComponents");
             b.Press("btnSave");
@@ -163,7 +164,7 @@ namespace Water.Tests
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.RemoveWaterMeterApplet");
             Assert.DoesNotContain("ttUsageReading", b.Html);
-            AssetWorkSteps.Change(b, "ebAssetID", id);
+            AssetWorkSteps.Pick(b, "btnRemovableAssetPopup", id, null);
             Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
             Refreshes(b, id, "btnRefreshComponents", "gComponents");
             PickReaderCode(b, "btnReaderCode", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "150" }, { "ebFieldNotes", "last read" } });

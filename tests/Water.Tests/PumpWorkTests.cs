@@ -17,9 +17,9 @@ namespace Water.Tests
         public void InstallAPumpAtAPositionAndRemoveIt()
         {
             string id = m_Steps.Create();
-            Assert.Contains("The asset was installed.", m_Steps.Install(id, Mill, position: "1").Text);
+            Assert.Contains("The asset was installed.", m_Steps.Install(id, Mill, position: "1", pick: true).Text);
             Assert.Equal(Mill + "/1", m_Steps.Where(id));
-            Assert.Contains("The asset was removed.", m_Steps.Remove(id).Text);
+            Assert.Contains("The asset was removed.", m_Steps.Remove(id, pick: true).Text);
             Assert.Equal("", m_Steps.Where(id));
         }
 

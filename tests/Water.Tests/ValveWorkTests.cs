@@ -16,7 +16,7 @@ namespace Water.Tests
         {
             string id = m_Steps.Create();
             Assert.Equal("", m_Steps.Where(id));
-            Browser b = m_Steps.Install(id, "12 Elm Street");
+            Browser b = m_Steps.Install(id, "12 Elm Street", pick: true);
             Assert.Contains("The asset was installed.", b.Text);
             Assert.Equal("12 Elm Street", m_Steps.Where(id));
         }
@@ -27,7 +27,7 @@ namespace Water.Tests
             string id = m_Steps.Create();
             m_Steps.Install(id, "40 Oak Avenue");
             Browser b = m_Steps.Open("Remove");
-            AssetWorkSteps.Change(b, "ebAssetID", id);
+            AssetWorkSteps.Pick(b, "btnRemovableAssetPopup", id, null);
             Assert.Equal("40 Oak Avenue", b.Value("ebAddress"));
             b.Press("btnSave", new Dictionary<string, string> { { "ebRemovalDate", "2026-06-01" }, { "ebReading", "9" } });
             Assert.Contains("The asset was removed.", b.Text);
