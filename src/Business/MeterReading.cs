@@ -16,7 +16,7 @@ namespace Welririx.AssetManagement.Water
         IWaterMeter WaterMeter { get; }
         /// <summary>Takes the values of <paramref name="other"/>.</summary>
         Result CopyFrom(IMeterReading other);
-        /// <summary>Loads, in place of this one, the meter's reading taken before this one's time; with <paramref name="actualOnly"/>, the one before that was not an estimate.</summary>
+        /// <summary>Loads, in place of this one, the meter's reading taken before this one's time (of two at one time, the one stored later); with <paramref name="actualOnly"/>, the one before that was not an estimate.</summary>
         Result GetPreviousReading(bool actualOnly);
         IEmployee ReadBy { get; set; }
         Result Clear();
@@ -99,7 +99,7 @@ namespace Welririx.AssetManagement.Water
                 new Welririx.Core.Data.DBParameter("@CompKey", this["CompKey"], DbType.Int32),
                 new Welririx.Core.Data.DBParameter("@Taken", this["Readdttm"], DbType.String),
             };
-            Result res = DataServices.ExecSQL(new User().UserInfo.UsersDefaultProvider, "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey and Readdttm < @Taken order by Readdttm desc", parms, ref ds);
+            Result res = DataServices.ExecSQL(new User().UserInfo.UsersDefaultProvider, "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey and Readdttm < @Taken order by Readdttm desc, ReadingKey desc", parms, ref ds);
             if (!res.IsSuccess) return res;
             DataTable t = ds.Tables[0];
             foreach (DataRow r in t.Rows)
@@ -167,7 +167,7 @@ namespace Welririx.AssetManagement.Water
             base.SetOrderBy(name == "ReadingDateTime" ? "Readdttm" : name, direction);
         }
 
-        /// <summary>Loads the readings of the meter taken from <paramref name="start"/> to <paramref name="stop"/>, latest first.</summary>
+        /// <summary>Loads the readings of the meter taken from <paramref name="start"/> to <paramref name="stop"/>, latest first (of two at one time, the one stored later).</summary>
         public Result GetWaterMeterReadings(int meterKey, DateTime start, DateTime stop)
         {
             DataSet ds = null;
@@ -178,7 +178,7 @@ namespace Welririx.AssetManagement.Water
                 new Welririx.Core.Data.DBParameter("@EndDate", stop, DbType.DateTime),
             };
             Result r = DataServices.ExecSQL(new User().GetProvider(), "select * from AssetManagement_Water.MeterReading where CompKey = @CompKey"
-                + " and Readdttm >= @StartDate and Readdttm <= @EndDate order by Readdttm desc", parms, ref ds);
+                + " and Readdttm >= @StartDate and Readdttm <= @EndDate order by Readdttm desc, ReadingKey desc", parms, ref ds);
             return r.IsSuccess ? Welririx.Core.Data.DataSetMapper.MapToComponentCollection(ds, this) : r;
         }
     }

@@ -280,7 +280,7 @@ namespace Welririx.Core.Business
         private string m_OrderBy;
         private bool m_Descending;
 
-        /// <summary>The value Load orders the items by.</summary>
+        /// <summary>The value Load orders the items by; of equal values, the one stored later counts as the later.</summary>
         public virtual void SetOrderBy(string name, OrderByDirection direction) { m_OrderBy = name; m_Descending = direction == OrderByDirection.Descending; }
 
         /// <summary>Replaces the items with components of the rows of the first table.</summary>
@@ -316,8 +316,8 @@ namespace Welririx.Core.Business
             }
             where.AddRange(Conditions.Select(c => c(columns)));
             string order = m_OrderBy != null && columns.Contains(m_OrderBy) ? m_OrderBy : probe.KeyName;
-            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}", probe.Schema, probe.Table,
-                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : ""), parms);
+            DataTable t = Database.Query(string.Format("SELECT * FROM {0}.[{1}]{2} ORDER BY [{3}]{4}, [{5}]{4}", probe.Schema, probe.Table,
+                where.Count == 0 ? "" : " WHERE " + string.Join(" AND ", where), order, m_Descending ? " DESC" : "", probe.KeyName), parms);
             FillFrom(t);
             return m_Items.Count == 0 ? Result.NoDataFound : Result.Success;
         }

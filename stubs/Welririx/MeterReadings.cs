@@ -56,7 +56,7 @@ namespace Welririx.AssetManagement
             }
             reading["Readdttm"] = when.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             reading["CompKey"] = m_MeterKey;
-            DataTable before = Database.Query("SELECT * FROM ASSETMANAGEMENT_WATER.MeterReading WHERE CompKey = @m AND Readdttm < @d AND ReadingKey <> @k ORDER BY Readdttm DESC LIMIT 1",
+            DataTable before = Database.Query("SELECT * FROM ASSETMANAGEMENT_WATER.MeterReading WHERE CompKey = @m AND Readdttm < @d AND ReadingKey <> @k ORDER BY Readdttm DESC, ReadingKey DESC LIMIT 1",
                 new Dictionary<string, object> { { "m", m_MeterKey }, { "d", reading["Readdttm"] }, { "k", reading.Key } });
             foreach (string register in new[] { "", "High" })
             {

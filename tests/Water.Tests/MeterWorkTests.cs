@@ -270,6 +270,10 @@ namespace Water.Tests
             string summary = Readings(single);
             Assert.Contains("08/01/2026 root 40 37 37 False", summary);
             Assert.Contains("08/01/2026 root 0 0 0 False", summary);
+            Assert.Contains("The asset was removed.", Remove(single, new Dictionary<string, string> { { "ebRemovalDate", "2026-09-01" }, { "ebReading", "12" } }).Text);
+            summary = Readings(single);
+            Assert.Contains("09/01/2026 root 12 12 12 False", summary);
+            Assert.True(summary.IndexOf("08/01/2026 root 0 0 0") < summary.IndexOf("08/01/2026 root 40 37 37"), summary);
 
             var b = new Browser(m_Site.Address);
             b.OpenApplet("Welririx.AssetManagement.Water.InstallWaterMeterApplet");
