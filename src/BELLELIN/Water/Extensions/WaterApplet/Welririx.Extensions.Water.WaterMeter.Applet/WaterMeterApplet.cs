@@ -262,7 +262,8 @@ namespace Welririx.AssetManagement.Water
             {
 				// UnitType is a READ_ONLY component.  The only way to set this value
 				// is to specifically set its underlying data object.
-				string tmpUnitTypeValue = GetControlValue("EBUnitType").ToString().Trim();
+				object tmpUnitTypeObj = GetControlValue("EBUnitType");
+				string tmpUnitTypeValue = (tmpUnitTypeObj != null) ? tmpUnitTypeObj.ToString().Trim() : null;
 				if (tmpUnitTypeValue != null)
 				{
 					if (tmpUnitTypeValue.Equals(string.Empty))
