@@ -71,7 +71,7 @@ namespace Welririx.AssetManagement.Water
             bool first = kind == "IsInitial" || before.GetPreviousReading(false).IsNoDataFound;
             foreach (string register in new[] { "", "High" })
             {
-                double usage = first ? 0 : stored.GetDouble(register + "Reading") - before.GetDouble(register + "Reading");
+                double usage = first || before[register + "Reading"] == null ? 0 : stored.GetDouble(register + "Reading") - before.GetDouble(register + "Reading");
                 stored[register + "Usage"] = usage;
                 stored[register + "BillableUsage"] = usage;
             }
