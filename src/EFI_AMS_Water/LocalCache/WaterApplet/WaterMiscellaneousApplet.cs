@@ -80,7 +80,7 @@ namespace Welririx.AssetManagement.Water
             //Set Custom Title
             SetViewTabTitle(GetLocalString("CreateAssetTitle"));
 
-            theResult = base.InitialLoad((int)AssetType.WaterMain);
+            theResult = base.InitialLoad((int)AssetType.WaterMiscellaneous);
 
             //Load controls if we don't have an error
             if (theResult.IsSuccess)
