@@ -116,7 +116,7 @@ namespace Welririx.AssetManagement.Water
 
             if (wtMisc != null)
             {
-                theResult += InitialLoad(wtMisc.AssetKey, (int)AssetType.WaterMain);
+                theResult += InitialLoad(wtMisc.AssetKey, (int)AssetType.WaterMiscellaneous);
             }
             return theResult;
         }
