@@ -3095,7 +3095,11 @@ namespace Welririx.AssetManagement.Water
                         {
                             if (validRemovableAssetUnitId)
                             {
-                                if (tmpRemovableMeter.IsOutForActivity == true)
+                                IWaterMeter activityMeter = this.NewComponent<IWaterMeter>();
+                                activityMeter.AssetKey = removableAsset.AssetKey;
+                                result += activityMeter.LoadByKey();
+
+                                if (result.IsSuccess && activityMeter.IsOutForActivity == true)
                                 {
                                     result += this.DisplayMessage("OutForActivity", m_RemovableAssetId);
                                     validRemovableAssetUnitId = false;
