@@ -100,7 +100,7 @@ namespace Welririx.AssetManagement.Water
                     result = tb.LoadByKey();
 
                     IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                    if (assetLocation != null)
+                    if (assetLocation != null && result.IsSuccess)
                     {
                         assetLocation.Address.AddressKey = tb.Address.AddressKey;
                         assetLocation.AssetType.AssetType = tb.AssetType.AssetType;
