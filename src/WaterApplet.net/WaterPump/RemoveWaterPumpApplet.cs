@@ -283,7 +283,7 @@ namespace Welririx.AssetManagement.Water
                     }
                 }
 
-                if (res.IsSuccess)
+                if (res.IsSuccess && iAssetKey != NullDefault.IntDefault)
                 {
                     res += LoadAsset(iAssetKey);
                 }
@@ -434,7 +434,7 @@ namespace Welririx.AssetManagement.Water
                 EditBox controlObj = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (controlObj != null)
                 {
-                    p_dtControlValue = Convert.ToDateTime(controlObj.Text);            
+                    if (!string.IsNullOrEmpty(controlObj.Text)) p_dtControlValue = Convert.ToDateTime(controlObj.Text);
                 }
                 else
                 {
