@@ -133,7 +133,7 @@ namespace Welririx.AssetManagement.Water
         {
             Result result = Result.Success;
 
-            result += InitView(p_objKey, NullDefault.DateTimeDefault, NullDefault.DateTimeDefault, false);
+            result += InitView(p_objKey, NullDefault.DateTimeDefault, NullDefault.DateTimeDefault, p_bMultiple);
 
             return result;
         }
