@@ -82,7 +82,7 @@ namespace Welririx.AssetManagement.Water
 					result = theBE.LoadByKey();
 
 					IAssetLocation assetLocation = (IAssetLocation) CompList.GetByID("AssetLocation");
-					if (assetLocation != null)
+					if (assetLocation != null && result.IsSuccess)
 					{
 						assetLocation.Address.AddressKey = theBE.Address.AddressKey;
 						assetLocation.AssetType.AssetType = theBE.AssetType.AssetType;
