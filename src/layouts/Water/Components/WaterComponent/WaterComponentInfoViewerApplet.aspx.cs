@@ -213,6 +213,11 @@ namespace Welririx.AssetManagement.Water
 									location.AssetType.AssetType = component.AssetType.AssetType;
 									result = location.Load();
 
+									if (result.IsNoDataFound)
+									{
+										location.Clear();
+									}
+
 									if ( location.AssetLocationKey > 1 ) // We have a default location
 									{
 										if (component.Area.Code == "" && component.SubArea.Code == "" && component.District.Code == "" && component.Location.Code == "" 
