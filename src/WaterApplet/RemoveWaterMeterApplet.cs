@@ -531,7 +531,7 @@ namespace Welririx.AssetManagement.Water
                         result += ClearAssetInformations();
                     }
                 }
-                if (result.IsSuccess)
+                if (result.IsSuccess && removableAssetKey != NullDefault.IntDefault)
                 {
                     result += LoadAsset(removableAssetKey);
                 }

@@ -355,7 +355,7 @@ namespace Welririx.AssetManagement.Water
                 }
                 //Load Asset so that when applet fires, post back, it has full information. 
                 //For e.g Asset Expire 
-                if (result.IsSuccess)
+                if (result.IsSuccess && assetKey != NullDefault.IntDefault)
                 {
                     result += LoadAsset(assetKey);
                 }
