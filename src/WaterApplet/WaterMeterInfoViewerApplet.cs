@@ -146,7 +146,7 @@ namespace Welririx.AssetManagement.Water
                         res = tAsset.LoadByKey();
 
                         IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                        if (assetLocation != null)
+                        if (assetLocation != null && res.IsSuccess)
                         {
                             assetLocation.Address.AddressKey = tAsset.Address.AddressKey;
                             assetLocation.AssetType.AssetType = tAsset.AssetType.AssetType;

@@ -50,7 +50,7 @@ namespace Welririx.AssetManagement.Water {
                     res = oMeterRegister.LoadByKey();
                     
                     IAssetLocation oLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                    if (oLocation != null)
+                    if (oLocation != null && res.IsSuccess)
                     {
                         oLocation.Address.AddressKey = oMeterRegister.Address.AddressKey;
                         oLocation.AssetType.AssetType = oMeterRegister.AssetType.AssetType;

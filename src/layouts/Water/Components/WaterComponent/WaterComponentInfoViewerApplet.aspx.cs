@@ -76,7 +76,7 @@ namespace Welririx.AssetManagement.Water
 					result = meter.LoadByKey();
 
                     IAssetLocation assetLocation = (IAssetLocation)base.CompList.GetByID("AssetLocation");
-                    if ( assetLocation != null ) 
+                    if ( assetLocation != null && result.IsSuccess ) 
 					{
 						assetLocation.Address.AddressKey = meter.Address.AddressKey;
                         assetLocation.AssetType.AssetType = meter.AssetType.AssetType;
