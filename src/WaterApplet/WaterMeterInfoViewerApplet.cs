@@ -411,6 +411,10 @@ namespace Welririx.AssetManagement.Water
 
                                         /*Load the override values.*/
                                         res = assetLocation.Load();
+                                        if (res.IsNoDataFound)
+                                        {
+                                            assetLocation.Clear();
+                                        }
                                         if (assetLocation.AssetLocationKey > 1)
                                         {
                                             string strEmpty = "";

@@ -240,6 +240,11 @@ namespace Welririx.AssetManagement.Water
 
                                         result = al.Load();
 
+                                        if (result.IsNoDataFound)
+                                        {
+                                            al.Clear();
+                                        }
+
                                         if (al.AssetLocationKey > 1)
                                         {
                                             if (waterValve.Area.Code == "" &&

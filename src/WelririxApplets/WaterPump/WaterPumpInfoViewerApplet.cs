@@ -208,6 +208,11 @@ namespace Welririx.AssetManagement.Water
 									assetLocation.AssetType.AssetType = theBE.AssetType.AssetType;
 									result = assetLocation.Load();
 
+									if (result.IsNoDataFound)
+									{
+										assetLocation.Clear();
+									}
+
 									if (assetLocation.AssetLocationKey > 1)
 									{
 										if (

@@ -161,6 +161,10 @@ namespace Welririx.AssetManagement.Water {
                                         oLocation.Address.AddressKey = oMeterRegister.Address.AddressKey;
                                         oLocation.AssetType.AssetType = oMeterRegister.AssetType.AssetType;
                                         res = oLocation.Load();
+                                        if (res.IsNoDataFound)
+                                        {
+                                            oLocation.Clear();
+                                        }
                                         if (oLocation.AssetLocationKey > 1)
                                         {
                                             
