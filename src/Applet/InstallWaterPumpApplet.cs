@@ -581,7 +581,7 @@ namespace Welririx.AssetManagement.Water
                 var editControl = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (editControl != null)
                 {
-                    p_dtControlValue = Convert.ToDateTime(editControl.Text);
+                    if (!string.IsNullOrEmpty(editControl.Text)) p_dtControlValue = Convert.ToDateTime(editControl.Text);
                 }
                 else
                 {

@@ -759,7 +759,7 @@ namespace Welririx.AssetManagement.Water
                 EditBox editBox = this.FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (editBox != null)
                 {
-                    p_dtControlValue = Convert.ToDateTime(editBox.Text);
+                    if (!string.IsNullOrEmpty(editBox.Text)) p_dtControlValue = Convert.ToDateTime(editBox.Text);
                 }
                 else
                 {

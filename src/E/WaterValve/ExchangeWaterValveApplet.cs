@@ -956,7 +956,7 @@ namespace Welririx.AssetManagement.Water
                 EditBox lobjControl = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (lobjControl != null)
                 {
-                    p_dtControlValue = Convert.ToDateTime(lobjControl.Text);
+                    if (!string.IsNullOrEmpty(lobjControl.Text)) p_dtControlValue = Convert.ToDateTime(lobjControl.Text);
                 }
                 else
                 {

@@ -2360,7 +2360,7 @@ namespace Welririx.AssetManagement.Water
 
                 if (ebContrl != null)
                 {
-                    p_dtControlValue = System.Convert.ToDateTime(((System.Web.UI.WebControls.TextBox)ebContrl).Text);
+                    if (!string.IsNullOrEmpty(((System.Web.UI.WebControls.TextBox)ebContrl).Text)) p_dtControlValue = System.Convert.ToDateTime(((System.Web.UI.WebControls.TextBox)ebContrl).Text);
                 }
                 else
                 {

@@ -509,7 +509,7 @@ namespace Welririx.AssetManagement.Water
                 EditBox textBox = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (textBox != null)
                 {
-                    p_dtControlValue = System.Convert.ToDateTime(textBox.Text);
+                    if (!string.IsNullOrEmpty(textBox.Text)) p_dtControlValue = System.Convert.ToDateTime(textBox.Text);
                 }
                 else
                 {

@@ -680,7 +680,7 @@ namespace Welririx.AssetManagement.Water
 
                 if (oEditBox != null)
                 {
-                    p_dtControlValue = Convert.ToDateTime(oEditBox.Text);
+                    if (!string.IsNullOrEmpty(oEditBox.Text)) p_dtControlValue = Convert.ToDateTime(oEditBox.Text);
                 }
                 else
                 {

@@ -762,7 +762,7 @@ namespace Welririx.AssetManagement.Water
 				EditBox ebAccountName = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
 
 				if( ebAccountName != null ) {
-					p_dtControlValue = Convert.ToDateTime(ebAccountName.Text);
+					if (!string.IsNullOrEmpty(ebAccountName.Text)) p_dtControlValue = Convert.ToDateTime(ebAccountName.Text);
 				} else {
 					result += new Result(this, ResultCodesApplet.NOCONTROLFound, ResultSeverity.Error, "GetFormControlValue:- Unable to get " + p_strControlName + " control value. in GetFormControlValue().");
 				}
