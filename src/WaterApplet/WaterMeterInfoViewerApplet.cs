@@ -146,7 +146,7 @@ namespace Welririx.AssetManagement.Water
                         res = tAsset.LoadByKey();
 
                         IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                        if (assetLocation != null)
+                        if (assetLocation != null && res.IsSuccess)
                         {
                             assetLocation.Address.AddressKey = tAsset.Address.AddressKey;
                             assetLocation.AssetType.AssetType = tAsset.AssetType.AssetType;
@@ -411,6 +411,10 @@ namespace Welririx.AssetManagement.Water
 
                                         /*Load the override values.*/
                                         res = assetLocation.Load();
+                                        if (res.IsNoDataFound)
+                                        {
+                                            assetLocation.Clear();
+                                        }
                                         if (assetLocation.AssetLocationKey > 1)
                                         {
                                             string strEmpty = "";

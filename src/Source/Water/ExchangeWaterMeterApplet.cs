@@ -2360,7 +2360,7 @@ namespace Welririx.AssetManagement.Water
 
                 if (ebContrl != null)
                 {
-                    p_dtControlValue = System.Convert.ToDateTime(((System.Web.UI.WebControls.TextBox)ebContrl).Text);
+                    if (!string.IsNullOrEmpty(((System.Web.UI.WebControls.TextBox)ebContrl).Text)) p_dtControlValue = System.Convert.ToDateTime(((System.Web.UI.WebControls.TextBox)ebContrl).Text);
                 }
                 else
                 {
@@ -3095,7 +3095,11 @@ namespace Welririx.AssetManagement.Water
                         {
                             if (validRemovableAssetUnitId)
                             {
-                                if (tmpRemovableMeter.IsOutForActivity == true)
+                                IWaterMeter activityMeter = this.NewComponent<IWaterMeter>();
+                                activityMeter.AssetKey = removableAsset.AssetKey;
+                                result += activityMeter.LoadByKey();
+
+                                if (result.IsSuccess && activityMeter.IsOutForActivity == true)
                                 {
                                     result += this.DisplayMessage("OutForActivity", m_RemovableAssetId);
                                     validRemovableAssetUnitId = false;

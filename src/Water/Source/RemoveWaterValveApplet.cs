@@ -355,7 +355,7 @@ namespace Welririx.AssetManagement.Water
                 }
                 //Load Asset so that when applet fires, post back, it has full information. 
                 //For e.g Asset Expire 
-                if (result.IsSuccess)
+                if (result.IsSuccess && assetKey != NullDefault.IntDefault)
                 {
                     result += LoadAsset(assetKey);
                 }
@@ -509,7 +509,7 @@ namespace Welririx.AssetManagement.Water
                 EditBox textBox = FindControl(GetDecoratedName(p_strControlName)) as EditBox;
                 if (textBox != null)
                 {
-                    p_dtControlValue = System.Convert.ToDateTime(textBox.Text);
+                    if (!string.IsNullOrEmpty(textBox.Text)) p_dtControlValue = System.Convert.ToDateTime(textBox.Text);
                 }
                 else
                 {

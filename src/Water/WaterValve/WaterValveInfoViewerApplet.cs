@@ -100,7 +100,7 @@ namespace Welririx.AssetManagement.Water
                     result = tb.LoadByKey();
 
                     IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                    if (assetLocation != null)
+                    if (assetLocation != null && result.IsSuccess)
                     {
                         assetLocation.Address.AddressKey = tb.Address.AddressKey;
                         assetLocation.AssetType.AssetType = tb.AssetType.AssetType;
@@ -239,6 +239,11 @@ namespace Welririx.AssetManagement.Water
                                         al.AssetType.AssetType = waterValve.AssetType.AssetType;
 
                                         result = al.Load();
+
+                                        if (result.IsNoDataFound)
+                                        {
+                                            al.Clear();
+                                        }
 
                                         if (al.AssetLocationKey > 1)
                                         {

@@ -82,7 +82,7 @@ namespace Welririx.AssetManagement.Water
 					result = theBE.LoadByKey();
 
 					IAssetLocation assetLocation = (IAssetLocation) CompList.GetByID("AssetLocation");
-					if (assetLocation != null)
+					if (assetLocation != null && result.IsSuccess)
 					{
 						assetLocation.Address.AddressKey = theBE.Address.AddressKey;
 						assetLocation.AssetType.AssetType = theBE.AssetType.AssetType;
@@ -207,6 +207,11 @@ namespace Welririx.AssetManagement.Water
 									assetLocation.Address.AddressKey = theBE.Address.AddressKey;
 									assetLocation.AssetType.AssetType = theBE.AssetType.AssetType;
 									result = assetLocation.Load();
+
+									if (result.IsNoDataFound)
+									{
+										assetLocation.Clear();
+									}
 
 									if (assetLocation.AssetLocationKey > 1)
 									{

@@ -76,7 +76,7 @@ namespace Welririx.AssetManagement.Water
 					result = meter.LoadByKey();
 
                     IAssetLocation assetLocation = (IAssetLocation)base.CompList.GetByID("AssetLocation");
-                    if ( assetLocation != null ) 
+                    if ( assetLocation != null && result.IsSuccess ) 
 					{
 						assetLocation.Address.AddressKey = meter.Address.AddressKey;
                         assetLocation.AssetType.AssetType = meter.AssetType.AssetType;
@@ -212,6 +212,11 @@ namespace Welririx.AssetManagement.Water
 									location.Address.AddressKey = component.Address.AddressKey;
 									location.AssetType.AssetType = component.AssetType.AssetType;
 									result = location.Load();
+
+									if (result.IsNoDataFound)
+									{
+										location.Clear();
+									}
 
 									if ( location.AssetLocationKey > 1 ) // We have a default location
 									{
