@@ -50,7 +50,7 @@ namespace Welririx.AssetManagement.Water
 
         public Result SetProperty(int assetType, int assetKey)
         {
-            if (assetType == 41) this[MainName] = assetKey;
+            if (assetType == (int)AssetType.WaterMain) this[MainName] = assetKey;
             return Result.Success;
         }
     }
