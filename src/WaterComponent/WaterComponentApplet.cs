@@ -275,12 +275,12 @@ namespace Welririx.AssetManagement.Water
                                     else
                                     {
                                         IWaterMeterComponent equipCheck = (IWaterMeterComponent)NewComponent("Welririx.AssetManagement.Water.WaterMeterComponent");
-                                        DBOperativeCollection orderBy = new DBOperativeCollection();
+                                        DBOperativeCollection criteria = new DBOperativeCollection();
                                         DBOperativeCollection fieldsToSelect = new DBOperativeCollection();
                                         fieldsToSelect.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent"));
-                                        orderBy.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Position", ComparisonOperator.EqualTo, equipData.Position));
-                                        orderBy.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Address", ComparisonOperator.EqualTo, equipData.Address.AddressKey));
-                                        result = equipCheck.Load(fieldsToSelect, orderBy);
+                                        criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Position", ComparisonOperator.EqualTo, equipData.Position));
+                                        criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Address", ComparisonOperator.EqualTo, equipData.Address.AddressKey));
+                                        result = equipCheck.Load(fieldsToSelect, criteria);
                                         if (!result.IsNoDataFound)
                                         {
                                             bPositionOK = false;

@@ -254,12 +254,12 @@ namespace Welririx.AssetManagement.Water
                             else
                             {
                                 IWaterValve valve2 = (IWaterValve)base.NewComponent(m_WATERVALVEMoniker);
-                                DBOperativeCollection coll = new DBOperativeCollection();
-                                DBOperativeCollection coll2 = new DBOperativeCollection();
-                                coll2.Add(new IDOperativeByCommonID("AssetManagement.Water", m_WATERVALVE));
-                                coll.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Position", ComparisonOperator.Equal, valve.Position));
-                                coll.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Address", ComparisonOperator.Equal, valve.Address.AddressKey));
-                                result = valve2.Load(coll2, coll);
+                                DBOperativeCollection criteria = new DBOperativeCollection();
+                                DBOperativeCollection fieldsToSelect = new DBOperativeCollection();
+                                fieldsToSelect.Add(new IDOperativeByCommonID("AssetManagement.Water", m_WATERVALVE));
+                                criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Position", ComparisonOperator.Equal, valve.Position));
+                                criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterValve.Address", ComparisonOperator.Equal, valve.Address.AddressKey));
+                                result = valve2.Load(fieldsToSelect, criteria);
                                 if (!result.IsNoDataFound)
                                 {
                                     flag = false;

@@ -246,12 +246,12 @@ namespace Welririx.AssetManagement.Water {
                             {
                                 IWaterMeterRegister oMeter = (IWaterMeterRegister)NewComponent("Welririx.AssetManagement.Water.WaterMeterRegister");
                                 DBOperativeCollection opcoll = new DBOperativeCollection();
-                                DBOperativeCollection opcollexclude = new DBOperativeCollection();
-                                opcollexclude.Add(new IDOperativeByCommonID("AssetManagement.Water", m_ASSET));
+                                DBOperativeCollection opcollselect = new DBOperativeCollection();
+                                opcollselect.Add(new IDOperativeByCommonID("AssetManagement.Water", m_ASSET));
                                 opcoll.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterRegister.Position", ComparisonOperator.EqualTo, oAsset.Position));
                                 opcoll.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterRegister.Address", ComparisonOperator.EqualTo, oAsset.Address.AddressKey));
 
-                                res = oMeter.Load(opcollexclude, opcoll);
+                                res = oMeter.Load(opcollselect, opcoll);
                                 if (!res.IsNoDataFound && oMeter.AssetKey != oAsset.AssetKey)
                                 {
                                     bValidEquipPosition = false;

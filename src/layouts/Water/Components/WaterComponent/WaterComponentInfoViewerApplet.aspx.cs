@@ -296,14 +296,14 @@ namespace Welririx.AssetManagement.Water
                             {
 
                                 IWaterMeterComponent link = (IWaterMeterComponent)NewComponent("Welririx.AssetManagement.Water.WaterMeterComponent");
-                                DBOperativeCollection parametersOR = new DBOperativeCollection();
-                                DBOperativeCollection parametersAND = new DBOperativeCollection();
+                                DBOperativeCollection criteria = new DBOperativeCollection();
+                                DBOperativeCollection fieldsToSelect = new DBOperativeCollection();
 
-                                parametersAND.Add(new IDOperativeByCommonID("AssetManagement.Water", m_ASSET));
-                                parametersOR.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Position", ComparisonOperator.EqualsTo, component.Position));
-                                parametersOR.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Address", ComparisonOperator.EqualsTo, component.Address.AddressKey));
+                                fieldsToSelect.Add(new IDOperativeByCommonID("AssetManagement.Water", m_ASSET));
+                                criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Position", ComparisonOperator.EqualsTo, component.Position));
+                                criteria.Add(new IDOperativeByCommonID("AssetManagement.Water", "WaterMeterComponent.Address", ComparisonOperator.EqualsTo, component.Address.AddressKey));
 
-                                result = link.Load(parametersAND, parametersOR);
+                                result = link.Load(fieldsToSelect, criteria);
 
                                 if (!result.IsNoDataFound)   // position already present in another Water Meter Component
                                 {

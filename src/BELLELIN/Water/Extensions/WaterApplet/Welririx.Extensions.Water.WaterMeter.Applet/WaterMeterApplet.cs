@@ -533,16 +533,16 @@ namespace Welririx.AssetManagement.Water
                                     {
                                         IWaterMeter tmpWaterMeter = (IWaterMeter)NewComponent(m_WATERMETERMoniker);
 
-                                        DBOperativeCollection tmpExclusions = new DBOperativeCollection();
-                                        DBOperativeCollection tmpInclusions = new DBOperativeCollection();
-                                        tmpInclusions.Add(new IDOperativeByCommonID("AssetManagement.Water", m_WATERMETER));
+                                        DBOperativeCollection tmpCriteria = new DBOperativeCollection();
+                                        DBOperativeCollection tmpFieldsToSelect = new DBOperativeCollection();
+                                        tmpFieldsToSelect.Add(new IDOperativeByCommonID("AssetManagement.Water", m_WATERMETER));
 
-                                        tmpExclusions.Add(new IDOperativeByCommonID("AssetManagement.Water",
+                                        tmpCriteria.Add(new IDOperativeByCommonID("AssetManagement.Water",
                                             "WaterMeter.Position", ComparisonOperator.Equals, tmpWMeter.Position));
-                                        tmpExclusions.Add(new IDOperativeByCommonID("AssetManagement.Water",
+                                        tmpCriteria.Add(new IDOperativeByCommonID("AssetManagement.Water",
                                             "WaterMeter.Address", ComparisonOperator.Equals, tmpWMeter.Address.AddressKey));
 
-                                        funcResult = tmpWaterMeter.Load(tmpInclusions, tmpExclusions);
+                                        funcResult = tmpWaterMeter.Load(tmpFieldsToSelect, tmpCriteria);
                                         if (!funcResult.IsNoDataFound)
                                         {
                                             formSuccess = false;
