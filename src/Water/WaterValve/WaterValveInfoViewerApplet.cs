@@ -93,17 +93,17 @@ namespace Welririx.AssetManagement.Water
 
 
                 // Load the specified record into the object
-                IWaterValve tb = (IWaterValve)CompList.GetByID(m_WATERVALVE);
-                if (tb != null)
+                IWaterValve valve = (IWaterValve)CompList.GetByID(m_WATERVALVE);
+                if (valve != null)
                 {
-                    tb.AssetKey = assetKey;
-                    result = tb.LoadByKey();
+                    valve.AssetKey = assetKey;
+                    result = valve.LoadByKey();
 
                     IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
                     if (assetLocation != null && result.IsSuccess)
                     {
-                        assetLocation.Address.AddressKey = tb.Address.AddressKey;
-                        assetLocation.AssetType.AssetType = tb.AssetType.AssetType;
+                        assetLocation.Address.AddressKey = valve.Address.AddressKey;
+                        assetLocation.AssetType.AssetType = valve.AssetType.AssetType;
 
                         result = assetLocation.Load();
                     }
@@ -131,8 +131,8 @@ namespace Welririx.AssetManagement.Water
 		{
             Result result = Result.Success;
 
-			IWaterValve tb = (IWaterValve)CompList.GetByID(m_WATERVALVE);
-			if (tb != null)
+			IWaterValve valve = (IWaterValve)CompList.GetByID(m_WATERVALVE);
+			if (valve != null)
 			{
 				TabPane tabs = (TabPane)FindControl("TPViewer");
 				if (tabs != null)
@@ -153,8 +153,8 @@ namespace Welririx.AssetManagement.Water
 	            {
 	                IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-	                assetLocation.Address.AddressKey = tb.Address.AddressKey;
-	                assetLocation.AssetType.AssetType = tb.AssetType.AssetType;
+	                assetLocation.Address.AddressKey = valve.Address.AddressKey;
+	                assetLocation.AssetType.AssetType = valve.AssetType.AssetType;
 
 	                result = assetLocation.Load();
 
@@ -168,8 +168,8 @@ namespace Welririx.AssetManagement.Water
 	            {
 	                IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-	                assetLocation.Address.AddressKey = tb.Address.AddressKey;
-	                assetLocation.AssetType.AssetType = tb.AssetType.AssetType;
+	                assetLocation.Address.AddressKey = valve.Address.AddressKey;
+	                assetLocation.AssetType.AssetType = valve.AssetType.AssetType;
 
 	                result = assetLocation.Load();
 	                if (result.IsNoDataFound)
@@ -182,7 +182,7 @@ namespace Welririx.AssetManagement.Water
 	                result += LoadData();
 	            }
 
-				result += base.InitialLoad(tb.AssetKey, m_AssetType);
+				result += base.InitialLoad(valve.AssetKey, m_AssetType);
 			}
 
 			return result;

@@ -281,14 +281,14 @@ namespace Welririx.AssetManagement.Water
 									}
 									else
 									{
-										IWaterMeterRegister ivwdr = (IWaterMeterRegister)NewComponent("Welririx.AssetManagement.Water.WaterMeterRegister");						
+										IWaterMeterRegister positionCheck = (IWaterMeterRegister)NewComponent("Welririx.AssetManagement.Water.WaterMeterRegister");						
 						
 										DBOperativeCollection dboc = new DBOperativeCollection();
 										DBOperativeCollection selectionFields = new DBOperativeCollection();
 										selectionFields.Add(new IDOperativeByCommonID("AssetManagement.Water","WaterMeterRegister"));
 										dboc.Add(new IDOperativeByCommonID("AssetManagement.Water","WaterMeterRegister.Position",ComparisonOperator.Equal,WaterMeterRegister.Position));
 										dboc.Add(new IDOperativeByCommonID("AssetManagement.Water","WaterMeterRegister.Address",ComparisonOperator.Equal,WaterMeterRegister.Address.AddressKey));
-										result = ivwdr.Load(selectionFields, dboc);
+										result = positionCheck.Load(selectionFields, dboc);
 										if (!result.IsNoDataFound)
 										{ 
 											// Position is occupied	

@@ -46,10 +46,10 @@ namespace Welririx.AssetManagement.Water
         {
             Result result = Result.Success;
 
-            IWaterMiscellaneous vss = (IWaterMiscellaneous)NewComponent("Welririx.AssetManagement.Water.WaterMiscellaneous");
-            vss.ID = UnitID;
+            IWaterMiscellaneous misc = (IWaterMiscellaneous)NewComponent("Welririx.AssetManagement.Water.WaterMiscellaneous");
+            misc.ID = UnitID;
 
-            result = vss.LoadByID();
+            result = misc.LoadByID();
             return !result.IsNoDataFound;
 
         }//End of DoesUnitIDExist        
@@ -103,11 +103,11 @@ namespace Welririx.AssetManagement.Water
             if (ValidatePageControls())
             {
                 //Get instance of our object
-                IWaterMiscellaneous vss = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
+                IWaterMiscellaneous misc = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
 
-                if (vss != null)
+                if (misc != null)
                 {
-                    if (DoesUnitIDExist(vss.ID))
+                    if (DoesUnitIDExist(misc.ID))
                     {
                         theResult = Result.Success;
                         string errorMessage = "IDExists";
@@ -143,11 +143,11 @@ namespace Welririx.AssetManagement.Water
                     if (theResult.IsSuccess && theResult.Severity == ResultSeverity.Success)
                     {
                         //Get instance of our object
-                        IWaterMiscellaneous vss = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
+                        IWaterMiscellaneous misc = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
 
-                        if (vss != null)
+                        if (misc != null)
                         {
-                            if (DoesUnitIDExist(vss.ID))
+                            if (DoesUnitIDExist(misc.ID))
                             {
                                 theResult = Result.Success;
                                 string errorMessage = "IDExists";
@@ -157,10 +157,10 @@ namespace Welririx.AssetManagement.Water
                             }
                             else
                             {
-                                theResult += vss.AddAsset();
+                                theResult += misc.AddAsset();
                                 
                                 if (theResult.IsSuccess)
-                                    theResult += UpdateAssocAssets(vss.AssetKey);
+                                    theResult += UpdateAssocAssets(misc.AssetKey);
                                 
                                 if (theResult.IsSuccess)
                                 {
@@ -170,8 +170,8 @@ namespace Welririx.AssetManagement.Water
                                         ReturnToHomePage();
                                     }
 
-                                    int assetKey = vss.AssetKey;
-                                    string assetid = vss.ID;
+                                    int assetKey = misc.AssetKey;
+                                    string assetid = misc.ID;
                                     string strSuccessMessage = "SuccessAdded";
                                     theResult += LoadLocalString(ref strSuccessMessage, "SuccessAdded");
                                     CallChildApplet("Welririx.AssetManagement.AssetManagementStatusApplet",

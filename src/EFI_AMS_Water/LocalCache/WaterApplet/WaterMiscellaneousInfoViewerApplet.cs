@@ -141,11 +141,11 @@ namespace Welririx.AssetManagement.Water
         {
             Result theResult = Result.Success;
 
-            IWaterMiscellaneous vss = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
+            IWaterMiscellaneous misc = (IWaterMiscellaneous)CompList.GetByID(m_ASSET);
 
-            if (vss != null)
+            if (misc != null)
             {
-                if (IsDuplicateID(vss))
+                if (IsDuplicateID(misc))
                 {
                     theResult = Result.Success;
                     string errorMessage = "IDExists";
